@@ -1,0 +1,12 @@
+namespace MelmeVo
+{
+    /// <summary>
+    /// Has no members beyond an empty constructor.
+    /// </summary>
+    class PowerModule
+    {
+        public PowerModule()
+        {
+        }
+    }
+}
