@@ -98,6 +98,56 @@ namespace MelmeVo
         PROFILE_NONSELECT,
     };
 
+    // 設定値の種別定義
+    public static class KiValueType
+    {
+        // プロファイル種別（enumProfileTypeと同じ番号）
+        public enum PROFILE_TYPE
+        {
+            PROFILE_PATTERN = enumProfileType.PROFILE_PATTERN,
+            PROFILE_CHG_CC = enumProfileType.PROFILE_CHG_CC,
+            PROFILE_CHG_CC_CV = enumProfileType.PROFILE_CHG_CC_CV,
+            PROFILE_DIS_CC = enumProfileType.PROFILE_DIS_CC,
+            PROFILE_DIS_CP = enumProfileType.PROFILE_DIS_CP,
+            PROFILE_PAUSE = enumProfileType.PROFILE_PAUSE,
+            PROFILE_CV_CHARACT = enumProfileType.PROFILE_CV_CHARACT,
+            PROFILE_DIS_CC_CV = enumProfileType.PROFILE_DIS_CC_CV,
+            PROFILE_DIS_CP_CV = enumProfileType.PROFILE_DIS_CP_CV,
+        };
+    }
+
+    // 設定値リストの選択番号
+    public enum KiValueIdx
+    {
+        KiValueDefaultIdx = 0,
+    };
+
+    // 寿命結果の項目番号（寿命グラフの軸選択の並び）
+    public enum LifeResultIndex
+    {
+        CHARGE_DISCHARGE_COUNT = 0,
+        RESULT_OPEN_VOLTAGE,
+        RESULT_OPEN_TEMP,
+        RESULT_STARTING_VOLTAGE,
+        RESULT_STARTING_TEMP,
+        RESULT_START_SOC,
+        RESULT_CUT_CELL_VOLTAGE,
+        RESULT_CUT_CELL_TEMP,
+        RESULT_CUT_CELL_UNBALANCE,
+        RESULT_CUT_VOLTAGE,
+        RESULT_CUT_CURRENT,
+        RESULT_CUT_TEMP,
+        RESULT_END_SOC,
+        RESULT_MAX_VOLTAGE,
+        RESULT_MIN_VOLTAGE,
+        RESULT_CHG_POWER,
+        RESULT_DIS_POWER,
+        RESULT_MAX_TEMP,
+        RESULT_CAPACITY_AH,
+        RESULT_CAPACITY_WH,
+        RESULT_ELAPSED_TIME,
+    };
+
     // CC/CP切り替え制御
     public enum enumCCCPPERCENT
     {

@@ -8,7 +8,7 @@ namespace MelmeVo
 	public class CBpcIniParams
 	{
 		IniFile cIni;
-		static string _strIniFilePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Kikusui\SD007-BPC_V2\" + "BpcParams.ini";
+		static string _strIniFilePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Dorvatix\SD007-BPC_V2\" + "BpcParams.ini";
 
 		public TeCommands Commands;
 		public BpcThreshold Threshold;

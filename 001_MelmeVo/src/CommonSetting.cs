@@ -130,7 +130,7 @@ namespace MelmeVo
 		/// <returns></returns>
 		public static CommonSetting ReadCommonSettingInfo()
 		{
-			string path = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Kikusui\SD007-BPC_V2\" + "CommonSetting.xml";
+			string path = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Dorvatix\SD007-BPC_V2\" + "CommonSetting.xml";
 
 			CommonSetting common;
 			try

@@ -50,6 +50,11 @@ namespace MelmeVo
             iValue = x;
         }
 
+        public DefaultEnum(int id, string sCaption, int val)
+            : this(id, sCaption, val, null, null)
+        {
+        }
+
         public DefaultEnum(int id, string sCaption, int val
             , List<string> strValues, List<bool> check)
             : this()

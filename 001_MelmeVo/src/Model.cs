@@ -158,6 +158,10 @@ namespace MelmeVo
 		public PulseDischargeOpt PulseDischargeOpt { get { return this._PulseDischargeOpt; } set { this._PulseDischargeOpt = value; } }
 		#endregion プロパティ
 
+		#region 要素名
+		public const String ElementName = "Model";
+		#endregion
+
 		#region コンストラクタ
 
 		/// <summary>コンストラクタ</summary>
@@ -193,7 +197,7 @@ namespace MelmeVo
 			// The ID is taken from the first attribute by position, so attribute order in the file
 			// matters, not the attribute name.
 			_ID = reader.GetAttribute(0);
-			reader.ReadStartElement("Model");
+			reader.ReadStartElement(ElementName);
 
 
 

@@ -1424,6 +1424,14 @@ namespace MelmeVo
             return PatternStepTrigger.Clone();
         }
 
+        /// <summary>
+        /// 正負の電流（パターンステップ電流）を返す
+        /// </summary>
+        public IKiValue GetPMCurrClone()
+        {
+            return PatternStepCurr.Clone();
+        }
+
         public IKiValue GetPatternStepCurrClone()
         {
             return PatternStepCurr.Clone();

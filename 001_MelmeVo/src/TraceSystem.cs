@@ -25,7 +25,9 @@ namespace MelmeVo
             TRCLV_INF  = 2, /* 情報           */
             TRCLV_MSG  = 3, /* メッセージ（問題なし）*/
             TRCLV_WAR  = 4, /* 警告？（問題あり、パラメータ入力間違いだけど、動作は継続）*/
-            TRCLV_ERR  = 5  /* エラー（処理の中断・停止）*/
+            TRCLV_ERR  = 5, /* エラー（処理の中断・停止）*/
+            INFORM     = TRCLV_INF, /* 情報（別名） */
+            ERROR      = TRCLV_ERR  /* エラー（別名） */
         }
 
         /// <summary>

@@ -127,7 +127,7 @@ namespace SpecInfo
   {
    // Returns default settings with all flags false when the file is missing or cannot be read.
    string sFilePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)
-    + @"\Kikusui\SD007-BPC\" + "CommonSetting.xml";
+    + @"\Dorvatix\SD007-BPC\" + "CommonSetting.xml";
 
    try
    {

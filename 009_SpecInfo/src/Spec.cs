@@ -387,7 +387,7 @@ namespace SpecInfo
   {
    // Any write error is swallowed, so callers cannot tell whether the file was saved.
    string sFilePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)
-    + @"\Kikusui\SD007-BPC\" + fileName;
+    + @"\Dorvatix\SD007-BPC\" + fileName;
 
    try
    {
@@ -449,7 +449,7 @@ namespace SpecInfo
    Spec sSpec;
    Spec sSpec2;
 
-   string sPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Kikusui\SD007-BPC";
+   string sPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Dorvatix\SD007-BPC";
    string sDir = Path.GetDirectoryName(Application.ExecutablePath);
 
    if ( !Directory.Exists(sPath) )
@@ -496,7 +496,7 @@ namespace SpecInfo
   /// <param name="spec"></param>
   static void WriteToAppDataXml( Spec spec )
   {
-   string sFilePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Kikusui\SD007-BPC\Spec.xml";
+   string sFilePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Dorvatix\SD007-BPC\Spec.xml";
    try
    {
     XmlSerializer ser = new XmlSerializer(typeof(Spec));

@@ -38,12 +38,12 @@ namespace SpecInfo
   }
 
   /// <summary>
-  /// The values are passed in DefaultValue's parameter order with the No10Power suffix mode; the
-  /// argument order must match that constructor.
+  /// The values are passed in DefaultValue's parameter order with no power-of-ten suffix scaling;
+  /// the argument order must match that constructor.
   /// </summary>
   public IKiValue ToKiValue()
   {
-   return new DefaultValue(_Id, sCaption, dValue, _dMin, _dMax, dResolution, sFormat, sSuffix, EngineeringSuffixMode.No10Power, _EnableOption, true, _iCansel, _ByteSize );
+   return new DefaultValue(_Id, sCaption, dValue.ToString(sFormat), _dMin, _dMax, dResolution, sFormat, sSuffix, EngineeringSuffixMode.ESM_NORMAL, _EnableOption, true, _iCansel, _ByteSize );
   }
 
   /// <summary>
