@@ -76,6 +76,7 @@ namespace MelmeVo
     {
         AT_TEST_EXECUTIVE = 0,      // テスト実行モジュール
         AT_GRAPH_VIEWER   = 1,      // グラフビューワ
+        AT_FAST_CHARGE    = 2,      // 急速充電
     };
 
     // プロファイル種別
@@ -293,6 +294,8 @@ namespace MelmeVo
         RESULT_CAPACITY_WH,
         RESULT_ELAPSED_TIME,
         EFFICIENT_WORK,
+        DQ_DV,
+        DQ_DI,
         /// <summary>
         /// NONE is fixed at 99 and stands apart from the ordinal columns, so new columns can be
         /// added before it without changing its value.
@@ -322,6 +325,7 @@ namespace MelmeVo
         GT_IV,		// I-Vグラフ
         GT_2PROF,		// 2プロファイルグラフ
         GT_COMP,		// 比較グラフ
+        GT_EFFICIENCY,	// 効率グラフ
     };
 
     // Y軸モード

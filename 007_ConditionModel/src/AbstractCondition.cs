@@ -38,15 +38,15 @@ namespace ConditionModel
 		//●設定時データチェック
 		public MelmeVo.ActionStatus ChkValue()
 		{
-			ActionStatus result = ActionStatus.Succeeded;
-			// With ValueEnabled false no value is checked and Succeeded is returned; otherwise the
+			ActionStatus result = ActionStatus.ACTST_OK;
+			// With ValueEnabled false no value is checked and ACTST_OK is returned; otherwise the
 			// first failing value's status is returned and later values are not checked.
 			if (this.ValueEnabled)
 			{
 				for (int i = 0; i < Values.Length; i++)
 				{
 					result = Values[i].ChkValue();
-					if (result != ActionStatus.Succeeded)
+					if (result != ActionStatus.ACTST_OK)
 						break;
 				}
 			}

@@ -18,7 +18,7 @@ namespace ConditionModel
     /// table name, the record loading, the timing and the setting lists.
     /// </summary>
     [Serializable]
-    public abstract class AbstractProfile : AbstractCondition, IProfile
+    public abstract class AbstractProfile : AbstractCondition, IProfile, IAsserEqual<IProfile>
     {
         protected const int PROF_NAME_COUNT = 0x19;
         protected const int PROF_BASE_INFO = 0;
@@ -323,26 +323,26 @@ namespace ConditionModel
                 this.bsOPCutoff.Clear();
                 switch (type)
                 {
-                    case enumProfileType.Pattern:
-                    case enumProfileType.Cycle:
+                    case enumProfileType.PROFILE_PATTERN:
+                    case enumProfileType.PROFILE_CV_CHARACT:
                         for (int j = 0; j < no; j++)
                         {
                             this.bsOPCutoff.Add(this.oPCutoffPattern[j]);
                         }
                         break;
 
-                    case enumProfileType.ChargeCC:
-                    case enumProfileType.ChargeCCCV:
+                    case enumProfileType.PROFILE_CHG_CC:
+                    case enumProfileType.PROFILE_CHG_CC_CV:
                         for (int k = 0; k < no; k++)
                         {
                             this.bsOPCutoff.Add(this.oPCutoffChg[k]);
                         }
                         break;
 
-                    case enumProfileType.DischargeCC:
-                    case enumProfileType.DischargeCCCV:
-                    case enumProfileType.DischargeCP:
-                    case enumProfileType.DischargeCPCV:
+                    case enumProfileType.PROFILE_DIS_CC:
+                    case enumProfileType.PROFILE_DIS_CC_CV:
+                    case enumProfileType.PROFILE_DIS_CP:
+                    case enumProfileType.PROFILE_DIS_CP_CV:
                         for (int i = 0; i < no; i++)
                         {
                             this.bsOPCutoff.Add(this.oPCutoffDis[i]);
@@ -384,20 +384,20 @@ namespace ConditionModel
             bool enable = false;
             switch (this._enumProfileType)
             {
-                case enumProfileType.Pattern:
-                case enumProfileType.Cycle:
+                case enumProfileType.PROFILE_PATTERN:
+                case enumProfileType.PROFILE_CV_CHARACT:
                     enable = this.oPCutoffPattern[no].Enable;
                     break;
 
-                case enumProfileType.ChargeCC:
-                case enumProfileType.ChargeCCCV:
+                case enumProfileType.PROFILE_CHG_CC:
+                case enumProfileType.PROFILE_CHG_CC_CV:
                     enable = this.oPCutoffChg[no].Enable;
                     break;
 
-                case enumProfileType.DischargeCC:
-                case enumProfileType.DischargeCCCV:
-                case enumProfileType.DischargeCP:
-                case enumProfileType.DischargeCPCV:
+                case enumProfileType.PROFILE_DIS_CC:
+                case enumProfileType.PROFILE_DIS_CC_CV:
+                case enumProfileType.PROFILE_DIS_CP:
+                case enumProfileType.PROFILE_DIS_CP_CV:
                     enable = this.oPCutoffDis[no].Enable;
                     break;
             }
@@ -407,9 +407,12 @@ namespace ConditionModel
         public MemoryStream GetStream()
         {
             MemoryStream ms = new MemoryStream();
-            // The serializer is built for the interface type IProfile and is given this instance.
-            XmlSerializer xser = new XmlSerializer(typeof(IProfile));
-            xser.Serialize(ms, this);
+            // No XmlSerializer can be built for the interface IProfile, so the step writes its own
+            // XML (WriteXml) into the stream.
+            using (XmlWriter writer = XmlWriter.Create(ms))
+            {
+                this.WriteXml(writer);
+            }
             return ms;
         }
 
@@ -837,7 +840,7 @@ namespace ConditionModel
             }
             // With no children only the step element is closed. With children, a "Child" wrapper
             // is opened, so two end elements are needed.
-            if (base.GetChild(0) == null)
+            if (this.GetChild(0) == null)
             {
                 writer.WriteEndElement();
             }
@@ -846,9 +849,9 @@ namespace ConditionModel
                 writer.WriteStartElement("Child");
                 // Children are taken by index until GetChild returns null, so the first null ends
                 // the list even if later slots are filled.
-                for (int l = 0; base.GetChild(l) != null; l++)
+                for (int l = 0; this.GetChild(l) != null; l++)
                 {
-                    base.GetChild(l).WriteXml(writer);
+                    this.GetChild(l).WriteXml(writer);
                 }
                 // ProfileSL01 is written only inside the Child wrapper, so a step without children
                 // never writes it.
@@ -873,7 +876,7 @@ namespace ConditionModel
                 thumb = string.Concat(new object[] { obj2, this.Values[i].CaptionLocal, "=", ((IFormattable) this.Values[i]).ToString("ws", null), ",", this.Values[i].Enabled, "\r\n" });
                 // In every step type except Pattern, a disabled RestTemp hides the value right
                 // after it, so that entry is skipped.
-                if ((this.Values[i].CaptionLocal == Resources.RestTemp) && (!this.Values[i].Enabled && (this._enumProfileType != enumProfileType.Pattern)))
+                if ((this.Values[i].CaptionLocal == Resources.RestTemp) && (!this.Values[i].Enabled && (this._enumProfileType != enumProfileType.PROFILE_PATTERN)))
                 {
                     i++;
                 }
@@ -1210,11 +1213,11 @@ namespace ConditionModel
             double d = val.ToDouble();
             if (optInt)
             {
-                this.Values[x].SetValue(ActionMode.RESULT, (int) d);
+                this.Values[x].SetValue(ActionMode.DIRECT, (int) d);
             }
             else
             {
-                this.Values[x].SetValue(ActionMode.RESULT, d);
+                this.Values[x].SetValue(ActionMode.DIRECT, d);
             }
             this.Values[x].Enabled = true;
         }
@@ -1387,9 +1390,9 @@ namespace ConditionModel
             }
             // The children are walked over this side's count only. If other has extra children,
             // they are not noticed.
-            for (int i = 0; base.GetChild(i) != null; i++)
+            for (int i = 0; this.GetChild(i) != null; i++)
             {
-                IConditionModel c1 = base.GetChild(i);
+                IConditionModel c1 = this.GetChild(i);
                 IConditionModel c2 = other.GetChild(i);
                 if (c2 == null)
                 {
@@ -1426,9 +1429,9 @@ namespace ConditionModel
             {
                 this._JumpSeq[i].AssertEqual(other.Jumpes[i], tf);
             }
-            for (int i = 0; base.GetChild(i) != null; i++)
+            for (int i = 0; this.GetChild(i) != null; i++)
             {
-                base.GetChild(i).Equals(other.GetChild(i));
+                this.GetChild(i).Equals(other.GetChild(i));
             }
         }
 

@@ -329,29 +329,29 @@ namespace ConditionModel
 		#region miscellane
 		private ActionStatus chkValueGrope1()
 		{
-            ActionStatus errChk = ActionStatus.OK;
+            ActionStatus errChk = ActionStatus.ACTST_OK;
             errChk = OVP.ChkValue();
-            if (errChk != ActionStatus.OK)
+            if (errChk != ActionStatus.ACTST_OK)
             {
                 return errChk;
             }
             errChk = UVP.ChkValue();
-            if (errChk != ActionStatus.OK)
+            if (errChk != ActionStatus.ACTST_OK)
             {
                 return errChk;
             }
             errChk = OAH.ChkValue();
-            if (errChk != ActionStatus.OK)
+            if (errChk != ActionStatus.ACTST_OK)
             {
                 return errChk;
             }
 			errChk = OTP.ChkValue();
-			if (errChk != ActionStatus.OK)
+			if (errChk != ActionStatus.ACTST_OK)
 			{
 				return errChk;
 			}
 			errChk = OCP.ChkValue();
-			if (errChk != ActionStatus.OK)
+			if (errChk != ActionStatus.ACTST_OK)
 			{
 				return errChk;
 			}
@@ -360,29 +360,29 @@ namespace ConditionModel
 
 		private ActionStatus chkValueGrope2()
 		{
-			ActionStatus errChk = ActionStatus.OK;
+			ActionStatus errChk = ActionStatus.ACTST_OK;
 			errChk = modelInformation.ChkValue();
-            if (errChk != ActionStatus.OK)
+            if (errChk != ActionStatus.ACTST_OK)
             {
                 return errChk;
             }
             errChk = module.ChkValue();
-            if (errChk != ActionStatus.OK)
+            if (errChk != ActionStatus.ACTST_OK)
             {
                 return errChk;
             }
             errChk = deltaTime.ChkValue();
-            if (errChk != ActionStatus.OK)
+            if (errChk != ActionStatus.ACTST_OK)
             {
                 return errChk;
             }
             errChk = op01Pfx.chkValue();
-            if (errChk != ActionStatus.OK)
+            if (errChk != ActionStatus.ACTST_OK)
             {
                 return errChk;
             }
             errChk = m_ProtectSL01.ChkValue();
-            if (errChk != ActionStatus.OK)
+            if (errChk != ActionStatus.ACTST_OK)
             {
                 return errChk;
             }
@@ -397,14 +397,14 @@ namespace ConditionModel
 		{
 			// Protections are checked before model information, module, delta time and option
 			// settings. The first non-OK status is returned.
-			ActionStatus errChk = ActionStatus.OK;
+			ActionStatus errChk = ActionStatus.ACTST_OK;
 			errChk = chkValueGrope1();
-			if (errChk != ActionStatus.OK)
+			if (errChk != ActionStatus.ACTST_OK)
 			{
 				return errChk;
 			}
 			errChk = chkValueGrope2();
-			if (errChk != ActionStatus.OK)
+			if (errChk != ActionStatus.ACTST_OK)
 			{
 				return errChk;
 			}
@@ -676,7 +676,7 @@ namespace ConditionModel
                 oah.kiProtectValue.Format = "0.000";
                 oah.kiProtectValue.dMax = 2000;
                 oah.kiProtectValue.dMin = 0;
-                oah.kiProtectValue.SetValue(ActionMode.VALUE, dCapa);
+                oah.kiProtectValue.SetValue(ActionMode.DIRECT, dCapa);
                 BinarySerialize(arg, oah.kiProtectValue);
                 // Byte 19 follows the OAH value and is always 1, whether or not OAH is enabled.
                 arg[19] = 0x01;

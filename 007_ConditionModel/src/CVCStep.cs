@@ -29,14 +29,14 @@ namespace ConditionModel {
             // The value kind follows the type: current, power, or a ratio for both percent kinds;
             // any other type leaves Values[1] null.
             switch (cccp) {
-                case enumCCCPPERCENT.CurChg:
+                case enumCCCPPERCENT.CC:
                     Values[1] = pfx2500.GetPatternStepCurrClone(); Values[1].Id = 23002;
                     break;
-                case enumCCCPPERCENT.PowChg:
+                case enumCCCPPERCENT.CP:
                     Values[1] = pfx2500.GetPatternStepPowClone();
                     break;
-                case enumCCCPPERCENT.VolPercent:
-                case enumCCCPPERCENT.CurPercent:
+                case enumCCCPPERCENT.CP_PERCENT:
+                case enumCCCPPERCENT.CC_PERCENT:
                     Values[1] = pfx2500.GetPatternStepRatioClone();
                     break;
             }            
@@ -45,7 +45,7 @@ namespace ConditionModel {
 
             SetCaption("Step" + no);
 
-            _PatternType = enumPatternType.Normal;
+            _PatternType = enumPatternType.PATTERN_CC_CHG;
         }
 
         /// <summary>
@@ -62,14 +62,14 @@ namespace ConditionModel {
             Values[0] = new DefaultValue(23001, "Type", cccp.ToString(), 20);
 
             switch (cccp) {
-                case enumCCCPPERCENT.CurChg:
+                case enumCCCPPERCENT.CC:
                     Values[1] = pfx2500.GetPatternStepCurrClone(); Values[1].Id = 23002;
                     break;
-                case enumCCCPPERCENT.PowChg:
+                case enumCCCPPERCENT.CP:
                     Values[1] = pfx2500.GetPatternStepPowClone();
                     break;
-                case enumCCCPPERCENT.VolPercent:
-                case enumCCCPPERCENT.CurPercent:
+                case enumCCCPPERCENT.CP_PERCENT:
+                case enumCCCPPERCENT.CC_PERCENT:
                     Values[1] = pfx2500.GetPatternStepRatioClone();
                     break;
             }
@@ -80,7 +80,7 @@ namespace ConditionModel {
 
             SetCaption("Step" + no);
 
-            _PatternType = enumPatternType.Normal;
+            _PatternType = enumPatternType.PATTERN_CC_CHG;
         }
 
         /// <summary>
@@ -110,14 +110,14 @@ namespace ConditionModel {
             Values[0] = new DefaultValue(23001, "Type", cccp.ToString(), 20);
 
             switch (cccp) {
-                case enumCCCPPERCENT.CurChg:
+                case enumCCCPPERCENT.CC:
                     Values[1] = pfx2500.GetPatternStepCurrClone(); Values[1].Id = 23002;
                     break;
-                case enumCCCPPERCENT.PowChg:
+                case enumCCCPPERCENT.CP:
                     Values[1] = pfx2500.GetPatternStepPowClone();
                     break;
-                case enumCCCPPERCENT.VolPercent:
-                case enumCCCPPERCENT.CurPercent:
+                case enumCCCPPERCENT.CP_PERCENT:
+                case enumCCCPPERCENT.CC_PERCENT:
                     Values[1] = pfx2500.GetPatternStepRatioClone();
                     break;
             }
@@ -133,7 +133,7 @@ namespace ConditionModel {
 
             SetCaption("Step" + no);
 
-            _PatternType = enumPatternType.Normal;
+            _PatternType = enumPatternType.PATTERN_CC_CHG;
         }
         /// <summary>
         /// DBから作成.
@@ -146,14 +146,14 @@ namespace ConditionModel {
             Values[0] = new DefaultValue(23001, "Type", cccp.ToString(), 20);
 
             switch (cccp) {
-                case enumCCCPPERCENT.CurChg:
+                case enumCCCPPERCENT.CC:
                     Values[1] = pfx2500.GetPatternStepCurrClone(); Values[1].Id = 23002;
                     break;
-                case enumCCCPPERCENT.PowChg:
+                case enumCCCPPERCENT.CP:
                     Values[1] = pfx2500.GetPatternStepPowClone();
                     break;
-                case enumCCCPPERCENT.VolPercent:
-                case enumCCCPPERCENT.CurPercent:
+                case enumCCCPPERCENT.CP_PERCENT:
+                case enumCCCPPERCENT.CC_PERCENT:
                     Values[1] = pfx2500.GetPatternStepRatioClone();
                     break;
             }

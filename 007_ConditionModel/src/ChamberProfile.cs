@@ -648,6 +648,42 @@ namespace ConditionModel
             ChamberProfile retobj = new ChamberProfile(this.Caption, Values, listchamberstep, pfx2500);
             return retobj;
         }
+
+        /// <summary>
+        /// 恒温槽は恒温槽ドライバで動かすので、PFXへ送るパラメータはありません(Pauseと同じ)。
+        /// </summary>
+        public override byte[] GetParameter(int cnt)
+        {
+            return null;
+        }
+
+        public override void SetParameter(byte[] param)
+        {
+        }
+
+        public override void OnDeserialized()
+        {
+        }
+
+        /// <summary>
+        /// 恒温槽プロファイルにはOPカットオフもリンクで受ける値もありません。
+        /// </summary>
+        public override IKiValue[] GetOpSettingList(Op01Pfx op01pfx)
+        {
+            return null;
+        }
+
+        public override void OpCopy(int no)
+        {
+        }
+
+        public override void OpPaste(int no)
+        {
+        }
+
+        public override void SetChainResult(Link val)
+        {
+        }
         #endregion
         #region IDisposableメンバ
         ~ChamberProfile()

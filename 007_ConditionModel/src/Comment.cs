@@ -296,6 +296,19 @@ namespace ConditionModel
 		}
 
 		/// <summary>
+		/// コメントは装置に送らないので、パラメータはありません。
+		/// </summary>
+		public override byte[] GetParameter(int cnt)
+		{
+			throw new NotSupportedException();
+		}
+
+		public override void SetParameter(byte[] param)
+		{
+			throw new NotSupportedException();
+		}
+
+		/// <summary>
 		/// デシリアライズされるときの処理
 		/// </summary>
 		public override void OnDeserialized()

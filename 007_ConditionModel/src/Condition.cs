@@ -19,7 +19,7 @@ namespace ConditionModel
         private string _GUID;
         // モデルID 
         private int _ModelID;
-        private enumVoltRange _VoltRange = enumVoltRange.Low;
+        private enumVoltRange _VoltRange = enumVoltRange.VOLT_LO;
 
         /* 動作情報クラスの参照 */
         private Pfx2500 _Pfx2500Info;
@@ -320,13 +320,13 @@ namespace ConditionModel
             // Only protection and general are checked, and the first status that is not OK is
             // returned.
             result = btProtectionAndOptions.chkValue();
-            if (result != ActionStatus.OK)
+            if (result != ActionStatus.ACTST_OK)
             {
                 return result;
             }
 
             result = general.ChkValue();
-            if (result != ActionStatus.OK)
+            if (result != ActionStatus.ACTST_OK)
             {
                 return result;
             }
@@ -492,7 +492,7 @@ namespace ConditionModel
             }
             catch
             {
-                this._VoltRange = enumVoltRange.High;
+                this._VoltRange = enumVoltRange.VOLT_HI;
             }
             try
             {
@@ -605,13 +605,13 @@ namespace ConditionModel
 
             // The range is taken from the info, then the spec is reloaded. The return value
             // reports whether the table had a spec for the id.
-            if (this._Pfx2500Info.VoltRange == enumVoltRange.High)
+            if (this._Pfx2500Info.VoltRange == enumVoltRange.VOLT_HI)
             {
-                this._VoltRange = enumVoltRange.High;
+                this._VoltRange = enumVoltRange.VOLT_HI;
             }
             else
             {
-                this._VoltRange = enumVoltRange.Low;
+                this._VoltRange = enumVoltRange.VOLT_LO;
             }
 
             this._Spec = Spec.ReadSpecInfo();
@@ -633,13 +633,13 @@ namespace ConditionModel
 
             if (vrange)
             {
-                this._Pfx2500Info.VoltRange = enumVoltRange.High;
-                this._VoltRange = enumVoltRange.High;
+                this._Pfx2500Info.VoltRange = enumVoltRange.VOLT_HI;
+                this._VoltRange = enumVoltRange.VOLT_HI;
             }
             else
             {
-                this._Pfx2500Info.VoltRange = enumVoltRange.Low;
-                this._VoltRange = enumVoltRange.Low;
+                this._Pfx2500Info.VoltRange = enumVoltRange.VOLT_LO;
+                this._VoltRange = enumVoltRange.VOLT_LO;
             }
 
             this._Spec = Spec.ReadSpecInfo();

@@ -52,22 +52,22 @@ namespace ConditionModel {
 		}
 
 		public ActionStatus ChkValue() {
-			ActionStatus err = ActionStatus.SUCCESS;
+			ActionStatus err = ActionStatus.ACTST_OK;
 
 			err = comment.ChkValue();
-			if (err != ActionStatus.SUCCESS) return err;
+			if (err != ActionStatus.ACTST_OK) return err;
 
 			err = nominal.ChkValue();
-			if (err != ActionStatus.SUCCESS) return err;
+			if (err != ActionStatus.ACTST_OK) return err;
 
 			err = lifeJudgement.ChkValue();
-			if (err != ActionStatus.SUCCESS) return err;
+			if (err != ActionStatus.ACTST_OK) return err;
 
 			err = socdod.ChkValue();
-			if (err != ActionStatus.SUCCESS) return err;
+			if (err != ActionStatus.ACTST_OK) return err;
 
 			err = currpol.ChkValue();
-			if (err != ActionStatus.SUCCESS) return err;
+			if (err != ActionStatus.ACTST_OK) return err;
 
 			return err;
 		}

@@ -59,17 +59,17 @@ namespace ConditionModel
             {
                 // Discharge profiles only use the maximum voltage, so the minimum is cancelled and
                 // the mode becomes 1.
-                case (enumProfileType.MB300Disc4):
-                case (enumProfileType.MB300PulseDis4):
+                case (enumProfileType.PROFILE_DIS_CC):
+                case (enumProfileType.PROFILE_DIS_CP):
+                case (enumProfileType.PROFILE_DIS_CC_CV):
+                case (enumProfileType.PROFILE_DIS_CP_CV):
                     Values[iMinVolt].SetCansel();
                     m_CutMax = 1;
                     break;
                 // Charge profiles only use the minimum voltage, so the maximum is cancelled and
                 // the mode becomes 2.
-                case (enumProfileType.MB300Charge5):
-                case (enumProfileType.MB300CVCharge5):
-                case (enumProfileType.MB300PulseCharge5):
-                case (enumProfileType.MB300CVPulseCharge5):
+                case (enumProfileType.PROFILE_CHG_CC):
+                case (enumProfileType.PROFILE_CHG_CC_CV):
                     Values[iMaxVolt].SetCansel();
                     m_CutMax = 2;
                     break;

@@ -215,7 +215,7 @@ namespace ConditionModel
         /// <returns>チェック結果</returns>
         public MelmeVo.ActionStatus chkValue()
         {
-            MelmeVo.ActionStatus ret = MelmeVo.ActionStatus.noError;
+            MelmeVo.ActionStatus ret = MelmeVo.ActionStatus.ACTST_OK;
 
             // Only the common settings are range-checked here, not the per-channel arrays.
             ret = op01Info.ChkValue();

@@ -71,7 +71,7 @@ namespace ConditionModel
 
             //20111120 パターン名称を変更
             this.sProfileType = "CVCharateristic";
-            this._enumProfileType = enumProfileType.CVCharateristic;
+            this._enumProfileType = enumProfileType.PROFILE_CV_CHARACT;
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace ConditionModel
             // Replaces the empty twelve-slot array from preprocessing with filled patterns.
             this.oPCutoffPattern = this.NewOPCutoffPattern(pfx2500);
 
-            this.m_ProfileSL01 = new ProfileSL01(0, this.pfx2500, enumProfileType.CVCharateristic);
+            this.m_ProfileSL01 = new ProfileSL01(0, this.pfx2500, enumProfileType.PROFILE_CV_CHARACT);
 
             SetCaption("CVCharateristic");
         }
@@ -140,7 +140,7 @@ namespace ConditionModel
 
             this.oPCutoffPattern = this.NewOPCutoffPattern(pfx2500);
 
-            this.m_ProfileSL01 = new ProfileSL01(0, this.pfx2500, enumProfileType.CVCharateristic);
+            this.m_ProfileSL01 = new ProfileSL01(0, this.pfx2500, enumProfileType.PROFILE_CV_CHARACT);
 
             SetCaption("CVCharateristic");
         }
@@ -174,7 +174,7 @@ namespace ConditionModel
                 this._Step.Add((CVCStep)sList[i].Clone());
             }
 
-            this.m_ProfileSL01 = new ProfileSL01(0, this.pfx2500, enumProfileType.CVCharateristic);
+            this.m_ProfileSL01 = new ProfileSL01(0, this.pfx2500, enumProfileType.PROFILE_CV_CHARACT);
 
             SetCaption("CVCharateristic");
         }
@@ -227,7 +227,7 @@ namespace ConditionModel
                 this._Step.Add(currStep);
             }
 
-            this.m_ProfileSL01 = new ProfileSL01(0, this.pfx2500, enumProfileType.CVCharateristic);
+            this.m_ProfileSL01 = new ProfileSL01(0, this.pfx2500, enumProfileType.PROFILE_CV_CHARACT);
             this.m_ProfileSL01.ReadXml(reader);
 
             reader.ReadEndElement();
@@ -319,20 +319,20 @@ namespace ConditionModel
                 dbRs.Fields[b.Caption].Value = b.Text;
 
                 // Uses the same "g_n" to index mapping as the DB constructor.
-                this.oPCutoffPattern[0].setRecord(dbRs, "1_1", enumProfileType.CVCharateristic);
-                this.oPCutoffPattern[1].setRecord(dbRs, "1_2", enumProfileType.CVCharateristic);
-                this.oPCutoffPattern[2].setRecord(dbRs, "1_3", enumProfileType.CVCharateristic);
-                this.oPCutoffPattern[3].setRecord(dbRs, "1_4", enumProfileType.CVCharateristic);
+                this.oPCutoffPattern[0].setRecord(dbRs, "1_1", enumProfileType.PROFILE_CV_CHARACT);
+                this.oPCutoffPattern[1].setRecord(dbRs, "1_2", enumProfileType.PROFILE_CV_CHARACT);
+                this.oPCutoffPattern[2].setRecord(dbRs, "1_3", enumProfileType.PROFILE_CV_CHARACT);
+                this.oPCutoffPattern[3].setRecord(dbRs, "1_4", enumProfileType.PROFILE_CV_CHARACT);
 
-                this.oPCutoffPattern[4].setRecord(dbRs, "2_1", enumProfileType.CVCharateristic);
-                this.oPCutoffPattern[5].setRecord(dbRs, "2_2", enumProfileType.CVCharateristic);
-                this.oPCutoffPattern[6].setRecord(dbRs, "2_3", enumProfileType.CVCharateristic);
-                this.oPCutoffPattern[7].setRecord(dbRs, "2_4", enumProfileType.CVCharateristic);
+                this.oPCutoffPattern[4].setRecord(dbRs, "2_1", enumProfileType.PROFILE_CV_CHARACT);
+                this.oPCutoffPattern[5].setRecord(dbRs, "2_2", enumProfileType.PROFILE_CV_CHARACT);
+                this.oPCutoffPattern[6].setRecord(dbRs, "2_3", enumProfileType.PROFILE_CV_CHARACT);
+                this.oPCutoffPattern[7].setRecord(dbRs, "2_4", enumProfileType.PROFILE_CV_CHARACT);
 
-                this.oPCutoffPattern[8].setRecord(dbRs, "3_1", enumProfileType.CVCharateristic);
-                this.oPCutoffPattern[9].setRecord(dbRs, "3_2", enumProfileType.CVCharateristic);
-                this.oPCutoffPattern[10].setRecord(dbRs, "3_3", enumProfileType.CVCharateristic);
-                this.oPCutoffPattern[11].setRecord(dbRs, "3_4", enumProfileType.CVCharateristic);                
+                this.oPCutoffPattern[8].setRecord(dbRs, "3_1", enumProfileType.PROFILE_CV_CHARACT);
+                this.oPCutoffPattern[9].setRecord(dbRs, "3_2", enumProfileType.PROFILE_CV_CHARACT);
+                this.oPCutoffPattern[10].setRecord(dbRs, "3_3", enumProfileType.PROFILE_CV_CHARACT);
+                this.oPCutoffPattern[11].setRecord(dbRs, "3_4", enumProfileType.PROFILE_CV_CHARACT);                
             }
             catch
             {
@@ -388,8 +388,8 @@ namespace ConditionModel
             // current.
             return
             this.EnableCapaRatio
-                ? enumCCCPPERCENT.CCCPPERCENT
-                : enumCCCPPERCENT.CCCPAMP;
+                ? enumCCCPPERCENT.CC_PERCENT
+                : enumCCCPPERCENT.CC;
 
         }
 
@@ -988,6 +988,26 @@ namespace ConditionModel
         }
 
         /// <summary>
+        /// リンク入力の最大電圧を最大電圧[0]へ、最小電圧を最小電圧[1]へ入れます。時間の入力を受ける値はありません。
+        /// </summary>
+        public override void SetChainResult(Link val)
+        {
+            if (val == null || this.Link == null)
+            {
+                return;
+            }
+            switch (this.Link.InValue)
+            {
+                case LinkJumpData.INP_MAX_VOLT:
+                    this.SetChainResult(val.Value, 0, false);
+                    break;
+                case LinkJumpData.INP_MIN_VOLT:
+                    this.SetChainResult(val.Value, 1, false);
+                    break;
+            }
+        }
+
+        /// <summary>
         /// i回目のバイナリを取得する　cnt+1で最終が取得できるので
         /// cnt==0で前処理cnt==cnt+1で後処理
         /// </summary>
@@ -1152,7 +1172,7 @@ namespace ConditionModel
                 CVCStep step;
                 for (Int32 i = 0; i < this.stepcount_max; i++)
                 {
-                    step = new CVCStep(pfx2500,i,enumCCCPPERCENT.CCCPAMP);
+                    step = new CVCStep(pfx2500,i,enumCCCPPERCENT.CC);
                     step.SetParameter(param);
                     this._Step.Add(step);
                 }
@@ -1232,7 +1252,7 @@ namespace ConditionModel
                     this._Step[i].kiValue = pfx2500.GetPatternStepCurrClone();
                     // The new value gets this fixed id so it is treated as a step current.
                     this._Step[i].kiValue.Id = 23002;
-                    this._Step[i].kiValue.SetValue(MelmeVo.ActionMode.Recorder, backup.ToDouble() * NominaldAh / 100);
+                    this._Step[i].kiValue.SetValue(MelmeVo.ActionMode.DIRECT, backup.ToDouble() * NominaldAh / 100);
                 }
                 this.Values[2].Enabled = false;
             }

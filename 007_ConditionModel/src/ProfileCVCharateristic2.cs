@@ -34,7 +34,7 @@ namespace ConditionModel {
 
             b = pfx2500.GetUnbalanceMarginClone();
             sProfileType = "CVCharateristic";
-            _enumProfileType = enumProfileType.eCVChara;
+            _enumProfileType = enumProfileType.PROFILE_CV_CHARACT;
         }
 
         /// <summary>
@@ -61,10 +61,10 @@ namespace ConditionModel {
             // 1 reaches that division.
             Values[7]     = new DefaultValue(0, "StepCount", 1, 1, 2000, (double)1, "Cnt",
                 false, true, 0, 2, 0, 0);
-            Values[8]       = new DefaultValue(5014, "OnTime", (double)0, (double)0,
-                9999.9, 0.1, "0.0", "s", EngineeringSuffixMode.kNone, true, true, -1, 4);
-            Values[9]      = new DefaultValue(5014, "OffTime", (double)0, (double)0,
-                9999.9, 0.1, "0.0", "s", EngineeringSuffixMode.kNone, true, true, -1, 4);
+            Values[8]       = new DefaultValue(5014, "OnTime", "0", (double)0,
+                9999.9, 0.1, "0.0", "s", EngineeringSuffixMode.ESM_NORMAL, true, true, -1, 4);
+            Values[9]      = new DefaultValue(5014, "OffTime", "0", (double)0,
+                9999.9, 0.1, "0.0", "s", EngineeringSuffixMode.ESM_NORMAL, true, true, -1, 4);
             Values[10]     = pfx2500.GetStartStepClone();
             // The total time is kept outside Values, so it is neither serialized to XML nor saved
             // to the DB. It is used only for the final packet.
@@ -77,7 +77,7 @@ namespace ConditionModel {
         /// <param name="ID">モデルの種類</param>
         public ProfileCVCharateristic2(ModelID ID, enumVoltRange voltRange) {
             pfx2500 = new Pfx2500();
-            pfx2500.setModelID(ID);
+            pfx2500.setModelID((int)ID);
             pfx2500.VoltRange = voltRange;
 
             Preprocessing_Chara_CV();
@@ -164,19 +164,19 @@ namespace ConditionModel {
             // Any missing or mistyped field stops the load silently. The remaining Values then
             // keep their defaults, and the cutoff patterns not yet read stay null.
             try {
-                _ProfileID = dbRs.Fields[ConditionModelAbs.sProfileID].Value.ToString();
-                _Pattern_ID = (int)dbRs.Fields[ConditionModelAbs.sPatternID].Value;
+                _ProfileID = dbRs.Fields[sProfileID].Value.ToString();
+                _Pattern_ID = (int)dbRs.Fields[sPatternID].Value;
 
                 Values[0].Text = dbRs.Fields[Values[0].Caption].Value.ToString();
-                Values[0].Enabled = (bool)dbRs.Fields[Values[0].Caption + ConditionModelAbs.sTableEnable].Value;
+                Values[0].Enabled = (bool)dbRs.Fields[Values[0].Caption + sTableEnable].Value;
                 Values[1].Text = dbRs.Fields[Values[1].Caption].Value.ToString();
-                Values[1].Enabled = (bool)dbRs.Fields[Values[1].Caption + ConditionModelAbs.sTableEnable].Value;
+                Values[1].Enabled = (bool)dbRs.Fields[Values[1].Caption + sTableEnable].Value;
                 Values[3].Text = dbRs.Fields[Values[3].Caption].Value.ToString();
-                Values[3].Enabled = (bool)dbRs.Fields[Values[3].Caption + ConditionModelAbs.sTableEnable].Value;
+                Values[3].Enabled = (bool)dbRs.Fields[Values[3].Caption + sTableEnable].Value;
                 // Values[2] is stored only as a flag, with no text column.
                 Values[2].Enabled = (bool)dbRs.Fields[Values[2].Caption].Value;
                 Values[4].Text = dbRs.Fields[Values[4].Caption].Value.ToString();
-                Values[4].Enabled = (bool)dbRs.Fields[Values[4].Caption + ConditionModelAbs.sTableEnable].Value;
+                Values[4].Enabled = (bool)dbRs.Fields[Values[4].Caption + sTableEnable].Value;
                 
                 b.Text = dbRs.Fields[b.Caption].Value.ToString();
 
@@ -214,14 +214,14 @@ namespace ConditionModel {
         public override void SetRecord(dao.Recordset dbRs) {
             try {
                 dbRs.Fields[Values[0].Caption].Value = Values[0].Text;
-                dbRs.Fields[Values[0].Caption + ConditionModelAbs.sTableEnable].Value = Values[0].Enabled;
+                dbRs.Fields[Values[0].Caption + sTableEnable].Value = Values[0].Enabled;
                 dbRs.Fields[Values[1].Caption].Value = Values[1].Text;
-                dbRs.Fields[Values[1].Caption + ConditionModelAbs.sTableEnable].Value = Values[1].Enabled;
+                dbRs.Fields[Values[1].Caption + sTableEnable].Value = Values[1].Enabled;
                 dbRs.Fields[Values[3].Caption].Value = Values[3].Text;
-                dbRs.Fields[Values[3].Caption + ConditionModelAbs.sTableEnable].Value = Values[3].Enabled;
+                dbRs.Fields[Values[3].Caption + sTableEnable].Value = Values[3].Enabled;
                 dbRs.Fields[Values[2].Caption].Value = Values[2].Enabled;
                 dbRs.Fields[Values[4].Caption].Value = Values[4].Text;
-                dbRs.Fields[Values[4].Caption + ConditionModelAbs.sTableEnable].Value = Values[4].Enabled;
+                dbRs.Fields[Values[4].Caption + sTableEnable].Value = Values[4].Enabled;
 
                 dbRs.Fields[b.Caption].Value = b.Text;
 
@@ -234,18 +234,18 @@ namespace ConditionModel {
                 dbRs.Fields[Values[9].Caption].Value = Values[9].ToInt32();
                 dbRs.Fields[Values[10].Caption].Value = Values[10].Text ;
 
-                oPCutoffPattern[0].setRecord(dbRs, "1_1", enumProfileType.eCVChara);
-                oPCutoffPattern[1].setRecord(dbRs, "1_2", enumProfileType.eCVChara);
-                oPCutoffPattern[2].setRecord(dbRs, "1_3", enumProfileType.eCVChara);
-                oPCutoffPattern[3].setRecord(dbRs, "1_4", enumProfileType.eCVChara);
-                oPCutoffPattern[4].setRecord(dbRs, "2_1", enumProfileType.eCVChara);
-                oPCutoffPattern[5].setRecord(dbRs, "2_2", enumProfileType.eCVChara);
-                oPCutoffPattern[6].setRecord(dbRs, "2_3", enumProfileType.eCVChara);
-                oPCutoffPattern[7].setRecord(dbRs, "2_4", enumProfileType.eCVChara);
-                oPCutoffPattern[8].setRecord(dbRs, "3_1", enumProfileType.eCVChara);
-                oPCutoffPattern[9].setRecord(dbRs, "3_2", enumProfileType.eCVChara);
-                oPCutoffPattern[10].setRecord(dbRs, "3_3", enumProfileType.eCVChara);
-                oPCutoffPattern[11].setRecord(dbRs, "3_4", enumProfileType.eCVChara);
+                oPCutoffPattern[0].setRecord(dbRs, "1_1", enumProfileType.PROFILE_CV_CHARACT);
+                oPCutoffPattern[1].setRecord(dbRs, "1_2", enumProfileType.PROFILE_CV_CHARACT);
+                oPCutoffPattern[2].setRecord(dbRs, "1_3", enumProfileType.PROFILE_CV_CHARACT);
+                oPCutoffPattern[3].setRecord(dbRs, "1_4", enumProfileType.PROFILE_CV_CHARACT);
+                oPCutoffPattern[4].setRecord(dbRs, "2_1", enumProfileType.PROFILE_CV_CHARACT);
+                oPCutoffPattern[5].setRecord(dbRs, "2_2", enumProfileType.PROFILE_CV_CHARACT);
+                oPCutoffPattern[6].setRecord(dbRs, "2_3", enumProfileType.PROFILE_CV_CHARACT);
+                oPCutoffPattern[7].setRecord(dbRs, "2_4", enumProfileType.PROFILE_CV_CHARACT);
+                oPCutoffPattern[8].setRecord(dbRs, "3_1", enumProfileType.PROFILE_CV_CHARACT);
+                oPCutoffPattern[9].setRecord(dbRs, "3_2", enumProfileType.PROFILE_CV_CHARACT);
+                oPCutoffPattern[10].setRecord(dbRs, "3_3", enumProfileType.PROFILE_CV_CHARACT);
+                oPCutoffPattern[11].setRecord(dbRs, "3_4", enumProfileType.PROFILE_CV_CHARACT);
             } catch (Exception) {
             }
         }
@@ -276,9 +276,9 @@ namespace ConditionModel {
         public enumCCCPPERCENT GetCVCMode() {
             enumCCCPPERCENT peMode;
             if (EnableCapaRatio)
-                peMode = enumCCCPPERCENT.Percent;
+                peMode = enumCCCPPERCENT.CC_PERCENT;
             else
-                peMode = enumCCCPPERCENT.Volt;
+                peMode = enumCCCPPERCENT.CC;
             return peMode;
         }
 
@@ -407,16 +407,16 @@ namespace ConditionModel {
             int i;
 
             // Condition
-            value = new DefaultValue(enumValueKind.ksString, "CONDITION", "", 20);
+            value = new DefaultValue(0, "CONDITION", "", 20);
             kvl.Add(value);
 
             // 条件選択表記
-            value = new DefaultValue(enumValueKind.ksString, "SeqNo_ProfNo",
+            value = new DefaultValue(0, "SeqNo_ProfNo",
                "S" + (this.SeqNo + 1).ToString() + "  /  P" + (ProfNo + 1).ToString(), 30);
             kvl.Add(value);
 
             // プロファイルタイプ
-            value = new DefaultValue(enumValueKind.ksString, profileName.kiType.Caption,
+            value = new DefaultValue(0, profileName.kiType.Caption,
                 profileName.LocalTypeName, 30);
             kvl.Add(value);
 
@@ -430,7 +430,7 @@ namespace ConditionModel {
             kvl.Add(profileName.kiCategory2);
 
             // Setting
-            value = new DefaultValue(enumValueKind.ksString, "SETLIST_SETTING", "", 20);
+            value = new DefaultValue(0, "SETLIST_SETTING", "", 20);
             kvl.Add(value);
             for (i = 0; i < Values.Length; i++) {
                 // Index 2 (capacity-ratio enable) is left out of the settings list.
@@ -460,7 +460,7 @@ namespace ConditionModel {
                 return null;
 
             // Condition
-            value = new DefaultValue(enumValueKind.ksString, "OP_CONDITION", "", 20);
+            value = new DefaultValue(0, "OP_CONDITION", "", 20);
             kvl.Add(value);
 
             // Each unit has 4 channels. The loop indexes opM with the same index, so opM must have
@@ -478,7 +478,7 @@ namespace ConditionModel {
                             oPCutoffPattern[i].KiMaxTemp.Suffix;
                     } else strOPCutCond = msgtxt.None;
 
-                    value = new DefaultValue(enumValueKind.ksString, "OPPAT_CUTCOND" + i.ToString(),
+                    value = new DefaultValue(0, "OPPAT_CUTCOND" + i.ToString(),
                         strMessage + " / " + strOPCutCond, 25);
                     kvl.Add(value);
                 }
@@ -486,7 +486,7 @@ namespace ConditionModel {
 
             // A placeholder "None" margin entry is added first. It is replaced by the real margin
             // value if any pattern has unbalance checking enabled.
-            value = new DefaultValue(enumValueKind.ksString,
+            value = new DefaultValue(0,
                 oPCutoffPattern[0].KiUnblanceMargin.Caption, msgtxt.None, 25);
             kvl.Add(value);
 
@@ -524,6 +524,16 @@ namespace ConditionModel {
 
         public override string GetTableName() {
             return "tblCVChara";
+        }
+        /// <summary>
+        /// ProfileCVCharateristicと同じ: 最大電圧の入力は[0]へ、最小電圧の入力は[1]へ。
+        /// </summary>
+        public override void SetChainResult(Link val) {
+            if (val == null || Link == null) return;
+            switch (Link.InValue) {
+                case LinkJumpData.INP_MAX_VOLT: SetChainResult(val.Value, 0, false); break;
+                case LinkJumpData.INP_MIN_VOLT: SetChainResult(val.Value, 1, false); break;
+            }
         }
         /// <summary>
         /// Builds one outgoing packet per call. cnt 0 is the header, cnt 1..endcount-1 carry step
@@ -631,16 +641,16 @@ namespace ConditionModel {
                     // zero-filled.
                     if ((SendPat * 25 + i) < stepcnt) {
                         double curr;
-                        kiDischargeNumeric.SetValue(ActionMode.msCAN, 0);
+                        kiDischargeNumeric.SetValue(ActionMode.DIRECT, 0);
                         kiDischargeNumeric.BinarySerialize(param);
                         //充電ステップ
                         curr = (StartCurr + (nStStepChg * (SendPat * 25 + i))) * plmin;
-                        kiDischargeNumeric.SetValue(ActionMode.msCAN, curr);
+                        kiDischargeNumeric.SetValue(ActionMode.DIRECT, curr);
                         kiDischargeNumeric.BinarySerialize(param);
-                        kiDischargeNumeric.SetValue(ActionMode.msCAN, 0);
+                        kiDischargeNumeric.SetValue(ActionMode.DIRECT, 0);
                         kiDischargeNumeric.BinarySerialize(param);
                         curr = (StartCurr + (nStStepChg * (SendPat * 25 + i))) * plmin2;
-                        kiDischargeNumeric.SetValue(ActionMode.msCAN, curr);
+                        kiDischargeNumeric.SetValue(ActionMode.DIRECT, curr);
                         kiDischargeNumeric.BinarySerialize(param);
                     }
                 }

@@ -35,7 +35,7 @@ namespace ConditionModel
 
 			oPCutoffChg = NewOPCutoffChg(pfx2500);
 
-			m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.Normal);
+			m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_CHG_CC);
 
 			SetCaption("ChgCC");
 
@@ -56,7 +56,7 @@ namespace ConditionModel
 
 			oPCutoffChg = NewOPCutoffChg(pfx2500);
 
-			m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.Normal);
+			m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_CHG_CC);
 
 			SetCaption("ChgCC");
 
@@ -75,7 +75,7 @@ namespace ConditionModel
 
 			oPCutoffChg = CloneOPCutoffChg(op);
 
-			m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.Normal);
+			m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_CHG_CC);
 
 			SetCaption("ChgCC");
 
@@ -113,7 +113,7 @@ namespace ConditionModel
 				oPCutoffChg[0].KiUnblanceMargin.Copy(this.b);
 			}
 
-			m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.Normal);
+			m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_CHG_CC);
 			m_ProfileSL01.ReadXml(reader);
 
 			reader.ReadEndElement();
@@ -143,7 +143,7 @@ namespace ConditionModel
 			// keep their defaults, and the cutoffs below still load.
 			try
 			{
-				this._ProfileID = dbRs.Fields[this.sProfileID].Value.ToString();
+				this._ProfileID = dbRs.Fields[sProfileID].Value.ToString();
 				this.Values[0].Text = dbRs.Fields[this.Values[0].Caption].Value.ToString();
 				this.Values[1].Text = dbRs.Fields[this.Values[1].Caption].Value.ToString();
 				this.Values[2].Text = dbRs.Fields[this.Values[2].Caption].Value.ToString();
@@ -154,13 +154,13 @@ namespace ConditionModel
 				this.Values[7].Text = dbRs.Fields[this.Values[7].Caption].Value.ToString();
 				this.Values[8].Text = dbRs.Fields[this.Values[8].Caption].Value.ToString();
 
-				this.Values[2].Enabled = bool.Parse(dbRs.Fields[this.Values[2].Caption + this.sTableEnable].Value.ToString());
-				this.Values[3].Enabled = bool.Parse(dbRs.Fields[this.Values[3].Caption + this.sTableEnable].Value.ToString());
+				this.Values[2].Enabled = bool.Parse(dbRs.Fields[this.Values[2].Caption + sTableEnable].Value.ToString());
+				this.Values[3].Enabled = bool.Parse(dbRs.Fields[this.Values[3].Caption + sTableEnable].Value.ToString());
 				//24/01/06 EnableDeltaVolt の更新でチェックするので追加
 				this.Values[4].Enabled = this.Values[3].Enabled;
-				this.Values[5].Enabled = bool.Parse(dbRs.Fields[this.Values[5].Caption + this.sTableEnable].Value.ToString());
-				this.Values[6].Enabled = bool.Parse(dbRs.Fields[this.Values[6].Caption + this.sTableEnable].Value.ToString());
-				this.Values[8].Enabled = bool.Parse(dbRs.Fields[this.Values[8].Caption + this.sTableEnable].Value.ToString());
+				this.Values[5].Enabled = bool.Parse(dbRs.Fields[this.Values[5].Caption + sTableEnable].Value.ToString());
+				this.Values[6].Enabled = bool.Parse(dbRs.Fields[this.Values[6].Caption + sTableEnable].Value.ToString());
+				this.Values[8].Enabled = bool.Parse(dbRs.Fields[this.Values[8].Caption + sTableEnable].Value.ToString());
 
 				this.b.Text = dbRs.Fields[this.b.Caption].Value.ToString();
 				this.Values[9].Text = dbRs.Fields[this.Values[9].Caption].Value.ToString();
@@ -202,7 +202,7 @@ namespace ConditionModel
 			Values = new IKiValue[10];
 			this.b = this.pfx2500.GetUnbalanceMarginClone();
 			sProfileType = "ChgCC";
-			this._enumProfileType = enumProfileType.Normal;
+			this._enumProfileType = enumProfileType.PROFILE_CHG_CC;
 		}
 		private void SetValuesChgCC()
 		{
@@ -238,27 +238,27 @@ namespace ConditionModel
 				dbRs.Fields[this.Values[8].Caption].Value = this.Values[8].Text;
 
 				// Values[4] has no enable column and is restored from Values[3]'s enable on load.
-				dbRs.Fields[this.Values[8].Caption + this.sTableEnable].Value = this.Values[8].Enabled;
-				dbRs.Fields[this.Values[2].Caption + this.sTableEnable].Value = this.Values[2].Enabled;
-				dbRs.Fields[this.Values[3].Caption + this.sTableEnable].Value = this.Values[3].Enabled;
-				dbRs.Fields[this.Values[5].Caption + this.sTableEnable].Value = this.Values[5].Enabled;
-				dbRs.Fields[this.Values[6].Caption + this.sTableEnable].Value = this.Values[6].Enabled;
+				dbRs.Fields[this.Values[8].Caption + sTableEnable].Value = this.Values[8].Enabled;
+				dbRs.Fields[this.Values[2].Caption + sTableEnable].Value = this.Values[2].Enabled;
+				dbRs.Fields[this.Values[3].Caption + sTableEnable].Value = this.Values[3].Enabled;
+				dbRs.Fields[this.Values[5].Caption + sTableEnable].Value = this.Values[5].Enabled;
+				dbRs.Fields[this.Values[6].Caption + sTableEnable].Value = this.Values[6].Enabled;
 
 				dbRs.Fields[b.Caption].Value = b.Text;
 				dbRs.Fields[Values[9].Caption].Value = Values[9].Text;
 
-				oPCutoffChg[0].setRecord(dbRs, "1_1", enumProfileType.Normal);
-				oPCutoffChg[1].setRecord(dbRs, "1_2", enumProfileType.Normal);
-				oPCutoffChg[2].setRecord(dbRs, "1_3", enumProfileType.Normal);
-				oPCutoffChg[3].setRecord(dbRs, "1_4", enumProfileType.Normal);
-				oPCutoffChg[4].setRecord(dbRs, "2_1", enumProfileType.Normal);
-				oPCutoffChg[5].setRecord(dbRs, "2_2", enumProfileType.Normal);
-				oPCutoffChg[6].setRecord(dbRs, "2_3", enumProfileType.Normal);
-				oPCutoffChg[7].setRecord(dbRs, "2_4", enumProfileType.Normal);
-				oPCutoffChg[8].setRecord(dbRs, "3_1", enumProfileType.Normal);
-				oPCutoffChg[9].setRecord(dbRs, "3_2", enumProfileType.Normal);
-				oPCutoffChg[10].setRecord(dbRs, "3_3", enumProfileType.Normal);
-				oPCutoffChg[11].setRecord(dbRs, "3_4", enumProfileType.Normal);
+				oPCutoffChg[0].setRecord(dbRs, "1_1", enumProfileType.PROFILE_CHG_CC);
+				oPCutoffChg[1].setRecord(dbRs, "1_2", enumProfileType.PROFILE_CHG_CC);
+				oPCutoffChg[2].setRecord(dbRs, "1_3", enumProfileType.PROFILE_CHG_CC);
+				oPCutoffChg[3].setRecord(dbRs, "1_4", enumProfileType.PROFILE_CHG_CC);
+				oPCutoffChg[4].setRecord(dbRs, "2_1", enumProfileType.PROFILE_CHG_CC);
+				oPCutoffChg[5].setRecord(dbRs, "2_2", enumProfileType.PROFILE_CHG_CC);
+				oPCutoffChg[6].setRecord(dbRs, "2_3", enumProfileType.PROFILE_CHG_CC);
+				oPCutoffChg[7].setRecord(dbRs, "2_4", enumProfileType.PROFILE_CHG_CC);
+				oPCutoffChg[8].setRecord(dbRs, "3_1", enumProfileType.PROFILE_CHG_CC);
+				oPCutoffChg[9].setRecord(dbRs, "3_2", enumProfileType.PROFILE_CHG_CC);
+				oPCutoffChg[10].setRecord(dbRs, "3_3", enumProfileType.PROFILE_CHG_CC);
+				oPCutoffChg[11].setRecord(dbRs, "3_4", enumProfileType.PROFILE_CHG_CC);
 			}
 			catch
 			{
@@ -699,14 +699,14 @@ namespace ConditionModel
 		{
 			List<IKiValue> val = new List<IKiValue>();
 
-			val.Add(new DefaultValue(ValueWriter.None, "CONDITION", "", 20));
-			val.Add(new DefaultValue(ValueWriter.None, "SeqNo_ProfNo", "S" + (this.SeqNo + 1) + "  /  P" + (this.ProfNo + 1), 30));
-			val.Add(new DefaultValue(ValueWriter.None, profileName.kiType.Caption, profileName.LocalTypeName, 30));
+			val.Add(new DefaultValue(0, "CONDITION", "", 20));
+			val.Add(new DefaultValue(0, "SeqNo_ProfNo", "S" + (this.SeqNo + 1) + "  /  P" + (this.ProfNo + 1), 30));
+			val.Add(new DefaultValue(0, profileName.kiType.Caption, profileName.LocalTypeName, 30));
 			val.Add(profileName.kiProfileName);
 			val.Add(profileName.kiMemo);
 			val.Add(profileName.kiCategory1);
 			val.Add(profileName.kiCategory2);
-			val.Add(new DefaultValue(ValueWriter.None, "SETLIST_SETTING", "", 20));
+			val.Add(new DefaultValue(0, "SETLIST_SETTING", "", 20));
 			for (int cnt = 0; cnt < Values.Length; cnt++)
 			{
 				// Mask time (4) is shown together with delta volt (3), and extend-rest (9)
@@ -715,22 +715,22 @@ namespace ConditionModel
 				{
 					if (this.EnableDeltaVolt)
 					{
-						val.Add(new DefaultValue(ValueWriter.None, "DELTAVOLT_MASKTIME", Values[3].GetStrMessage() + Values[3].Suffix + " / " + Values[4].GetStrMessage(), 30));
+						val.Add(new DefaultValue(0, "DELTAVOLT_MASKTIME", Values[3].GetStrMessage() + Values[3].Suffix + " / " + Values[4].GetStrMessage(), 30));
 					}
 					else
 					{
-						val.Add(new DefaultValue(ValueWriter.None, "DELTAVOLT_MASKTIME", Values[3].GetStrMessage() + " / " + msgtxt.None, 30));
+						val.Add(new DefaultValue(0, "DELTAVOLT_MASKTIME", Values[3].GetStrMessage() + " / " + msgtxt.None, 30));
 					}
 				}
 				else if (cnt == 8)
 				{
 					if (this.EnableChgRestTemp)
 					{
-						val.Add(new DefaultValue(ValueWriter.None, "RestTemp", Values[8].GetStrMessage() + Values[8].Suffix + " / " + Values[9].GetStrMessage(), 30));
+						val.Add(new DefaultValue(0, "RestTemp", Values[8].GetStrMessage() + Values[8].Suffix + " / " + Values[9].GetStrMessage(), 30));
 					}
 					else
 					{
-						val.Add(new DefaultValue(ValueWriter.None, "RestTemp", Values[8].GetStrMessage() + " / " + msgtxt.None, 30));
+						val.Add(new DefaultValue(0, "RestTemp", Values[8].GetStrMessage() + " / " + msgtxt.None, 30));
 					}
 				}
 				else if (cnt == 4 || cnt == 9)
@@ -760,7 +760,7 @@ namespace ConditionModel
 				return null;
 			}
 
-			val.Add(new DefaultValue(ValueWriter.None, "OP_CONDITION", "", 20));
+			val.Add(new DefaultValue(0, "OP_CONDITION", "", 20));
 			// Four cutoffs are listed per spike unit. spickNum above 3 would index past the twelve
 			// cutoffs, and enables must have at least spickNum*4 entries.
 			for (int cnt = 0; cnt < spickNum * 4; cnt++)
@@ -784,7 +784,7 @@ namespace ConditionModel
 					{
 						str2 = msgtxt.None;
 					}
-					val.Add(new DefaultValue(ValueWriter.None,
+					val.Add(new DefaultValue(0,
 											"OPCHG_CUTCOND" + cnt,
 											str1 + " / " + str2,
 											25));
@@ -794,7 +794,7 @@ namespace ConditionModel
 
 			// A "none" placeholder is added first and replaced by the shared margin if any listed
 			// cutoff has unbalance enabled. Only one margin row ever appears.
-			val.Add(new DefaultValue(ValueWriter.None, this.oPCutoffChg[0].KiUnblanceMargin.Caption, msgtxt.None, 25));
+			val.Add(new DefaultValue(0, this.oPCutoffChg[0].KiUnblanceMargin.Caption, msgtxt.None, 25));
 			for (int cnt = 0; cnt < spickNum * 4; cnt++)
 			{
 				if (oPCutoffChg[cnt].UnbEnable)

@@ -28,7 +28,7 @@ namespace ConditionModel {
             b = pfx2500.GetUnbalanceMarginClone();
 
             sProfileType = "ChgCCCV";
-            _enumProfileType = enumProfileType.Chg;
+            _enumProfileType = enumProfileType.PROFILE_CHG_CC_CV;
         }
 
         private void SetValuesChgCcCv() {
@@ -65,7 +65,7 @@ namespace ConditionModel {
             SetValuesChgCcCv();
 
             oPCutoffChg = NewOPCutoffChg(pfx2500);
-            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.Chg);
+            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_CHG_CC_CV);
             SetCaption("ChgCCCV");
         }
 
@@ -78,7 +78,7 @@ namespace ConditionModel {
             SetValuesChgCcCv();
 
             oPCutoffChg = NewOPCutoffChg(pfx2500);
-            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.Chg);
+            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_CHG_CC_CV);
             SetCaption("ChgCCCV");
         }
 
@@ -91,7 +91,7 @@ namespace ConditionModel {
             Values = CloneValue(val);
 
             oPCutoffChg = CloneOPCutoffChg(op);
-            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.Chg);
+            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_CHG_CC_CV);
             SetCaption("ChgCCCV");
         }
 
@@ -124,7 +124,7 @@ namespace ConditionModel {
             if (oPCutoffChg[0] != null) {
                 oPCutoffChg[0].KiUnblanceMargin.Copy(b);
             }
-            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.Chg);
+            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_CHG_CC_CV);
             m_ProfileSL01.ReadXml(reader);
             reader.ReadEndElement();
             SetCaption(name);
@@ -235,18 +235,18 @@ namespace ConditionModel {
 
                 // The suffix order must match the database constructor, so that each slot reads
                 // back into the same cutoff.
-                oPCutoffChg[0].setRecord(dbRs, "1_1", enumProfileType.Chg);
-                oPCutoffChg[1].setRecord(dbRs, "1_2", enumProfileType.Chg);
-                oPCutoffChg[2].setRecord(dbRs, "1_3", enumProfileType.Chg);
-                oPCutoffChg[3].setRecord(dbRs, "1_4", enumProfileType.Chg);
-                oPCutoffChg[4].setRecord(dbRs, "2_1", enumProfileType.Chg);
-                oPCutoffChg[5].setRecord(dbRs, "2_2", enumProfileType.Chg);
-                oPCutoffChg[6].setRecord(dbRs, "2_3", enumProfileType.Chg);
-                oPCutoffChg[7].setRecord(dbRs, "2_4", enumProfileType.Chg);
-                oPCutoffChg[8].setRecord(dbRs, "3_1", enumProfileType.Chg);
-                oPCutoffChg[9].setRecord(dbRs, "3_2", enumProfileType.Chg);
-                oPCutoffChg[10].setRecord(dbRs, "3_3", enumProfileType.Chg);
-                oPCutoffChg[11].setRecord(dbRs, "3_4", enumProfileType.Chg);
+                oPCutoffChg[0].setRecord(dbRs, "1_1", enumProfileType.PROFILE_CHG_CC_CV);
+                oPCutoffChg[1].setRecord(dbRs, "1_2", enumProfileType.PROFILE_CHG_CC_CV);
+                oPCutoffChg[2].setRecord(dbRs, "1_3", enumProfileType.PROFILE_CHG_CC_CV);
+                oPCutoffChg[3].setRecord(dbRs, "1_4", enumProfileType.PROFILE_CHG_CC_CV);
+                oPCutoffChg[4].setRecord(dbRs, "2_1", enumProfileType.PROFILE_CHG_CC_CV);
+                oPCutoffChg[5].setRecord(dbRs, "2_2", enumProfileType.PROFILE_CHG_CC_CV);
+                oPCutoffChg[6].setRecord(dbRs, "2_3", enumProfileType.PROFILE_CHG_CC_CV);
+                oPCutoffChg[7].setRecord(dbRs, "2_4", enumProfileType.PROFILE_CHG_CC_CV);
+                oPCutoffChg[8].setRecord(dbRs, "3_1", enumProfileType.PROFILE_CHG_CC_CV);
+                oPCutoffChg[9].setRecord(dbRs, "3_2", enumProfileType.PROFILE_CHG_CC_CV);
+                oPCutoffChg[10].setRecord(dbRs, "3_3", enumProfileType.PROFILE_CHG_CC_CV);
+                oPCutoffChg[11].setRecord(dbRs, "3_4", enumProfileType.PROFILE_CHG_CC_CV);
             } catch { }
         }
 

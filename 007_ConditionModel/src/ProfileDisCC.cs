@@ -44,7 +44,7 @@ namespace ConditionModel
             // Values loops in ReadXml or GetSettingList.
             this.b = pfx2500.GetUnbalanceMarginClone();
             this.sProfileType = "DisCC";
-            this._enumProfileType = enumProfileType.DisCharge_CC;
+            this._enumProfileType = enumProfileType.PROFILE_DIS_CC;
         }
         /// <summary>
         /// Every constructor that does not copy values calls this after Preprocessing_Dis_CC,
@@ -103,7 +103,7 @@ namespace ConditionModel
             this.SetValuesDisCc();
 
             this.oPCutoffDis = NewOPCutoffDis(pfx2500);
-            this.m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.DisCharge_CC);
+            this.m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_DIS_CC);
 
             this.SetCaption("DisCC");
 
@@ -127,7 +127,7 @@ namespace ConditionModel
 
 
             this.oPCutoffDis = NewOPCutoffDis(pfx2500);
-            this.m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.DisCharge_CC);
+            this.m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_DIS_CC);
 
             this.SetCaption("DisCC");
             double dVal = 0;
@@ -160,7 +160,7 @@ namespace ConditionModel
             this.oPCutoffDis = CloneOPCutoffDis(op);
 
 
-            this.m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.DisCharge_CC);
+            this.m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_DIS_CC);
 
             this.SetCaption("DisCC");
 
@@ -202,7 +202,7 @@ namespace ConditionModel
                 // is the untouched template from SetValuesDisCc.
                 this.oPCutoffDis[0].KiUnblanceMargin.Copy(b);
             }
-            this.m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.DisCharge_CC);
+            this.m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_DIS_CC);
             this.m_ProfileSL01.ReadXml(reader);
             reader.ReadEndElement();
            
@@ -321,18 +321,18 @@ namespace ConditionModel
 
 
 
-                oPCutoffDis[0].setRecord(dbRs, "1_1", enumProfileType.DisCharge_CC);
-                oPCutoffDis[1].setRecord(dbRs, "1_2", enumProfileType.DisCharge_CC);
-                oPCutoffDis[2].setRecord(dbRs, "1_3", enumProfileType.DisCharge_CC);
-                oPCutoffDis[3].setRecord(dbRs, "1_4", enumProfileType.DisCharge_CC);
-                oPCutoffDis[4].setRecord(dbRs, "2_1", enumProfileType.DisCharge_CC);
-                oPCutoffDis[5].setRecord(dbRs, "2_2", enumProfileType.DisCharge_CC);
-                oPCutoffDis[6].setRecord(dbRs, "2_3", enumProfileType.DisCharge_CC);
-                oPCutoffDis[7].setRecord(dbRs, "2_4", enumProfileType.DisCharge_CC);
-                oPCutoffDis[8].setRecord(dbRs, "3_1", enumProfileType.DisCharge_CC);
-                oPCutoffDis[9].setRecord(dbRs, "3_2", enumProfileType.DisCharge_CC);
-                oPCutoffDis[10].setRecord(dbRs, "3_3", enumProfileType.DisCharge_CC);
-                oPCutoffDis[11].setRecord(dbRs, "3_4", enumProfileType.DisCharge_CC);
+                oPCutoffDis[0].setRecord(dbRs, "1_1", enumProfileType.PROFILE_DIS_CC);
+                oPCutoffDis[1].setRecord(dbRs, "1_2", enumProfileType.PROFILE_DIS_CC);
+                oPCutoffDis[2].setRecord(dbRs, "1_3", enumProfileType.PROFILE_DIS_CC);
+                oPCutoffDis[3].setRecord(dbRs, "1_4", enumProfileType.PROFILE_DIS_CC);
+                oPCutoffDis[4].setRecord(dbRs, "2_1", enumProfileType.PROFILE_DIS_CC);
+                oPCutoffDis[5].setRecord(dbRs, "2_2", enumProfileType.PROFILE_DIS_CC);
+                oPCutoffDis[6].setRecord(dbRs, "2_3", enumProfileType.PROFILE_DIS_CC);
+                oPCutoffDis[7].setRecord(dbRs, "2_4", enumProfileType.PROFILE_DIS_CC);
+                oPCutoffDis[8].setRecord(dbRs, "3_1", enumProfileType.PROFILE_DIS_CC);
+                oPCutoffDis[9].setRecord(dbRs, "3_2", enumProfileType.PROFILE_DIS_CC);
+                oPCutoffDis[10].setRecord(dbRs, "3_3", enumProfileType.PROFILE_DIS_CC);
+                oPCutoffDis[11].setRecord(dbRs, "3_4", enumProfileType.PROFILE_DIS_CC);
                
             }
             catch

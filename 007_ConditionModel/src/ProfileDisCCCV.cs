@@ -33,7 +33,7 @@ namespace ConditionModel
             this.Values = new IKiValue[13];
             this.b = this.pfx2500.GetUnbalanceMarginClone();
             this.sProfileType = "DisCCCV";
-            this._enumProfileType = enumProfileType.DisCCCV;
+            this._enumProfileType = enumProfileType.PROFILE_DIS_CC_CV;
         }
         private void SetValuesDisCcCv()
         {
@@ -78,7 +78,7 @@ namespace ConditionModel
 
             //Object Setting
             this.oPCutoffDis = NewOPCutoffDis(this.pfx2500);
-            this.m_ProfileSL01 = new ProfileSL01(0, this.pfx2500, enumProfileType.DisCCCV);
+            this.m_ProfileSL01 = new ProfileSL01(0, this.pfx2500, enumProfileType.PROFILE_DIS_CC_CV);
             SetCaption("DisCCCV");
             // The nominal voltage is used only by the discharge power check in Error.
             Constractor(dVolt);
@@ -95,7 +95,7 @@ namespace ConditionModel
 
             //Object Setting
             this.oPCutoffDis = NewOPCutoffDis(pfx2500);
-            this.m_ProfileSL01 = new ProfileSL01(0, this.pfx2500, enumProfileType.DisCCCV);
+            this.m_ProfileSL01 = new ProfileSL01(0, this.pfx2500, enumProfileType.PROFILE_DIS_CC_CV);
             SetCaption("DisCCCV");
             double dWrk = 0.0;
             // This constructor has no nominal voltage, so it uses 0, which turns the power check
@@ -117,7 +117,7 @@ namespace ConditionModel
             this.oPCutoffDis = CloneOPCutoffDis(op);
 
             //Object Setting
-            this.m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.DisCCCV);
+            this.m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_DIS_CC_CV);
             SetCaption("DisCCCV");
             Constractor(dVal);
         }
@@ -156,7 +156,7 @@ namespace ConditionModel
                 // in the option list.
                 oPCutoffDis[0].KiUnblanceMargin.Copy(b);
             }
-            this.m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.DisCCCV);
+            this.m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_DIS_CC_CV);
             m_ProfileSL01.ReadXml(reader);
             reader.ReadEndElement();
             SetCaption(name);
@@ -257,18 +257,18 @@ namespace ConditionModel
                 dbRs.Fields[Values[(int)enumKiDisCCCV.CellCVVolt].Caption].Value = Values[(int)enumKiDisCCCV.CellCVVolt].Text;
                 dbRs.Fields[Values[(int)enumKiDisCCCV.CellCVVolt].Caption + sTableEnable].Value = Values[(int)enumKiDisCCCV.CellCVVolt].Enabled;
 
-                oPCutoffDis[0].setRecord(dbRs, "1_1", enumProfileType.DisCCCV);
-                oPCutoffDis[1].setRecord(dbRs, "1_2", enumProfileType.DisCCCV);
-                oPCutoffDis[2].setRecord(dbRs, "1_3", enumProfileType.DisCCCV);
-                oPCutoffDis[3].setRecord(dbRs, "1_4", enumProfileType.DisCCCV);
-                oPCutoffDis[4].setRecord(dbRs, "2_1", enumProfileType.DisCCCV);
-                oPCutoffDis[5].setRecord(dbRs, "2_2", enumProfileType.DisCCCV);
-                oPCutoffDis[6].setRecord(dbRs, "2_3", enumProfileType.DisCCCV);
-                oPCutoffDis[7].setRecord(dbRs, "2_4", enumProfileType.DisCCCV);
-                oPCutoffDis[8].setRecord(dbRs, "3_1", enumProfileType.DisCCCV);
-                oPCutoffDis[9].setRecord(dbRs, "3_2", enumProfileType.DisCCCV);
-                oPCutoffDis[10].setRecord(dbRs, "3_3", enumProfileType.DisCCCV);
-                oPCutoffDis[11].setRecord(dbRs, "3_4", enumProfileType.DisCCCV);
+                oPCutoffDis[0].setRecord(dbRs, "1_1", enumProfileType.PROFILE_DIS_CC_CV);
+                oPCutoffDis[1].setRecord(dbRs, "1_2", enumProfileType.PROFILE_DIS_CC_CV);
+                oPCutoffDis[2].setRecord(dbRs, "1_3", enumProfileType.PROFILE_DIS_CC_CV);
+                oPCutoffDis[3].setRecord(dbRs, "1_4", enumProfileType.PROFILE_DIS_CC_CV);
+                oPCutoffDis[4].setRecord(dbRs, "2_1", enumProfileType.PROFILE_DIS_CC_CV);
+                oPCutoffDis[5].setRecord(dbRs, "2_2", enumProfileType.PROFILE_DIS_CC_CV);
+                oPCutoffDis[6].setRecord(dbRs, "2_3", enumProfileType.PROFILE_DIS_CC_CV);
+                oPCutoffDis[7].setRecord(dbRs, "2_4", enumProfileType.PROFILE_DIS_CC_CV);
+                oPCutoffDis[8].setRecord(dbRs, "3_1", enumProfileType.PROFILE_DIS_CC_CV);
+                oPCutoffDis[9].setRecord(dbRs, "3_2", enumProfileType.PROFILE_DIS_CC_CV);
+                oPCutoffDis[10].setRecord(dbRs, "3_3", enumProfileType.PROFILE_DIS_CC_CV);
+                oPCutoffDis[11].setRecord(dbRs, "3_4", enumProfileType.PROFILE_DIS_CC_CV);
             }
             catch
             {

@@ -46,11 +46,11 @@ namespace ConditionModel
             // Values always has 11 slots. Indexes 0-10 are fixed roles used by the properties,
             // SetRecord, GetParameter and Error, so a new item must take index 11 or later.
             Values = new IKiValue[11];
-            // Preprocessing runs before the setting values are made, so _UnbMargin exists even in
+            // Preprocessing runs before the setting values are made, so b exists even in
             // the clone constructor, which never calls SetValuesDisCp.
-            _UnbMargin = pfx2500.GetUnbalanceMarginClone();
+            b = pfx2500.GetUnbalanceMarginClone();
             sProfileType = "DisCP";
-            _enumProfileType = enumProfileType.PROF_DISCP;
+            _enumProfileType = enumProfileType.PROFILE_DIS_CP;
         }
 
         /// <summary>
@@ -74,8 +74,8 @@ namespace ConditionModel
             Values[9] = pfx2500.GetExtendRestTimeClone();   // 放電容量未達時の休止時間延長
             // The margin is taken a second time so its caption can be set to "CellUnbMargin"
             // without touching the clone made in preprocessing.
-            _UnbMargin = pfx2500.GetUnbalanceMarginClone();       // 放電時不平衡確定値
-			_UnbMargin.Caption = "CellUnbMargin";
+            b = pfx2500.GetUnbalanceMarginClone();       // 放電時不平衡確定値
+			b.Caption = "CellUnbMargin";
             //KB100で追加したEEPROM項目
             Values[10] = pfx2500.GetJudgeLifeEnableClone();     //放電電圧換算容量算出
  
@@ -107,7 +107,7 @@ namespace ConditionModel
             // NewOPCutoffDis replaces the 12-slot array made in Preprocessing_Dis_CP, so its
             // length comes from what that method returns.
             oPCutoffDis = NewOPCutoffDis(pfx2500);
-            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROF_DISCP);
+            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_DIS_CP);
 			SetCaption("DisCP");
             //---初期化
             Constractor(dVolt);
@@ -129,7 +129,7 @@ namespace ConditionModel
             //---放電プロファイルの設定
             SetValuesDisCp();
             oPCutoffDis = NewOPCutoffDis(pfx2500);
-            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROF_DISCP);
+            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_DIS_CP);
 			SetCaption("DisCP");
         }
 
@@ -159,7 +159,7 @@ namespace ConditionModel
             //---終始条件
             oPCutoffDis = CloneOPCutoffDis(op);
             //---状態監視ステップ登録
-            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROF_DISCP);
+            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_DIS_CP);
 			SetCaption("DisCP");
             //---公称電圧
             Constractor(dVal);
@@ -202,10 +202,10 @@ namespace ConditionModel
             // whatever margin NewOPCutoffDis read.
             if (oPCutoffDis[0] != null)
             {
-                oPCutoffDis[0].KiUnblanceMargin.Copy(_UnbMargin);
+                oPCutoffDis[0].KiUnblanceMargin.Copy(b);
             }
             //---状態監視ステップ登録
-            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROF_DISCP);
+            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_DIS_CP);
             m_ProfileSL01.ReadXml(reader);
             reader.ReadEndElement();
             SetCaption(name);
@@ -258,7 +258,7 @@ namespace ConditionModel
 
                 Values[9].Text         = dbRs.Fields[Values[9].Caption].Value.ToString();           //---放電容量未達時の休止時間延長
 
-                _UnbMargin.Text = dbRs.Fields[_UnbMargin.Caption].Value.ToString();		    //---不平衡確定値
+                b.Text = dbRs.Fields[b.Caption].Value.ToString();		    //---不平衡確定値
 
 
                 //---放電LifeTime
@@ -311,25 +311,25 @@ namespace ConditionModel
                 dbRs.Fields[Values[6].Caption].Value = Values[6].Text;
                 dbRs.Fields[Values[6].Caption + sTableEnable].Value = Values[6].Enabled;
 
-                dbRs.Fields[_UnbMargin.Caption].Value = _UnbMargin.Text;		    //---不平衡確定値
+                dbRs.Fields[b.Caption].Value = b.Text;		    //---不平衡確定値
 
                 // Values[10] stores only Enabled, which matches the load in the Recordset
                 // constructor.
                 dbRs.Fields[Values[10].Caption].Value = Values[10].Enabled;     //---放電LifeTime
                 dbRs.Fields[Values[9].Caption].Value = Values[9].Text;           //---放電容量未達時の休止時間延長
                 //--各セルの終始条件
-                oPCutoffDis[0].setRecord(dbRs, "1_1", enumProfileType.PROF_DISCP);
-                oPCutoffDis[1].setRecord(dbRs, "1_2", enumProfileType.PROF_DISCP);
-                oPCutoffDis[2].setRecord(dbRs, "1_3", enumProfileType.PROF_DISCP);
-                oPCutoffDis[3].setRecord(dbRs, "1_4", enumProfileType.PROF_DISCP);
-                oPCutoffDis[4].setRecord(dbRs, "2_1", enumProfileType.PROF_DISCP);
-                oPCutoffDis[5].setRecord(dbRs, "2_2", enumProfileType.PROF_DISCP);
-                oPCutoffDis[6].setRecord(dbRs, "2_3", enumProfileType.PROF_DISCP);
-                oPCutoffDis[7].setRecord(dbRs, "2_4", enumProfileType.PROF_DISCP);
-                oPCutoffDis[8].setRecord(dbRs, "3_1", enumProfileType.PROF_DISCP);
-                oPCutoffDis[9].setRecord(dbRs, "3_2", enumProfileType.PROF_DISCP);
-                oPCutoffDis[10].setRecord(dbRs, "3_3", enumProfileType.PROF_DISCP);
-                oPCutoffDis[11].setRecord(dbRs, "3_4", enumProfileType.PROF_DISCP);
+                oPCutoffDis[0].setRecord(dbRs, "1_1", enumProfileType.PROFILE_DIS_CP);
+                oPCutoffDis[1].setRecord(dbRs, "1_2", enumProfileType.PROFILE_DIS_CP);
+                oPCutoffDis[2].setRecord(dbRs, "1_3", enumProfileType.PROFILE_DIS_CP);
+                oPCutoffDis[3].setRecord(dbRs, "1_4", enumProfileType.PROFILE_DIS_CP);
+                oPCutoffDis[4].setRecord(dbRs, "2_1", enumProfileType.PROFILE_DIS_CP);
+                oPCutoffDis[5].setRecord(dbRs, "2_2", enumProfileType.PROFILE_DIS_CP);
+                oPCutoffDis[6].setRecord(dbRs, "2_3", enumProfileType.PROFILE_DIS_CP);
+                oPCutoffDis[7].setRecord(dbRs, "2_4", enumProfileType.PROFILE_DIS_CP);
+                oPCutoffDis[8].setRecord(dbRs, "3_1", enumProfileType.PROFILE_DIS_CP);
+                oPCutoffDis[9].setRecord(dbRs, "3_2", enumProfileType.PROFILE_DIS_CP);
+                oPCutoffDis[10].setRecord(dbRs, "3_3", enumProfileType.PROFILE_DIS_CP);
+                oPCutoffDis[11].setRecord(dbRs, "3_4", enumProfileType.PROFILE_DIS_CP);
 
             }
             catch { }
@@ -690,13 +690,13 @@ namespace ConditionModel
         {
             get
             {
-                return _UnbMargin.Text;
+                return b.Text;
             }
             set
             {
-                _UnbMargin.Text = value;
+                b.Text = value;
                 // The profile margin is pushed to all 12 nodes. A null node throws here, after
-                // _UnbMargin has already been changed.
+                // b has already been changed.
                 for (int i = 0; i < oPCutoffDis.Length; i++)
                 {
                     oPCutoffDis[i].KiUnblanceMargin.Text = value;
@@ -711,7 +711,7 @@ namespace ConditionModel
         {
             get
             {
-                return _UnbMargin;
+                return b;
             }
         }
 
@@ -789,7 +789,7 @@ namespace ConditionModel
                                               _LinkSeq, _LinkSeqOut, _JumpSeq,profileName,_NominalVoltage);
             // The margin object itself is shared with the source, not cloned, so editing one
             // copy's margin changes the other.
-            retVal._UnbMargin = _UnbMargin;
+            retVal.b = b;
             retVal.Caption = caption;
 
             return retVal;
@@ -1158,7 +1158,7 @@ namespace ConditionModel
                     case "DchgRestTime":
                         return Values[7].GetErrMsg();
                     case "UnbMargin":
-                        return _UnbMargin.GetErrMsg();
+                        return b.GetErrMsg();
                 }
                 return null;
             }

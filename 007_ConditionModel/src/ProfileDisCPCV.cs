@@ -33,7 +33,7 @@ namespace ConditionModel
             this.b = pfx2500.GetUnbalanceMarginClone();
 
             sProfileType = "DisCPCV";
-            _enumProfileType = enumProfileType.DisCPCV;
+            _enumProfileType = enumProfileType.PROFILE_DIS_CP_CV;
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace ConditionModel
             oPCutoffDis = NewOPCutoffDis(pfx2500);
 
             this.m_ProfileSL01 = new ProfileSL01(0, this.pfx2500,
-                enumProfileType.DisCPCV);
+                enumProfileType.PROFILE_DIS_CP_CV);
             this.SetCaption("DisCPCV");
             this.Constractor(dVolt);
         }
@@ -94,7 +94,7 @@ namespace ConditionModel
             oPCutoffDis = NewOPCutoffDis(pfx2500);
 
             this.m_ProfileSL01 = new ProfileSL01(0, this.pfx2500,
-                enumProfileType.DisCPCV);
+                enumProfileType.PROFILE_DIS_CP_CV);
             this.SetCaption("DisCPCV");
         }
         //コピー
@@ -109,7 +109,7 @@ namespace ConditionModel
             oPCutoffDis = CloneOPCutoffDis(op);
 
             this.m_ProfileSL01 = new ProfileSL01(0, this.pfx2500,
-                enumProfileType.DisCPCV);
+                enumProfileType.PROFILE_DIS_CP_CV);
 
             this.SetCaption("DisCPCV");
             this.Constractor(dVal);
@@ -146,7 +146,7 @@ namespace ConditionModel
                 this.oPCutoffDis[0].KiUnblanceMargin.Copy(this.b);
             }
             this.m_ProfileSL01 = new ProfileSL01(0, this.pfx2500,
-                enumProfileType.DisCPCV);
+                enumProfileType.PROFILE_DIS_CP_CV);
             this.m_ProfileSL01.ReadXml(reader);
             //<Child>終了タグ
             reader.ReadEndElement();
@@ -173,7 +173,7 @@ namespace ConditionModel
                 // Fields are looked up by each value's Caption. Flags are read from the column
                 // with the same name plus the sTableEnable suffix. A missing column or a value
                 // that cannot be parsed throws, and everything after that point keeps its default.
-                this._ProfileID = dbRs.Fields[this.sProfileID].Value.ToString();
+                this._ProfileID = dbRs.Fields[sProfileID].Value.ToString();
                 this.Values[0].Text = dbRs.Fields[this.Values[0].Caption].Value.ToString();
                 this.Values[1].Text = dbRs.Fields[this.Values[1].Caption].Value.ToString();
                 this.Values[3].Text = dbRs.Fields[this.Values[3].Caption].Value.ToString();
@@ -252,18 +252,18 @@ namespace ConditionModel
                 dbRs.Fields[this.Values[13].Caption].Value = this.Values[13].Text;
                 dbRs.Fields[this.Values[13].Caption + sTableEnable].Value = this.Values[13].Enabled;
 
-                this.oPCutoffDis[0].setRecord(dbRs, "1_1", enumProfileType.DisCPCV);
-                this.oPCutoffDis[1].setRecord(dbRs, "1_2", enumProfileType.DisCPCV);
-                this.oPCutoffDis[2].setRecord(dbRs, "1_3", enumProfileType.DisCPCV);
-                this.oPCutoffDis[3].setRecord(dbRs, "1_4", enumProfileType.DisCPCV);
-                this.oPCutoffDis[4].setRecord(dbRs, "2_1", enumProfileType.DisCPCV);
-                this.oPCutoffDis[5].setRecord(dbRs, "2_2", enumProfileType.DisCPCV);
-                this.oPCutoffDis[6].setRecord(dbRs, "2_3", enumProfileType.DisCPCV);
-                this.oPCutoffDis[7].setRecord(dbRs, "2_4", enumProfileType.DisCPCV);
-                this.oPCutoffDis[8].setRecord(dbRs, "3_1", enumProfileType.DisCPCV);
-                this.oPCutoffDis[9].setRecord(dbRs, "3_2", enumProfileType.DisCPCV);
-                this.oPCutoffDis[10].setRecord(dbRs,"3_3", enumProfileType.DisCPCV);
-                this.oPCutoffDis[11].setRecord(dbRs,"3_4", enumProfileType.DisCPCV);
+                this.oPCutoffDis[0].setRecord(dbRs, "1_1", enumProfileType.PROFILE_DIS_CP_CV);
+                this.oPCutoffDis[1].setRecord(dbRs, "1_2", enumProfileType.PROFILE_DIS_CP_CV);
+                this.oPCutoffDis[2].setRecord(dbRs, "1_3", enumProfileType.PROFILE_DIS_CP_CV);
+                this.oPCutoffDis[3].setRecord(dbRs, "1_4", enumProfileType.PROFILE_DIS_CP_CV);
+                this.oPCutoffDis[4].setRecord(dbRs, "2_1", enumProfileType.PROFILE_DIS_CP_CV);
+                this.oPCutoffDis[5].setRecord(dbRs, "2_2", enumProfileType.PROFILE_DIS_CP_CV);
+                this.oPCutoffDis[6].setRecord(dbRs, "2_3", enumProfileType.PROFILE_DIS_CP_CV);
+                this.oPCutoffDis[7].setRecord(dbRs, "2_4", enumProfileType.PROFILE_DIS_CP_CV);
+                this.oPCutoffDis[8].setRecord(dbRs, "3_1", enumProfileType.PROFILE_DIS_CP_CV);
+                this.oPCutoffDis[9].setRecord(dbRs, "3_2", enumProfileType.PROFILE_DIS_CP_CV);
+                this.oPCutoffDis[10].setRecord(dbRs,"3_3", enumProfileType.PROFILE_DIS_CP_CV);
+                this.oPCutoffDis[11].setRecord(dbRs,"3_4", enumProfileType.PROFILE_DIS_CP_CV);
             }
             catch
             {

@@ -190,15 +190,15 @@ namespace ConditionModel
                 // leaves the type text empty and the enum at its default.
                 switch (int.Parse(Type))
                 {
-                    case 0: sType = "Pattern"; _iType = enumProfileType.Pattern; break;
-                    case 1: sType = "CC Charge"; _iType = enumProfileType.CCChg; break;
-                    case 2: sType = "CC-CV Charge"; _iType = enumProfileType.CCCVChg; break;
-                    case 3: sType = "CC Discharge"; _iType = enumProfileType.CCDisChg; break;
-                    case 4: _iType = enumProfileType.CPDisChg; sType = "CP Discharge"; break;
-                    case 5: _iType = enumProfileType.Pause; sType = "Pause"; break;
-                    case 6: _iType = enumProfileType.CVCharacteristic; sType = "CV Characteristic"; break;
-                    case 7: sType = "CC-CV Discharge"; _iType = enumProfileType.CCCVDisChg; break;
-                    case 8: sType = "CP-CV Discharge"; _iType = enumProfileType.CPCVDisChg; break;
+                    case 0: sType = "Pattern"; _iType = enumProfileType.PROFILE_PATTERN; break;
+                    case 1: sType = "CC Charge"; _iType = enumProfileType.PROFILE_CHG_CC; break;
+                    case 2: sType = "CC-CV Charge"; _iType = enumProfileType.PROFILE_CHG_CC_CV; break;
+                    case 3: sType = "CC Discharge"; _iType = enumProfileType.PROFILE_DIS_CC; break;
+                    case 4: _iType = enumProfileType.PROFILE_DIS_CP; sType = "CP Discharge"; break;
+                    case 5: _iType = enumProfileType.PROFILE_PAUSE; sType = "Pause"; break;
+                    case 6: _iType = enumProfileType.PROFILE_CV_CHARACT; sType = "CV Characteristic"; break;
+                    case 7: sType = "CC-CV Discharge"; _iType = enumProfileType.PROFILE_DIS_CC_CV; break;
+                    case 8: sType = "CP-CV Discharge"; _iType = enumProfileType.PROFILE_DIS_CP_CV; break;
                     default:
                         break;
                 }
@@ -313,18 +313,18 @@ namespace ConditionModel
         /// </summary>
         public enumProfileType String2Type(String sType)
         {
-            enumProfileType ipType = enumProfileType.Pattern;
+            enumProfileType ipType = enumProfileType.PROFILE_PATTERN;
             switch(sType) 
             {                
-                case "Pattern"         : ipType = enumProfileType.Pattern; break;
-                case "CC Charge"       : ipType = enumProfileType.CCChg; break;
-                case "CC-CV Charge"    : ipType = enumProfileType.CCCVChg; break;
-                case "CC Discharge"    : ipType = enumProfileType.CCDisChg; break;
-                case "CP Discharge"    : ipType = enumProfileType.CPDisChg; break;
-                case "Pause"           : ipType = enumProfileType.Pause; break;
-                case "CV Characteristic": ipType = enumProfileType.CVCharacteristic;  break;
-                case "CC-CV Discharge": ipType = enumProfileType.CCCVDisChg;  break;
-                case "CP-CV Discharge": ipType = enumProfileType.CPCVDisChg; break;
+                case "Pattern"         : ipType = enumProfileType.PROFILE_PATTERN; break;
+                case "CC Charge"       : ipType = enumProfileType.PROFILE_CHG_CC; break;
+                case "CC-CV Charge"    : ipType = enumProfileType.PROFILE_CHG_CC_CV; break;
+                case "CC Discharge"    : ipType = enumProfileType.PROFILE_DIS_CC; break;
+                case "CP Discharge"    : ipType = enumProfileType.PROFILE_DIS_CP; break;
+                case "Pause"           : ipType = enumProfileType.PROFILE_PAUSE; break;
+                case "CV Characteristic": ipType = enumProfileType.PROFILE_CV_CHARACT;  break;
+                case "CC-CV Discharge": ipType = enumProfileType.PROFILE_DIS_CC_CV;  break;
+                case "CP-CV Discharge": ipType = enumProfileType.PROFILE_DIS_CP_CV; break;
             }
             return ipType;
         }
@@ -420,25 +420,29 @@ namespace ConditionModel
         /// The copy comes from the array constructor, which clones each value. pfx2500, the ID and
         /// the thumbnail are not copied.
         /// </summary>
-        public object Clone()
+        public override IConditionModel Clone()
         {
             ProfileName pfx = new ProfileName(this._PNValues);
-            return (object)pfx;
+            return pfx;
+        }
+        object ICloneable.Clone()
+        {
+            return Clone();
         }
         public String LocalTypeName
         {
             get {
                 switch (_iType)
                 {
-                    case enumProfileType.Pattern: return MsgText.GetString("typePattern");
-                    case enumProfileType.CCChg: return MsgText.GetString("typeCcChg");
-                    case enumProfileType.CCCVChg: return MsgText.GetString("typeCccvChg");
-                    case enumProfileType.CCDisChg: return MsgText.GetString("typeCcDis");
-                    case enumProfileType.CPDisChg: return MsgText.GetString("typeCpDis");
-                    case enumProfileType.CVCharacteristic: return MsgText.GetString("typeCvChar");
-                    case enumProfileType.Pause: return MsgText.GetString("typePause");
-                    case enumProfileType.CCCVDisChg: return MsgText.GetString("typeCccvDis");
-                    case enumProfileType .CPCVDisChg : return MsgText.GetString("typeCpcvDis");
+                    case enumProfileType.PROFILE_PATTERN: return MsgText.GetString("typePattern");
+                    case enumProfileType.PROFILE_CHG_CC: return MsgText.GetString("typeCcChg");
+                    case enumProfileType.PROFILE_CHG_CC_CV: return MsgText.GetString("typeCccvChg");
+                    case enumProfileType.PROFILE_DIS_CC: return MsgText.GetString("typeCcDis");
+                    case enumProfileType.PROFILE_DIS_CP: return MsgText.GetString("typeCpDis");
+                    case enumProfileType.PROFILE_CV_CHARACT: return MsgText.GetString("typeCvChar");
+                    case enumProfileType.PROFILE_PAUSE: return MsgText.GetString("typePause");
+                    case enumProfileType.PROFILE_DIS_CC_CV: return MsgText.GetString("typeCccvDis");
+                    case enumProfileType.PROFILE_DIS_CP_CV: return MsgText.GetString("typeCpcvDis");
                     // Returns null for any enum value not listed here.
                     default: return null;
                 }
@@ -454,15 +458,15 @@ namespace ConditionModel
             {
                 switch (_iType)
                 {
-                    case enumProfileType.Pattern: return "PAT";
-                    case enumProfileType.CCChg: return "CHG";
-                    case enumProfileType.CCCVChg: return "CHG";
-                    case enumProfileType.CCDisChg: return "DIS";
-                    case enumProfileType.CPDisChg: return "DIS";
-                    case enumProfileType.CVCharacteristic: return "I_V";
-                    case enumProfileType.Pause: return "PAU";
-                    case enumProfileType.CCCVDisChg: return "DIS";
-                    case enumProfileType.CPCVDisChg: return "DIS";
+                    case enumProfileType.PROFILE_PATTERN: return "PAT";
+                    case enumProfileType.PROFILE_CHG_CC: return "CHG";
+                    case enumProfileType.PROFILE_CHG_CC_CV: return "CHG";
+                    case enumProfileType.PROFILE_DIS_CC: return "DIS";
+                    case enumProfileType.PROFILE_DIS_CP: return "DIS";
+                    case enumProfileType.PROFILE_CV_CHARACT: return "I_V";
+                    case enumProfileType.PROFILE_PAUSE: return "PAU";
+                    case enumProfileType.PROFILE_DIS_CC_CV: return "DIS";
+                    case enumProfileType.PROFILE_DIS_CP_CV: return "DIS";
                     default: return null;
                 }
             }
@@ -908,7 +912,7 @@ namespace ConditionModel
                 // interval never rounds down to zero.
                 millsec /= iDataNumw;
                 millsec++;
-                _PNValues[7].SetValue(ActionMode.Write, millsec);
+                _PNValues[7].SetValue(ActionMode.DIRECT, millsec);
             }
 
             _PNValues[7].BinarySerialize(output);

@@ -99,20 +99,20 @@ namespace ConditionModel
         public ProfileOp03(Recordset dbRs, string key, enumProfileType ProfileType, Pfx2500 pfx2500)
             : this()
         {
-            // CC and CP build charge cutoffs, CR, CRM, CV and CVM build discharge cutoffs, and any
+            // Charge kinds build charge cutoffs, discharge kinds build discharge cutoffs, and any
             // other type builds a plain pattern; each uses term i+1.
             for (int i = 0; i < m_OP03Cutoff.Length; i++)
             {
                 switch (ProfileType)
                 {
-                    case enumProfileType.CC:
-                    case enumProfileType.CP:
+                    case enumProfileType.PROFILE_CHG_CC:
+                    case enumProfileType.PROFILE_CHG_CC_CV:
                         m_OP03Cutoff[i] = new OP03CutoffChg(dbRs, key, (i + 1).ToString(), ProfileType, pfx2500);
                         break;
-                    case enumProfileType.CR:
-                    case enumProfileType.CRM:
-                    case enumProfileType.CV:
-                    case enumProfileType.CVM:
+                    case enumProfileType.PROFILE_DIS_CC:
+                    case enumProfileType.PROFILE_DIS_CP:
+                    case enumProfileType.PROFILE_DIS_CC_CV:
+                    case enumProfileType.PROFILE_DIS_CP_CV:
                         m_OP03Cutoff[i] = new OP03CutoffDis(dbRs, key, (i + 1).ToString(), ProfileType, pfx2500);
                         break;
                     default:

@@ -67,7 +67,7 @@ namespace ConditionModel
             SetValuePattern();
 
             oPCutoffPattern = NewOPCutoffPattern(pfx2500);
-            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.CpmdTypeA);
+            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_PATTERN);
            
 
             SetCaption("Pattern");
@@ -80,7 +80,7 @@ namespace ConditionModel
             Preprocessing_ProfileName_New("Pattern");
             SetValuePattern();
             oPCutoffPattern = NewOPCutoffPattern(pfx2500);
-            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.CpmdTypeA);
+            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_PATTERN);
             SetCaption("Pattern");
         }
 
@@ -91,9 +91,9 @@ namespace ConditionModel
             oPCutoffPattern = new OPCutoffPattern[12];
 
             Values = new IKiValue[ProfilePattern.maxval];
-            unbalanceMargin = pfx2500.GetUnbalanceMarginClone();
+            b = pfx2500.GetUnbalanceMarginClone();
             sProfileType = "Pattern";
-            _enumProfileType = enumProfileType.CpmdTypeA;
+            _enumProfileType = enumProfileType.PROFILE_PATTERN;
         }
         /// <summary>
         /// SetValueメソッド
@@ -139,8 +139,8 @@ namespace ConditionModel
             Values[KIChgCellCV] = pfx2500.GetPatternChgCellCVClone();
             Values[KIDchgCellCV] = pfx2500.GetPatternDischgCellCVClone();
 
-            unbalanceMargin = pfx2500.GetUnbalanceMarginClone();
-            unbalanceMargin.Caption = "CellUnbMargin";
+            b = pfx2500.GetUnbalanceMarginClone();
+            b.Caption = "CellUnbMargin";
         }
 
         public ProfilePattern(IKiValue[] values, OPCutoffPattern[] oPCutoff, List<Step> sList, Pfx2500 pfx2500, Link link, Link linkOut, List<Jump> jump, ProfileName pn)
@@ -156,7 +156,7 @@ namespace ConditionModel
             {
                 _Step.Add((Step)sList[i].Clone());
             }
-            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.CpmdTypeA);
+            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_PATTERN);
 
 
             SetCaption("Pattern");
@@ -166,7 +166,7 @@ namespace ConditionModel
         public ProfilePattern(System.Xml.XmlReader reader, string name, Pfx2500 pfx2500, bool currPol)
         {
             this.pfx2500 = pfx2500;
-            currPolarity = currPol;
+            c = currPol;
             Preprocessing_Pattern();
             profileName = new ProfileName(reader, "Pattern", pfx2500);
             SetValuePattern();
@@ -181,16 +181,16 @@ namespace ConditionModel
             oPCutoffPattern = NewOPCutoffPattern(reader, pfx2500);
             if (oPCutoffPattern[0] != null)
             {
-                oPCutoffPattern[0].KiUnblanceMargin.Copy(unbalanceMargin);
+                oPCutoffPattern[0].KiUnblanceMargin.Copy(b);
             }
             for (int i = 0; reader.IsStartElement("Step" + i); i++)
             {
                 Step stp;
                 stp = new Step(reader, i, pfx2500,GetPatternMode());
-                stp.CurrPol = currPolarity;
+                stp.CurrPol = c;
                 _Step.Add(stp);
             }
-            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.CpmdTypeA);
+            m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_PATTERN);
             m_ProfileSL01.ReadXml(reader);
             reader.ReadEndElement();
             SetCurrentLimitEnable();
@@ -324,7 +324,7 @@ namespace ConditionModel
                 /*
                  * 単電池間隔マージン
                  */
-                unbalanceMargin.Text = (dbRs.Fields[unbalanceMargin.Caption].Value).ToString();
+                b.Text = (dbRs.Fields[b.Caption].Value).ToString();
 
                 /*
                  * Coin cell group
@@ -480,7 +480,7 @@ namespace ConditionModel
                 /*
                  * 単電池間隔マージン
                  */
-                dbRs.Fields[unbalanceMargin.Caption].Value = unbalanceMargin.Text;
+                dbRs.Fields[b.Caption].Value = b.Text;
 
                 /*
                  * Coin cell group
@@ -492,18 +492,18 @@ namespace ConditionModel
                 /*
                  * Op
                  */
-                oPCutoffPattern[0].setRecord(dbRs, "1_1", enumProfileType.CpmdTypeA);
-                oPCutoffPattern[1].setRecord(dbRs, "1_2", enumProfileType.CpmdTypeA);
-                oPCutoffPattern[2].setRecord(dbRs, "1_3", enumProfileType.CpmdTypeA);
-                oPCutoffPattern[3].setRecord(dbRs, "1_4", enumProfileType.CpmdTypeA);
-                oPCutoffPattern[4].setRecord(dbRs, "2_1", enumProfileType.CpmdTypeA);
-                oPCutoffPattern[5].setRecord(dbRs, "2_2", enumProfileType.CpmdTypeA);
-                oPCutoffPattern[6].setRecord(dbRs, "2_3", enumProfileType.CpmdTypeA);
-                oPCutoffPattern[7].setRecord(dbRs, "2_4", enumProfileType.CpmdTypeA);
-                oPCutoffPattern[8].setRecord(dbRs, "3_1", enumProfileType.CpmdTypeA);
-                oPCutoffPattern[9].setRecord(dbRs, "3_2", enumProfileType.CpmdTypeA);
-                oPCutoffPattern[10].setRecord(dbRs, "3_3", enumProfileType.CpmdTypeA);
-                oPCutoffPattern[11].setRecord(dbRs, "3_4", enumProfileType.CpmdTypeA);
+                oPCutoffPattern[0].setRecord(dbRs, "1_1", enumProfileType.PROFILE_PATTERN);
+                oPCutoffPattern[1].setRecord(dbRs, "1_2", enumProfileType.PROFILE_PATTERN);
+                oPCutoffPattern[2].setRecord(dbRs, "1_3", enumProfileType.PROFILE_PATTERN);
+                oPCutoffPattern[3].setRecord(dbRs, "1_4", enumProfileType.PROFILE_PATTERN);
+                oPCutoffPattern[4].setRecord(dbRs, "2_1", enumProfileType.PROFILE_PATTERN);
+                oPCutoffPattern[5].setRecord(dbRs, "2_2", enumProfileType.PROFILE_PATTERN);
+                oPCutoffPattern[6].setRecord(dbRs, "2_3", enumProfileType.PROFILE_PATTERN);
+                oPCutoffPattern[7].setRecord(dbRs, "2_4", enumProfileType.PROFILE_PATTERN);
+                oPCutoffPattern[8].setRecord(dbRs, "3_1", enumProfileType.PROFILE_PATTERN);
+                oPCutoffPattern[9].setRecord(dbRs, "3_2", enumProfileType.PROFILE_PATTERN);
+                oPCutoffPattern[10].setRecord(dbRs, "3_3", enumProfileType.PROFILE_PATTERN);
+                oPCutoffPattern[11].setRecord(dbRs, "3_4", enumProfileType.PROFILE_PATTERN);
             }
 
             catch
@@ -519,22 +519,22 @@ namespace ConditionModel
             {
                 if (this.EnableCapaRatio)
                 {
-                    bModel = enumCCCPPERCENT.CC_Percent;
+                    bModel = enumCCCPPERCENT.CC_PERCENT;
                 }
                 else
                 {
-                    bModel = enumCCCPPERCENT.CC_Unit;
+                    bModel = enumCCCPPERCENT.CC;
                 }
             }
             else
             {
                 if (this.EnableCapaRatio)
                 {
-                    bModel = enumCCCPPERCENT.CP_Percent;
+                    bModel = enumCCCPPERCENT.CP_PERCENT;
                 }
                 else
                 {
-                    bModel = enumCCCPPERCENT.CP_Unit;
+                    bModel = enumCCCPPERCENT.CP;
                 }
             }
             return bModel;
@@ -1071,11 +1071,11 @@ namespace ConditionModel
         {
             get
             {
-                return unbalanceMargin.Text;
+                return b.Text;
             }
             set
             {
-                unbalanceMargin.Text = value;
+                b.Text = value;
                 for (int i = 0; i < oPCutoffPattern.Length; i++)
                 {
                     oPCutoffPattern[i].KiUnblanceMargin.Text = value;
@@ -1087,7 +1087,7 @@ namespace ConditionModel
         {
             get
             {
-                return unbalanceMargin;
+                return b;
             }
         }
 
@@ -1250,7 +1250,7 @@ namespace ConditionModel
             ProfilePattern pat;
             String str = Caption;
             pat = new ProfilePattern(Values, oPCutoffPattern, _Step, pfx2500, _LinkSeq, _LinkSeqOut, _JumpSeq, profileName);
-            pat.unbalanceMargin = unbalanceMargin;
+            pat.b = b;
             pat.Caption = str;
             return pat;
         }
@@ -1624,7 +1624,7 @@ namespace ConditionModel
                 Values[KImaxVolt].SetSerializeCounter(8);
                 for (int i = 0; i < stepcount_max; i++)
                 {
-                    Step stepparam = new Step(pfx2500, i, enumCCCPPERCENT.CC_Unit);
+                    Step stepparam = new Step(pfx2500, i, enumCCCPPERCENT.CC);
                     stepparam.SetParameter(param, 8 + i * 4);
                     _Step.Add(stepparam);
                 }
@@ -1638,7 +1638,7 @@ namespace ConditionModel
                     bs[0] = param[11 + i * 4];
                     stepparam = _Step[i];
                     u = BitConverter.ToInt32(bs, 0);
-                    stepparam.KiTime.SetValue(ActionMode.Ki, u);
+                    stepparam.KiTime.SetValue(ActionMode.DIRECT, u);
                 }
                 stepcount_max = 0;
             }
@@ -1704,7 +1704,7 @@ namespace ConditionModel
                 case "PatRestTemp":
                     return Values[KIrestTemp].GetErrMsg();
                 case "UnbMargin":
-                    return unbalanceMargin.GetErrMsg();
+                    return b.GetErrMsg();
                 case "PatternChgCellCV":
                     return Values[KIChgCellCV].GetErrMsg();
                 case "PatternDischgCellCV":
@@ -1862,7 +1862,7 @@ namespace ConditionModel
 
                     _Step[i].kiValue = pfx2500.GetPatternStepCurrClone();
                     _Step[i].kiValue.Id = 0x59da;
-                    _Step[i].kiValue.SetValue(ActionMode.Ki, kivu.ToDouble() * NominaldAh / 100.00d);
+                    _Step[i].kiValue.SetValue(ActionMode.DIRECT, kivu.ToDouble() * NominaldAh / 100.00d);
 
                 }
                 else
@@ -1870,7 +1870,7 @@ namespace ConditionModel
 
 
                     _Step[i].kiValue = pfx2500.GetPatternStepPowClone();
-                    _Step[i].kiValue.SetValue(ActionMode.Ki, kivu.ToDouble() * NominaldWh / 100.00d);
+                    _Step[i].kiValue.SetValue(ActionMode.DIRECT, kivu.ToDouble() * NominaldWh / 100.00d);
 
 
                 }

@@ -25,7 +25,7 @@ namespace ConditionModel
             Values = new IKiValue[1];
 
             sProfileType = "Pause";
-            _enumProfileType = enumProfileType.PAUSE;
+            _enumProfileType = enumProfileType.PROFILE_PAUSE;
         }
 
         private void SetValuesPause()

@@ -21,7 +21,7 @@ namespace ConditionModel
         
 
         MelmeVo.Pfx2500 m_pfx2500;
-        private MelmeVo.enumProfileType m_Type = enumProfileType.Continuous;
+        private MelmeVo.enumProfileType m_Type = enumProfileType.PROFILE_NONSELECT;
         private BindingSource m_Cutoff;
 
         object oMissing = System.Reflection.Missing.Value;
@@ -76,7 +76,7 @@ namespace ConditionModel
 
             reader.ReadEndElement();
 
-            // m_Type is not read from XML here, so it stays Continuous.
+            // m_Type is not read from XML here, so it stays PROFILE_NONSELECT.
             SetCaption("SL01" + key);
         }
 

@@ -183,14 +183,14 @@ namespace ConditionModel {
 		}
 
 		/// <summary>
-		/// Returns the first status other than None. It stays None when all slots are null.
+		/// Returns the first status other than ACTST_OK. It stays ACTST_OK when all slots are null.
 		/// </summary>
 		public ActionStatus ChkValue() {
-			ActionStatus status = ActionStatus.None;
+			ActionStatus status = ActionStatus.ACTST_OK;
 			for (int nCnt = 0; nCnt < m_Op03Pfx.Length ; nCnt++) {
 				if (m_Op03Pfx[nCnt] != null) {
 				    status = m_Op03Pfx[nCnt].ChkValue();
-				    if (status != ActionStatus.None) {
+				    if (status != ActionStatus.ACTST_OK) {
 				        break;
 				    }				    
 				}

@@ -13,7 +13,7 @@ namespace ConditionModel
         /// The int fields hold slot indexes into Values, not data. They are set in the default
         /// constructor.
         /// </summary>
-        ProtecrtType protecrtType;  // 保護種別
+        ConditionModel.ProtecrtType protecrtType;  // 保護種別
         int sCpation;           // 説明
         int sTerm;              // 条件
         int bEnable;            // 有効
@@ -41,7 +41,7 @@ namespace ConditionModel
 
         public Protection(string Node,
                   string unit,
-                  ProtecrtType protecrtType,
+                  ConditionModel.ProtecrtType protecrtType,
                   IKiValue cpation,
                   IKiValue term,
                   IKiValue enable,
@@ -369,6 +369,19 @@ namespace ConditionModel
 
                 return null;
             }
+        }
+
+        /// <summary>
+        /// 保護の値はBtProtectionAndOptions.GetParameterがまとめて送るので、単独のパラメータはありません。
+        /// </summary>
+        public override byte[] GetParameter(int cnt)
+        {
+            throw new NotSupportedException();
+        }
+
+        public override void SetParameter(byte[] param)
+        {
+            throw new NotSupportedException();
         }
 
         #region 使っていない

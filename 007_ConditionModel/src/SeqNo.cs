@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using MelmeVo;
-using DAO = MelmeVo.DAO;
+using DAO = dao;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Xml;
@@ -96,7 +96,7 @@ namespace ConditionModel
             // is then overridden for this sequence.
             Values[_TotalTime] = pfx2500.GetSeqTimeClone();
             Values[_TotalTime].Id = 27003;
-            Values[_TotalTime].SetValue(ActionMode.自動, 3600);
+            Values[_TotalTime].SetValue(ActionMode.DIRECT, 3600);
 
             Values[_RepeatWorkIndex] = new DefaultValue(27003, "RepeatWork", 0, 0, 9999, 1.0, "", true, true, -1, 4, 32, 0);
             Values[_CurrentProfileNoIndex] = new DefaultValue(27004, "CurrentProfileNo", 0, 0, 9999, 1.0, "", true, true, -1, 4, 32, 0);
@@ -973,10 +973,10 @@ namespace ConditionModel
         /// </summary>
         public void SeqNoWriteXml(XmlWriter writer)
         {
-            this.Values[_RepeatWorkIndex].SetValue(ActionMode.自動, _iRepeatWorking);
-            Values[_CurrentProfileNoIndex].SetValue(ActionMode.自動, _CurrentProfileNo);
-            Values[_NowProfileNoIndex].SetValue(ActionMode.自動, _NowProfileNo);
-            Values[_ElapsedTimeIndex].SetValue(ActionMode.自動, _ElapsedTime);
+            this.Values[_RepeatWorkIndex].SetValue(ActionMode.DIRECT, _iRepeatWorking);
+            Values[_CurrentProfileNoIndex].SetValue(ActionMode.DIRECT, _CurrentProfileNo);
+            Values[_NowProfileNoIndex].SetValue(ActionMode.DIRECT, _NowProfileNo);
+            Values[_ElapsedTimeIndex].SetValue(ActionMode.DIRECT, _ElapsedTime);
 
             writer.WriteStartElement("SeqNo");
             foreach (IKiValue val in Values)

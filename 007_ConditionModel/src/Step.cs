@@ -29,8 +29,8 @@ namespace ConditionModel
                 case enumCCCPPERCENT.CP:
                     Values[1] = pfx2500.GetPatternStepPowClone();
                     break;
-                case enumCCCPPERCENT.PERCENT:
-                case enumCCCPPERCENT.PERCENT_CV:
+                case enumCCCPPERCENT.CC_PERCENT:
+                case enumCCCPPERCENT.CP_PERCENT:
                     Values[1] = pfx2500.GetPatternStepRatioClone();
                     break;
             }
@@ -39,7 +39,7 @@ namespace ConditionModel
             Values[3] = pfx2500.GetPatternStepTriggerClone();
 
             SetCaption("Step" + no);
-            _PatternType = enumPatternType.CHARGE_DISCHARGE;
+            _PatternType = enumPatternType.PATTERN_CC_CHG;
         }
 
         public Step(Pfx2500 pfx2500, int no, string data, enumCCCPPERCENT cccp)
@@ -59,8 +59,8 @@ namespace ConditionModel
                 case enumCCCPPERCENT.CP:
                     Values[1] = pfx2500.GetPatternStepPowClone();
                     break;
-                case enumCCCPPERCENT.PERCENT:
-                case enumCCCPPERCENT.PERCENT_CV:
+                case enumCCCPPERCENT.CC_PERCENT:
+                case enumCCCPPERCENT.CP_PERCENT:
                     Values[1] = pfx2500.GetPatternStepRatioClone();
                     break;
             }
@@ -71,7 +71,7 @@ namespace ConditionModel
             Values[1].Text = tmp[0].Trim();
             Values[2].Text = tmp[1].Trim();
             SetCaption("Step" + no);
-            _PatternType = enumPatternType.CHARGE_DISCHARGE;
+            _PatternType = enumPatternType.PATTERN_CC_CHG;
         }
 
         /// <summary>
@@ -106,8 +106,8 @@ namespace ConditionModel
                 case enumCCCPPERCENT.CP:
                     Values[1] = pfx2500.GetPatternStepPowClone();
                     break;
-                case enumCCCPPERCENT.PERCENT:
-                case enumCCCPPERCENT.PERCENT_CV:
+                case enumCCCPPERCENT.CC_PERCENT:
+                case enumCCCPPERCENT.CP_PERCENT:
                     Values[1] = pfx2500.GetPatternStepRatioClone();
                     break;
             }
@@ -125,7 +125,7 @@ namespace ConditionModel
             }
             reader.ReadEndElement();
             SetCaption("Step" + no);
-            _PatternType = enumPatternType.CHARGE_DISCHARGE;
+            _PatternType = enumPatternType.PATTERN_CC_CHG;
         }
 
         public Step(dao.Recordset dbRs, int Pattern_ID, int StepNo, Pfx2500 pfx2500, enumCCCPPERCENT cccp)
@@ -143,8 +143,8 @@ namespace ConditionModel
                 case enumCCCPPERCENT.CP:
                     Values[1] = pfx2500.GetPatternStepPowClone();
                     break;
-                case enumCCCPPERCENT.PERCENT:
-                case enumCCCPPERCENT.PERCENT_CV:
+                case enumCCCPPERCENT.CC_PERCENT:
+                case enumCCCPPERCENT.CP_PERCENT:
                     Values[1] = pfx2500.GetPatternStepRatioClone();
                     break;
             }

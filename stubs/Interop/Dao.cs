@@ -204,7 +204,8 @@ namespace dao
                 for (int i = 0; i < names.Count; i++)
                 {
                     cols.Add("[" + names[i] + "]");
-                    cmd.Parameters.AddWithValue("@p" + i, Fields.List[i].Value ?? DBNull.Value);
+                    object v = Fields.List[i].Value ?? DBNull.Value;
+                    cmd.Parameters.AddWithValue("@p" + i, v is Enum ? Convert.ToInt32(v) : v);
                 }
                 if (adding)
                 {
@@ -235,6 +236,17 @@ namespace dao
                 }
             }
             adding = editing = false;
+        }
+
+        public void Delete()
+        {
+            if (table == null || EOF)
+                throw new COMException("No current record.");
+            using (var cmd = new SqliteCommand("DELETE FROM [" + table + "] WHERE rowid=@id", db.Connection))
+            {
+                cmd.Parameters.AddWithValue("@id", rowIds[pos]);
+                cmd.ExecuteNonQuery();
+            }
         }
 
         public void Close()

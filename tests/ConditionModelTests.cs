@@ -1,0 +1,103 @@
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using ConditionModel;
+using MelmeVo;
+using Xunit;
+
+namespace Tests
+{
+    public class ConditionModelTests
+    {
+        static ConditionModelTests()
+        {
+            // The program reads Config\IDTable.xml beside its executable; under the test host that
+            // is the SDK folder, so the table copied beside the tests is handed in.
+            string file = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Config", "IDTable.xml");
+            using (FileStream fs = File.OpenRead(file))
+            {
+                typeof(IDTable).GetField("_Singleton", BindingFlags.NonPublic | BindingFlags.Static)
+                    .SetValue(null, new XmlSerializer(typeof(IDTable)).Deserialize(fs));
+            }
+        }
+
+        // As BxTestCond builds it: two sequences, a CC charge in the first, a CC-CV charge in the
+        // second, and one OP-03 board.
+        static Condition MakeCondition()
+        {
+            Condition cond = new Condition(false, false, false);
+            cond.sequence.insertSeq(0, "SeqA");
+            cond.sequence.insertSeq(0, "SeqB");
+            Pfx2500 pfx = cond.Pfx2500Info;
+            SeqNo a = cond.sequence.seqNo[0];
+            SeqNo b = cond.sequence.seqNo[1];
+            a.setBindingSource(new BindingSource());
+            b.setBindingSource(new BindingSource());
+            ProfileChgCC cc = new ProfileChgCC(pfx);
+            cc.ChgCurrent = "2.5";
+            ProfileChgCCCV cccv = new ProfileChgCCCV(pfx);
+            cccv.ChgCurrent = "1.5";
+            a.insertProfile(0, cc, new ChamberProfile(1, pfx));
+            b.insertProfile(0, cccv, new ChamberProfile(1, pfx));
+            cond.btProtectionAndOptions.ProtectSL01.MakeOp03(1);
+            cond.btProtectionAndOptions.ProtectSL01.Op03Pfx[0].OpMeasEnable[2].OpVoltEnable = false;
+            return cond;
+        }
+
+        [Fact]
+        public void SavedConditionLoadsBackEqual()
+        {
+            Condition cond = MakeCondition();
+            string path = Path.GetTempFileName();
+            Condition loaded;
+            try
+            {
+                cond.Save(path);
+                using (FileStream fs = new FileStream(path, FileMode.Open))
+                {
+                    loaded = (Condition)new XmlSerializer(typeof(Condition)).Deserialize(fs);
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+
+            Assert.Equal(2, loaded.sequence.seqNo.Count);
+            Assert.IsType<ProfileChgCC>(loaded.sequence.seqNo[0].ProfileContainer[0].Profile);
+            Assert.IsType<ProfileChgCCCV>(loaded.sequence.seqNo[1].ProfileContainer[0].Profile);
+            Assert.Equal("1.500", ((ProfileChgCCCV)loaded.sequence.seqNo[1].ProfileContainer[0].Profile).ChgCurrent);
+            Assert.True(cond.Equals(loaded));
+            Assert.Equal(1, loaded.btProtectionAndOptions.ProtectSL01.Num);
+            Assert.True(cond.btProtectionAndOptions.ProtectSL01.Equals(loaded.btProtectionAndOptions.ProtectSL01));
+            Assert.False(loaded.btProtectionAndOptions.ProtectSL01.Op03Pfx[0].OpMeasEnable[2].OpVoltEnable);
+        }
+
+        [Fact]
+        public void CheckPassesValidAndReportsInvalidValue()
+        {
+            Condition cond = MakeCondition();
+            Assert.Null(cond.Error);
+            Assert.Equal(ActionStatus.ACTST_OK, cond.chkValue());
+
+            ((ProfileChgCC)cond.sequence.seqNo[0].ProfileContainer[0].Profile).ChgCurrent = "99999";
+            Assert.NotNull(cond.Error);
+        }
+
+        [Fact]
+        public void GetParameterEncodesProfile()
+        {
+            Condition cond = MakeCondition();
+            ProfileChgCC cc = (ProfileChgCC)cond.sequence.seqNo[0].ProfileContainer[0].Profile;
+            byte[] frame = cc.GetParameter(0);
+
+            Assert.Equal(32, frame.Length);
+            Assert.Equal(new byte[] { 152, 9, (byte)(cc.EnableExtendRestTime ? 135 : 7) }, new[] { frame[0], frame[1], frame[2] });
+            ProfileChgCC decoded = new ProfileChgCC(cond.Pfx2500Info);
+            decoded.SetParameter(frame);
+            Assert.Equal(cc.ChgCurrent, decoded.ChgCurrent);
+            Assert.Null(cc.GetParameter(2));
+        }
+    }
+}
