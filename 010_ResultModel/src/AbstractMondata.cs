@@ -341,7 +341,7 @@ namespace ResultModel {
         public float fPower {
             get {
                 float f = this.Values[_Current].ToFloat() * this.Values[_Voltage].ToFloat();
-                this.Values[_Power].SetValue(ActionMode.Calc, (double)f);
+                this.Values[_Power].SetValue(ActionMode.IN_RANGE, (double)f);
                 f = this.Values[_Power].ToFloat();
                 return f;
             }
@@ -623,8 +623,8 @@ namespace ResultModel {
 
             // In CHARGE_STOP the elapsed time stops counting; in every other state it grows by 1
             // per tick.
-            if (MonStataus.StandardState != PFXStatus.CHARGE_STOP) {
-                this.Values[_ElapsedTime].SetValue(ActionMode.S2Fallow, 1);
+            if (MonStataus.StandardState != (int)CdState.STS_CHARGE_END) {
+                this.Values[_ElapsedTime].SetValue(ActionMode.INDIRECT, 1);
                 }
 
             int te;
@@ -633,12 +633,12 @@ namespace ResultModel {
             v = this.Values[_Voltage].ToDouble();
 
             switch (MonStataus.StandardState) {
-            case PFXStatus.CHARGE:
+            case (int)CdState.STS_CHARGE:
                 // Both stop checks run in the same tick. If both are true, the voltage check runs
                 // second and its FinishedBy "1" replaces "2".
                 if (te > profileChgCC.GetTimeSec() * 10) {
                     chgResult.CutCurrent = this.Current;
-                    MonStataus.StandardState = PFXStatus.CHARGE_REST;
+                    MonStataus.StandardState = (int)CdState.STS_CHARGE_REST;
                     this.Values[_Current].SetValue(ActionMode.INIT, 0.0);
                     chgResult.FinishedBy = "2";
                     chgResult.ElapsedTime = this.ElapsedTime;
@@ -648,7 +648,7 @@ namespace ResultModel {
                 // Only applies when the profile's maximum-voltage limit is enabled.
                 if (v > profileChgCC.KiMaxVolt.ToDouble() && profileChgCC.KiMaxVolt.Enabled) {
                     chgResult.CutCurrent = this.Current;
-                    MonStataus.StandardState = PFXStatus.CHARGE_REST;
+                    MonStataus.StandardState = (int)CdState.STS_CHARGE_REST;
                     this.Values[_Current].SetValue(ActionMode.INIT, 0.0);
                     chgResult.FinishedBy = "1";
                     chgResult.ElapsedTime = this.ElapsedTime;
@@ -658,20 +658,20 @@ namespace ResultModel {
                 this.Values[_Current].Pol = false;
                 break;
 
-            case PFXStatus.CHARGE_REST:
+            case (int)CdState.STS_CHARGE_REST:
                 // Rest is counted 10 per tick against rest seconds * 10. For example, a 5 s rest
                 // ends on the 6th tick, when the count reaches 60 > 50.
                 this.iRestTime += 10;
                 if (this.iRestTime > profileChgCC.GetRestTimeSec() * 10) {
-                    MonStataus.StandardState = PFXStatus.CHARGE_STOP;
+                    MonStataus.StandardState = (int)CdState.STS_CHARGE_END;
                     this.iRestTime = 0;
                     }
 
                 break;
-            case PFXStatus.CHARGE_STOP:
+            case (int)CdState.STS_CHARGE_END:
                 break;
 
-            case PFXStatus.WAIT:
+            case (int)CdState.STS_STANDBY:
                 break;
             }
 
@@ -681,7 +681,7 @@ namespace ResultModel {
             // accumulates.
             dIh = dI / 360;
 
-            this.Values[_Ah].SetValue(ActionMode.S2Fallow, dIh);
+            this.Values[_Ah].SetValue(ActionMode.INDIRECT, dIh);
             this.Values[_Temperature].SetValue(ActionMode.INIT, v * 8);
             // Voltage rises with current and falls with larger capacity. Once the current is cut
             // to zero, the voltage holds.
@@ -714,8 +714,8 @@ namespace ResultModel {
             double dI;
             if (profileChgCCCV == null) { return; }
 
-            if (MonStataus.StandardState != PFXStatus.CHARGE_STOP) {
-                this.Values[_ElapsedTime].SetValue(ActionMode.S2Fallow, 1);
+            if (MonStataus.StandardState != (int)CdState.STS_CHARGE_END) {
+                this.Values[_ElapsedTime].SetValue(ActionMode.INDIRECT, 1);
                 }
 
             int te;
@@ -724,10 +724,10 @@ namespace ResultModel {
             v = this.Values[_Voltage].ToDouble();
 
             switch (MonStataus.StandardState) {
-            case PFXStatus.CHARGE:
+            case (int)CdState.STS_CHARGE:
                 if (te > profileChgCCCV.GetTimeSec() * 10) {
                     chgResult.CutCurrent = this.Current;
-                    MonStataus.StandardState = PFXStatus.CHARGE_REST;
+                    MonStataus.StandardState = (int)CdState.STS_CHARGE_REST;
                     this.Values[_Current].SetValue(ActionMode.INIT, 0.0);
                     chgResult.FinishedBy = "2";
                     chgResult.ElapsedTime = this.ElapsedTime;
@@ -746,7 +746,7 @@ namespace ResultModel {
                     // iCVTime and iItTime are never reset here, so they carry over into later runs
                     // on the same instance.
                     if (this.iCVTime > profileChgCCCV.KiCVTime.ToInt32()) {
-                        MonStataus.StandardState = PFXStatus.CHARGE_REST;
+                        MonStataus.StandardState = (int)CdState.STS_CHARGE_REST;
                         this.Values[_Current].SetValue(ActionMode.INIT, 0.0);
                         chgResult.FinishedBy = "3";
                         chgResult.ElapsedTime = this.ElapsedTime;
@@ -758,7 +758,7 @@ namespace ResultModel {
                     if (dI < profileChgCCCV.KiITCurr.ToDouble()) {
                         ++this.iItTime;
                         if (this.iItTime > profileChgCCCV.KiITTime.ToInt32()) {
-                            MonStataus.StandardState = PFXStatus.CHARGE_REST;
+                            MonStataus.StandardState = (int)CdState.STS_CHARGE_REST;
                             this.Values[_Current].SetValue(ActionMode.INIT, 0.0);
                             chgResult.FinishedBy = "4";
                             chgResult.ElapsedTime = this.ElapsedTime;
@@ -770,16 +770,16 @@ namespace ResultModel {
                 this.Values[_Current].Pol = false;
                 break;
 
-            case PFXStatus.CHARGE_REST:
+            case (int)CdState.STS_CHARGE_REST:
                 this.iRestTime += 10;
                 if (this.iRestTime > profileChgCCCV.GetRestTimeSec() * 10) {
-                    MonStataus.StandardState = PFXStatus.CHARGE_STOP;
+                    MonStataus.StandardState = (int)CdState.STS_CHARGE_END;
                     this.iRestTime = 0;
                     }
                 break;
-            case PFXStatus.CHARGE_STOP:
+            case (int)CdState.STS_CHARGE_END:
                 break;
-            case PFXStatus.WAIT:
+            case (int)CdState.STS_STANDBY:
                 break;
             }
 
@@ -788,7 +788,7 @@ namespace ResultModel {
             double ah;
             ah = dI / 360;
 
-            this.Values[_Ah].SetValue(ActionMode.S2Fallow, ah);
+            this.Values[_Ah].SetValue(ActionMode.INDIRECT, ah);
             v += dI / (360 * dCapa);
 
             this.Values[_Voltage].SetValue(ActionMode.INIT, v);
@@ -804,7 +804,7 @@ namespace ResultModel {
 
             if (profileDisCC == null) { return; }
 
-            this.Values[_ElapsedTime].SetValue(ActionMode.S2Fallow, 1);
+            this.Values[_ElapsedTime].SetValue(ActionMode.INDIRECT, 1);
 
             int te;
             double v;
@@ -812,9 +812,9 @@ namespace ResultModel {
             v = this.Values[_Voltage].ToDouble();
 
             switch (MonStataus.StandardState) {
-            case PFXStatus.DISCHARGE:
+            case (int)CdState.STS_DISCHG:
                 if (te > profileDisCC.GetTimeSec() * 10) {
-                    MonStataus.StandardState = PFXStatus.DISCHARGE_REST;
+                    MonStataus.StandardState = (int)CdState.STS_DISCHG_REST;
                     this.Values[_Current].SetValue(ActionMode.INIT, 0.0);
                     disResult.FinishedBy = "2";
                     disResult.ElapsedTime = this.ElapsedTime;
@@ -824,7 +824,7 @@ namespace ResultModel {
                 // The discharge cut-off check runs after the time check and overwrites FinishedBy
                 // with "1" when both are true.
                 if (v < profileDisCC.KiCutVolt.ToDouble()) {
-                    MonStataus.StandardState = PFXStatus.DISCHARGE_REST;
+                    MonStataus.StandardState = (int)CdState.STS_DISCHG_REST;
                     this.Values[_Current].SetValue(ActionMode.INIT, 0.0);
                     disResult.FinishedBy = "1";
                     disResult.ElapsedTime = this.ElapsedTime;
@@ -837,21 +837,21 @@ namespace ResultModel {
                 this.Values[_Ah].Pol = true;
                 break;
 
-            case PFXStatus.DISCHARGE_REST:
+            case (int)CdState.STS_DISCHG_REST:
                 this.iRestTime += 10;
                 if (this.iRestTime > profileDisCC.GetRestTimeSec() * 10) {
-                    MonStataus.StandardState = PFXStatus.DISCHARGE_STOP;
+                    MonStataus.StandardState = (int)CdState.STS_DISCHG_END;
                     this.iRestTime = 0;
                     }
                 break;
 
-            case PFXStatus.DISCHARGE_STOP:
+            case (int)CdState.STS_DISCHG_END:
                 break;
 
             default:
                 // Any state other than the three discharge states starts the discharge on this
                 // tick.
-                MonStataus.StandardState = PFXStatus.DISCHARGE;
+                MonStataus.StandardState = (int)CdState.STS_DISCHG;
                 break;
             }
 
@@ -860,7 +860,7 @@ namespace ResultModel {
             double ah;
             ah = dI / 360;
 
-            this.Values[_Ah].SetValue(ActionMode.S2Fallow, ah);
+            this.Values[_Ah].SetValue(ActionMode.INDIRECT, ah);
             v += dI / (360 * dCapa);
 
             this.Values[_Voltage].SetValue(ActionMode.INIT, v);
@@ -885,7 +885,7 @@ namespace ResultModel {
                 a = profileDisCC.GetStep(step_cnt);
                 step_time = 0;
                 }
-            this.Values[_ElapsedTime].SetValue(ActionMode.S2Fallow, 1);
+            this.Values[_ElapsedTime].SetValue(ActionMode.INDIRECT, 1);
             te = this.Values[_ElapsedTime].ToInt32();
 
             step_time++;
@@ -902,10 +902,10 @@ namespace ResultModel {
             v = this.Values[_Voltage].ToDouble();
 
             switch (MonStataus.StandardState) {
-            case PFXStatus.PATTERN:
+            case (int)CdState.STS_PATTERN:
                 if (te > profileDisCC.GetTimeSec() * 10) {
                     disResult.CutCurrent = this.Current;
-                    MonStataus.StandardState = PFXStatus.PATTERN_REST;
+                    MonStataus.StandardState = (int)CdState.STS_PATTERN_REST;
                     this.Values[_Current].SetValue(ActionMode.INIT, 0.0);
                     disResult.FinishedBy = "2";
                     disResult.ElapsedTime = ElapsedTime;
@@ -917,7 +917,7 @@ namespace ResultModel {
                 if (v > double.Parse(profileDisCC.PatternMaxVolt) &&
                     profileDisCC.EnablePatternMaxVolt) {
                     disResult.CutCurrent = this.Current;
-                    MonStataus.StandardState = PFXStatus.PATTERN_REST;
+                    MonStataus.StandardState = (int)CdState.STS_PATTERN_REST;
                     this.Values[_Current].SetValue(ActionMode.INIT, 0.0);
                     disResult.FinishedBy = "1";
                     disResult.ElapsedTime = ElapsedTime;
@@ -927,16 +927,16 @@ namespace ResultModel {
                 this.Values[_Current].Pol = false;
                 break;
 
-            case PFXStatus.PATTERN_REST:
+            case (int)CdState.STS_PATTERN_REST:
                 this.iRestTime += 10;
                 if (this.iRestTime > profileDisCC.GetRestTimeSec() * 10) {
                     // After the pattern rest, the state becomes CHARGE_STOP, which the switch then
                     // leaves unchanged.
-                    MonStataus.StandardState = PFXStatus.CHARGE_STOP;
+                    MonStataus.StandardState = (int)CdState.STS_CHARGE_END;
                     this.iRestTime = 0;
                     }
                 break;
-            case PFXStatus.CHARGE_STOP:
+            case (int)CdState.STS_CHARGE_END:
                 break;
             }
 
@@ -944,7 +944,7 @@ namespace ResultModel {
             dI = a.kiValue.ToDouble();
             // Outside the PATTERN state no current flows, so the capacity and voltage stay
             // unchanged.
-            if (MonStataus.StandardState != PFXStatus.PATTERN) {
+            if (MonStataus.StandardState != (int)CdState.STS_PATTERN) {
                 dI = 0.0f;
                 }
 
@@ -954,7 +954,7 @@ namespace ResultModel {
             double ah;
             ah = dI / 360;
 
-            this.Values[_Ah].SetValue(ActionMode.S2Fallow, ah);
+            this.Values[_Ah].SetValue(ActionMode.INDIRECT, ah);
             v += dI / (360 * dCapa);
 
             this.Values[_Voltage].SetValue(ActionMode.INIT, v);

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using MelmeVo;
 using ConditionModel;
@@ -342,6 +342,26 @@ namespace ResultModel
 		public IKiValue KiElapsedTime { get { return Values[_ElapsedTime]; } }
 		public IKiValue KiCapacity { get { return Values[_Capacity]; } }
 		public IKiValue KiPower { get { return Values[_Power]; } }
+		public IKiValue KiGroupMaxVoltagePFXSlotNo { get { return Values[_GroupMaxVoltagePFXSlotNo]; } }
+		public IKiValue KiGroupMaxVoltageSLNo { get { return Values[_GroupMaxVoltageSLNo]; } }
+		public IKiValue KiGroupMaxVoltageSLSlotNo { get { return Values[_GroupMaxVoltageSLSlotNo]; } }
+		public IKiValue KiGroupMaxVoltageTermNo { get { return Values[_GroupMaxVoltageTermNo]; } }
+		public IKiValue KiGroupMaxVoltage { get { return Values[_GroupMaxVoltage]; } }
+		public IKiValue KiGroupMinVoltagePFXSlotNo { get { return Values[_GroupMinVoltagePFXSlotNo]; } }
+		public IKiValue KiGroupMinVoltageSLNo { get { return Values[_GroupMinVoltageSLNo]; } }
+		public IKiValue KiGroupMinVoltageSLSlotNo { get { return Values[_GroupMinVoltageSLSlotNo]; } }
+		public IKiValue KiGroupMinVoltageTermNo { get { return Values[_GroupMinVoltageTermNo]; } }
+		public IKiValue KiGroupMinVoltage { get { return Values[_GroupMinVoltage]; } }
+		public IKiValue KiFinGroupMaxVoltagePFXSlotNo { get { return Values[_FinGroupMaxVoltagePFXSlotNo]; } }
+		public IKiValue KiFinGroupMaxVoltageSLNo { get { return Values[_FinGroupMaxVoltageSLNo]; } }
+		public IKiValue KiFinGroupMaxVoltageSLSlotNo { get { return Values[_FinGroupMaxVoltageSLSlotNo]; } }
+		public IKiValue KiFinGroupMaxVoltageTermNo { get { return Values[_FinGroupMaxVoltageTermNo]; } }
+		public IKiValue KiFinGroupMaxVoltage { get { return Values[_FinGroupMaxVoltage]; } }
+		public IKiValue KiFinGroupMinVoltagePFXSlotNo { get { return Values[_FinGroupMinVoltagePFXSlotNo]; } }
+		public IKiValue KiFinGroupMinVoltageSLNo { get { return Values[_FinGroupMinVoltageSLNo]; } }
+		public IKiValue KiFinGroupMinVoltageSLSlotNo { get { return Values[_FinGroupMinVoltageSLSlotNo]; } }
+		public IKiValue KiFinGroupMinVoltageTermNo { get { return Values[_FinGroupMinVoltageTermNo]; } }
+		public IKiValue KiFinGroupMinVoltage { get { return Values[_FinGroupMinVoltage]; } }
 
 		public IKiValue[] KiValues {
 			get {

@@ -80,7 +80,7 @@ namespace ResultModel
 			// again. Keep the two places in step.
 			OutPutLen = 109;
 			//
-			Values[_Header].SetValue(ActionMode.Receive, 115);
+			Values[_Header].SetValue(ActionMode.IN_RANGE, 115);
 			//
 		}
 
@@ -222,7 +222,7 @@ namespace ResultModel
 
 			//
 			OutPutLen = 109;
-			Values[_Header].SetValue(ActionMode.Receive, 115);
+			Values[_Header].SetValue(ActionMode.IN_RANGE, 115);
 			//
 		}
 		#endregion
@@ -362,6 +362,7 @@ namespace ResultModel
 			((dao.Field)dbRs.Fields["sProfileName"]).Value = _sProfileName;
 			((dao.Field)dbRs.Fields["sProfileKind"]).Value = _sProfileKind;
 			((dao.Field)dbRs.Fields["Type"]).Value = Values[_ProfileKind].ToString();
+			((dao.Field)dbRs.Fields["SeqNo_Repeat_ProfNo"]).Value = Values[_SequenceNo].ToString();
 
 			// This commits the row added by AddNew. The unsigned counters above are cast to int in
 			// an unchecked context, so a value above int.MaxValue is stored as a negative number,

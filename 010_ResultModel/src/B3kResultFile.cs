@@ -336,21 +336,20 @@ namespace ResultModel
             enumProfileType pt = profileContainer.Profile.GetProfileType();
             if (_CurrPol == 0) return false;
             if (_CurrPol == 1) return true;
-            // For any _CurrPol other than 0 and 1, only Dishatch, HighSpeed and their Dummy_ forms
-            // invert.
+            // For any _CurrPol other than 0 and 1, only the discharge profiles invert.
             switch (pt)
             {
-                case enumProfileType.Dishatch:
-                case enumProfileType.HighSpeed:
-                case enumProfileType.Dummy_Disch:
-                case enumProfileType.Dummy_HighSpeed:
+                case enumProfileType.PROFILE_DIS_CC:
+                case enumProfileType.PROFILE_DIS_CP:
+                case enumProfileType.PROFILE_DIS_CC_CV:
+                case enumProfileType.PROFILE_DIS_CP_CV:
                     return true;
             }
             return false;
         }
         /// <summary>
         /// This always returns a new list and leaves the caller's list unchanged. Example: [1.5,
-        /// -2] becomes [-1.5, 2] for a Dishatch profile with CurrPol 2, and stays as it is with
+        /// -2] becomes [-1.5, 2] for a discharge profile with CurrPol 2, and stays as it is with
         /// CurrPol 0.
         /// </summary>
         private List<float> GetInvertCurr(List<float> curr)

@@ -91,8 +91,8 @@ namespace ResultModel {
 		public void setMonData(IMonData mon) {
 			this.eStdState = mon.MonStataus.iVlue;
 			this.eOpnState = Int32.Parse(mon.Operation);
-			this.fCapacity = float.Parse(mon.Capacity);
-			this.fPower = float.Parse(mon.Power);
+			this.fCapacity = float.Parse(mon.Ah);
+			this.fPower = float.Parse(mon.Wh);
 			this.fCurr = float.Parse(mon.Current);
 			this.fVolt = float.Parse(mon.Voltage);
 			this.fTemp = float.Parse(mon.Temperature);
@@ -100,8 +100,8 @@ namespace ResultModel {
 			this.iExtensionLength = 0;
 			this.iExtensionType = 0;
 
-			this.sCapacity = mon.Capacity;
-			this.sPower = mon.Power;
+			this.sCapacity = mon.Ah;
+			this.sPower = mon.Wh;
 			this.sCurr = mon.Current;
 			this.sVolt = mon.Voltage;
 			this.sTemp = mon.Temperature;

@@ -37,7 +37,7 @@ namespace ResultModel
             Values[_Power] = pfx2500.GetResultPowerClone();
             Values[_MaxVoltage] = pfx2500.GetResultMaxVoltageClone();
             Values[_MaxTemperature] = pfx2500.GetResultMaxTemperatureClone();
-            Values[_Header].SetValue(ActionMode.SET, 62);
+            Values[_Header].SetValue(ActionMode.DIRECT, 62);
             OutPutLen = 63;
             _ModelID = pfx2500.ModelID;
         }
@@ -76,8 +76,7 @@ namespace ResultModel
             dbRs.Fields["CycleNo"].Value = cycle;
             dbRs.Fields["SeqNo"].Value = _SeqNo;
             dbRs.Fields["ProfNo"].Value = _ProfNo;
-            // The column name "Reteat" must match the table exactly as spelled.
-            dbRs.Fields["Reteat"].Value = _RetaetCount;
+            dbRs.Fields["Repeat"].Value = _RetaetCount;
             dbRs.Fields["Category1"].Value = p.Category1;
             dbRs.Fields["Category2"].Value = p.Category2;
             // Stored as text in the current culture's format, so the stored form depends on the

@@ -88,9 +88,9 @@ namespace ResultModel {
             _ChNo = ch;
 
             _DBE = dbE;
-            // Write mode only creates the result file from the template and makes its work copy.
-            // The DAO database is opened later, by the first SetRecord.
-            if (cpenMode == DBOpenMode.Write) {
+            // Create mode (a new run) only creates the result file from the template and makes its
+            // work copy. The DAO database is opened later, by the first SetRecord.
+            if (cpenMode == DBOpenMode.Create) {
                 OutputFile = outputPath;
 
                 // リザルトファイルを開く
@@ -672,7 +672,7 @@ namespace ResultModel {
         /// <param name="prof"></param>
         /// <returns></returns>
         public enumProfileType GetProfileType(int seq, int rep, int prof) {
-            enumProfileType prfType = enumProfileType.NON;
+            enumProfileType prfType = enumProfileType.PROFILE_NONSELECT;
             int s = 0;
             try {
                 Recordset dbRes = dbDb.OpenRecordset("SELECT ProfileType FROM Result WHERE SeqNo = " + seq.ToString() +
@@ -682,7 +682,7 @@ namespace ResultModel {
                     s = int.Parse((string)dbRes.Fields["ProfileType"].Value);
                 }
                 dbRes.Close();
-                // With no matching row, s stays 0 and is still mapped. NON is returned only when
+                // With no matching row, s stays 0 and is still mapped. PROFILE_NONSELECT is returned only when
                 // the query or the parse throws.
                 prfType = GetProfileTypeByInt(s);
                 return prfType;
@@ -1030,7 +1030,7 @@ namespace ResultModel {
         /// <param name="endTime"></param>
         public void SetRecord(B3kResult chgResult, uint cycle, uint _SeqNo, uint _ProfNo, uint _RepeatCount, string filename, string ProfileName, ProfileContainer pro, DateTime startTime, DateTime endTime) {
             try {
-                // The work copy is opened here on demand. This is how Write mode, and any instance
+                // The work copy is opened here on demand. This is how Create mode, and any instance
                 // closed earlier, gets its database.
                 if (_IsOpen == false) {
                     dbWs = _DBE.Workspaces[0];

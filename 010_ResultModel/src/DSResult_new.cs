@@ -17,8 +17,8 @@ namespace ResultModel
         /// <summary>
         ///ファイル単位の書き込みはWriteXml,ReadXmlを使用する.
         /// </summary>
-        private MelmeVo.ViewTypeGraph selectedTabIndex = ViewTypeGraph.ViewTypeVTproflie;
-        private MelmeVo.ViewTypeCond selectedCondTabIndex = ViewTypeCond.ViewTypeCCProf;
+        private MelmeVo.ViewTypeGraph selectedTabIndex = ViewTypeGraph.GT_PROF_ONE_CYCLE;
+        private MelmeVo.ViewTypeCond selectedCondTabIndex = ViewTypeCond.CT_CENE;
         private List<MelmeVo.SelectedColumn> selectedGraphColumnList = new List<MelmeVo.SelectedColumn>();
         private List<MelmeVo.SelectedColumn> selectedGraphColumnListProfile = new List<MelmeVo.SelectedColumn>();
         private List<MelmeVo.SelectedColumn> selectedGraphColumnList2Profile= new List<MelmeVo.SelectedColumn>();
@@ -107,9 +107,9 @@ namespace ResultModel
         private bool[] drawCellVolt;
         private int minBeforeZoom = 0;
         private int maxBeforeZoom = 0;
-        private MelmeVo.X_TimeUnit timeUnitType = X_TimeUnit.TimeUnitSeconds;
-        private MelmeVo.X_CapacityUnit capacityUnitType=X_CapacityUnit.CapacityUnitAh;
-        private MelmeVo.X_MassUnit massUnitType=X_MassUnit.MassUnitNothing;
+        private MelmeVo.X_TimeUnit timeUnitType = X_TimeUnit.TIME_S;
+        private MelmeVo.X_CapacityUnit capacityUnitType=X_CapacityUnit.AH;
+        private MelmeVo.X_MassUnit massUnitType=X_MassUnit.NONE;
         private double xAxisDivNum;
 
         private int tUnit = 0;
@@ -127,24 +127,24 @@ namespace ResultModel
         /// </summary>
         private void Init()
         {
-            selectedTabIndex = MelmeVo.ViewTypeGraph.ViewTypeVTproflie;
-            selectedCondTabIndex = MelmeVo.ViewTypeCond.ViewTypeCCProf;
+            selectedTabIndex = MelmeVo.ViewTypeGraph.GT_PROF_ONE_CYCLE;
+            selectedCondTabIndex = MelmeVo.ViewTypeCond.CT_CENE;
             selectedChannelNo = (int)0;
             selectedGridExecRowNo = (int)0;
-            selectedGraphColumnList.Add(MelmeVo.SelectedColumn.Recipe_Step);
-            selectedGraphColumnList.Add(MelmeVo.SelectedColumn.Current);
-            selectedGraphColumnList.Add(SelectedColumn.Voltage);
+            selectedGraphColumnList.Add(MelmeVo.SelectedColumn.TIME);
+            selectedGraphColumnList.Add(MelmeVo.SelectedColumn.CURRENT);
+            selectedGraphColumnList.Add(SelectedColumn.VOLTAGE);
             windowSize = new Size(1024, 768);
             splitterDistance = 180;
-            graphMode = MelmeVo.GraphMode.Normal;
+            graphMode = MelmeVo.GraphMode.GM_NORMAL;
             isNextProf = false;
             isTestStarted = false;
             isTestStartedCond = false;
             isTestStartedCondGene = false;
             IsTestStartedCondResult = false;
             isTestStartedTreeSequence = false;
-            viewType = ViewTypeGraph.ViewTypeVTproflie;
-            viewCondType = ViewTypeCond.ViewTypeCCProf;
+            viewType = ViewTypeGraph.GT_PROF_ONE_CYCLE;
+            viewCondType = ViewTypeCond.CT_CENE;
 
             userDef_a = 0;
             userDef_b = 0;
@@ -171,9 +171,9 @@ namespace ResultModel
             capaUnit = (int)0;
             massUnit = (int)0;
             xAxisDivNum = 1.0;
-            timeUnitType=X_TimeUnit.TimeUnitSeconds;
-            capacityUnitType=X_CapacityUnit.CapacityUnitAh;
-            massUnitType=X_MassUnit.MassUnitNothing;
+            timeUnitType=X_TimeUnit.TIME_S;
+            capacityUnitType=X_CapacityUnit.AH;
+            massUnitType=X_MassUnit.NONE;
 
             // The default monitor order is the identity mapping: slot i shows item i, for i from 0
             // to 13.
@@ -268,13 +268,13 @@ namespace ResultModel
         public MelmeVo.ApplicationType AppType
         {
             get { return appType; }
-            // Choosing MonitoringApp forces isTestStarted to true. Switching to another type later
+            // Choosing AT_TEST_EXECUTIVE forces isTestStarted to true. Switching to another type later
             // does not reset it.
             set
             {
                 appType = value;
                 // モニタの場合
-                if (ApplicationType.MonitoringApp == appType)
+                if (ApplicationType.AT_TEST_EXECUTIVE == appType)
                 {
                     isTestStarted = true;
                 }
@@ -602,7 +602,7 @@ namespace ResultModel
             chGridAlmStateColor = Color.FromArgb(colorA, colorR, colorG, colorB);
             reader.ReadEndElement();
 
-            // appType is assigned to the field directly, so loading MonitoringApp does not set
+            // appType is assigned to the field directly, so loading AT_TEST_EXECUTIVE does not set
             // isTestStarted the way the AppType setter does.
             appType = (MelmeVo.ApplicationType)Enum.Parse(typeof(MelmeVo.ApplicationType), reader.ReadElementString(APPLICATION_TYPE));
             graphMode = (MelmeVo.GraphMode)Enum.Parse(typeof(MelmeVo.GraphMode), reader.ReadElementString(GRAPH_MODE));

@@ -50,7 +50,7 @@ namespace ResultModel
             base.Values[this._CutPulseA] = pfx2500.GetMonPulseAClone();
             base.Values[this._StartingPulseB] = pfx2500.GetMonPulseBClone();
             base.Values[this._CutPulseB] = pfx2500.GetMonPulseBClone();
-            base.Values[_Header].SetValue(ActionMode.Raw, 0x3e);
+            base.Values[_Header].SetValue(ActionMode.IN_RANGE, 0x3e);
             base.OutPutLen = 0x3d;
             this._ModelID = pfx2500.ModelID;
         }

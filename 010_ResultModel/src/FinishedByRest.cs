@@ -20,7 +20,7 @@ namespace ResultModel {
 		public FinishedByRest()
 		{
 			// Stored as a 2-byte, 16-bit integer limited to 0..9999, and not optional by default.
-			dataType = MelmeVo.DataType.eInt;
+			dataType = MelmeVo.DataType.TYPE_INT;
 			_Id = 8002;
 			sCaption = "RestFinishedBy";
 			iValue = 0;
@@ -28,7 +28,7 @@ namespace ResultModel {
 			_iMax = 9999;
 			dResolution = 1;
 			sSuffix = "";
-			engineeringSuffixMode = EngineeringSuffixMode.eEngSuffixOff;
+			engineeringSuffixMode = EngineeringSuffixMode.ESM_NORMAL;
 			_EnableOption = false;
 			_Enabled = true;
 			_iCansel = -1;
@@ -98,6 +98,11 @@ namespace ResultModel {
 		public override IKiValue Clone()
 		{
             return new FinishedByRest();
+		}
+
+		public override ActionStatus DoAction(ActionMode mode)
+		{
+			return ActionStatus.ACTST_OK;
 		}
 
         public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)

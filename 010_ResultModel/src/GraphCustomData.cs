@@ -127,7 +127,7 @@ namespace ResultModel
                 customDataList.Add(data);
 
                 // Columns without a case, and fields a case leaves unset, keep the LineCustomData
-                // defaults. For example, STEP and T2 get only a caption, and Qsw1 gets limits but
+                // defaults. For example, CHARGE_DISCHARGE_COUNT and IMPEDANCE get only a caption, and RESULT_CAPACITY_AH gets limits but
                 // no AxisDiffLimit.
                 switch (column)
                 {
@@ -139,10 +139,10 @@ namespace ResultModel
                         data.AxisMinLimit = 0;
                         data.AxisDiffLimit = 0.0001f;
                         break;
-                    case SelectedColumn.STEP:
+                    case SelectedColumn.CHARGE_DISCHARGE_COUNT:
                         data.Caption = "[Cycle]";
                         break;
-                    case SelectedColumn.V:
+                    case SelectedColumn.VOLTAGE:
                         // The captions start with "\n" so the unit sits on a second line under an
                         // empty or short first line such as "cell".
                         data.Caption = "\n[V]";
@@ -150,146 +150,146 @@ namespace ResultModel
                         data.AxisMinLimit = -100;
                         data.AxisDiffLimit = 0.1f;
                         break;
-                    case SelectedColumn.CELL_V_BIFURCATION:
-                    case SelectedColumn.CELL_V:
-                    case SelectedColumn.CELL_V_ORG:
-                    case SelectedColumn.Tsw4:
-                    case SelectedColumn.CELL_BALANCE_V:
+                    case SelectedColumn.CELL_VOLTAGE_MAX:
+                    case SelectedColumn.CELL_VOLTAGE:
+                    case SelectedColumn.CELL_VOLTAGE_MIN:
+                    case SelectedColumn.RESULT_CUT_CELL_VOLTAGE:
+                    case SelectedColumn.RESULT_CUT_CELL_UNBALANCE:
                         data.Caption = "cell\n[V]";
                         data.AxisMaxLimit = 100;
                         data.AxisMinLimit = -100;
                         data.AxisDiffLimit = 0.1f;
                         break;
-                    case SelectedColumn.I:
+                    case SelectedColumn.CURRENT:
                         data.Caption = "\n[A]";
                         data.AxisMaxLimit = 800;
                         data.AxisMinLimit = -800;
                         data.AxisDiffLimit = 0.1f;
                         break;
-                    case SelectedColumn.T:
-                    case SelectedColumn.Tsw1:
-                    case SelectedColumn.Tsw3:
-                    case SelectedColumn.Esw3:
+                    case SelectedColumn.TEMP:
+                    case SelectedColumn.RESULT_OPEN_TEMP:
+                    case SelectedColumn.RESULT_STARTING_TEMP:
+                    case SelectedColumn.RESULT_CUT_TEMP:
                         data.Caption = "\n[℃]";
                         data.AxisMaxLimit = 200;
                         data.AxisMinLimit = -200;
                         data.AxisDiffLimit = 0.1f;
                         break;
-                    case SelectedColumn.T1:
-                    case SelectedColumn.CELL_BALANCE_V_ORG:
-                    case SelectedColumn.CELL_T_ORG:
-                    case SelectedColumn.CELL_T:
+                    case SelectedColumn.CELL_TEMP:
+                    case SelectedColumn.RESULT_CUT_CELL_TEMP:
+                    case SelectedColumn.CELL_TEMP_MAX:
+                    case SelectedColumn.CELL_TEMP_MIN:
                         data.Caption = "cell\n[℃]";
                         data.AxisMaxLimit = 200;
                         data.AxisMinLimit = -200;
                         data.AxisDiffLimit = 0.1f;
                         break;
-                    case SelectedColumn.P:
+                    case SelectedColumn.POWER:
                         data.Caption = "\n[W]";
                         data.AxisMaxLimit = 20000;
                         data.AxisMinLimit = -20000;
                         data.AxisDiffLimit = 0.1f;
                         break;
-                    case SelectedColumn.Q:
+                    case SelectedColumn.CAPACITY_AH:
                         data.Caption = "\n[Ah]";
                         data.AxisMaxLimit = 20000;
                         data.AxisMinLimit = -20000;
                         data.AxisDiffLimit = 0.1f;
                         break;
-                    case SelectedColumn.E:
+                    case SelectedColumn.CAPACITY_WH:
                         data.Caption = "\n[Wh]";
                         data.AxisMaxLimit = 20000;
                         data.AxisMinLimit = -20000;
                         data.AxisDiffLimit = 0.1f;
                         break;
-                    case SelectedColumn.OCV:
-                    case SelectedColumn.EFF_WORK:
+                    case SelectedColumn.SOC:
+                    case SelectedColumn.SOCBMS:
                         data.Caption = "\n[%]";
                         data.AxisMaxLimit = 200;
                         data.AxisMinLimit = -200;
                         data.AxisDiffLimit = 0.1f;
                         break;
-                    case SelectedColumn.IR:
+                    case SelectedColumn.LIFE_CAPATICY:
                         data.Caption = "life\n[%]";
                         data.AxisMaxLimit = 200;
                         data.AxisMinLimit = -200;
                         data.AxisDiffLimit = 0.1f;
                         break;
-                    case SelectedColumn.T2:
+                    case SelectedColumn.IMPEDANCE:
                         data.Caption = "\n[Z]";
                         break;
-                    case SelectedColumn.I1:
+                    case SelectedColumn.CHAMBER_TEMP:
                         data.Caption = "cham\n[℃]";
                         data.AxisMaxLimit = 200;
                         data.AxisMinLimit = -200;
                         data.AxisDiffLimit = 0.1f;
                         break;
-                    case SelectedColumn.I2:
+                    case SelectedColumn.IV:
                         data.Caption = "\n[A]";
                         data.AxisMaxLimit = 200;
                         data.AxisMinLimit = -200;
                         data.AxisDiffLimit = 0.1f;
                         break;
-                    case SelectedColumn.Vsw1:
-                    case SelectedColumn.Vsw2:
+                    case SelectedColumn.VI_CHARGE:
+                    case SelectedColumn.VI_DISCHARGE:
                         data.Caption = "I-V\n[V]";
                         data.AxisMaxLimit = 100;
-                        // Vsw1 and Vsw2 are the only voltage columns limited to 0..100 instead of
+                        // VI_CHARGE and VI_DISCHARGE are the only voltage columns limited to 0..100 instead of
                         // -100..100.
                         data.AxisMinLimit = 0;
                         data.AxisDiffLimit = 0.01f;
                         break;
-                    case SelectedColumn.Vsw3:
-                    case SelectedColumn.indexPower:
+                    case SelectedColumn.USER_DEFINE:
+                    case SelectedColumn.EFFICIENT_WORK:
                         data.Caption = "\n[]";
                         break;
-                    case SelectedColumn.Isw1:
-                    case SelectedColumn.Tsw2:
-                    case SelectedColumn.Esw1:
+                    case SelectedColumn.RESULT_OPEN_VOLTAGE:
+                    case SelectedColumn.RESULT_STARTING_VOLTAGE:
+                    case SelectedColumn.RESULT_CUT_VOLTAGE:
                         data.Caption = "\n[V]";
                         data.AxisMaxLimit = 100;
                         data.AxisMinLimit = -100;
                         data.AxisDiffLimit = 0.01f;
                         break;
-                    case SelectedColumn.Esw2:
+                    case SelectedColumn.RESULT_CUT_CURRENT:
                         data.Caption = "\n[A]";
                         data.AxisMaxLimit = 400;
                         data.AxisMinLimit = -400;
                         data.AxisDiffLimit = 0.1f;
                         break;
-                    case SelectedColumn.Ssw1:
+                    case SelectedColumn.RESULT_ELAPSED_TIME:
                         data.Caption = "\n[s]";
                         data.AxisDiffLimit = 0.0001f;
                         break;
-                    case SelectedColumn.Qsw1:
+                    case SelectedColumn.RESULT_CAPACITY_AH:
                         data.Caption = "\n[Ah]";
                         data.AxisMaxLimit = 20000;
                         data.AxisMinLimit = -20000;
                         break;
-                    case SelectedColumn.Qsw2:
+                    case SelectedColumn.RESULT_CAPACITY_WH:
                         data.Caption = "\n[Wh]";
                         data.AxisMaxLimit = 20000;
                         data.AxisMinLimit = -20000;
                         break;
-                    case SelectedColumn.Psw1:
-                    case SelectedColumn.Psw2:
+                    case SelectedColumn.RESULT_CHG_POWER:
+                    case SelectedColumn.RESULT_DIS_POWER:
                         data.Caption = "\n[W]";
                         data.AxisMaxLimit = 20000;
                         data.AxisMinLimit = -20000;
                         break;
-                    case SelectedColumn.OCVsw1:
-                    case SelectedColumn.OCVsw2:
+                    case SelectedColumn.RESULT_MAX_VOLTAGE:
+                    case SelectedColumn.RESULT_MIN_VOLTAGE:
                         data.Caption = "\n[V]";
                         data.AxisMaxLimit = 100;
                         data.AxisMinLimit = -100;
                         break;
-                    case SelectedColumn.Dcrsw:
+                    case SelectedColumn.RESULT_MAX_TEMP:
                         data.Caption = "\n[℃]";
                         data.AxisMaxLimit = 200;
                         data.AxisMinLimit = -200;
                         break;
-                    case SelectedColumn.Ocvdcrsw:
-                    case SelectedColumn.Esw4:
+                    case SelectedColumn.RESULT_START_SOC:
+                    case SelectedColumn.RESULT_END_SOC:
                         data.Caption = "\n[%]";
                         data.AxisMaxLimit = 200;
                         data.AxisMinLimit = -200;
@@ -335,129 +335,129 @@ namespace ResultModel
                 frameColor = Color.Black;
             }
 
-            // Defaults for x-axis scrolling: EXTENDSCROLLING mode, ExtendRate 2 and a 180 scroll
+            // Defaults for x-axis scrolling: XM_MULTI mode, ExtendRate 2 and a 180 scroll
             // span.
-            extendMode = XAxisExtendMode.EXTENDSCROLLING;
+            extendMode = XAxisExtendMode.XM_MULTI;
             extendRate = 2;
             scrollTimeSpan = 180;
 
             // The axis colours below use the same table as the line colours further down, so each
             // column's axis matches its line.
             customDataList[(int)SelectedColumn.TIME].AxisColor = Color.Yellow;
-            customDataList[(int)SelectedColumn.STEP].AxisColor = Color.AliceBlue;
-            customDataList[(int)SelectedColumn.V].AxisColor = Color.Red;
-            customDataList[(int)SelectedColumn.CELL_V_BIFURCATION].AxisColor = Color.Beige;
-            customDataList[(int)SelectedColumn.CELL_V].AxisColor = Color.Beige;
-            customDataList[(int)SelectedColumn.CELL_V_ORG].AxisColor = Color.Beige;
-            customDataList[(int)SelectedColumn.I].AxisColor = Color.Green;
-            customDataList[(int)SelectedColumn.T].AxisColor = Color.CadetBlue;
-            customDataList[(int)SelectedColumn.T1].AxisColor = Color.LightBlue;
-            customDataList[(int)SelectedColumn.CELL_T_ORG].AxisColor = Color.LightBlue;
-            customDataList[(int)SelectedColumn.CELL_T].AxisColor = Color.LightBlue;
-            customDataList[(int)SelectedColumn.P].AxisColor = Color.Firebrick;
-            customDataList[(int)SelectedColumn.Q].AxisColor = Color.Blue;
-            customDataList[(int)SelectedColumn.E].AxisColor = Color.HotPink;
-            customDataList[(int)SelectedColumn.OCV].AxisColor = Color.LightBlue;
-            customDataList[(int)SelectedColumn.IR].AxisColor = Color.Magenta;
-            customDataList[(int)SelectedColumn.T2].AxisColor = Color.Navy;
-            customDataList[(int)SelectedColumn.I1].AxisColor = Color.Orange;
-            customDataList[(int)SelectedColumn.I2].AxisColor = Color.Purple;
+            customDataList[(int)SelectedColumn.CHARGE_DISCHARGE_COUNT].AxisColor = Color.AliceBlue;
+            customDataList[(int)SelectedColumn.VOLTAGE].AxisColor = Color.Red;
+            customDataList[(int)SelectedColumn.CELL_VOLTAGE_MAX].AxisColor = Color.Beige;
+            customDataList[(int)SelectedColumn.CELL_VOLTAGE].AxisColor = Color.Beige;
+            customDataList[(int)SelectedColumn.CELL_VOLTAGE_MIN].AxisColor = Color.Beige;
+            customDataList[(int)SelectedColumn.CURRENT].AxisColor = Color.Green;
+            customDataList[(int)SelectedColumn.TEMP].AxisColor = Color.CadetBlue;
+            customDataList[(int)SelectedColumn.CELL_TEMP].AxisColor = Color.LightBlue;
+            customDataList[(int)SelectedColumn.CELL_TEMP_MAX].AxisColor = Color.LightBlue;
+            customDataList[(int)SelectedColumn.CELL_TEMP_MIN].AxisColor = Color.LightBlue;
+            customDataList[(int)SelectedColumn.POWER].AxisColor = Color.Firebrick;
+            customDataList[(int)SelectedColumn.CAPACITY_AH].AxisColor = Color.Blue;
+            customDataList[(int)SelectedColumn.CAPACITY_WH].AxisColor = Color.HotPink;
+            customDataList[(int)SelectedColumn.SOC].AxisColor = Color.LightBlue;
+            customDataList[(int)SelectedColumn.LIFE_CAPATICY].AxisColor = Color.Magenta;
+            customDataList[(int)SelectedColumn.IMPEDANCE].AxisColor = Color.Navy;
+            customDataList[(int)SelectedColumn.CHAMBER_TEMP].AxisColor = Color.Orange;
+            customDataList[(int)SelectedColumn.IV].AxisColor = Color.Purple;
 
-            customDataList[(int)SelectedColumn.Vsw1].AxisColor = Color.Yellow;
-            customDataList[(int)SelectedColumn.Vsw2].AxisColor = Color.Orange;
-            customDataList[(int)SelectedColumn.Vsw3].AxisColor = Color.Snow;
+            customDataList[(int)SelectedColumn.VI_CHARGE].AxisColor = Color.Yellow;
+            customDataList[(int)SelectedColumn.VI_DISCHARGE].AxisColor = Color.Orange;
+            customDataList[(int)SelectedColumn.USER_DEFINE].AxisColor = Color.Snow;
 
-            customDataList[(int)SelectedColumn.Isw1].AxisColor = Color.Yellow;
-            customDataList[(int)SelectedColumn.Tsw1].AxisColor = Color.Red;
-            customDataList[(int)SelectedColumn.Tsw2].AxisColor = Color.Beige;
-            customDataList[(int)SelectedColumn.Tsw3].AxisColor = Color.CadetBlue;
-            customDataList[(int)SelectedColumn.Tsw4].AxisColor = Color.Brown;
-            customDataList[(int)SelectedColumn.CELL_BALANCE_V_ORG].AxisColor = Color.Brown;
-            customDataList[(int)SelectedColumn.CELL_BALANCE_V].AxisColor = Color.Brown;
+            customDataList[(int)SelectedColumn.RESULT_OPEN_VOLTAGE].AxisColor = Color.Yellow;
+            customDataList[(int)SelectedColumn.RESULT_OPEN_TEMP].AxisColor = Color.Red;
+            customDataList[(int)SelectedColumn.RESULT_STARTING_VOLTAGE].AxisColor = Color.Beige;
+            customDataList[(int)SelectedColumn.RESULT_STARTING_TEMP].AxisColor = Color.CadetBlue;
+            customDataList[(int)SelectedColumn.RESULT_CUT_CELL_VOLTAGE].AxisColor = Color.Brown;
+            customDataList[(int)SelectedColumn.RESULT_CUT_CELL_TEMP].AxisColor = Color.Brown;
+            customDataList[(int)SelectedColumn.RESULT_CUT_CELL_UNBALANCE].AxisColor = Color.Brown;
 
-            customDataList[(int)SelectedColumn.Esw1].AxisColor = Color.LightBlue;
-            customDataList[(int)SelectedColumn.Esw2].AxisColor = Color.Firebrick;
-            customDataList[(int)SelectedColumn.Esw3].AxisColor = Color.Blue;
-            customDataList[(int)SelectedColumn.Ssw1].AxisColor = Color.HotPink;
-            customDataList[(int)SelectedColumn.Qsw1].AxisColor = Color.LightBlue;
-            customDataList[(int)SelectedColumn.Qsw2].AxisColor = Color.Snow;
-            customDataList[(int)SelectedColumn.Psw1].AxisColor = Color.Navy;
-            customDataList[(int)SelectedColumn.Psw2].AxisColor = Color.HotPink;
-            customDataList[(int)SelectedColumn.OCVsw1].AxisColor = Color.Orange;
-            customDataList[(int)SelectedColumn.OCVsw2].AxisColor = Color.Snow;
-            customDataList[(int)SelectedColumn.Dcrsw].AxisColor = Color.Purple;
-            customDataList[(int)SelectedColumn.Ocvdcrsw].AxisColor = Color.Coral;
-            customDataList[(int)SelectedColumn.Esw4].AxisColor = Color.Crimson;
-            customDataList[(int)SelectedColumn.indexPower].AxisColor = Color.Black;
+            customDataList[(int)SelectedColumn.RESULT_CUT_VOLTAGE].AxisColor = Color.LightBlue;
+            customDataList[(int)SelectedColumn.RESULT_CUT_CURRENT].AxisColor = Color.Firebrick;
+            customDataList[(int)SelectedColumn.RESULT_CUT_TEMP].AxisColor = Color.Blue;
+            customDataList[(int)SelectedColumn.RESULT_ELAPSED_TIME].AxisColor = Color.HotPink;
+            customDataList[(int)SelectedColumn.RESULT_CAPACITY_AH].AxisColor = Color.LightBlue;
+            customDataList[(int)SelectedColumn.RESULT_CAPACITY_WH].AxisColor = Color.Snow;
+            customDataList[(int)SelectedColumn.RESULT_CHG_POWER].AxisColor = Color.Navy;
+            customDataList[(int)SelectedColumn.RESULT_DIS_POWER].AxisColor = Color.HotPink;
+            customDataList[(int)SelectedColumn.RESULT_MAX_VOLTAGE].AxisColor = Color.Orange;
+            customDataList[(int)SelectedColumn.RESULT_MIN_VOLTAGE].AxisColor = Color.Snow;
+            customDataList[(int)SelectedColumn.RESULT_MAX_TEMP].AxisColor = Color.Purple;
+            customDataList[(int)SelectedColumn.RESULT_START_SOC].AxisColor = Color.Coral;
+            customDataList[(int)SelectedColumn.RESULT_END_SOC].AxisColor = Color.Crimson;
+            customDataList[(int)SelectedColumn.EFFICIENT_WORK].AxisColor = Color.Black;
 
             // TIME's own scale interval, and the AxisMin/AxisMax set below, give the time axis an
             // initial 0..10 range.
             customDataList[(int)SelectedColumn.TIME].AxisScaleInterval = 6;
 
             customDataList[(int)SelectedColumn.TIME].LineColor = Color.Yellow;
-            customDataList[(int)SelectedColumn.STEP].LineColor = Color.AliceBlue;
-            customDataList[(int)SelectedColumn.V].LineColor = Color.Red;
-            customDataList[(int)SelectedColumn.CELL_V_BIFURCATION].LineColor = Color.Beige;
-            customDataList[(int)SelectedColumn.CELL_V].LineColor = Color.Beige;
-            customDataList[(int)SelectedColumn.CELL_V_ORG].LineColor = Color.Beige;
-            customDataList[(int)SelectedColumn.I].LineColor = Color.Green;
-            customDataList[(int)SelectedColumn.T].LineColor = Color.CadetBlue;
-            customDataList[(int)SelectedColumn.T1].LineColor = Color.LightBlue;
-            customDataList[(int)SelectedColumn.CELL_T_ORG].LineColor = Color.LightBlue;
-            customDataList[(int)SelectedColumn.CELL_T].LineColor = Color.LightBlue;
-            customDataList[(int)SelectedColumn.P].LineColor = Color.Firebrick;
-            customDataList[(int)SelectedColumn.Q].LineColor = Color.Blue;
-            customDataList[(int)SelectedColumn.E].LineColor = Color.HotPink;
-            customDataList[(int)SelectedColumn.OCV].LineColor = Color.LightBlue;
-            customDataList[(int)SelectedColumn.IR].LineColor = Color.Magenta;
-            customDataList[(int)SelectedColumn.T2].LineColor = Color.Navy;
-            customDataList[(int)SelectedColumn.I1].LineColor = Color.Orange;
-            customDataList[(int)SelectedColumn.I2].LineColor = Color.Purple;
+            customDataList[(int)SelectedColumn.CHARGE_DISCHARGE_COUNT].LineColor = Color.AliceBlue;
+            customDataList[(int)SelectedColumn.VOLTAGE].LineColor = Color.Red;
+            customDataList[(int)SelectedColumn.CELL_VOLTAGE_MAX].LineColor = Color.Beige;
+            customDataList[(int)SelectedColumn.CELL_VOLTAGE].LineColor = Color.Beige;
+            customDataList[(int)SelectedColumn.CELL_VOLTAGE_MIN].LineColor = Color.Beige;
+            customDataList[(int)SelectedColumn.CURRENT].LineColor = Color.Green;
+            customDataList[(int)SelectedColumn.TEMP].LineColor = Color.CadetBlue;
+            customDataList[(int)SelectedColumn.CELL_TEMP].LineColor = Color.LightBlue;
+            customDataList[(int)SelectedColumn.CELL_TEMP_MAX].LineColor = Color.LightBlue;
+            customDataList[(int)SelectedColumn.CELL_TEMP_MIN].LineColor = Color.LightBlue;
+            customDataList[(int)SelectedColumn.POWER].LineColor = Color.Firebrick;
+            customDataList[(int)SelectedColumn.CAPACITY_AH].LineColor = Color.Blue;
+            customDataList[(int)SelectedColumn.CAPACITY_WH].LineColor = Color.HotPink;
+            customDataList[(int)SelectedColumn.SOC].LineColor = Color.LightBlue;
+            customDataList[(int)SelectedColumn.LIFE_CAPATICY].LineColor = Color.Magenta;
+            customDataList[(int)SelectedColumn.IMPEDANCE].LineColor = Color.Navy;
+            customDataList[(int)SelectedColumn.CHAMBER_TEMP].LineColor = Color.Orange;
+            customDataList[(int)SelectedColumn.IV].LineColor = Color.Purple;
 
-            customDataList[(int)SelectedColumn.Vsw1].LineColor = Color.Yellow;
-            customDataList[(int)SelectedColumn.Vsw2].LineColor = Color.Orange;
-            customDataList[(int)SelectedColumn.Vsw3].LineColor = Color.Snow;
+            customDataList[(int)SelectedColumn.VI_CHARGE].LineColor = Color.Yellow;
+            customDataList[(int)SelectedColumn.VI_DISCHARGE].LineColor = Color.Orange;
+            customDataList[(int)SelectedColumn.USER_DEFINE].LineColor = Color.Snow;
 
-            customDataList[(int)SelectedColumn.Isw1].LineColor = Color.Yellow;
-            customDataList[(int)SelectedColumn.Tsw1].LineColor = Color.Red;
-            customDataList[(int)SelectedColumn.Tsw2].LineColor = Color.Beige;
-            customDataList[(int)SelectedColumn.Tsw3].LineColor = Color.CadetBlue;
-            customDataList[(int)SelectedColumn.Tsw4].LineColor = Color.Brown;
-            customDataList[(int)SelectedColumn.CELL_BALANCE_V_ORG].LineColor = Color.Brown;
-            customDataList[(int)SelectedColumn.CELL_BALANCE_V].LineColor = Color.Brown;
+            customDataList[(int)SelectedColumn.RESULT_OPEN_VOLTAGE].LineColor = Color.Yellow;
+            customDataList[(int)SelectedColumn.RESULT_OPEN_TEMP].LineColor = Color.Red;
+            customDataList[(int)SelectedColumn.RESULT_STARTING_VOLTAGE].LineColor = Color.Beige;
+            customDataList[(int)SelectedColumn.RESULT_STARTING_TEMP].LineColor = Color.CadetBlue;
+            customDataList[(int)SelectedColumn.RESULT_CUT_CELL_VOLTAGE].LineColor = Color.Brown;
+            customDataList[(int)SelectedColumn.RESULT_CUT_CELL_TEMP].LineColor = Color.Brown;
+            customDataList[(int)SelectedColumn.RESULT_CUT_CELL_UNBALANCE].LineColor = Color.Brown;
 
-            customDataList[(int)SelectedColumn.Esw1].LineColor = Color.LightBlue;
-            customDataList[(int)SelectedColumn.Esw2].LineColor = Color.Firebrick;
-            customDataList[(int)SelectedColumn.Esw3].LineColor = Color.Blue;
-            customDataList[(int)SelectedColumn.Ssw1].LineColor = Color.HotPink;
-            customDataList[(int)SelectedColumn.Qsw1].LineColor = Color.LightBlue;
-            customDataList[(int)SelectedColumn.Qsw2].LineColor = Color.Snow;
-            customDataList[(int)SelectedColumn.Psw1].LineColor = Color.Navy;
-            customDataList[(int)SelectedColumn.Psw2].LineColor = Color.HotPink;
-            customDataList[(int)SelectedColumn.OCVsw1].LineColor = Color.Orange;
-            customDataList[(int)SelectedColumn.OCVsw2].LineColor = Color.Snow;
-            customDataList[(int)SelectedColumn.Dcrsw].LineColor = Color.Purple;
-            customDataList[(int)SelectedColumn.Ocvdcrsw].LineColor = Color.Coral;
-            customDataList[(int)SelectedColumn.Esw4].LineColor = Color.Crimson;
-            customDataList[(int)SelectedColumn.indexPower].LineColor = Color.Black;
+            customDataList[(int)SelectedColumn.RESULT_CUT_VOLTAGE].LineColor = Color.LightBlue;
+            customDataList[(int)SelectedColumn.RESULT_CUT_CURRENT].LineColor = Color.Firebrick;
+            customDataList[(int)SelectedColumn.RESULT_CUT_TEMP].LineColor = Color.Blue;
+            customDataList[(int)SelectedColumn.RESULT_ELAPSED_TIME].LineColor = Color.HotPink;
+            customDataList[(int)SelectedColumn.RESULT_CAPACITY_AH].LineColor = Color.LightBlue;
+            customDataList[(int)SelectedColumn.RESULT_CAPACITY_WH].LineColor = Color.Snow;
+            customDataList[(int)SelectedColumn.RESULT_CHG_POWER].LineColor = Color.Navy;
+            customDataList[(int)SelectedColumn.RESULT_DIS_POWER].LineColor = Color.HotPink;
+            customDataList[(int)SelectedColumn.RESULT_MAX_VOLTAGE].LineColor = Color.Orange;
+            customDataList[(int)SelectedColumn.RESULT_MIN_VOLTAGE].LineColor = Color.Snow;
+            customDataList[(int)SelectedColumn.RESULT_MAX_TEMP].LineColor = Color.Purple;
+            customDataList[(int)SelectedColumn.RESULT_START_SOC].LineColor = Color.Coral;
+            customDataList[(int)SelectedColumn.RESULT_END_SOC].LineColor = Color.Crimson;
+            customDataList[(int)SelectedColumn.EFFICIENT_WORK].LineColor = Color.Black;
 
             customDataList[(int)SelectedColumn.TIME].AxisMin = 0;
             customDataList[(int)SelectedColumn.TIME].AxisMax = 10;
 
-            // I2 is the only column given AUTO_DIRECT here. SetAuto overwrites this with
-            // AUTO_INDIRECT like every other column.
-            customDataList[(int)SelectedColumn.I2].IsAutoRange = RangeMode.AUTO_DIRECT;
+            // IV is the only column set here. SetAuto sets it again with
+            // RM_AUTO like every other column.
+            customDataList[(int)SelectedColumn.IV].IsAutoRange = RangeMode.RM_AUTO;
         }
 
         /// <summary>
-        /// Switches every column, including I2, to AUTO_INDIRECT. Other per-column fields are left
+        /// Switches every column, including IV, to RM_AUTO. Other per-column fields are left
         /// as they are.
         /// </summary>
         public void SetAuto()
         {
             for (int i = 0; i < customDataList.Count; i++)
             {
-                customDataList[i].IsAutoRange = RangeMode.AUTO_INDIRECT;
+                customDataList[i].IsAutoRange = RangeMode.RM_AUTO;
             }
         }
 
@@ -777,11 +777,11 @@ namespace ResultModel
 
 
         /// <summary>
-        /// Changes only the caption of the indexPower entry. Its default caption is "\n[]".
+        /// Changes only the caption of the EFFICIENT_WORK entry. Its default caption is "\n[]".
         /// </summary>
         public void SetEffWorkCaption(string cp)
         {
-            customDataList[(int)SelectedColumn.indexPower].Caption = cp;
+            customDataList[(int)SelectedColumn.EFFICIENT_WORK].Caption = cp;
         }
     }
 }

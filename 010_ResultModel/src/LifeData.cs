@@ -440,6 +440,14 @@ namespace ResultModel
 			}
 		}
 
+        /// <summary>
+        /// Opens a saved run (.BPCL3) for viewing.
+        /// </summary>
+        public LifeData(string filename, dao.DBEngine dbE)
+            : this(filename, dbE, null, DBOpenMode.Read)
+        {
+        }
+
         public string BpclFilePath
         {
             get { return _b3kLifeFileName; }
@@ -626,17 +634,18 @@ namespace ResultModel
                             }
 
                             // 最終シーケンスの場合は、プロファイル編歴データも削除する
+                            // (a reloaded run shares these with _sumnailAll, which keeps them)
                             if (_condition.IsLastSeq())
                             {
                                 for (int i = 0; i < _NowProfAll.Count; i++)
                                 {
-                                    _NowProfAll[i].Dispose();
+                                    if (!_sumnailAll.Contains(_NowProfAll[i])) _NowProfAll[i].Dispose();
                                 }
                                 _NowProfAll.Clear();
 
                                 for (int i = 0; i < _NowSeqAll.Count; i++)
                                 {
-                                    _NowSeqAll[i].Dispose();
+                                    if (!_sumnailAll.Contains(_NowSeqAll[i])) _NowSeqAll[i].Dispose();
                                 }
                                 _NowSeqAll.Clear();
                             }
@@ -1506,8 +1515,7 @@ namespace ResultModel
                 logger.Fatal("DriveFree:head is null ");
                 return;
             }
-            string[] units = head.Split(':');
-            DriveInfo drive = new DriveInfo(units[0]);
+            DriveInfo drive = new DriveInfo(Path.GetPathRoot(Path.GetFullPath(head)));
             if (drive == null)
             {
                 logger.Fatal("DriveFree:drive is null ");

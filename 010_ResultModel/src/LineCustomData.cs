@@ -49,12 +49,12 @@ namespace ResultModel
             this.axisScaleInterval = 5.0f;
             this.axisScaleCount = 4;
             this.lineWidth = 1.0f;
-            this.isAutoRange = RangeMode.AUTO;
+            this.isAutoRange = RangeMode.RM_AUTO;
 
             // The default range is -1 to 1 with auto range. The Bak fields stay 0 here.
             this.axisMin = -1.0f;
             this.axisMax = 1.0f;
-            this.selectedColumn = SelectedColumn.NOT_SET;
+            this.selectedColumn = SelectedColumn.NONE;
         }
         public LineCustomData(String caption, Color lineColor, float lineWidth,
             Color axisColor, float axisWidth, RangeMode isAutoRange,

@@ -21,6 +21,8 @@ namespace ResultModel
 	{
 		private IKiValue _Header;
 		private IKiValue _ChamberTemperature ;
+		private int _OffsetTime;
+		private bool _CurrPol;
 
 		public MonData(Pfx2500 pfx2500)
 			:this()
@@ -108,7 +110,7 @@ namespace ResultModel
 			{	return _ChamberTemperature.ToFloat();	}
 
 			set	
-			{	_ChamberTemperature.SetValue(ActionMode.ACTION_MAKE, value);	}
+			{	_ChamberTemperature.SetValue(ActionMode.IN_RANGE, value);	}
 		}
 		public override bool Graph
 		{
@@ -128,6 +130,7 @@ namespace ResultModel
 		public override IKiValue KiHsMonflag 
 		{
 			get {return null;}
+			set {}
 		}
 
 		public override void BinaryDeSerialze(byte[] array)
@@ -142,7 +145,7 @@ namespace ResultModel
 
 			// Status actions run only after every field is read, because they depend on the fully
 			// loaded sample.
-			Values[_MonStataus].DoAction(ActionMode.ACTION_OK);
+			Values[_MonStataus].DoAction(ActionMode.ACQUISITION);
 		}
 		
 		public override byte[] BinarySeriailze()
@@ -161,11 +164,11 @@ namespace ResultModel
 
 		public MonData Clone()
 		{
-			return new MonData(Values, _ChamberTemperature.Clone(), pfx2500);
+			return new MonData(Values, _ChamberTemperature.Clone(), c);
 		}
 		public override IMonData IMonClone()
 		{
-			return new MonData(Values, _ChamberTemperature.Clone(), pfx2500);
+			return new MonData(Values, _ChamberTemperature.Clone(), c);
 		}
 		public void Copy(MonData dist)
 		{
@@ -192,10 +195,94 @@ namespace ResultModel
 			get {return 18;}
 		}
 
+		public override void SetMonData(byte[] byte_mondata)
+		{
+			_bytemondata = byte_mondata;
+			BinaryDeSerialze(byte_mondata);
+		}
+
+		/// <summary>
+		/// The old layout carries one sample only.
+		/// </summary>
+		public override IMonData GetMonData(int n)
+		{
+			return this;
+		}
+
+		public override bool Almflag
+		{
+			get	{	return ((MonStataus)Values[_MonStataus]).Alm;	}
+			// The alarm comes from the status word of the frame.
+			set	{	}
+		}
+
+		public override string ChamberTemp
+		{
+			get	{	return _ChamberTemperature.Text;	}
+		}
+
+		public override bool IsRest
+		{
+			get	{	return Values[_Operation].ToInt32() == 0;	}
+		}
+
+		public override int OffsetTime
+		{
+			get	{	return _OffsetTime;	}
+			set	{	_OffsetTime = value;	}
+		}
+
+		public override bool CurrPol
+		{
+			get	{	return _CurrPol;	}
+			set	{	_CurrPol = value;	}
+		}
+
+		public override void SetCurrPol(bool pol)
+		{
+			_CurrPol = pol;
+		}
+
+		public override MonOperation MonOperation
+		{
+			get	{	return Values[_Operation] as MonOperation;	}
+		}
+
+		public override MonStataus2 MonStataus2
+		{
+			get	{	return Values[_MonStataus] as MonStataus2;	}
+		}
+
+		#region The old layout has no SOC, count, pattern or cell-group data
+		public override string Soc			{ get { return "---"; } set { } }
+		public override string SocBMS		{ get { return "---"; } set { } }
+		public override string OpMaxVolt	{ get { return "---"; } }
+		public override string OpMinVolt	{ get { return "---"; } }
+		public override string OpMaxVoltTerm	{ get { return "---"; } }
+		public override string OpMinVoltTerm	{ get { return "---"; } }
+		public override float fOpMaxVolt	{ get { return Single.MinValue; } }
+		public override float fOpMinVolt	{ get { return Single.MaxValue; } }
+		public override IKiValue KiSoc		{ get { return null; } set { } }
+		public override IKiValue KiSocBMS	{ get { return null; } set { } }
+		public override IKiValue KiMonCount	{ get { return null; } set { } }
+		public override IKiValue KiPatternRepeatNum	{ get { return null; } set { } }
+		public override IKiValue KiHsMon3flag	{ get { return null; } set { } }
+		public override IKiValue KiGroupMaxVoltage	{ get { return null; } }
+		public override IKiValue KiGroupMinVoltage	{ get { return null; } }
+		public override IKiValue KiGroupMaxVoltagePFXSlotNo	{ get { return null; } }
+		public override IKiValue KiGroupMaxVoltageSLNo	{ get { return null; } }
+		public override IKiValue KiGroupMaxVoltageSLSlotNo	{ get { return null; } }
+		public override IKiValue KiGroupMaxVoltageTermNo	{ get { return null; } }
+		public override IKiValue KiGroupMinVoltagePFXSlotNo	{ get { return null; } }
+		public override IKiValue KiGroupMinVoltageSLNo	{ get { return null; } }
+		public override IKiValue KiGroupMinVoltageSLSlotNo	{ get { return null; } }
+		public override IKiValue KiGroupMinVoltageTermNo	{ get { return null; } }
+		#endregion
+
 		void Constractor(Pfx2500 pfx2500)
 		{
 			Values		= new IKiValue[14];
-			this.pfx2500	= pfx2500;
+			this.c	= pfx2500;
 			_ModelID	= pfx2500.ModelID;
 			_Header		= pfx2500.GeResultHeaderClone();
 
@@ -211,7 +298,7 @@ namespace ResultModel
 			Values[_PulseB]					= pfx2500.GetMonPulseBClone();
 			// A 2-byte placeholder at index 10 keeps the byte positions of the later fields
 			// intact.
-			Values[_PulseB + 1]				= new DefaultValue(0, "Dummy", "0.0", 0.0, 1.0, 0.1, "0.0", "X", EngineeringSuffixMode.NONE, false, true, -1, 2);//10		ダミー
+			Values[_PulseB + 1]				= new DefaultValue(0, "Dummy", "0.0", 0.0, 1.0, 0.1, "0.0", "X", EngineeringSuffixMode.ESM_NORMAL, false, true, -1, 2);//10		ダミー
 			Values[_Temperature]			= pfx2500.GetMonTemperatureClone();
 			Values[_PulseAInformation]		= pfx2500.GetMonPulseAInformationClone();
 			Values[_PulseBInformation]		= pfx2500.GetMonPulseBInformationClone();
@@ -221,7 +308,7 @@ namespace ResultModel
 			_ChamberTemperature				= pfx2500.GetMonTemperatureClone();
 
 			// The header is initialised to 40.
-			_Header.SetValue(ActionMode.ACTION_OK, 40);
+			_Header.SetValue(ActionMode.DIRECT, 40);
 		}
 	}
 }

@@ -125,7 +125,7 @@ namespace ResultModel
 		public double ChamberTemperature
 		{
 			get{return _ChamberTemperature.ToDouble();}
-			set{this._ChamberTemperature.SetValue(ActionMode.StopCondition , value);}
+			set{this._ChamberTemperature.SetValue(ActionMode.IN_RANGE , value);}
 		}
 
 		public IKiValue KiElapsedTime

@@ -57,6 +57,8 @@ namespace ResultModel
         private int _MonGroupMinVoltage;
         private int _Terminator;
         private float _ChamberTemperature;
+        private int _OffsetTime;
+        private bool _CurrPol;
 #endregion
 
 #region コンストラクタ
@@ -316,7 +318,7 @@ public override MelmeVo.IKiValue KiOpMinVolt
                 else tmp_value = 0;
                 // The setter writes only 0 or 1, so a value read from the device is normalized
                 // when it is written back.
-                Values[_GrFlag].SetValue(ActionMode.HexHigData, tmp_value); }
+                Values[_GrFlag].SetValue(ActionMode.IN_RANGE, tmp_value); }
         }
 
         /// <summary>
@@ -331,7 +333,7 @@ public override MelmeVo.IKiValue KiOpMinVolt
                 if (value) tmp_value = 1;
                 else tmp_value = 0;
 
-                Values[_NmlAlm].SetValue(ActionMode.HexHigData, tmp_value); }
+                Values[_NmlAlm].SetValue(ActionMode.IN_RANGE, tmp_value); }
         }
 
         /// <summary>
@@ -382,7 +384,7 @@ public override MelmeVo.IKiValue KiOpMinVolt
                 {
                     tmp_value &= ~0x1;
                 }
-                Values[_HsMon_Startflag].SetValue(ActionMode.HexHigData, tmp_value);
+                Values[_HsMon_Startflag].SetValue(ActionMode.IN_RANGE, tmp_value);
             }
         }
 
@@ -415,7 +417,7 @@ public override MelmeVo.IKiValue KiOpMinVolt
                 {
                     tmp_value &= ~0x2;
                 }
-                Values[_HsMon_Startflag].SetValue(ActionMode.HexHigData, tmp_value);
+                Values[_HsMon_Startflag].SetValue(ActionMode.IN_RANGE, tmp_value);
             }
         }
 
@@ -753,6 +755,48 @@ public override MelmeVo.IKiValue KiOpMinVolt
             }
         }
 
+        public override void BinaryDeSerialze(byte[] array)
+        {
+            BinaryDeSerialze(array, 0);
+        }
+
+        public override byte[] BinarySeriailze()
+        {
+            byte[] array = new byte[53 + MON2_DATA_BLOCK_SIZE];
+            BinarySeriailze(array, 0);
+            return array;
+        }
+
+        /// <summary>
+        /// Keeps the received Mon2 frame; GetMonData(n) rebuilds this block from block n of it.
+        /// </summary>
+        public override void SetMonData(byte[] byte_mondata)
+        {
+            _bytemondata = byte_mondata;
+            BinaryDeSerialze(byte_mondata, 0);
+        }
+
+        public override IMonData GetMonData(int n)
+        {
+            BinaryDeSerialze(_bytemondata, n);
+            return this;
+        }
+
+        public override IMonData IMonClone()
+        {
+            MonData2Block clone = new MonData2Block(_pfx);
+            clone.BinaryDeSerialze(BinarySeriailze());
+            clone.fChamberTemperature = _ChamberTemperature;
+            clone.CurrPol = _CurrPol;
+            clone.OffsetTime = _OffsetTime;
+            return clone;
+        }
+
+        public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            info.AddValue("MonData", BinarySeriailze(), typeof(byte[]));
+        }
+
         /// <summary>
         /// ブロックnのOP状態を返す
         /// </summary>
@@ -842,6 +886,111 @@ public override MelmeVo.IKiValue KiOpMinVolt
             {
                 return Values[_Pattern_RepeatCount];
             }
+            set { Values[_Pattern_RepeatCount] = value; }
+        }
+
+        public override String SocBMS
+        {
+            get { return Values[_SOCBMS].Text; }
+            set { Values[_SOCBMS].Text = value; }
+        }
+
+        public override IKiValue KiMonCount
+        {
+            get { return Values[_Mon2BlockNum]; }
+            set { Values[_Mon2BlockNum] = value; }
+        }
+
+        /// <summary>
+        /// The 2-block frame has one high-speed flag slot, so both flags read it.
+        /// </summary>
+        public override IKiValue KiHsMonflag
+        {
+            get { return Values[_HsMon_Startflag]; }
+            set { Values[_HsMon_Startflag] = value; }
+        }
+
+        public override IKiValue KiHsMon3flag
+        {
+            get { return Values[_HsMon_Startflag]; }
+            set { Values[_HsMon_Startflag] = value; }
+        }
+
+        public override String ChamberTemp
+        {
+            get { return Values[_Temperature].GetString((double)_ChamberTemperature); }
+        }
+
+        public override String OpMaxVolt
+        {
+            get { return Values[_MonGroupMaxVoltage].Text; }
+        }
+
+        public override String OpMinVolt
+        {
+            get { return Values[_MonGroupMinVoltage].Text; }
+        }
+
+        public override float fOpMaxVolt
+        {
+            get { return Values[_MonGroupMaxVoltage].ToFloat(); }
+        }
+
+        public override float fOpMinVolt
+        {
+            get { return Values[_MonGroupMinVoltage].ToFloat(); }
+        }
+
+        public override String OpMaxVoltTerm
+        {
+            get { return GetTerm(_MonGroupMaxVoltagePFXSlotNo); }
+        }
+
+        public override String OpMinVoltTerm
+        {
+            get { return GetTerm(_MonGroupMinVoltagePFXSlotNo); }
+        }
+
+        /// <summary>
+        /// "Exp{SL+1}#{board}-{terminal}" from the four location slots that start at pfxSlot, as
+        /// MonDataLight shows it; "---" when no PFX slot is recorded.
+        /// </summary>
+        private String GetTerm(int pfxSlot)
+        {
+            if (Values[pfxSlot].ToInt32() == 0)
+            {
+                return "---";
+            }
+            int expNo = Values[pfxSlot + 1].ToInt32() + 1;
+            int boardNo = (expNo > 1) ? Values[pfxSlot + 2].ToInt32() : Values[pfxSlot].ToInt32();
+            return String.Format("Exp{0}#{1}-{2}", expNo, boardNo, Values[pfxSlot + 3].ToInt32());
+        }
+
+        public override int Command
+        {
+            get { return PfxCommand.Mon2; }
+        }
+
+        public override int OffsetTime
+        {
+            get { return _OffsetTime; }
+            set { _OffsetTime = value; }
+        }
+
+        public override bool CurrPol
+        {
+            get { return _CurrPol; }
+            set { _CurrPol = value; }
+        }
+
+        public override void SetCurrPol(bool pol)
+        {
+            _CurrPol = pol;
+        }
+
+        public override bool IsRest
+        {
+            get { return MonOperation.ToInt32() == 0; }
         }
 
         public override MonStataus2 MonStataus2 { get { return (MonStataus2)Values[_State]; } }

@@ -120,14 +120,14 @@ namespace ResultModel
             // Time is written at offset 1 through the shared serialize counter. _time[0] / 100
             // drops the part below 100, so 5032 is written as 50.
             this._HsTime.SetSerializeCounter(1);
-            _HsTime.SetValue(ActionMode.DIRECTSET, _time[0] / 100);
+            _HsTime.SetValue(ActionMode.DIRECT, _time[0] / 100);
             _HsTime.BinarySerialize(array);
             for (int i = 0; i < 100; i++)
             {
-                _HsVoltage.SetValue(ActionMode.DIRECTSET, _volt[i]);
+                _HsVoltage.SetValue(ActionMode.DIRECT, _volt[i]);
                 _HsVoltage.BinarySerialize(array, i * 4 + 5);
 
-                _HsCurrent.SetValue(ActionMode.DIRECTSET, _curr[i]);
+                _HsCurrent.SetValue(ActionMode.DIRECT, _curr[i]);
                 _HsCurrent.BinarySerialize(array, i * 4 + 405);
                 
             }

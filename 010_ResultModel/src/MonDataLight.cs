@@ -333,7 +333,7 @@ namespace ResultModel {
       get {
         // SetValue must come before Clone. The value object belongs to the shared mon, and the
         // clone keeps the caller's copy from changing when another sample writes to it.
-        mon.KiElapsedTime.SetValue(ActionMode.AM_BCDASCII, _etime - _offsetTime);
+        mon.KiElapsedTime.SetValue(ActionMode.IN_RANGE, _etime - _offsetTime);
         return mon.KiElapsedTime.Clone();
         }
       set {
@@ -344,9 +344,9 @@ namespace ResultModel {
     public IKiValue KiAh {
       get {
         if (_CurrPol) {
-          mon.KiAh.SetValue(ActionMode.AM_BCDASCII, (double)_capa);
+          mon.KiAh.SetValue(ActionMode.IN_RANGE, (double)_capa);
           } else {
-          mon.KiAh.SetValue(ActionMode.AM_BCDASCII, (double)(-1 * _capa));
+          mon.KiAh.SetValue(ActionMode.IN_RANGE, (double)(-1 * _capa));
           }
         return mon.KiAh.Clone();
         }
@@ -355,9 +355,9 @@ namespace ResultModel {
     public IKiValue KiWh {
       get {
         if (_CurrPol) {
-          mon.KiWh.SetValue(ActionMode.AM_BCDASCII, (double)_pow);
+          mon.KiWh.SetValue(ActionMode.IN_RANGE, (double)_pow);
           } else {
-          mon.KiWh.SetValue(ActionMode.AM_BCDASCII, (double)(-1 * _pow));
+          mon.KiWh.SetValue(ActionMode.IN_RANGE, (double)(-1 * _pow));
           }
         return mon.KiWh.Clone();
         }
@@ -366,9 +366,9 @@ namespace ResultModel {
     public IKiValue KiCurrent {
       get {
         if (_CurrPol) {
-          mon.KiCurrent.SetValue(ActionMode.AM_BCDASCII, (double)_curr);
+          mon.KiCurrent.SetValue(ActionMode.IN_RANGE, (double)_curr);
           } else {
-          mon.KiCurrent.SetValue(ActionMode.AM_BCDASCII, (double)(-1 * _curr));
+          mon.KiCurrent.SetValue(ActionMode.IN_RANGE, (double)(-1 * _curr));
           }
         return mon.KiCurrent.Clone();
         }
@@ -376,7 +376,7 @@ namespace ResultModel {
 
     public IKiValue KiVoltage {
       get {
-        mon.KiVoltage.SetValue(ActionMode.AM_BCDASCII, (double)_volt);
+        mon.KiVoltage.SetValue(ActionMode.IN_RANGE, (double)_volt);
         return mon.KiVoltage.Clone();
         }
       }
@@ -384,14 +384,14 @@ namespace ResultModel {
     public IKiValue KiPower {
       get {
         // The product is formed in float before widening. Like GetData, it ignores _CurrPol.
-        mon.KiPower.SetValue(ActionMode.AM_BCDASCII, (double)(_curr * _volt));
+        mon.KiPower.SetValue(ActionMode.IN_RANGE, (double)(_curr * _volt));
         return mon.KiPower.Clone();
         }
       }
 
     public IKiValue KiTemperature {
       get {
-        mon.MonTemperature.SetValue(ActionMode.AM_BCDASCII, (double)_temp);
+        mon.MonTemperature.SetValue(ActionMode.IN_RANGE, (double)_temp);
         return mon.MonTemperature.Clone();
         }
       }
@@ -400,42 +400,42 @@ namespace ResultModel {
       get {
         // SOC is passed in binary mode as the raw stored integer, without the scaling that Soc
         // applies.
-        mon.KiSoc.SetValue(ActionMode.AM_BINARY, _soc);
+        mon.KiSoc.SetValue(ActionMode.IN_RANGE, _soc);
         return mon.KiSoc.Clone();
         }
       }
 
     public IKiValue KiSocBMS {
       get {
-        mon.KiSocBMS.SetValue(ActionMode.AM_BINARY, _socbms);
+        mon.KiSocBMS.SetValue(ActionMode.IN_RANGE, _socbms);
         return mon.KiSocBMS.Clone();
         }
       }
 
     public IKiValue KiOpMaxVolt {
       get {
-        mon.KiOpMaxVolt.SetValue(ActionMode.AM_BCDASCII, (double)_opVoltMax);
+        mon.KiOpMaxVolt.SetValue(ActionMode.IN_RANGE, (double)_opVoltMax);
         return mon.KiOpMaxVolt.Clone();
         }
       }
 
     public IKiValue KiOpMinVolt {
       get {
-        mon.KiOpMinVolt.SetValue(ActionMode.AM_BCDASCII, (double)_opVoltMin);
+        mon.KiOpMinVolt.SetValue(ActionMode.IN_RANGE, (double)_opVoltMin);
         return mon.KiOpMinVolt.Clone();
         }
       }
 
     public IKiValue KiOpMaxTemp {
       get {
-        mon.KiOpMaxTemp.SetValue(ActionMode.AM_BCDASCII, (double)_opTempMax);
+        mon.KiOpMaxTemp.SetValue(ActionMode.IN_RANGE, (double)_opTempMax);
         return mon.KiOpMaxTemp.Clone();
         }
       }
 
     public IKiValue KiOpMinTemp {
       get {
-        mon.KiOpMinTemp.SetValue(ActionMode.AM_BCDASCII, (double)_opTempMin);
+        mon.KiOpMinTemp.SetValue(ActionMode.IN_RANGE, (double)_opTempMin);
         return mon.KiOpMinTemp.Clone();
         }
       }

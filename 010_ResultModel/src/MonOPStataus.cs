@@ -16,7 +16,7 @@ namespace ResultModel
 		public MonOPStataus()
 		{
 			//data情報			
-			base.SetDataType(DataType.Long);
+			base.SetDataType(DataType.TYPE_INT);
 			//data size			
 			this.ByteSize = 1;
 			this.BitSize = 8;
@@ -53,7 +53,15 @@ namespace ResultModel
 				if((iValue & 0x40)!= 0) return "Comm";	
 				return "---";
 			}
+			set { operation = value; }
 		}	
+
+		public override IKiValue Clone()
+		{
+			MonOPStataus clone = new MonOPStataus();
+			clone.setData(iValue);
+			return clone;
+		}
 
 		public void setData(int data)
 		{
@@ -78,7 +86,7 @@ namespace ResultModel
 		{
             setData(iValue);
 			
-			return ActionStatus.NONE;
+			return ActionStatus.ACTST_OK;
 		}
 
 		private void reverse2(byte[] array,int offset)
@@ -113,7 +121,7 @@ namespace ResultModel
 			{
 					//data情報  Data format
 					#region Float
-				case DataType.Float:
+				case DataType.TYPE_FLAOT:
 					float f;
 					//Kikan No.66 Set MonDATACancel if the parameter Enabled = False 					
 					//Ki ON/OFF	
@@ -136,7 +144,7 @@ namespace ResultModel
 					break;
 					#endregion					   
 					#region fix long
-				case DataType.FixedLong:
+				case DataType.TYPE_DOUBLE:
 					int i2;
 					//Kikan No.66 Set MonDATACancel if the parameter Enabled = False 					
 					//Ki ON/OFF
@@ -157,10 +165,10 @@ namespace ResultModel
 					break;
 					#endregion
 					#region long
-				case DataType.Long:
-				case DataType.CheckedTextBox:
-				case DataType.CheckedComboBox:
-				case DataType.ComboBox:
+				case DataType.TYPE_INT:
+				case DataType.TYPE_H_M_S:
+				case DataType.TYPE_H_M_S_D:
+				case DataType.TYPE_H_M:
 					//Kikan No.66 Set MonDATACancel if the parameter Enabled = False 	
 					//Ki ON/OFF
 					if(_EnableOption && !_Enabled)
@@ -179,7 +187,7 @@ namespace ResultModel
 					break;
 					#endregion
 					#region String
-				case DataType.String:
+				case DataType.TYPE_STRING:
 					break;
 					#endregion
 			}
@@ -210,10 +218,10 @@ namespace ResultModel
 			switch(dataType)
 			{
 					//data情報  Data format
-				case DataType.ToggleSwitchButton:
+				case DataType.TYPE_BOOL:
 					//boolean型はtrueならば1として
 					//win32-->intel の場合、ビット並びはそのままでOK
-					if(this._Checked)
+					if(this.c)
 					{
 						b = 1;					
 						//ここはビットオフセットより1だけ左シフト
@@ -224,7 +232,7 @@ namespace ResultModel
 						array[offset] |= b;
 					}
 					break;
-				case DataType.Long:
+				case DataType.TYPE_INT:
 					// Only the low 8 bits of iValue are used, and bits shifted past bit 7 are
 					// lost: 3 at bit offset 2 gives 0x0C.
 					b = (byte)iValue;

@@ -625,7 +625,7 @@ namespace ResultModel
 		public FinishedBy()
 		{
 			//data情報			
-			dataType = DataType.Long;
+			dataType = DataType.TYPE_INT;
 			//data size			
 			_Id = 8002;
 			sCaption = "FinishedBy";
@@ -634,7 +634,7 @@ namespace ResultModel
 			_iMax = 9999;
 			dResolution = 1;
 			sSuffix = "";
-			engineeringSuffixMode = EngineeringSuffixMode.None;
+			engineeringSuffixMode = EngineeringSuffixMode.ESM_NORMAL;
 			_EnableOption = false;
 			_Enabled = true;
 			_iCansel = -1;
@@ -887,6 +887,11 @@ namespace ResultModel
 		{	
 			return new FinishedBy();			
 		}		
+
+		public override ActionStatus DoAction(ActionMode mode)
+		{
+			return ActionStatus.ACTST_OK;
+		}
 
 		public override void GetObjectData(SerializationInfo info, StreamingContext context)
 		{

@@ -20,7 +20,7 @@ namespace ResultModel
         {
             // DT_4003 is handled by both setArryByte and setArryBit. ByteSize 2 makes
             // BinarySerialize take the byte path.
-            base.SetDataType(DataType.DT_4003);
+            base.SetDataType(DataType.TYPE_INT);
             base.ByteSize = 2;
             base.BitSize = 16;
             base.BitOffset = 0;
@@ -145,7 +145,7 @@ namespace ResultModel
         {
             // Reassigns the current value to itself. mode is ignored and the result is always OK.
             setData(iValue);
-            return ActionStatus.OK;
+            return ActionStatus.ACTST_OK;
         }
         /// <summary>
         /// 双方向の2バイト文字列の配列から、書き込み先の文字列に2バイト文字列を
@@ -209,7 +209,7 @@ namespace ResultModel
             // length GetBytes returns for int and float.
             switch (this.dataType)
             {
-                case DataType.DT_400D:
+                case DataType.TYPE_FLAOT:
                     float fValue;
                     // In each case, when the enable option is on and the value is disabled,
                     // _iCansel is written instead of the data.
@@ -227,7 +227,7 @@ namespace ResultModel
                         array[i + offset] = Bytes[i];
                     }
                     break;
-                case DataType.DT_400C:
+                case DataType.TYPE_DOUBLE:
                     int tmpInt;
                     if (this._EnableOption && !_Enabled)
                     {
@@ -244,10 +244,10 @@ namespace ResultModel
                         array[i + offset] = Bytes[i];
                     }
                     break;
-                case DataType.DT_4003:
-                case DataType.DT_400F:
-                case DataType.DT_4010:
-                case DataType.DT_4011:
+                case DataType.TYPE_INT:
+                case DataType.TYPE_H_M_S:
+                case DataType.TYPE_H_M_S_D:
+                case DataType.TYPE_H_M:
                     if (this._EnableOption && !_Enabled)
                     {
                         Bytes = BitConverter.GetBytes(this._iCansel);
@@ -261,7 +261,7 @@ namespace ResultModel
                         array[i + offset] = Bytes[i];
                     }
                     break;
-                case DataType.DT_400E:
+                case DataType.TYPE_STRING:
                     //何もしない
                     break;
             }
@@ -297,15 +297,15 @@ namespace ResultModel
 
             switch (this.dataType)
             {
-                case DataType.DT_4002: // Binary
-                    if (this._Checked)
+                case DataType.TYPE_BOOL: // Binary
+                    if (this.c)
                     {
                         writeByte = 1;
                         writeByte <<= bitOffset;
                         array[offset] |= writeByte;
                     }
                     break;
-                case DataType.DT_4003: // BinaryList
+                case DataType.TYPE_INT: // BinaryList
                     writeByte = (Byte)this.iValue;
                     writeByte <<= bitOffset;
                     array[offset] |= writeByte;

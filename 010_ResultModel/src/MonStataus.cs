@@ -171,7 +171,7 @@ namespace ResultModel
             resetStat();
 
             // 基本データ設定
-            this.SetDataType(DataType.INT32);		// デフォルトはINT32
+            this.SetDataType(DataType.TYPE_INT);		// デフォルトはINT32
             this.ByteSize = 4;
             this.BitSize = 32;
             this.BitOffset = 0;
@@ -236,7 +236,7 @@ namespace ResultModel
             this._StandardState = StandardState;
 
             // 基本データ設定
-            this.SetDataType(DataType.INT32);
+            this.SetDataType(DataType.TYPE_INT);
             // A copy made through this constructor is always 16-bit, even if the source was built
             // with the 32-bit default.
             this.ByteSize = 2;
@@ -542,7 +542,7 @@ namespace ResultModel
 
             // The raw word is stored after decoding. iValue therefore keeps every bit, including
             // those not mapped to a flag.
-            this.SetValue(ActionMode.REPORTED, data);
+            this.SetValue(ActionMode.IN_RANGE, data);
         }
 
         #region IKiValue メンバ
@@ -598,7 +598,7 @@ namespace ResultModel
         public override ActionStatus DoAction(ActionMode mode)
         {
             setData(this.iValue);     // 解析データ反映
-            return ActionStatus.NORMAL_TERMINATION;
+            return ActionStatus.ACTST_OK;
         }
         #endregion
     }

@@ -139,7 +139,7 @@ namespace ResultModel
             SubConstractor();
 			resetAlm();
 			resetStat();
-            SetDataType(MelmeVo.DataType.eInt);
+            SetDataType(MelmeVo.DataType.TYPE_INT);
             ByteSize = 4;
             BitSize = 32;
             BitOffset = 0;
@@ -188,7 +188,7 @@ namespace ResultModel
 			_Err = Err;
 			_REGENE = REGENE;
 			iValue = StandardState;
-            SetDataType(MelmeVo.DataType.eInt);
+            SetDataType(MelmeVo.DataType.TYPE_INT);
             ByteSize = 4;
             BitSize = 32;
             BitOffset = 0;
@@ -639,7 +639,7 @@ namespace ResultModel
 
 			// The full raw word goes to the base class, while iValue keeps only the decoded state
 			// in the normal case.
-			SetValue(ActionMode.Global2, data);
+			SetValue(ActionMode.ACQUISITION, data);
 		}
 
 		public override IKiValue Clone()
@@ -657,7 +657,7 @@ namespace ResultModel
 			// Decodes the current iValue again. For a normal word this is harmless, because the
 			// state index carries no flag bits.
 			setData(iValue);
-            return ActionStatus.Success;
+            return ActionStatus.ACTST_OK;
 		}
 
         /// <summary>
@@ -694,7 +694,7 @@ namespace ResultModel
             byte[] vByte;
             switch (dataType)
             {
-                case MelmeVo.DataType.eFloat:
+                case MelmeVo.DataType.TYPE_FLAOT:
                     {
                         float tmp;
                         // A switched-off optional value is written as the cancel code instead of
@@ -714,7 +714,7 @@ namespace ResultModel
                         }
                     }
                     break;
-                case MelmeVo.DataType.eDouble:
+                case MelmeVo.DataType.TYPE_DOUBLE:
                     {
                         int tmp;
                         if ((_EnableOption == true) && (_Enabled == false))
@@ -734,10 +734,10 @@ namespace ResultModel
                         }
                     }
                     break;
-                case MelmeVo.DataType.eInt:
-                case MelmeVo.DataType.e3phase:
-                case MelmeVo.DataType.etime:
-                case MelmeVo.DataType.edate:
+                case MelmeVo.DataType.TYPE_INT:
+                case MelmeVo.DataType.TYPE_H_M_S:
+                case MelmeVo.DataType.TYPE_H_M_S_D:
+                case MelmeVo.DataType.TYPE_H_M:
                     {
                         if ((_EnableOption == true) && (_Enabled == false))
                         {
@@ -776,15 +776,15 @@ namespace ResultModel
             byte tmp=0;
             switch (dataType)
             {
-                case MelmeVo.DataType.eBit:
-                    if (_Checked == true)
+                case MelmeVo.DataType.TYPE_BOOL:
+                    if (c == true)
                     {
                         tmp = 1;
                         tmp <<= bitOffset;
                         array[offset] |= tmp;
                     }
                     break;
-                case MelmeVo.DataType.eInt:
+                case MelmeVo.DataType.TYPE_INT:
                     // Only the low byte of the value is used. After the shift, bits that move past
                     // bit 7 are lost.
                     tmp = (byte)iValue;

@@ -12,7 +12,7 @@ namespace ResultModel
 	{
 		public MonTemperature()
 		{
-			dataType					= DataType.SINGLE_MON_DATA;
+			dataType					= DataType.TYPE_DOUBLE;
 			_Id							= 9009;						// ID
 			sCaption			        = "Temperature";			// キャプション
 			dValue                      = 0.0;						// 初期値
@@ -21,7 +21,7 @@ namespace ResultModel
 			dResolution                 = 0.1;						//0.1
 			sFormat				        = "0.0";					//表示形式
 			sSuffix						= "°C";					//接尾語
-			engineeringSuffixMode		= EngineeringSuffixMode.NONE;
+			engineeringSuffixMode		= EngineeringSuffixMode.ESM_NORMAL;
 
 			_EnableOption				= false;	// Enableに何か割り当てるか=false
 			_Enabled					= true;
@@ -106,7 +106,7 @@ namespace ResultModel
 		{
 			setData(dValue);
 
-			return ActionStatus.ACTION_OK;
+			return ActionStatus.ACTST_OK;
 		}
 
 
@@ -134,7 +134,7 @@ namespace ResultModel
 
 			switch(dataType)
 			{
-				case DataType.FLOAT:
+				case DataType.TYPE_FLAOT:
 					float data;
 
 					if (_EnableOption && ! _Enabled) data = _iCansel;
@@ -146,7 +146,7 @@ namespace ResultModel
 						array[count + offset] = arryByte[count];
 					}
 					break;
-				case DataType.SINGLE_MON_DATA:
+				case DataType.TYPE_DOUBLE:
 					int val;
 					if (_EnableOption && ! _Enabled) val = _iCansel;
 					else val = (int)(dValue / dResolution);
@@ -159,10 +159,10 @@ namespace ResultModel
 						array[count + offset] = arryByte[count];
 					}
 					break;
-				case DataType.VT_EX_INTEGER:
-				case DataType.VT_UI2:
-				case DataType.VT_UI4:
-				case DataType.VT_EX_HEX:
+				case DataType.TYPE_INT:
+				case DataType.TYPE_H_M_S:
+				case DataType.TYPE_H_M_S_D:
+				case DataType.TYPE_H_M:
 					if (_EnableOption && ! _Enabled) arryByte = BitConverter.GetBytes((int)_iCansel);
 					else arryByte = BitConverter.GetBytes((int)iValue);
 					for (int count = 0; count < byteSize; count++)
@@ -171,7 +171,7 @@ namespace ResultModel
 					}
 					break;
 
-				case DataType.VT_EX_CHARACTER_STRING:
+				case DataType.TYPE_STRING:
 					break;
 			}
 
@@ -213,14 +213,14 @@ namespace ResultModel
 
 			switch(dataType)
 			{
-				case DataType.VT_EX_BOOL:
-					if (_Checked)
+				case DataType.TYPE_BOOL:
+					if (c)
 					{
 						data =1;
 						data <<= bitOffset;
 					}
 					break;
-				case DataType.VT_EX_INTEGER:
+				case DataType.TYPE_INT:
 					data = (byte)iValue;
 					data <<= bitOffset;
 					break;

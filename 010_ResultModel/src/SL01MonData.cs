@@ -512,7 +512,7 @@ namespace ResultModel
             {
                 return 0f;
             }
-            this._KiOpVolt.SetValue(ActionMode.Raw, this.m_OpVolt[term]);
+            this._KiOpVolt.SetValue(ActionMode.IN_RANGE, this.m_OpVolt[term]);
             return this._KiOpVolt.ToFloat();
         }
 
@@ -522,7 +522,7 @@ namespace ResultModel
             {
                 return 0.0;
             }
-            this._KiOpVolt.SetValue(ActionMode.Raw, this.m_OpVolt[term]);
+            this._KiOpVolt.SetValue(ActionMode.IN_RANGE, this.m_OpVolt[term]);
             return this._KiOpVolt.ToDouble();
         }
 
@@ -633,7 +633,7 @@ namespace ResultModel
             {
                 return "---";
             }
-            this._KiOpVolt.SetValue(ActionMode.Raw, this.m_OpVolt[i]);
+            this._KiOpVolt.SetValue(ActionMode.IN_RANGE, this.m_OpVolt[i]);
             return this._KiOpVolt.Text;
         }
 

@@ -54,8 +54,8 @@ namespace ResultModel
 	}
 	public class OneWaveDrawData
 	{
-		SelectedColumn xName =null;
-		SelectedColumn yName=null;
+		SelectedColumn xName = SelectedColumn.NONE;
+		SelectedColumn yName = SelectedColumn.NONE;
 		float minValue=0;
 		float maxValue=0;
 		List<float> xDataList=null;

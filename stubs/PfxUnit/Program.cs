@@ -10,10 +10,11 @@
 //   answered [0x80][cmd]; read commands with their fixed layout (Ver 14 bytes, Mon2 1024, Result
 //   109, Mon3, H protection, EEPROM word, SL01/OP-03 counts).
 //   State: Run starts the last profile sent (charge, discharge, pattern; pause when none) and it
-//   ends by itself after --profile-sec seconds; Pause holds it, NextProfile ends it, Stop and
+//   ends by itself after --profile-sec seconds (its clock, and so the elapsed times and capacities it
+//   reports, runs --time-scale times faster); Pause holds it, NextProfile ends it, Stop and
 //   AlarmReset return to idle. Manual mode and the 16-bit DACs drive the Mon3 reading (CC/CV).
 //
-// Usage: mono bin/PfxUnitStandIn.exe [--model 8104] [--profile-sec 2] [--op 0] [--sl01 0]
+// Usage: mono bin/PfxUnitStandIn.exe [--model 8104] [--profile-sec 2] [--time-scale 60] [--op 0] [--sl01 0]
 //            [--port-base 2500] <ch>=<address> ...
 //   e.g. 1=127.0.0.11 2=127.0.0.12, inside a network namespace (README).
 using System;
@@ -32,6 +33,7 @@ namespace PfxUnitStandIn
     {
         internal static int Model = 8104;
         internal static double ProfileSec = 2;
+        internal static double TimeScale = 60;
         internal static int OpNum;
         internal static int Sl01Num;
         internal static int PortBase = 2500;
@@ -44,13 +46,14 @@ namespace PfxUnitStandIn
                 int eq = args[i].IndexOf('=');
                 if (args[i] == "--model") Model = int.Parse(args[++i]);
                 else if (args[i] == "--profile-sec") ProfileSec = double.Parse(args[++i], System.Globalization.CultureInfo.InvariantCulture);
+                else if (args[i] == "--time-scale") TimeScale = double.Parse(args[++i], System.Globalization.CultureInfo.InvariantCulture);
                 else if (args[i] == "--op") OpNum = int.Parse(args[++i]);
                 else if (args[i] == "--sl01") Sl01Num = int.Parse(args[++i]);
                 else if (args[i] == "--port-base") PortBase = int.Parse(args[++i]);
                 else if (eq > 0) units.Add(new Unit(int.Parse(args[i].Substring(0, eq)), IPAddress.Parse(args[i].Substring(eq + 1))));
                 else
                 {
-                    Console.Error.WriteLine("usage: PfxUnitStandIn.exe [--model N] [--profile-sec S] [--op N] [--sl01 N] [--port-base P] <ch>=<address> ...");
+                    Console.Error.WriteLine("usage: PfxUnitStandIn.exe [--model N] [--profile-sec S] [--time-scale X] [--op N] [--sl01 N] [--port-base P] <ch>=<address> ...");
                     return 2;
                 }
             }
@@ -182,7 +185,7 @@ namespace PfxUnitStandIn
 
         private double Now
         {
-            get { return _clock.Elapsed.TotalSeconds; }
+            get { return _clock.Elapsed.TotalSeconds * Program.TimeScale; }
         }
 
         private bool Running
@@ -198,9 +201,9 @@ namespace PfxUnitStandIn
             if (Running)
             {
                 double t = _elapsed + Now - _runStart;
-                if (t >= Program.ProfileSec)
+                if (t >= Program.ProfileSec * Program.TimeScale)
                 {
-                    End(2, Program.ProfileSec);
+                    End(2, Program.ProfileSec * Program.TimeScale);
                     return _elapsed;
                 }
                 return t;
@@ -371,12 +374,12 @@ namespace PfxUnitStandIn
             double ah = Math.Abs(_ah + curr * (t - _elapsed) / 3600.0);
             double volt = Voltage(t);
             MonData2Block block = new MonData2Block(_pfx);
-            block.KiVoltage.SetValue(ActionMode.DIRECT_NOCHK, volt);
-            block.KiCurrent.SetValue(ActionMode.DIRECT_NOCHK, curr);
-            block.KiAh.SetValue(ActionMode.DIRECT_NOCHK, ah);
-            block.KiWh.SetValue(ActionMode.DIRECT_NOCHK, ah * volt);
-            block.KiTemperature.SetValue(ActionMode.DIRECT_NOCHK, 25.0);
-            block.KiElapsedTime.SetValue(ActionMode.DIRECT_NOCHK, (int)t);
+            block.KiVoltage.SetValue(ActionMode.IN_RANGE, volt);
+            block.KiCurrent.SetValue(ActionMode.IN_RANGE, curr);
+            block.KiAh.SetValue(ActionMode.IN_RANGE, ah);
+            block.KiWh.SetValue(ActionMode.IN_RANGE, ah * volt);
+            block.KiTemperature.SetValue(ActionMode.IN_RANGE, 25.0);
+            block.KiElapsedTime.SetValue(ActionMode.IN_RANGE, t);
             block.MonStataus2.setData(_state);
             block.Graph = true;
             byte[] reply = new MonData2(_pfx).BinarySeriailze(block);
@@ -388,13 +391,13 @@ namespace PfxUnitStandIn
         {
             double t = Elapsed();
             B3kResult res = new B3kResult(_pfx);
-            res.KiElapsedTime.SetValue(ActionMode.DIRECT_NOCHK, (int)t);
-            res.KiCapacity.SetValue(ActionMode.DIRECT_NOCHK, Math.Abs(_ah));
-            res.KiPower.SetValue(ActionMode.DIRECT_NOCHK, Math.Abs(_ah) * Voltage(t));
-            res.KiMaxVoltage.SetValue(ActionMode.DIRECT_NOCHK, Math.Max(Voltage(0), Voltage(t)));
-            res.KiCutVoltage.SetValue(ActionMode.DIRECT_NOCHK, Voltage(t));
-            res.KiCutCurrent.SetValue(ActionMode.DIRECT_NOCHK, Current());
-            res.KiFinishedBy.SetValue(ActionMode.DIRECT_NOCHK, _finishedBy);
+            res.KiElapsedTime.SetValue(ActionMode.IN_RANGE, t);
+            res.KiCapacity.SetValue(ActionMode.IN_RANGE, Math.Abs(_ah));
+            res.KiPower.SetValue(ActionMode.IN_RANGE, Math.Abs(_ah) * Voltage(t));
+            res.KiMaxVoltage.SetValue(ActionMode.IN_RANGE, Math.Max(Voltage(0), Voltage(t)));
+            res.KiCutVoltage.SetValue(ActionMode.IN_RANGE, Voltage(t));
+            res.KiCutCurrent.SetValue(ActionMode.IN_RANGE, Current());
+            res.KiFinishedBy.SetValue(ActionMode.IN_RANGE, _finishedBy);
             byte[] data = res.BinarySeriailze();
             byte[] reply = new byte[109];
             Array.Copy(data, reply, Math.Min(data.Length, reply.Length));
@@ -418,8 +421,8 @@ namespace PfxUnitStandIn
             }
             IKiValue kvolt = _pfx.GetMonVoltageClone();
             IKiValue kcurr = _pfx.GetMonCurrentClone();
-            kvolt.SetValue(ActionMode.DIRECT_NOCHK, volt);
-            kcurr.SetValue(ActionMode.DIRECT_NOCHK, curr);
+            kvolt.SetValue(ActionMode.IN_RANGE, volt);
+            kcurr.SetValue(ActionMode.IN_RANGE, curr);
             byte[] reply = new byte[3 + kvolt.ByteSize + kcurr.ByteSize];
             reply[0] = (byte)(0x80 | (reply.Length - 2));
             reply[1] = (byte)PfxCommand.Mon3;

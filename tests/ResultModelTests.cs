@@ -1,0 +1,167 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+using ConditionModel;
+using MelmeVo;
+using Microsoft.CSharp;
+using ResultModel;
+using Xunit;
+
+namespace Tests
+{
+    public class ResultModelTests
+    {
+        // DBProfileData copies ResultBase.mdb from beside Application.ExecutablePath and keeps its
+        // work copy under ApplicationData, so each job runs in a child mono process started from a
+        // small exe in the test output, with ApplicationData pointed at a fresh folder.
+        static string RunAsProgram(string job, string dir)
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            string exe = Path.Combine(bin, "ResultModelProgram.exe");
+            if (!File.Exists(exe))
+            {
+                var cp = new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe };
+                cp.ReferencedAssemblies.Add(Path.Combine(bin, "Tests.dll"));
+                var r = new CSharpCodeProvider().CompileAssemblyFromSource(cp,
+                    "class P { static void Main(string[] a) { System.Console.Write(typeof(Tests.ResultModelTests).GetMethod(a[0]).Invoke(null, new object[] { a[1] })); } }");
+                Assert.False(r.Errors.HasErrors);
+            }
+            var psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + job + " \"" + dir + "\"")
+            {
+                RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false
+            };
+            psi.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(dir, "appdata");
+            // The native INI stand-in (libkernel32ini.so) is built into the programs' output folder.
+            psi.EnvironmentVariables["LD_LIBRARY_PATH"] = Path.GetFullPath(Path.Combine(bin, "..", "..", "bin"));
+            using (var p = Process.Start(psi))
+            {
+                string output = p.StandardOutput.ReadToEnd();
+                string error = p.StandardError.ReadToEnd();
+                Assert.True(p.WaitForExit(120000), "job did not end");
+                Assert.True(p.ExitCode == 0, error);
+                return output;
+            }
+        }
+
+        static string TempDir()
+        {
+            string d = Path.Combine(Path.GetTempPath(), "resultmodel-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(d);
+            return d;
+        }
+
+        // A condition with one sequence of two profiles (CC charge, CC discharge); its run folder
+        // goes beside its path in dir.
+        static Condition MakeCondition(string dir)
+        {
+            Condition cond = new Condition(false, false, false);
+            cond.FullPath = Path.Combine(dir, "RunA.xml");
+            cond.sequence.insertSeq(0, "SeqA");
+            SeqNo seq = cond.sequence.seqNo[0];
+            seq.setBindingSource(new BindingSource());
+            seq.insertProfile(0, new ProfileChgCC(cond.Pfx2500Info), new ChamberProfile(1, cond.Pfx2500Info));
+            seq.insertProfile(1, new ProfileDisCC(cond.Pfx2500Info), new ChamberProfile(2, cond.Pfx2500Info));
+            return cond;
+        }
+
+        // The next profile as the test executive records it: monitor rows through
+        // AddOperationMonData and AddMonData, then the profile's result through SetResult.
+        static void RunProfile(LifeData life, int cycle, double capacity)
+        {
+            Condition cond = life.condition;
+            int finishCode;
+            ProfileContainer pc = cond.sequence.GetNextProfileContainer(null, out finishCode);
+            Pfx2500 pfx = cond.Pfx2500Info;
+            CTextOutputter ctxt = new CTextOutputter { makeGVFiles = true };
+            DateTime start = DateTime.Now;
+            for (int k = 0; k < 3; k++)
+            {
+                MonData2Block raw = new MonData2Block(pfx);
+                raw.KiVoltage.SetValue(ActionMode.IN_RANGE, 3.5 + k * 0.1);
+                raw.KiCurrent.SetValue(ActionMode.IN_RANGE, 2.0);
+                raw.KiElapsedTime.SetValue(ActionMode.IN_RANGE, k * 10);
+                raw.MonOperation.setData(1);
+                raw.Graph = true;
+                life.AddOperationMonData(raw);
+                life.AddMonData(new MonDataLight(raw, "50", "50", true, null, 0), life.MonOP, null, cycle, ctxt, 0, false);
+            }
+            B3kResult res = new B3kResult(pfx);
+            res.KiCapacity.SetValue(ActionMode.IN_RANGE, capacity);
+            res.KiFinishedBy.SetValue(ActionMode.IN_RANGE, 2);
+            life.SetResult(cycle, cond.sequence.getCurrentSeuenceName(), cond, pc, start, DateTime.Now, 50, 60, res, false);
+        }
+
+        static void MakeAppData(string dir)
+        {
+            // The test executive makes its work folder at start.
+            Directory.CreateDirectory(Path.Combine(dir, "appdata", "Dorvatix", "SD007-BPC_V2"));
+        }
+
+        // What the viewer shows of a run: its results, the tree, a profile file and a life query
+        // (Capacity 1.5 is the cancel code, so it reads as NaN).
+        static string View(string bpcl, dao.DBEngine dbE)
+        {
+            LifeData view = new LifeData(bpcl, dbE);
+            var lines = new List<string>();
+            foreach (B3kResult r in view.resultData)
+            {
+                lines.Add(string.Format("{0} {1} {2} {3}", r.TotalCycle, r.sProfileKind, r.KiCapacity.ToDouble(), r.KiFinishedBy.ToInt32()));
+            }
+            lines.Add("tree " + view.MakeTreeNode(new TreeView()));
+            B3kResultFile file = view.GetResultData(1);
+            file.ReadMonData();
+            lines.Add("rows " + file.MonDataes.Count + " " + file.MonDataes[2].fVoltage);
+            var cols = new List<DBColumn> { new DBColumn("SeqName", double.NaN, null), new DBColumn("Capacity", 1.5, null) };
+            view.DBProfileData.GetLifeRecList("SELECT * FROM Result ORDER BY CycleNo", cols);
+            lines.Add("life " + string.Join(",", cols[0].Data) + " " + string.Join(",", cols[1].Data));
+            view.Dispose();
+            return string.Join("\n", lines);
+        }
+
+        const string TwoProfiles = "0 CC charge 1.5 2\n1 CC discharge 2.5 2\ntree 2\nrows 3 3.7\nlife SeqA,SeqA NaN,2.5";
+
+        // Job: record a run of two profiles, then open its .BPCL3 as the viewer does.
+        public static string RecordAndViewJob(string dir)
+        {
+            MakeAppData(dir);
+            var dbE = new dao.DBEngineClass();
+            LifeData life = new LifeData(0, MakeCondition(dir), dbE);
+            RunProfile(life, 0, 1.5);
+            RunProfile(life, 1, 2.5);
+            life.Dispose();
+            return View(life.BpclFilePath, dbE);
+        }
+
+        // Job: the run stops after the first profile; the recovery reopens its .BPCL3, whose
+        // condition resumes at the second profile, and records it into the same result file.
+        public static string RecoverJob(string dir)
+        {
+            MakeAppData(dir);
+            var dbE = new dao.DBEngineClass();
+            LifeData life = new LifeData(0, MakeCondition(dir), dbE);
+            RunProfile(life, 0, 1.5);
+            string bpcl = life.BpclFilePath;
+            life.CloseDataBase();
+
+            LifeData recovered = new LifeData(bpcl, dbE, null, DBOpenMode.Recover);
+            RunProfile(recovered, 1, 2.5);
+            recovered.Dispose();
+            return View(bpcl, dbE);
+        }
+
+        [Fact]
+        public void RecordedRunReadsBackInTheViewer()
+        {
+            Assert.Equal(TwoProfiles, RunAsProgram("RecordAndViewJob", TempDir()));
+        }
+
+        [Fact]
+        public void RecoveredRunContinuesTheSameResultFile()
+        {
+            Assert.Equal(TwoProfiles, RunAsProgram("RecoverJob", TempDir()));
+        }
+    }
+}
