@@ -107,6 +107,8 @@ namespace PfxUnitStandIn
             _eep[0] = (ushort)Program.Model;
             _hovp = _pfx.GetHOVPClone();
             _huvp = _pfx.GetHUVPClone();
+            _hovp.SetValue(ActionMode.IN_RANGE, _hovp.dMax);
+            _huvp.SetValue(ActionMode.IN_RANGE, _huvp.dMin);
         }
 
         internal void Start()
@@ -232,7 +234,7 @@ namespace PfxUnitStandIn
 
         private double Voltage(double elapsed)
         {
-            return 3.6 + Math.Sign(Current()) * 0.05 * elapsed;
+            return 3.6 + Math.Sign(Current()) * 0.001 * elapsed;
         }
 
         private static byte[] Ack(int cmd, params byte[] data)
@@ -353,6 +355,10 @@ namespace PfxUnitStandIn
                 case PfxCommand.Set16DAC:
                     _cvDac = (f[5] << 8) | f[6];
                     _ccDac = (f[9] << 8) | f[10];
+                    return Ack(cmd);
+                case PfxCommand.CalValue:
+                    Console.WriteLine("Ch{0}: calibration value {1}: gain {2} offset {3}", Ch, f[2],
+                        (f[3] << 24) | (f[4] << 16) | (f[5] << 8) | f[6], (f[7] << 24) | (f[8] << 16) | (f[9] << 8) | f[10]);
                     return Ack(cmd);
                 case PfxCommand.FWrite:
                     Console.WriteLine("Ch{0}: firmware write, {1} bytes", Ch, _motBytes);

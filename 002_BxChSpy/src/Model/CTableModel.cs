@@ -140,6 +140,7 @@ namespace BxChSpy.Model
 			string[] splits = CnvRowToStringArray(row);
 			CChSpyEventArgs obj = CChSpyEventArgs.Parse(splits);
 			SetRow(obj, row);
+			_BeforeTime = obj.Time;
 		}
 
 		/// <summary>
@@ -196,10 +197,10 @@ namespace BxChSpy.Model
 			EChSpyProcType proc = (EChSpyProcType)Enum.Parse(typeof(EChSpyProcType), (string)row[DataColProc]);
 			switch (proc)
 			{
-				case EChSpyProcType.Command:
+				case EChSpyProcType.SEND:
 					parser = _Parsers.GetCommand((string)row[DataColInfo]);
 					break;
-				case EChSpyProcType.Readback:
+				case EChSpyProcType.RECV:
 					parser = _Parsers.GetReadback((string)row[DataColInfo]);
 					break;
 				default:
@@ -263,7 +264,7 @@ namespace BxChSpy.Model
 		{
 			switch (args.ProcType)
 			{
-				case EChSpyProcType.Command:
+				case EChSpyProcType.SEND:
 					// A Command that matches no parser clears _CurrentParser, so the Readback
 					// after it also shows "Unknown".
 					_CurrentParser = _Parsers.GetParser(args);
@@ -277,7 +278,7 @@ namespace BxChSpy.Model
 						args.Info = "Unknown";
 					}
 					break;
-				case EChSpyProcType.Readback:
+				case EChSpyProcType.RECV:
 					if (_CurrentParser != null)
 					{
 						args.Info = _CurrentParser.Readback.Info;

@@ -155,8 +155,7 @@ namespace BxChSpy.View
                 this._LineCount = 0;
                 this.SetStatusLab(this._FileName, this._LineCount);
 
-                // GetTempFileName creates an empty file and returns its path. CheckSave copies
-                // from this path.
+                // GetTempFileName creates an empty file and returns its path.
                 this._TempFileName = System.IO.Path.GetTempFileName();
 
                 this.ChangeEnableStop();
@@ -533,8 +532,15 @@ namespace BxChSpy.View
                         if (System.Windows.Forms.DialogResult.OK == this.sfd.ShowDialog())
                         {
                             this._FileName = this.sfd.FileName;
-                            // The capture is saved by copying the temp file created in New.
-                            System.IO.File.Copy(this._TempFileName, this._FileName);
+                            // The capture is saved as Save As saves it: FSaveFile appends the
+                            // table's rows, so an existing file is removed first.
+                            if (System.IO.File.Exists(this._FileName))
+                            {
+                                System.IO.File.Delete(this._FileName);
+                            }
+                            FSaveFile f = new FSaveFile();
+                            f.SetData(this._Table, this._FileName, this.GetFileSep(), this.toolBtnSaveParam.Checked);
+                            f.ShowDialog();
                         }
                         else
                         {
