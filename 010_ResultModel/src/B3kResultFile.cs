@@ -13,7 +13,7 @@ namespace ResultModel
     /// <summary>
     /// リザルトファイルクラス
     /// </summary>
-    public class B3kResultFile : IDisposable
+    public partial class B3kResultFile : IDisposable
     {
         /// <summary>
         /// Each section of the file is loaded lazily into its own field. A non-null field means
@@ -198,6 +198,8 @@ namespace ResultModel
             if (!befset) BefRestPoint = 0;
             if (!aftset) AftRestPoint = size;
             stream.Close();
+            // The ranges the graphs scale to come from the samples just read.
+            _MonMinMax.Make(_MonDataes);
         }
         /// <summary>
         /// OPデータを読みます。
@@ -230,6 +232,7 @@ namespace ResultModel
                 this._MonOpBoard.Add(op);
             }
             stream.Close();
+            _MonMinMax.Make(_MonOpBoard);
         }
         /// <summary>
         /// HSモニタ解像度とHSモニタデータを読みます。
@@ -627,8 +630,7 @@ namespace ResultModel
             get { return this.GetMonDataes() ; }
             set
             {
-                // Only this setter rebuilds _MonMinMax. A list loaded by ReadMonData does not pass
-                // through it.
+                // The setter and ReadMonData both rebuild _MonMinMax from the samples.
                 this._MonDataes = value;
                 this._MonMinMax.Make(this._MonDataes);
             }

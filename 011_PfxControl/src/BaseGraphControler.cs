@@ -81,7 +81,7 @@ namespace PfxControl
 
 			switch(saveFormat)
 			{
-				case SaveFormat.JPEG:
+				case SaveFormat.JPG:
 					bmp.Save(sfd.FileName, ImageFormat.Jpeg);
 					break;
 				case SaveFormat.BMP:
@@ -158,16 +158,16 @@ namespace PfxControl
 
 			switch (this.param.SelectedTabIndex)
 			{
-				case ViewTypeGraph.v_PROFILE:
+				case ViewTypeGraph.GT_PROF_ONE_CYCLE:
 					data = this.graphDataCreator.GetSumnailProf(this.param.SelectedGraphColumnList, custom, _RollMode);
 					break;
-				case ViewTypeGraph.v_PROFILE_PILEUP:
+				case ViewTypeGraph.GT_PROF_ALL:
 					data = this.graphDataCreator.GetSumnailProfAll(this.param.SelectedGraphColumnList);
 					break;
-				case ViewTypeGraph.v_TIME_SERIES:
+				case ViewTypeGraph.GT_SEQ_ALL:
 					data = this.graphDataCreator.GetSumnailSeqAll(this.param.SelectedGraphColumnList);
 					break;
-				case ViewTypeGraph.v_ONE_SCREEN_PROF:
+				case ViewTypeGraph.GT_ALL:
 					data = this.graphDataCreator.GetSumnailAll(this.param.SelectedGraphColumnList);
 					break;
 			}
@@ -182,13 +182,13 @@ namespace PfxControl
 		{
 			// The profile tab in roll mode scales the axis by step. Every other view scales it by
 			// time. CustomDataList must hold at least one entry.
-			if(this.param.SelectedTabIndex == ViewTypeGraph.v_PROFILE && RollMode)
+			if(this.param.SelectedTabIndex == ViewTypeGraph.GT_PROF_ONE_CYCLE && RollMode)
 			{
-				this.graphCustomData.CustomDataList[0].IsAutoRange = RangeMode.RANGE_AUTO_STEP;
+				this.graphCustomData.CustomDataList[0].IsAutoRange = RangeMode.RM_SCROLL;
 			}
 			else
 			{
-				this.graphCustomData.CustomDataList[0].IsAutoRange = RangeMode.RANGE_AUTO_TIME;
+				this.graphCustomData.CustomDataList[0].IsAutoRange = RangeMode.RM_AUTO;
 			}
 			this.graphDrawer.DrawGraph(this.param, this.graphCustomData, this.graphDataList, picBox.Size, graphics, _AxisColor);						
 		}

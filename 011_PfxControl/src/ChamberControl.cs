@@ -3,7 +3,7 @@ namespace PfxControl
     using System;
     using System.Drawing.Design;
     using System.Windows.Forms;
-    using Kikusui.ChamberFactory.Interop;
+    using Dorvatix.ChamberFactory.Interop;
     using ConditionModel;
 
     public class ChamberControl
@@ -15,7 +15,7 @@ namespace PfxControl
         private DateTime _ActionTime;
         private DateTime _WaitTime;
         private ChamberStep NowSetteing;
-        private Kikusui.B2kStdChamberInterface.Interop.IStdChamber _stdChamber;
+        private Dorvatix.B2kStdChamberInterface.Interop.IStdChamber _stdChamber;
         private ChamberVisa32Driver _chamberVisa32Driver;
 
         private float _BackUpTemp = float.NaN;
@@ -24,7 +24,7 @@ namespace PfxControl
 
         private int count = 0;
 
-        public ChamberControl(string dev, Kikusui.B2kStdChamberInterface.Interop.IStdChamber stdChamber)
+        public ChamberControl(string dev, Dorvatix.B2kStdChamberInterface.Interop.IStdChamber stdChamber)
         {
 
             _dev = dev;
@@ -47,7 +47,7 @@ namespace PfxControl
             set { this.NowSetteing = value; }
         }
 
-        public Kikusui.B2kStdChamberInterface.Interop.IStdChamber StdChamber
+        public Dorvatix.B2kStdChamberInterface.Interop.IStdChamber StdChamber
         {
             get { return this._stdChamber; }
             set { this._stdChamber = value; }

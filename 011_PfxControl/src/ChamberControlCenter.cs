@@ -3,8 +3,8 @@ using System;
 using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using Kikusui.ChamberFactory.Interop;
-using Kikusui.B2kStdChamberInterface.Interop;
+using Dorvatix.ChamberFactory.Interop;
+using Dorvatix.B2kStdChamberInterface.Interop;
 using MelmeVo;
 
 namespace PfxControl
@@ -16,9 +16,9 @@ namespace PfxControl
     public class ChamberControlCenter : IXmlSerializable
     {
         #region フィールド
-        private const string LanSettingsFilePath = @"\Kikusui\SD007-BPC_V2\ChamberLANSettings.xml";
-        private Kikusui.ChamberFactory.Interop.FactoryClass f;
-        private Kikusui.B2kStdChamberInterface.Interop.IStdChamberController cc;
+        private const string LanSettingsFilePath = @"\Dorvatix\SD007-BPC_V2\ChamberLANSettings.xml";
+        private Dorvatix.ChamberFactory.Interop.FactoryClass f;
+        private Dorvatix.B2kStdChamberInterface.Interop.IStdChamberController cc;
         private const int ChamberMaxCh = 7;
         private string[] driverList;
         private string[] driverList2;
@@ -30,7 +30,7 @@ namespace PfxControl
         #region コンストラクタ
         public ChamberControlCenter()
         {
-            f = new Kikusui.ChamberFactory.Interop.FactoryClass();
+            f = new Dorvatix.ChamberFactory.Interop.FactoryClass();
 
             // 文字列の配列で取得する
             string[] strArr = (string[])f.FindDrivers();
@@ -150,7 +150,7 @@ namespace PfxControl
         /// </summary>
         /// <param name="ch"></param>
         /// <returns></returns>
-        public Kikusui.B2kStdChamberInterface.Interop.IStdChamber GetStdChamber(int ch)
+        public Dorvatix.B2kStdChamberInterface.Interop.IStdChamber GetStdChamber(int ch)
         {
             // Returns null when no COM controller has been connected, so callers must check before
             // use.
@@ -159,7 +159,7 @@ namespace PfxControl
                 return null;
             }
             // Every call adds a new entry for ch to the controller's chamber collection.
-            Kikusui.B2kStdChamberInterface.Interop.IStdChamber chamber = cc.Chambers.Add(ch);
+            Dorvatix.B2kStdChamberInterface.Interop.IStdChamber chamber = cc.Chambers.Add(ch);
             chamber.KeepAlive();
             return chamber;
         }

@@ -346,7 +346,7 @@ namespace PfxControl
                     {
                         _hasHumidityFunction[chamberNumber - 1] = false;
                     }
-                    _traceSystem.TraceMessage(Level.DEBUG, 
+                    _traceSystem.TraceMessage(Level.TRCLV_DBG, 
                         string.Format("[Chamber {0}] HumidityFunction = {1}", 
                         chamberNumber, _hasHumidityFunction[chamberNumber - 1]));
                     
@@ -356,7 +356,7 @@ namespace PfxControl
                 else
                 {
                     _isVisaConnected[chamberNumber - 1] = false;
-                    _traceSystem.TraceMessage(Level.DEBUG, 
+                    _traceSystem.TraceMessage(Level.TRCLV_DBG, 
                         string.Format("chamber {0} connection failed.", chamberNumber));
                 }
             }
@@ -364,7 +364,7 @@ namespace PfxControl
             {
                 string simpleStatus = "";
                 CheckViStatus(_visaStatus[chamberNumber - 1], out simpleStatus);
-                _traceSystem.TraceMessage(Level.WARN, string.Format("[Chamber {0}] --viOpen() Status : {1}", chamberNumber, simpleStatus));
+                _traceSystem.TraceMessage(Level.TRCLV_WAR, string.Format("[Chamber {0}] --viOpen() Status : {1}", chamberNumber, simpleStatus));
             }
             return isSuccess;
         }
@@ -589,7 +589,7 @@ namespace PfxControl
                             string.Format("[Chamber {0}] --Send-- {1}", chamberIndex + 1, command)
                         );
                         _traceSystem.TraceMessage(
-                            Level.WARN, 
+                            Level.TRCLV_WAR, 
                             string.Format("[Chamber {0}] --Recv-- {1}", chamberIndex + 1, recvMessage)
                         );
                     }
@@ -600,7 +600,7 @@ namespace PfxControl
                             string.Format("[Chamber {0}] --Send-- {1}", chamberIndex + 1, command)
                         );
                         _traceSystem.TraceMessage(
-                            Level.WARN, 
+                            Level.TRCLV_WAR, 
                             string.Format("[Chamber {0}] --Recv-- {1}", chamberIndex + 1, recvMessage)
                         );
                     }
@@ -613,7 +613,7 @@ namespace PfxControl
                     );
                     CheckViStatus(viStatus, out simpleStatus);
                     _traceSystem.TraceMessage(
-                        Level.WARN, 
+                        Level.TRCLV_WAR, 
                         string.Format("[Chamber {0}] {1} bytes. -- VISA Status {2}", chamberIndex + 1, numOfReadBytes, simpleStatus)
                     );
                 }

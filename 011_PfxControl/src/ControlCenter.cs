@@ -24,7 +24,7 @@ namespace PfxControl
         /// folder as ComeBack.xml.
         /// </summary>
         private const string LanSettingsFilePath
-      = @"\Kikusui\SD007-BPC_V2\ChamberLANSettings.xml";
+      = @"\Dorvatix\SD007-BPC_V2\ChamberLANSettings.xml";
 
 		/// <summary>
 		/// スタート情報
@@ -39,7 +39,7 @@ namespace PfxControl
 		/// <summary>
 		/// チャンネル戻り情報ファイル
 		/// </summary>
-		private string ComeBackFile = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Kikusui\SD007-BPC_V2\ComeBack.xml";
+		private string ComeBackFile = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Dorvatix\SD007-BPC_V2\ComeBack.xml";
 
 		/// <summary>
 		/// チャンネル戻り情報
@@ -94,7 +94,7 @@ namespace PfxControl
         private ChamberLanSettings _chamberLanSettings
           = new ChamberLanSettings();
 
-		private static string spAppData = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Kikusui\SD007-BPC_V2";
+		private static string spAppData = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Dorvatix\SD007-BPC_V2";
 
 		/// <summary>
 		/// Load 時
@@ -179,7 +179,7 @@ namespace PfxControl
         	ChamberControlCenter chamberControl = null;
 
             string SettingFile = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)
-            	+ @"\Kikusui\SD007-BPC_V2\ChamberControlCenter.xml";
+            	+ @"\Dorvatix\SD007-BPC_V2\ChamberControlCenter.xml";
 
             // Any read or parse failure, not only a missing file, falls back to a default
             // ChamberControlCenter.
@@ -340,8 +340,10 @@ namespace PfxControl
         /// </summary>
         public void LoadInfo()
 		{
+			// On a first start there is no file yet and the entries made by MakeConBack stay.
+			if (!File.Exists(this.ComeBackFile))
+				return;
 			XmlSerializer serializeObj = new XmlSerializer(typeof(ComeBack[]));
-			// FileStream with FileMode.Open throws FileNotFoundException when the file is absent.
 			// The array is replaced wholesale, so its length comes from the file.
 			using (Stream stream = new FileStream(this.ComeBackFile, FileMode.Open))
 			{
@@ -440,7 +442,7 @@ namespace PfxControl
 		/// <param name="condition"></param>
 		/// <param name="name"></param>
 		/// <returns></returns>
-		public PfxModel MakeCh(ChSpy.CChSpyClient spy, int ch, IPAddress _addr, Condition condition, string name)
+		public PfxModel MakeCh(MelmeVo.ChSpy.CChSpyClient spy, int ch, IPAddress _addr, Condition condition, string name)
 		{
 			// The first connection creates the model with no condition. Later calls reuse it and
 			// only rebind group and monitor.
@@ -471,7 +473,7 @@ namespace PfxControl
 					// A reconnect clears the I/O error flag and re-adds the monitor if it had been
 					// removed from the list.
 					this._operationMonitor[ch].IOErr = false;
-					if (!bindingSource.Contains(_operationMonitor[ch]))
+					if (this.bindingSource != null && !bindingSource.Contains(_operationMonitor[ch]))
 						this.SetOperationMonitor(_operationMonitor[ch]);
 				}
 
@@ -1047,7 +1049,7 @@ namespace PfxControl
 		/// </summary>
 		/// <param name="gno"></param>
 		/// <param name="chber"></param>
-		public void SetChamberContorol(int gno, Kikusui.B2kStdChamberInterface.Interop.IStdChamber chber) {
+		public void SetChamberContorol(int gno, Dorvatix.B2kStdChamberInterface.Interop.IStdChamber chber) {
 			ChamberVisa32Driver driver = ChamberVisa32Driver.Instance();
 
 			// gno is a 0-based group index, while the chamber number and the VISA query are

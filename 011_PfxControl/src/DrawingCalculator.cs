@@ -37,9 +37,9 @@ namespace PfxControl
                 if (data == null) continue;
                 // Only fast-charge grows the span in steps. Other application types take the
                 // largest sample time as it is.
-                if (formInfo.AppType == ApplicationType.FastCharge)
+                if (formInfo.AppType == ApplicationType.AT_FAST_CHARGE)
                 {
-                    if (custom.ExtendMode == XAxisExtendMode.TimeExtend)
+                    if (custom.ExtendMode == XAxisExtendMode.XM_MULTI)
                     {
                         // Grows by whole ExtendRate steps, so the span ends on a step boundary
                         // past the latest sample rather than exactly at it.
@@ -138,7 +138,7 @@ namespace PfxControl
                 float j;
                 // Fast-charge rounds up to the next 1, 2 or 5 step from 1 to 5000. For example 3.2
                 // gives 5 and 37 gives 50. Larger magnitudes drop through to the check below.
-                if (formInfo.AppType == ApplicationType.FastCharge)
+                if (formInfo.AppType == ApplicationType.AT_FAST_CHARGE)
                 {
                     // 表示上限値上げるときに適当な値段飛ばすために*10とか*5とか*2とかしてる
                     j = 1.0f;
@@ -240,15 +240,15 @@ namespace PfxControl
             {
                 float maxVal;
 
-                if (formInfo.SelectedGraphColumnList[i] == SelectedColumn.Time)
+                if (formInfo.SelectedGraphColumnList[i] == SelectedColumn.TIME)
                 {
                     if (measuredList.Count > 0 && 
-                        custom.CustomDataList[i].IsAutoRange == RangeMode.RangeAuto)
+                        custom.CustomDataList[i].IsAutoRange == RangeMode.RM_AUTO)
                     {
                         maxVal = SeachMaxSec(measuredList[i]);
                     }
                     else if (measuredList.Count > 0 &&
-                        custom.CustomDataList[i].IsAutoRange == RangeMode.ScrollVol)
+                        custom.CustomDataList[i].IsAutoRange == RangeMode.RM_SCROLL)
                     {
                         // Scroll mode always writes the window to entry 0. The window starts at
                         // the first sample and spans ScrollTimeSpan, or is 0 to 10 when there is
@@ -274,17 +274,17 @@ namespace PfxControl
                 }
                 else
                 {
-                    if (measuredList.Count > 0 && custom.CustomDataList[i].IsAutoRange == RangeMode.RangeAuto)
+                    if (measuredList.Count > 0 && custom.CustomDataList[i].IsAutoRange == RangeMode.RM_AUTO)
                     {
-                        if (formInfo.SelectedGraphColumnList[i] == SelectedColumn.UserDefine)
+                        if (formInfo.SelectedGraphColumnList[i] == SelectedColumn.USER_DEFINE)
                         {
                             maxVal = SeachUserMaxValue(measuredList[i]);
                         }
                         else
                         {
                             maxVal = SeachMaxValue(measuredList[j]);
-                            if (formInfo.SelectedGraphColumnList[i] == SelectedColumn.dQdV ||
-                                formInfo.SelectedGraphColumnList[i] == SelectedColumn.dQdI)
+                            if (formInfo.SelectedGraphColumnList[i] == SelectedColumn.DQ_DV ||
+                                formInfo.SelectedGraphColumnList[i] == SelectedColumn.DQ_DI)
                             {
                                 retAxisList.Add(maxVal);
                                 j++;
@@ -294,8 +294,8 @@ namespace PfxControl
                     else
                     {
                         maxVal = 1;
-                        if (formInfo.SelectedGraphColumnList[i] == SelectedColumn.dQdV || 
-                            formInfo.SelectedGraphColumnList[i] == SelectedColumn.dQdI)
+                        if (formInfo.SelectedGraphColumnList[i] == SelectedColumn.DQ_DV || 
+                            formInfo.SelectedGraphColumnList[i] == SelectedColumn.DQ_DI)
                         {
                             j++;
                         }

@@ -229,17 +229,17 @@ namespace PfxControl
 			topAxisCorp.Y = this.drawer.MiddleYpoint + 3;
 			bottomAxisCorp.Y = this.drawer.MiddleYpoint - 3;
 
-			if ( this.formInfo.GraphMode == MelmeVo.GraphMode.Normal )
+			if ( this.formInfo.GraphMode == MelmeVo.GraphMode.GM_NORMAL )
 			{
 
-				if ( this.custom.CustomDataList[0].IsAutoRange == MelmeVo.RangeMode.Auto )
+				if ( this.custom.CustomDataList[0].IsAutoRange == MelmeVo.RangeMode.RM_AUTO )
 				{
 					// Auto range splits the scale length into the number of spans chosen for the
 					// current maximum; e.g. a length of 500 with 5 spans gives ticks every 100
 					// pixels.
 					grad = ( float ) this.drawer.XAxisLength / ( float ) GradLineSpan( xAxisMaxValue );
 				}
-				else if ( this.custom.CustomDataList[0].IsAutoRange == MelmeVo.RangeMode.Scroll )
+				else if ( this.custom.CustomDataList[0].IsAutoRange == MelmeVo.RangeMode.RM_SCROLL )
 				{
 					// Scroll range uses four spans when more than three graphs are shown,
 					// otherwise five.
@@ -317,7 +317,7 @@ namespace PfxControl
 			// scrolling.
 			if ( !this.drawer.ControllCenter.IsScroll( this.formInfo.SelectedChannelNo ) )
 			{
-				if ( this.custom.CustomDataList[0].IsAutoRange == MelmeVo.RangeMode.Auto || this.custom.CustomDataList[0].IsAutoRange == MelmeVo.RangeMode.Scroll )
+				if ( this.custom.CustomDataList[0].IsAutoRange == MelmeVo.RangeMode.RM_AUTO || this.custom.CustomDataList[0].IsAutoRange == MelmeVo.RangeMode.RM_SCROLL )
 				{
 					this.DrawAutoGradX( xAxisMaxValue, grad );
 				}
@@ -403,7 +403,7 @@ namespace PfxControl
 			unitCorp.Y = this.drawer.MiddleYpoint + 2;
 			unitCorp.X = this.drawer.StartXPoint + xUnitZeroPoint;
 
-			if ( this.formInfo.GraphMode == MelmeVo.GraphMode.Normal )
+			if ( this.formInfo.GraphMode == MelmeVo.GraphMode.GM_NORMAL )
 			{
 				int renge;
 				if ( interval != 0 )
@@ -421,7 +421,7 @@ namespace PfxControl
 				for ( int cnt = 0; cnt < renge + 1; cnt++ )
 				{
 
-					if ( this.custom.CustomDataList[0].IsAutoRange == MelmeVo.RangeMode.Scroll )
+					if ( this.custom.CustomDataList[0].IsAutoRange == MelmeVo.RangeMode.RM_SCROLL )
 					{
 						Tmpval = ( ( float ) this.custom.ScrollTimeSpan / ( float ) renge ) * cnt + this.custom.CustomDataList[0].AxisMin;
 						// The 0.1 offset keeps values that land just below a whole second from
@@ -521,7 +521,7 @@ namespace PfxControl
 			unitCorp.X = this.drawer.StartXPoint + xUnitZeroPoint;
 			for ( int cnt = 0; cnt < nRenge + 1; cnt++ )
 			{
-				if ( formInfo.GraphMode == MelmeVo.GraphMode.Normal )
+				if ( formInfo.GraphMode == MelmeVo.GraphMode.GM_NORMAL )
 				{
 					// Labels start at the axis minimum and step by the configured scale interval,
 					// matching the tick spacing computed for fixed range.
@@ -595,7 +595,7 @@ namespace PfxControl
 		{
 			float zattou;
 
-			if ( this.custom.CustomDataList[count].IsAutoRange == MelmeVo.RangeMode.Auto )
+			if ( this.custom.CustomDataList[count].IsAutoRange == MelmeVo.RangeMode.RM_AUTO )
 			{
 				zattou = this.DrawAutoGradY( yAxisMaxValue, count, drowPoint );
 			}
@@ -793,7 +793,7 @@ namespace PfxControl
 
 			for ( int cnt = 1; cnt < ItemCnt; cnt++ )
 			{
-				if ( this.formInfo.GraphMode == MelmeVo.GraphMode.Normal )
+				if ( this.formInfo.GraphMode == MelmeVo.GraphMode.GM_NORMAL )
 				{
 					topAxisCorp.X = bottomAxisCorp.X = this.drawer.StartXPoint + ( interval * cnt );
 					if ( topAxisCorp.X >= this.drawer.FullXpoint )
@@ -861,7 +861,7 @@ namespace PfxControl
 				{
 					// Cell voltage or temperature graphs in auto range use one extra entry of the
 					// maximum list.
-					if ( customData.CustomDataList[cnt].IsAutoRange == MelmeVo.RangeMode.Auto )
+					if ( customData.CustomDataList[cnt].IsAutoRange == MelmeVo.RangeMode.RM_AUTO )
 					{
 						changeValueListCnt -= 1;
 					}

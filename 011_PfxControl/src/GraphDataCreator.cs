@@ -9,7 +9,7 @@ namespace PfxControl
     /// <summary>
     /// モニタ情報を成型するクラスです。
     /// </summary>
-    public class GraphDataCreator
+    public partial class GraphDataCreator
     {
         #region フィールド
         /// <summary> モニタ情報を格納したクラス </summary>
@@ -520,84 +520,84 @@ namespace PfxControl
                 switch (q)
                 {
                     //タイムリストを格納
-                    case SelectedColumn.Time:
+                    case SelectedColumn.TIME:
                         graphDataList.Add(this.timeArray);
                         break;
                     //充放電カウントを格納
-                    case SelectedColumn.ChargeCounter:
+                    case SelectedColumn.CHARGE_DISCHARGE_COUNT:
                         graphDataList.Add(this.chgDisChgCountArray);
                         break;
                     //電圧を格納
-                    case SelectedColumn.Voltage:
+                    case SelectedColumn.VOLTAGE:
                         graphDataList.Add(this.voltArray);
                         break;
                     //セル電圧
-                    case SelectedColumn.CellVoltage:
+                    case SelectedColumn.CELL_VOLTAGE:
                         graphDataList.Add(this.cellVoltArray);
                         break;
                     // This selection adds two lists, the max list and then the min list. Each
                     // later column then sits one index further along in the result.
-                    case SelectedColumn.CellVoltageMax:
+                    case SelectedColumn.CELL_VOLTAGE_MAX:
                         graphDataList.Add(this.cellVoltArray);
                         graphDataList.Add(this.cellVoltArrayMin);
                         break;
-                    case SelectedColumn.CellVoltageMin:
+                    case SelectedColumn.CELL_VOLTAGE_MIN:
                         graphDataList.Add(this.cellVoltArrayMin);
                         break;//電流を格納
-                    case SelectedColumn.Current:
+                    case SelectedColumn.CURRENT:
                         graphDataList.Add(this.currArray);
                         break;
                     //温度を格納
-                    case SelectedColumn.Temperature:
+                    case SelectedColumn.TEMP:
                         graphDataList.Add(this.tempArray);
                         break;
                     //セル温度
-                    case SelectedColumn.CellTemperature:
+                    case SelectedColumn.CELL_TEMP:
                         graphDataList.Add(this.cellTempArray);
                         break;
                     // This selection also adds two lists, max then min, in the same way as the
                     // cell voltage max case.
-                    case SelectedColumn.CellTemperatureMax:
+                    case SelectedColumn.CELL_TEMP_MAX:
                         graphDataList.Add(this.cellTempArray);
                         graphDataList.Add(this.cellTempArrayMin);
                         break;
                     //電力を格納
-                    case SelectedColumn.Power:
+                    case SelectedColumn.POWER:
                         graphDataList.Add(this.powerArray);
                         break;
                     //容量を格納
-                    case SelectedColumn.CapcityAh:
+                    case SelectedColumn.CAPACITY_AH:
                         graphDataList.Add(this.capacityAHArray);
                         break;
-                    case SelectedColumn.CapacityWh:
+                    case SelectedColumn.CAPACITY_WH:
                         graphDataList.Add(this.capacityWHArray);
                         break;
                     //SOC実測を格納
-                    case SelectedColumn.SocReal:
+                    case SelectedColumn.SOCBMS:
                         graphDataList.Add(this.socArray);
                         break;
                     //SOC計算を格納
-                    case SelectedColumn.SocCalc:
+                    case SelectedColumn.SOC:
                         graphDataList.Add(this.socArray);
                         break;
                     //LIFE測定を格納
-                    case SelectedColumn.LifeCapacity:
+                    case SelectedColumn.LIFE_CAPATICY:
                         graphDataList.Add(this.lifeCapacityArray);
                         break;
                     //インピーダンスを格納
-                    case SelectedColumn.Impedance:
+                    case SelectedColumn.IMPEDANCE:
                         graphDataList.Add(this.impedanceArray);
                         break;
                     //温度槽温度を格納
-                    case SelectedColumn.ChamberTemp:
+                    case SelectedColumn.CHAMBER_TEMP:
                         graphDataList.Add(this.chamberTempArray);
                         break;
                     //IV情報を格納
-                    case SelectedColumn.IVInfo:
+                    case SelectedColumn.IV:
                         graphDataList.Add(this.ivArray);
                         break;
                     //ユーザー定義表示データを格納
-                    case SelectedColumn.UserDef:
+                    case SelectedColumn.USER_DEFINE:
                         graphDataList.Add(this.userDefArray);
                         break;
                 }
@@ -622,22 +622,22 @@ namespace PfxControl
             switch (column)
             {
                 //タイムを格納
-                case SelectedColumn.Time:
+                case SelectedColumn.TIME:
                     List<IKiValue> templist = MonList2Wave.GetElapsedTimes(prof.MonData);
                     //データ成型
                     retarray.AddRange(AddLastSamplingTime(templist, lastTime));
 
                     break;
                 //電流を格納
-                case SelectedColumn.Current:
+                case SelectedColumn.CURRENT:
                     retarray.AddRange(MonList2Wave.GetCurrests(prof.MonData));
                     break;
                 //電力を格納
-                case SelectedColumn.Power:
+                case SelectedColumn.POWER:
                     retarray.AddRange(MonList2Wave.GetPoweres(prof.MonData));
                     break;
                 //容量を格納
-                case SelectedColumn.CapcityAh:
+                case SelectedColumn.CAPACITY_AH:
                     retarray.AddRange(MonList2Wave.GetCapacities(prof.MonData));
                     break;
             }
@@ -693,7 +693,7 @@ namespace PfxControl
                 switch (q)
                 {
                     //経過時間を格納
-                    case SelectedColumn.Time:
+                    case SelectedColumn.TIME:
                         // Scroll mode reads MonDataesScroll instead of MonData. The same choice is
                         // made for every column below except power.
                         if (scroll)
@@ -725,7 +725,7 @@ namespace PfxControl
                         }
                         break;
                     //出力電圧装置値を格納
-                    case SelectedColumn.Voltage:
+                    case SelectedColumn.VOLTAGE:
                         if (scroll)
                         {
                             voltArray.AddRange(MonList2Wave.GetVoltages(prof.MonDataesScroll));
@@ -736,7 +736,7 @@ namespace PfxControl
                         }
                         break;
                     //セル平滑出力電圧装置値を格納
-                    case SelectedColumn.CellVoltage:
+                    case SelectedColumn.CELL_VOLTAGE:
                         if (scroll)
                         {
                             cellVoltArray.AddRange(MonList2Wave.GetOpMaxVoltage(prof.MonDataesScroll));
@@ -746,7 +746,7 @@ namespace PfxControl
                             cellVoltArray.AddRange(MonList2Wave.GetOpMaxVoltage(prof.MonData));
                         }
                         break;
-                    case SelectedColumn.CellVoltageMax:
+                    case SelectedColumn.CELL_VOLTAGE_MAX:
                         if (scroll)
                         {
                             cellVoltArray.AddRange(MonList2Wave.GetOpMaxVoltage(prof.MonDataesScroll));
@@ -760,7 +760,7 @@ namespace PfxControl
                             
                         }
                         break;
-                    case SelectedColumn.CellVoltageMin:
+                    case SelectedColumn.CELL_VOLTAGE_MIN:
                         if (scroll)
                         {
                             cellVoltArrayMin.AddRange(MonList2Wave.GetOpMinVoltage(prof.MonDataesScroll));
@@ -772,7 +772,7 @@ namespace PfxControl
                         }
                         break;
                     //電流を格納
-                    case SelectedColumn.Current:
+                    case SelectedColumn.CURRENT:
                         if (scroll)
                         {
                             currArray.AddRange(MonList2Wave.GetCurrests(prof.MonDataesScroll));
@@ -783,7 +783,7 @@ namespace PfxControl
                         }
                         break;
                     //温度を格納
-                    case SelectedColumn.Temperature:
+                    case SelectedColumn.TEMP:
                         if (scroll)
                         {
                             tempArray.AddRange(MonList2Wave.GetTemperature(prof.MonDataesScroll));
@@ -795,7 +795,7 @@ namespace PfxControl
                         
                         break;
                     //セル平滑温度を格納
-                    case SelectedColumn.CellTemperature:
+                    case SelectedColumn.CELL_TEMP:
                         if (scroll)
                         {
                             cellTempArray.AddRange(MonList2Wave.GetOpMaxTemperature(prof.MonDataesScroll));
@@ -805,7 +805,7 @@ namespace PfxControl
                             cellTempArray.AddRange(MonList2Wave.GetOpMaxTemperature(prof.MonData));
                         }
                         break;
-                    case SelectedColumn.CellTemperatureMax:
+                    case SelectedColumn.CELL_TEMP_MAX:
                         if (scroll)
                         {
                             cellTempArray.AddRange(MonList2Wave.GetOpMaxTemperature(prof.MonDataesScroll));
@@ -817,7 +817,7 @@ namespace PfxControl
                             cellTempArrayMin.AddRange(MonList2Wave.GetOpMinTemperature(prof.MonData));
                         }
                         break;
-                    case SelectedColumn.CellTemperatureMin:
+                    case SelectedColumn.CELL_TEMP_MIN:
                         if (scroll)
                         {
                             cellTempArrayMin.AddRange(MonList2Wave.GetOpMinTemperature(prof.MonDataesScroll));
@@ -828,13 +828,13 @@ namespace PfxControl
                         }
                         break;
                     //電圧電流より電力を求め格納
-                    case SelectedColumn.Power:
+                    case SelectedColumn.POWER:
                         // Power always reads MonData, even when scroll is set.
                         powerArray.AddRange(MonList2Wave.GetPoweres(prof.MonData));
 
                         break;
                     //容量を格納
-                    case SelectedColumn.CapcityAh:
+                    case SelectedColumn.CAPACITY_AH:
                         if (scroll)
                         {
                             capacityAHArray.AddRange(MonList2Wave.GetCapacities(prof.MonDataesScroll));
@@ -846,7 +846,7 @@ namespace PfxControl
                         break;
 
                     //任意値を格納
-                    case SelectedColumn.UserDef:
+                    case SelectedColumn.USER_DEFINE:
                         // The user-defined data is chosen by the first selected column, not by
                         // this case. It also receives the time base as it stands at this point in
                         // the loop.
@@ -922,66 +922,66 @@ namespace PfxControl
             result.ReadOpBoardData();
             switch (column)
             {
-                case SelectedColumn.Time:
+                case SelectedColumn.TIME:
                     max = (float)result.MonMinMax.dElapsedTimeMax;
                     break;
                 //出力電圧装置値
-                case SelectedColumn.Voltage:
+                case SelectedColumn.VOLTAGE:
                     max = (float)result.MonMinMax.dVoltageMax;
                     break;
                 //電流
-                case SelectedColumn.Current:
+                case SelectedColumn.CURRENT:
                     max = (float)result.MonMinMax.dCurrentMax;
                     break;
                 //温度
-                case SelectedColumn.Temperature:
+                case SelectedColumn.TEMP:
                     max = (float)result.MonMinMax.dTemperatureMax;
                     break;
                 //SOC実測
-                case SelectedColumn.SocReal:
+                case SelectedColumn.SOCBMS:
                     max = (float)result.MonMinMax.dSocMax;
                     break;
                 //SOC計算
-                case SelectedColumn.SocCalc:
+                case SelectedColumn.SOC:
                     max = (float)result.MonMinMax.dSocMax;
                     break;
                 //電力
-                case SelectedColumn.Power:
+                case SelectedColumn.POWER:
                     max = (float)result.MonMinMax.dPowerMax;
                     break;
                 //セル平滑温度
-                case SelectedColumn.CellTemperature:
+                case SelectedColumn.CELL_TEMP:
                     // The cell temperature and cell voltage values are assigned without a cast,
                     // unlike the other cases.
                     max = result.MonMinMax.dCellTemperatureMax;
                     break;
-                case SelectedColumn.CellTemperatureMax:
+                case SelectedColumn.CELL_TEMP_MAX:
                     max = result.MonMinMax.dCellTemperatureMax;
                     break;
-                case SelectedColumn.CellVoltageMax:
+                case SelectedColumn.CELL_VOLTAGE_MAX:
                     max = result.MonMinMax.dCellVoltageMax;
                     break;
-                case SelectedColumn.CellVoltage:
+                case SelectedColumn.CELL_VOLTAGE:
                     max = result.MonMinMax.dCellVoltageMax;
                     break;
-                case SelectedColumn.CapcityAh:
+                case SelectedColumn.CAPACITY_AH:
                     max = (float)result.MonMinMax.dCapacityAhMax;
                     break;
-                case SelectedColumn.CapacityWh:
+                case SelectedColumn.CAPACITY_WH:
                     max = (float)result.MonMinMax.dCapacityWhMax;
                     break;
                 //温度槽温度
-                case SelectedColumn.ChamberTemp:
+                case SelectedColumn.CHAMBER_TEMP:
                     max = (float)result.MonMinMax.dChamberTemperatureMax;
                     break;
                 // Columns with no stored maximum get a fixed upper bound of 10.
-                case SelectedColumn.ChargeCounter:
+                case SelectedColumn.CHARGE_DISCHARGE_COUNT:
                     max = 10;
                     break;
-                case SelectedColumn.IVInfo:
+                case SelectedColumn.IV:
                     max = 10;
                     break;
-                case SelectedColumn.UserDef:
+                case SelectedColumn.USER_DEFINE:
                     max = 10;
                     break;
                 default:
@@ -1004,64 +1004,64 @@ namespace PfxControl
             switch (column)
             {
                 //経過時間
-                case SelectedColumn.Time:
+                case SelectedColumn.TIME:
                     min = (float)result.MonMinMax.dElapsedTimeMin;
                     break;
                 //出力電圧装置値
-                case SelectedColumn.Voltage:
+                case SelectedColumn.VOLTAGE:
                     min = (float)result.MonMinMax.dVoltageMin;
                     break;
                 //電流
-                case SelectedColumn.Current:
+                case SelectedColumn.CURRENT:
                     min = (float)result.MonMinMax.dCurrentMin;
                     break;
                 //温度
-                case SelectedColumn.Temperature:
+                case SelectedColumn.TEMP:
                     min = (float)result.MonMinMax.dTemperatureMin;
                     break;
                 //SOC実測
-                case SelectedColumn.SocReal:
+                case SelectedColumn.SOCBMS:
                     min = (float)result.MonMinMax.dSocMin;
                     break;
                 //SOC計算
-                case SelectedColumn.SocCalc:
+                case SelectedColumn.SOC:
                     min = (float)result.MonMinMax.dSocMin;
                     break;
                 //電力
-                case SelectedColumn.Power:
+                case SelectedColumn.POWER:
                     min = (float)result.MonMinMax.dPowerMin;
                     break;
                 //セル平滑温度
-                case SelectedColumn.CellTemperature:
+                case SelectedColumn.CELL_TEMP:
                     min = (float)result.MonMinMax.dCellTemperatureMin;
                     break;
-                case SelectedColumn.CellTemperatureMin:
+                case SelectedColumn.CELL_TEMP_MIN:
                     min = (float)result.MonMinMax.dCellTemperatureMin;
                     break;
                 //セル平滑電圧
-                case SelectedColumn.CellVoltage:
+                case SelectedColumn.CELL_VOLTAGE:
                     min = (float)result.MonMinMax.dCellVoltageMin;
                     break;
-                case SelectedColumn.CellVoltageMin:
+                case SelectedColumn.CELL_VOLTAGE_MIN:
                     min = (float)result.MonMinMax.dCellVoltageMin;
                     break;
                 //充電容量Ah・電力量Wh
-                case SelectedColumn.CapcityAh:
+                case SelectedColumn.CAPACITY_AH:
                     min = (float)result.MonMinMax.dCapacityAhMin;
                     break;
-                case SelectedColumn.CapacityWh:
+                case SelectedColumn.CAPACITY_WH:
                     min = (float)result.MonMinMax.dCapacityWhMin;
                     break;
                 //温度槽温度
-                case SelectedColumn.ChamberTemp:
+                case SelectedColumn.CHAMBER_TEMP:
                     min = (float)result.MonMinMax.dChamberTemperatureMin;
                     break;
                 // Columns without a stored minimum get -10 by default, but these two cases return
                 // 10 instead.
-                case SelectedColumn.IVPoint:
+                case SelectedColumn.IV:
                     min = 10;
                     break;
-                case SelectedColumn.UserDefine:
+                case SelectedColumn.USER_DEFINE:
                     min = 10;
                     break;
                 default:
@@ -1089,22 +1089,22 @@ namespace PfxControl
             }
             switch (column)
             {
-                case SelectedColumn.CellTemperature:
+                case SelectedColumn.CELL_TEMP:
                     profdata = (float)result.OpTemperature[currentCellNo];
                     break;
-                case SelectedColumn.CellTemperatureMin:
+                case SelectedColumn.CELL_TEMP_MIN:
                     profdata = (float)result.OpMinTemp;
                     break;
-                case SelectedColumn.CellTemperatureMax:
+                case SelectedColumn.CELL_TEMP_MAX:
                     profdata = (float)result.OpMaxTemp;
                     break;
-                case SelectedColumn.CellVoltage:
+                case SelectedColumn.CELL_VOLTAGE:
                     profdata = (float)result.OpVoltage[currentCellNo];
                     break;
-                case SelectedColumn.CellVoltageMin:
+                case SelectedColumn.CELL_VOLTAGE_MIN:
                     profdata = (float)result.OpMinVolt;
                     break;
-                case SelectedColumn.CellVoltageMax:
+                case SelectedColumn.CELL_VOLTAGE_MAX:
                     profdata = (float)result.OpMaxVolt;
                     break;
             }

@@ -297,7 +297,7 @@ namespace PfxControl
         /// <param name="xAxisType">X軸のタイプ</param>
         private void SetYCoordinatesOfXAxis(XAxisTypeMode xAxisType)
         {
-            if (xAxisType == XAxisTypeMode.Vertical)
+            if (xAxisType == XAxisTypeMode.XA_BOTTOM)
             {
                 // In vertical mode the X axis runs along the bottom edge of the Y axis range,
                 // which is 30 pixels above the bottom of the picture box.
@@ -341,7 +341,7 @@ namespace PfxControl
             // Each mode fills only its own table, and drawAxisCount says how many indices
             // GetDrawXPointOfYAxis can take for it. The X axis is shrunk by one gap on each side
             // where an inner Y axis is drawn.
-            if (axisMode == YAxisTypeMode.Mode00)
+            if (axisMode == YAxisTypeMode.YA_MODE_0)
             {
                 this.xCoordinatesMode0 = new int[] { this.LeftPointOfYAxis,
                                                      this.LeftPointOfYAxis + this.BetweenYAxis,
@@ -353,8 +353,8 @@ namespace PfxControl
                 this.RightPointOfXAxis = this.RightPointOfYAxis - this.BetweenYAxis;
             }
 
-            else if (axisMode == YAxisTypeMode.Mode01 ||
-                     axisMode == YAxisTypeMode.Mode02)
+            else if (axisMode == YAxisTypeMode.YA_MODE_1 ||
+                     axisMode == YAxisTypeMode.YA_MODE_2)
             {
                 this.xCoordinatesMode1to2 = new int[] { this.LeftPointOfYAxis,
                                                         this.LeftPointOfYAxis + this.BetweenYAxis,
@@ -365,9 +365,9 @@ namespace PfxControl
                 this.RightPointOfXAxis = this.RightPointOfYAxis;
             }
             
-            else if (axisMode == YAxisTypeMode.Mode03 ||
-                     axisMode == YAxisTypeMode.Mode05 ||
-                     axisMode == YAxisTypeMode.Mode07)
+            else if (axisMode == YAxisTypeMode.YA_MODE_3 ||
+                     axisMode == YAxisTypeMode.YA_MODE_5 ||
+                     axisMode == YAxisTypeMode.YA_MODE_7)
             {
                 this.xCoordinatesMode3to5to7 = new int[] { this.LeftPointOfYAxis,
                                                            this.RightPointOfYAxis
@@ -377,8 +377,8 @@ namespace PfxControl
                 this.RightPointOfXAxis = this.RightPointOfYAxis;
             }
 
-            else if (axisMode == YAxisTypeMode.Mode04 ||
-                     axisMode == YAxisTypeMode.Mode06)
+            else if (axisMode == YAxisTypeMode.YA_MODE_4 ||
+                     axisMode == YAxisTypeMode.YA_MODE_6)
             {
                 this.xCoordinatesMode4to6 = new int[] { this.LeftPointOfYAxis,
                                                         this.RightPointOfYAxis - this.BetweenYAxis,
@@ -417,28 +417,28 @@ namespace PfxControl
 
             switch (this.yAxisMode)
             {
-                case YAxisTypeMode.Mode00:
+                case YAxisTypeMode.YA_MODE_0:
                     xPoint = this.xCoordinatesMode0[indexNumber];
                     break;
-                case YAxisTypeMode.Mode01:
+                case YAxisTypeMode.YA_MODE_1:
                     xPoint = this.xCoordinatesMode1to2[indexNumber];
                     break;
-                case YAxisTypeMode.Mode02:
+                case YAxisTypeMode.YA_MODE_2:
                     xPoint = this.xCoordinatesMode1to2[indexNumber];
                     break;
-                case YAxisTypeMode.Mode03:
+                case YAxisTypeMode.YA_MODE_3:
                     xPoint = this.xCoordinatesMode3to5to7[indexNumber];
                     break;
-                case YAxisTypeMode.Mode04:
+                case YAxisTypeMode.YA_MODE_4:
                     xPoint = this.xCoordinatesMode4to6[indexNumber];
                     break;
-                case YAxisTypeMode.Mode05:
+                case YAxisTypeMode.YA_MODE_5:
                     xPoint = this.xCoordinatesMode3to5to7[indexNumber];
                     break;
-                case YAxisTypeMode.Mode06:
+                case YAxisTypeMode.YA_MODE_6:
                     xPoint = this.xCoordinatesMode4to6[indexNumber];
                     break;
-                case YAxisTypeMode.Mode07:
+                case YAxisTypeMode.YA_MODE_7:
                     xPoint = this.xCoordinatesMode3to5to7[indexNumber];
                     break;
                 default:
@@ -457,13 +457,13 @@ namespace PfxControl
         internal YAxisTypeMode GetYAxisMode(List<SelectedColumn> columnInfo)
         {
             YAxisTypeMode mode;
-            SelectedColumn nonmenber = SelectedColumn.NotColumn;
+            SelectedColumn nonmenber = SelectedColumn.NONE;
 
             // Indices 1 to 4 of the column list are tested, so the list needs at least five
             // entries or the indexer throws. Index 0 is never looked at.
             if (columnInfo[1] != nonmenber && columnInfo[2] != nonmenber && columnInfo[3] != nonmenber && columnInfo[4] != nonmenber)
             {
-                mode = YAxisTypeMode.Mode00;
+                mode = YAxisTypeMode.YA_MODE_0;
                 // Each array holds four slots, one for each of columns 1 to 4. An unselected
                 // column gets position_None, which is never assigned and so stays 0.
                 this.xCoordinatesOfGrapPos = new int[] { this.position_1, this.position_2, this.position_3, this.position_4 };
@@ -471,85 +471,85 @@ namespace PfxControl
 
             else if (columnInfo[1] != nonmenber && columnInfo[2] != nonmenber && columnInfo[3] == nonmenber && columnInfo[4] != nonmenber)
             {
-                mode = YAxisTypeMode.Mode01;
+                mode = YAxisTypeMode.YA_MODE_1;
                 this.xCoordinatesOfGrapPos = new int[] { this.position_1, this.position_3, this.position_None, this.position_4 };
             }
 
             else if (columnInfo[1] != nonmenber && columnInfo[2] == nonmenber && columnInfo[3] != nonmenber && columnInfo[4] != nonmenber)
             {
-                mode = YAxisTypeMode.Mode01;
+                mode = YAxisTypeMode.YA_MODE_1;
                 this.xCoordinatesOfGrapPos = new int[] { this.position_1, this.position_None, this.position_3, this.position_4 };
             }
 
             else if (columnInfo[1] != nonmenber && columnInfo[2] == nonmenber && columnInfo[3] == nonmenber && columnInfo[4] != nonmenber)
             {
-                mode = YAxisTypeMode.Mode02;
+                mode = YAxisTypeMode.YA_MODE_2;
                 this.xCoordinatesOfGrapPos = new int[] { this.position_1, this.position_None, this.position_None, this.position_4 };
             }
 
             else if (columnInfo[1] != nonmenber && columnInfo[2] == nonmenber && columnInfo[3] == nonmenber && columnInfo[4] == nonmenber)
             {
-                mode = YAxisTypeMode.Mode03;
+                mode = YAxisTypeMode.YA_MODE_3;
                 this.xCoordinatesOfGrapPos = new int[] { this.position_4, this.position_None, this.position_None, this.position_None };
             }
 
             else if (columnInfo[1] == nonmenber && columnInfo[2] == nonmenber && columnInfo[3] == nonmenber && columnInfo[4] != nonmenber)
             {
-                mode = YAxisTypeMode.Mode03;
+                mode = YAxisTypeMode.YA_MODE_3;
                 this.xCoordinatesOfGrapPos = new int[] { this.position_None, this.position_None, this.position_None, this.position_4 };
             }
 
             else if (columnInfo[1] != nonmenber && columnInfo[2] != nonmenber && columnInfo[3] != nonmenber && columnInfo[4] == nonmenber)
             {
-                mode = YAxisTypeMode.Mode04;
+                mode = YAxisTypeMode.YA_MODE_4;
                 this.xCoordinatesOfGrapPos = new int[] { this.position_4, this.position_2, this.position_3, this.position_None };
             }
 
             else if (columnInfo[1] == nonmenber && columnInfo[2] != nonmenber && columnInfo[3] != nonmenber && columnInfo[4] != nonmenber)
             {
-                mode = YAxisTypeMode.Mode04;
+                mode = YAxisTypeMode.YA_MODE_4;
                 this.xCoordinatesOfGrapPos = new int[] { this.position_None, this.position_2, this.position_3, this.position_4 };
             }
 
             else if (columnInfo[1] != nonmenber && columnInfo[2] != nonmenber && columnInfo[3] == nonmenber && columnInfo[4] == nonmenber)
             {
-                mode = YAxisTypeMode.Mode05;
+                mode = YAxisTypeMode.YA_MODE_5;
                 this.xCoordinatesOfGrapPos = new int[] { this.position_4, this.position_3, this.position_None, this.position_None };
             }
 
             else if (columnInfo[1] != nonmenber && columnInfo[2] == nonmenber && columnInfo[3] != nonmenber && columnInfo[4] == nonmenber)
             {
-                mode = YAxisTypeMode.Mode05;
+                mode = YAxisTypeMode.YA_MODE_5;
                 this.xCoordinatesOfGrapPos = new int[] { this.position_4, this.position_None, this.position_3, this.position_None };
             }
 
             else if (columnInfo[1] == nonmenber && columnInfo[2] != nonmenber && columnInfo[3] == nonmenber && columnInfo[4] != nonmenber)
             {
-                mode = YAxisTypeMode.Mode05;
+                mode = YAxisTypeMode.YA_MODE_5;
                 this.xCoordinatesOfGrapPos = new int[] { this.position_None, this.position_3, this.position_None, this.position_4 };
             }
 
             else if (columnInfo[1] == nonmenber && columnInfo[2] == nonmenber && columnInfo[3] != nonmenber && columnInfo[4] != nonmenber)
             {
-                mode = YAxisTypeMode.Mode05;
+                mode = YAxisTypeMode.YA_MODE_5;
                 this.xCoordinatesOfGrapPos = new int[] { this.position_None, this.position_None, this.position_3, this.position_4 };
             }
 
             else if (columnInfo[1] == nonmenber && columnInfo[2] != nonmenber && columnInfo[3] != nonmenber && columnInfo[4] == nonmenber)
             {
-                mode = YAxisTypeMode.Mode06;
+                mode = YAxisTypeMode.YA_MODE_6;
                 this.xCoordinatesOfGrapPos = new int[] { this.position_None, this.position_2, this.position_3, this.position_None };
             }
 
             else if (columnInfo[1] == nonmenber && columnInfo[2] != nonmenber && columnInfo[3] == nonmenber && columnInfo[4] == nonmenber)
             {
-                mode = YAxisTypeMode.Mode07;
+                mode = YAxisTypeMode.YA_MODE_7;
                 this.xCoordinatesOfGrapPos = new int[] { this.position_None, this.position_3, this.position_None, this.position_None };
             }
 
             else if (columnInfo[1] == nonmenber && columnInfo[2] == nonmenber && columnInfo[3] != nonmenber && columnInfo[4] == nonmenber)
             {
-                mode = YAxisTypeMode.Mode07;
+                mode = YAxisTypeMode.YA_MODE_7;
                 this.xCoordinatesOfGrapPos = new int[] { this.position_None, this.position_None, this.position_3, this.position_None };
             }
 
@@ -559,7 +559,7 @@ namespace PfxControl
                 // gives mode Non with an error status. In that case xCoordinatesOfGrapPos keeps
                 // whatever value it had before.
                 this.objectStatus = ObjectStatus.S_ERROR;
-                mode = YAxisTypeMode.Non;
+                mode = YAxisTypeMode.YA_MODE_ERROR;
             }
             return mode;
         }
@@ -572,7 +572,7 @@ namespace PfxControl
         {
             // The graph type is ignored, so the horizontal layout is always chosen and the X axis
             // is always drawn at mid height.
-            return XAxisTypeMode.Horizontal;
+            return XAxisTypeMode.XA_CENTER;
         }
 
         /// <summary>

@@ -90,19 +90,19 @@ namespace PfxControl
             // キャプション取得
             string Caption;
             // キャプションを書く
-            if (userInfo.Info.SelectedGraphColumnList[0] == MelmeVo.SelectedColumn.TOTALTIME)
+            if (userInfo.Info.SelectedGraphColumnList[0] == MelmeVo.SelectedColumn.TIME)
             {
                 // 一番最初に表示を選択したものを表示させている。
                 //とはいえ、ベースが[全試験時間][Ah::MIN/MAX/REL][Kg::Ah/Ah/kg][l::Ah/Ah/l]の4軸しかないので、該当する物はそういったもので、それ以外だと処理できない
                 Caption = this.unitTimeArr[(int)(userInfo.Info.TimeUnitType)];
             }
-            else if (userInfo.Info.SelectedGraphColumnList[0] == MelmeVo.SelectedColumn.TOTAL_AMPERE_HOUR)
+            else if (userInfo.Info.SelectedGraphColumnList[0] == MelmeVo.SelectedColumn.CAPACITY_AH)
             {
                 // MassUnitType indexes the unit arrays in the order total, per kg, per litre, so
                 // its integer values must stay 0 to 2.
                 Caption = this.unitAhArr[(int)(userInfo.Info.MassUnitType)];
             }
-            else if (userInfo.Info.SelectedGraphColumnList[0] == MelmeVo.SelectedColumn.TOTAL_WATER_HOUR)
+            else if (userInfo.Info.SelectedGraphColumnList[0] == MelmeVo.SelectedColumn.CAPACITY_WH)
             {
                 Caption = this.unitWhArr[(int)(userInfo.Info.MassUnitType)];
             }
@@ -219,11 +219,11 @@ namespace PfxControl
 
             //===============計算測定時間の結果が1分に満たない解析結果ではGraphUnitの自動変更=================
             //たとえば、60秒までのデータで、目盛数が分数以上のときは便宜的に変更
-            if (userInfo.Info.SelectedGraphColumnList[0] == MelmeVo.SelectedColumn.TOTALTIME &&
+            if (userInfo.Info.SelectedGraphColumnList[0] == MelmeVo.SelectedColumn.TIME &&
                 (int)(orgList[orgList.Count - 1] / (60 * 60)) == 0 && (int)((orgList[orgList.Count - 1] % (60 * 60)) / 60) / (float)(orgList.Count - 1) < 1)
             {
-                if (userInfo.Info.TimeUnitType == MelmeVo.X_TimeUnit.TothhmmX) userInfo.Info.TimeUnitType = MelmeVo.X_TimeUnit.TotmmxssH;
-                else if (userInfo.Info.TimeUnitType == MelmeVo.X_TimeUnit.TotmmX) userInfo.Info.TimeUnitType = MelmeVo.X_TimeUnit.TotsX;
+                if (userInfo.Info.TimeUnitType == MelmeVo.X_TimeUnit.TIME_H_M) userInfo.Info.TimeUnitType = MelmeVo.X_TimeUnit.TIME_M_S;
+                else if (userInfo.Info.TimeUnitType == MelmeVo.X_TimeUnit.TIME_M) userInfo.Info.TimeUnitType = MelmeVo.X_TimeUnit.TIME_S;
             }
             //===============================================================
 
@@ -233,7 +233,7 @@ namespace PfxControl
             for (int i = 0; i < orgList.Count; i += offset)
             {
 
-                if (userInfo.Info.SelectedGraphColumnList[0] == MelmeVo.SelectedColumn.TOTALTIME)
+                if (userInfo.Info.SelectedGraphColumnList[0] == MelmeVo.SelectedColumn.TIME)
                 {
                     //===============計算時間を時間、分、秒の単位に変換して単位をつけて出力=================
                     tempString = ChangeTime(userInfo, orgList[i], rangMin, rangMax);
@@ -242,9 +242,9 @@ namespace PfxControl
                 {
                     // For Ah or Wh shown per mass or per volume, each level is divided by
                     // XAxisDivNum. For example, a level of 12 with XAxisDivNum 4 prints "3.0".
-                    if ((userInfo.Info.SelectedGraphColumnList[0] == MelmeVo.SelectedColumn.TOTAL_AMPERE_HOUR ||           //総電気量Ahのとき
-                        userInfo.Info.SelectedGraphColumnList[0] == MelmeVo.SelectedColumn.TOTAL_WATER_HOUR) &&        //総電力量Whのとき
-                        userInfo.Info.MassUnitType != MelmeVo.X_MassUnit.UnitAh)
+                    if ((userInfo.Info.SelectedGraphColumnList[0] == MelmeVo.SelectedColumn.CAPACITY_AH ||           //総電気量Ahのとき
+                        userInfo.Info.SelectedGraphColumnList[0] == MelmeVo.SelectedColumn.CAPACITY_WH) &&        //総電力量Whのとき
+                        userInfo.Info.MassUnitType != MelmeVo.X_MassUnit.NONE)
                     {
                         float capacityValue = orgList[i] / (float)userInfo.Info.XAxisDivNum;
                         tempString = capacityValue.ToString("0.0");
@@ -289,7 +289,7 @@ namespace PfxControl
             }
 
 
-            if (userInfo.Info.TimeUnitType == MelmeVo.X_TimeUnit.TothhmmX)
+            if (userInfo.Info.TimeUnitType == MelmeVo.X_TimeUnit.TIME_H_M)
             {
                 // 3725 s gives th=1 and tm=2, printed as "1:02". Seconds are truncated.
                 th = totalTime / 3600;
@@ -298,7 +298,7 @@ namespace PfxControl
 
             }
 
-            else if (userInfo.Info.TimeUnitType == MelmeVo.X_TimeUnit.TotmmxssH)
+            else if (userInfo.Info.TimeUnitType == MelmeVo.X_TimeUnit.TIME_M_S)
             {
                 // 125 s gives tm=2 and ts=5, printed as "02:5". Minutes are padded to two digits
                 // and seconds are printed as they are.
@@ -307,7 +307,7 @@ namespace PfxControl
                 timeText = min00(tm.ToString()) + ":" + ts.ToString();
 
             }
-            else if (userInfo.Info.TimeUnitType == MelmeVo.X_TimeUnit.TotmmX)
+            else if (userInfo.Info.TimeUnitType == MelmeVo.X_TimeUnit.TIME_M)
             {
                 // Whole minutes only, with the remainder dropped, so 119 s prints "1".
                 tm = totalTime / (60);
@@ -379,9 +379,9 @@ namespace PfxControl
 
             string yCaption = (string)userInfo.Custom.CustomDataList[indexNumber + 1].Caption;
 
-            // For UTEFF the text "(%)" is inserted before the caption's final character, which is
+            // For the efficiency view the text "(%)" is inserted before the caption's final character, which is
             // assumed to be a closing bracket. The caption must be at least one character long.
-            if (userInfo.Info.ViewType == MelmeVo.ViewTypeGraph.UTEFF)
+            if (userInfo.Info.ViewType == MelmeVo.ViewTypeGraph.GT_EFFICIENCY)
             {
                 yCaption = yCaption.Insert(yCaption.Length - 1, "(%)");
             }

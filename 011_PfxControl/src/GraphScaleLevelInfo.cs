@@ -181,7 +181,7 @@ namespace PfxControl
             }
             float maxData;
             float scaleInterval;
-            if (rangeMode == RangeMode.M_AUTO)
+            if (rangeMode == RangeMode.RM_AUTO)
             {
                 maxData = SearchMaxValue(customListIndex);
             }
@@ -208,7 +208,7 @@ namespace PfxControl
             int scaleCount;
             float maxData;
 
-            if (rangeMode == RangeMode.M_AUTO)
+            if (rangeMode == RangeMode.RM_AUTO)
             {
                 maxData = SearchMaxValue(customListIndex);
             }
@@ -280,7 +280,7 @@ namespace PfxControl
                 scaleCount = 1;
             }
 
-            if (rangeMode == RangeMode.M_AUTO)
+            if (rangeMode == RangeMode.RM_AUTO)
             {
                 if (customListIndex == 0)
                 {
@@ -294,11 +294,11 @@ namespace PfxControl
                     scaleCount = scaleCount * 2 - 1;
                 }
             }
-            else if (rangeMode == RangeMode.M_MANUAL && customListIndex != 0)
+            else if (rangeMode == RangeMode.RM_FIX && customListIndex != 0)
             {
                 minData = minScaleOfYAxisList[customListIndex - 1];
             }
-            else if (rangeMode == RangeMode.M_MANUAL && customListIndex == 0)
+            else if (rangeMode == RangeMode.RM_FIX && customListIndex == 0)
             {
                 minData = minScaleOfXAxis;
             }
@@ -369,7 +369,7 @@ namespace PfxControl
                     minScaleOfYAxisList.Add(0);
                     centerScaleOfYAxisList.Add(0);
                 }
-                else if (userInfo.Custom.CustomDataList[selectedItemIndex].IsAutoRange == RangeMode.M_MANUAL && selectedItemIndex == 0)
+                else if (userInfo.Custom.CustomDataList[selectedItemIndex].IsAutoRange == RangeMode.RM_FIX && selectedItemIndex == 0)
                 {
                     maxScaleOfXAxis = userInfo.Custom.CustomDataList[selectedItemIndex].AxisMax;
                     minScaleOfXAxis = userInfo.Custom.CustomDataList[selectedItemIndex].AxisMin;
@@ -380,7 +380,7 @@ namespace PfxControl
                         return;
                     }
                 }
-                else if (userInfo.Custom.CustomDataList[selectedItemIndex].IsAutoRange == RangeMode.M_MANUAL && selectedItemIndex != 0)
+                else if (userInfo.Custom.CustomDataList[selectedItemIndex].IsAutoRange == RangeMode.RM_FIX && selectedItemIndex != 0)
                 {
                     maxScaleOfYAxisList.Add(userInfo.Custom.CustomDataList[selectedItemIndex].AxisMax);
                     minScaleOfYAxisList.Add(userInfo.Custom.CustomDataList[selectedItemIndex].AxisMin);
@@ -394,12 +394,12 @@ namespace PfxControl
                         return;
                     }
                 }
-                else if (userInfo.Info.SelectedGraphColumnList[selectedItemIndex] == SelectedColumn.Time)
+                else if (userInfo.Info.SelectedGraphColumnList[selectedItemIndex] == SelectedColumn.TIME)
                 {
                     maxScaleOfXAxis = axisData.XMax;
                     minScaleOfXAxis = 0;
                 }
-                else if (userInfo.Info.SelectedGraphColumnList[selectedItemIndex] != SelectedColumn.Time && selectedItemIndex != 0)
+                else if (userInfo.Info.SelectedGraphColumnList[selectedItemIndex] != SelectedColumn.TIME && selectedItemIndex != 0)
                 {
                     // Auto Y axes store only the largest magnitude. The minimum is set to -max
                     // later in ChangeMaxOfAxis.
@@ -430,13 +430,13 @@ namespace PfxControl
         {
             for (int selectedItemIndex = 0; selectedItemIndex < userInfo.Info.SelectedGraphColumnList.Count; selectedItemIndex++)
             {
-                if (userInfo.Info.SelectedGraphColumnList[selectedItemIndex] != SelectedColumn.NONE && (userInfo.Custom.CustomDataList[selectedItemIndex].IsAutoRange != RangeMode.M_MANUAL))
+                if (userInfo.Info.SelectedGraphColumnList[selectedItemIndex] != SelectedColumn.NONE && (userInfo.Custom.CustomDataList[selectedItemIndex].IsAutoRange != RangeMode.RM_FIX))
                 {
-                    if (userInfo.Info.SelectedGraphColumnList[selectedItemIndex] == SelectedColumn.Time)
+                    if (userInfo.Info.SelectedGraphColumnList[selectedItemIndex] == SelectedColumn.TIME)
                     {
                         maxScaleOfXAxis = SearchMaxTimeOfAxis(maxScaleOfXAxis);
                     }
-                    else if (userInfo.Info.SelectedGraphColumnList[selectedItemIndex] != SelectedColumn.Time && selectedItemIndex != 0)
+                    else if (userInfo.Info.SelectedGraphColumnList[selectedItemIndex] != SelectedColumn.TIME && selectedItemIndex != 0)
                     {
                         maxScaleOfYAxisList[selectedItemIndex - 1] = SearchMaxValueOfAxis(maxScaleOfYAxisList[selectedItemIndex - 1]);
                         // Auto Y ranges are forced to be symmetric around zero.
@@ -619,7 +619,7 @@ namespace PfxControl
             {
                 return;
             }
-            if (userInfo.Info.ViewType == ViewTypeGraph.Efficiency)
+            if (userInfo.Info.ViewType == ViewTypeGraph.GT_EFFICIENCY)
             {
                 ChangeEfficiency(axisData);
             }

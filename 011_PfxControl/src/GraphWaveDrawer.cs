@@ -175,7 +175,7 @@ namespace PfxControl
 
             // Y軸の提供する高さ分をデータの最大値で除算し、描画倍率を取得しておく
             float intervalY;
-            if (custom.CustomDataList[waveNum].IsAutoRange == RangeMode.P_Sampling)
+            if (custom.CustomDataList[waveNum].IsAutoRange == RangeMode.RM_FIX)
             {
                 if (custom.CustomDataList[waveNum].AxisMax - custom.CustomDataList[waveNum].AxisMin != 0)
                 {
@@ -224,7 +224,7 @@ namespace PfxControl
 
                 // In sampling mode, drawing stops once the line reaches the right end of the plot.
                 // The test uses the first entry's range mode, not this wave's.
-                if (custom.CustomDataList[0].IsAutoRange == RangeMode.P_Sampling)
+                if (custom.CustomDataList[0].IsAutoRange == RangeMode.RM_FIX)
                 {
                     if (drawNextPoint.X >= drawer.FullXpoint)
                     {
@@ -252,13 +252,13 @@ namespace PfxControl
             float tmpWaveY = -waveDataY[count - 1].ToFloat();
             float tmpWaveNextY = -waveDataY[count].ToFloat();
             // COP/効率に入れたユーザ関数値とＸＹ座標とペアにして表示
-            if (formInfo.SelectedGraphColumnList[waveNum] == SelectedColumn.P_UserDef1)
+            if (formInfo.SelectedGraphColumnList[waveNum] == SelectedColumn.USER_DEFINE)
             {
                 tmpWaveY = (tmpWaveY * formInfo.UserDef_a + formInfo.UserDef_b);
                 tmpWaveNextY = (tmpWaveNextY * formInfo.UserDef_a + formInfo.UserDef_b);
             }
 
-            if (custom.CustomDataList[waveNum].IsAutoRange == RangeMode.P_Sampling)
+            if (custom.CustomDataList[waveNum].IsAutoRange == RangeMode.RM_FIX)
             {
                 // With AxisMax 5, the value 5 maps to FullYpoint (the top) and -5 maps to
                 // FullYpoint plus the full height. Results are clamped to that band.
@@ -306,14 +306,14 @@ namespace PfxControl
                                    ref PointF drawPoint, ref PointF drawNextPoint)
         {
             // 通常トレースの場合（試験開始からの経過時間）
-            if (formInfo.GraphMode == GraphMode.P_COMMON)
+            if (formInfo.GraphMode == GraphMode.GM_NORMAL)
             {
-                if (custom.CustomDataList[0].IsAutoRange == RangeMode.P_Manual)
+                if (custom.CustomDataList[0].IsAutoRange == RangeMode.RM_FIX)
                 {
                     drawPoint.X = drawer.StartXPoint + (intervalX * waveDataX[count - 1].ToFloat());
                     drawNextPoint.X = drawer.StartXPoint + (intervalX * waveDataX[count].ToFloat());
                 }
-                else if (custom.CustomDataList[0].IsAutoRange == RangeMode.P_FollowData)
+                else if (custom.CustomDataList[0].IsAutoRange == RangeMode.RM_SCROLL)
                 {
                     drawPoint.X = drawer.StartXPoint + (intervalX * (waveDataX[count - 1].ToFloat() - custom.CustomDataList[0].AxisMin));
                     drawNextPoint.X = drawer.StartXPoint + (intervalX * (waveDataX[count].ToFloat() - custom.CustomDataList[0].AxisMin));
@@ -329,13 +329,13 @@ namespace PfxControl
                 int graphCount;
                 int tempCount;
                 double displaySeconds;
-                if (custom.CustomDataList[0].IsAutoRange == RangeMode.P_Manual)
+                if (custom.CustomDataList[0].IsAutoRange == RangeMode.RM_FIX)
                 {
                     graphCount = count;
                     tempCount = count + 1;
                     displaySeconds = waveDataX.Count;
                 }
-                else if (custom.CustomDataList[0].IsAutoRange == RangeMode.P_FollowData)
+                else if (custom.CustomDataList[0].IsAutoRange == RangeMode.RM_SCROLL)
                 {
                     graphCount = (int)(count - custom.CustomDataList[0].AxisMin);
                     tempCount = (int)(count - custom.CustomDataList[0].AxisMin + 1);
@@ -369,14 +369,14 @@ namespace PfxControl
         /// <param name="cnt">連番</param>
         private void GetInterval(out float interval, out int cnt)
         {
-            if (custom.CustomDataList[0].IsAutoRange == RangeMode.P_Manual)
+            if (custom.CustomDataList[0].IsAutoRange == RangeMode.RM_FIX)
             {
                 // Manual mode gives pixels per unit of the first maximum value, e.g. XAxisLength
                 // 600 with max 300 gives 2 px per unit.
                 interval = drawer.XAxisLength / drawer.MaxValueList[0];
                 cnt = 1;
             }
-            else if (custom.CustomDataList[0].IsAutoRange == RangeMode.P_FollowData)
+            else if (custom.CustomDataList[0].IsAutoRange == RangeMode.RM_SCROLL)
             {
                 // 変換データ
                 interval = (drawer.XAxisLength) / (float)(custom.CustomDataList[0].AxisMax - custom.CustomDataList[0].AxisMin);
@@ -434,7 +434,7 @@ namespace PfxControl
             // 最大値取得
             float maxValueY = 0;
 
-            if (custom.CustomDataList[waveNum].IsAutoRange == RangeMode.P_Manual)
+            if (custom.CustomDataList[waveNum].IsAutoRange == RangeMode.RM_FIX)
             {
                 maxValueY = drawer.MaxValueList[n];
             }
@@ -569,7 +569,7 @@ namespace PfxControl
             yPosInterval = drawPointInfo.GetDrawAreaSize().Height / (max - min);
 
             // 効率の+-補正
-            if (userInfo.Info.ViewType == ViewTypeGraph.P_DcEfficiency)
+            if (userInfo.Info.ViewType == ViewTypeGraph.GT_EFFICIENCY)
             {
                 // The efficiency view scales this by a per-axis factor.
                 yPosInterval *= scaleLevelInfo.IntervalOfEfficiency[i];
@@ -591,7 +591,7 @@ namespace PfxControl
             PointF drawPos = new PointF();
 
             // X軸描画位置算出
-            if (userInfo.Custom.CustomDataList[0].IsAutoRange == RangeMode.P_Manual)
+            if (userInfo.Custom.CustomDataList[0].IsAutoRange == RangeMode.RM_FIX)
             {
                 // The left edge stands for the scale minimum in manual mode and for the first
                 // entry's AxisMin otherwise.
@@ -840,7 +840,7 @@ namespace PfxControl
         {
             if (drawPointInfo.GraphDrawPointInfoStatus == GraphDrawPointInfo.ObjectStatus.S_ERROR
              || scaleLevelInfo.GraphScaleLevelInfoStatus == GraphScaleLevelInfo.ObjectStatus.S_ERROR
-             || waveData.YName == SelectedColumn.P_No
+             || waveData.YName == SelectedColumn.NONE
              || waveData.XDataList == null)
             {
                 return;
@@ -884,7 +884,7 @@ namespace PfxControl
             // DataBase Null or 該当データ無しは表示しない
             if (drawPointInfo.GraphDrawPointInfoStatus == GraphDrawPointInfo.ObjectStatus.S_ERROR
              || scaleLevelInfo.GraphScaleLevelInfoStatus == GraphScaleLevelInfo.ObjectStatus.S_ERROR
-             || waveData.YName == SelectedColumn.P_No)
+             || waveData.YName == SelectedColumn.NONE)
             {
                 return;
             }
@@ -944,7 +944,7 @@ namespace PfxControl
         {
             if (drawPointInfo.GraphDrawPointInfoStatus == GraphDrawPointInfo.ObjectStatus.S_ERROR
              || scaleLevelInfo.GraphScaleLevelInfoStatus == GraphScaleLevelInfo.ObjectStatus.S_ERROR
-             || waveData.YName == SelectedColumn.P_No
+             || waveData.YName == SelectedColumn.NONE
              || waveData.XDataList == null)
             {
                 return;

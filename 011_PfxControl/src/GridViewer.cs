@@ -69,11 +69,11 @@ namespace PfxControl
              
             // The tab index is compared by its enum name, so this dispatch depends on
             // SelectedTabIndex having the same enum names as ViewTypeGraph.
-            if(tabName.Equals( ViewTypeGraph.Result.ToString() ) == true) 
+            if(tabName.Equals( ViewTypeGraph.GT_RESULT.ToString() ) == true) 
             {
                 this.UpDateResult(param, dataList, gridView);   
             }
-            else if(tabName.Equals( ViewTypeGraph.ChamberStatus.ToString() ) == true) 
+            else if(tabName.Equals( ViewTypeGraph.GT_CHAMBER_MONITOR.ToString() ) == true) 
             {
                 this.UpDateChamberMonitor(param, dataList, gridView); 
             }
@@ -92,7 +92,7 @@ namespace PfxControl
         { 
             string tabName = param.SelectedTabIndex.ToString();
             
-            if (tabName.Equals(ViewTypeGraph.CellMonitor1.ToString()) == true)
+            if (tabName.Equals(ViewTypeGraph.GT_CELL_MONITOR.ToString()) == true)
             {
                 // The layout must be prepared before the values are written, because the update
                 // indexes cells by column and row and needs them to exist.
@@ -100,7 +100,7 @@ namespace PfxControl
                 this.UpDateCellMonitor(param, dataList, gridView, gridView2 ,pfx);
             }
              
-            else if (tabName.Equals(ViewTypeGraph.CellMonitor2.ToString()) == true)
+            else if (tabName.Equals(ViewTypeGraph.GT_CELL_MONITOR2.ToString()) == true)
             {
                 this.ChangeCellMonitor2(param, gridView, gridView2, pfx);
                 this.UpDateCellMonitor2(param, dataList, gridView, gridView2, pfx);
@@ -117,11 +117,11 @@ namespace PfxControl
         {
             string tabName = param.SelectedCondTabIndex.ToString();
 
-            if (tabName.Equals(ViewTypeCond.CondGene.ToString()) == true)
+            if (tabName.Equals(ViewTypeCond.CT_CENE.ToString()) == true)
             {
                 this.UpDateCondGene(param, dataList, gridView );   
             }
-            else if (tabName.Equals(ViewTypeCond.Condition.ToString()) == true)
+            else if (tabName.Equals(ViewTypeCond.CT_COND.ToString()) == true)
             {
                 this.UpDateCondition(param, dataList, gridView );    
             }

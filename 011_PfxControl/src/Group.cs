@@ -5,9 +5,7 @@ using log4net;
 using PfxControl;
 using MelmeVo;
 
-// 2011/03/02 項番50対応に伴い参照を追加
-using MelmeVo.Debug;
-using Kikusui.B2kStdChamberInterface.Interop;
+using Dorvatix.B2kStdChamberInterface.Interop;
 
 namespace PfxControl
 {
@@ -574,10 +572,10 @@ namespace PfxControl
 			{
 				// 2011/03/03 ALM処理方法追加対応
 			
-				if (AlmSync == enumALMSYNC.ALM_TO_STOP)
+				if (AlmSync == enumALMSYNC.ALM)
 				{
-					// ALM_TO_STOP alarms all channels; ALM_TO_PAUSE pauses them but keeps the
-					// group in RUN; ALM_TO_NEXT takes no action here.
+					// ALM alarms all channels; PAUSE pauses them but keeps the
+					// group in RUN; CONTINUE takes no action here.
 					UpDateAllCh(new PfxEvent(EventCode.DO_ALM));
 					
 					//last setting wrire to chamberdriver
@@ -585,7 +583,7 @@ namespace PfxControl
 					
 					return ChamberState.ALM;
 				}
-				else if (AlmSync == enumALMSYNC.ALM_TO_PAUSE)
+				else if (AlmSync == enumALMSYNC.PAUSE)
 				{
 					UpDateAllCh(new PfxEvent(EventCode.DO_ALM_PASE));
 				}
@@ -883,7 +881,7 @@ namespace PfxControl
 					almCount++;
 				}
 				else if (pfxModel.State == PfxState.END ||
-				         pfxModel.State == PfxState.NOP ||
+				         pfxModel.State == PfxState.IDLE ||
 				         pfxModel.State == PfxState.STANDBY)
 				{
 					otherCount++;
@@ -915,9 +913,9 @@ namespace PfxControl
 			{
 				// 2011/03/03 ALM処理方法追加対応
 
-				if (AlmSync == enumALMSYNC.ALM_TO_NEXT)
+				if (AlmSync == enumALMSYNC.CONTINUE)
 				{
-					// Under ALM_TO_NEXT the group moves on once every channel is either waiting or
+					// Under CONTINUE the group moves on once every channel is either waiting or
 					// in alarm; for example 3 waiting plus 2 alarmed out of 5.
 					if (doCount + almCount == ObserverList.Count)
 					{
@@ -925,7 +923,7 @@ namespace PfxControl
 			        	return ChamberState.RUN;
 					}
 				}
-				else if (AlmSync == enumALMSYNC.ALM_TO_STOP)
+				else if (AlmSync == enumALMSYNC.ALM)
 				{
 					UpDateAllCh(new PfxEvent(EventCode.DO_ALM));
 

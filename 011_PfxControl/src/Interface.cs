@@ -48,6 +48,8 @@ namespace PfxControl
         DO_ALM_PASE = 14,
         DO_PAUSE = 15,
         SEND_PROFILE = 16,
+        NoEvent = 17,
+        History = 18,
     }
 
     /// <summary>
@@ -66,7 +68,11 @@ namespace PfxControl
         PAUSE,
         AFTER_SYNC,
         END,
-        ALM
+        ALM,
+        // ユニットの状態が不明、ローカル操作中、準備未完了（ハードプロテクト画面で設定不可の行）
+        UNKNOWN,
+        LOCAL,
+        UNREADY
     }
 
     /// <summary>

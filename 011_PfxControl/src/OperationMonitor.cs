@@ -219,7 +219,7 @@ namespace PfxControl
 					{
 						// A value KiPower rejects is only traced with the channel and its inputs;
 						// the previous power is still returned below.
-						_pfxModel.Mon2Block.KiPower.SetValue(ActionMode.SendPFX, tmp);
+						_pfxModel.Mon2Block.KiPower.SetValue(ActionMode.DIRECT, tmp);
 					}
 					catch
 					{
@@ -577,7 +577,7 @@ namespace PfxControl
 						{
 							// Pushes the model's SOC text into KiSoc before the image is fetched,
 							// so the image reflects it. double.Parse throws on non-numeric text.
-							_pfxModel.Mon2Block.KiSoc.SetValue(ActionMode.Pfx2Ms2000, double.Parse(_pfxModel.Soc));
+							_pfxModel.Mon2Block.KiSoc.SetValue(ActionMode.DIRECT, double.Parse(_pfxModel.Soc));
 						}
 						// The previous image is disposed on each read, so a caller must not keep
 						// an earlier Bitmap after reading again.

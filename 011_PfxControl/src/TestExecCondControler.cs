@@ -102,25 +102,25 @@ namespace PfxControl
 				return true;
 			}
 
-			if (pfxEvent.EventCode == PfxEventCode.REAL_TIME_ITEM_VALUES)
+			if (pfxEvent.EventCode == EventCode.UPDATE_TIMER)
 			{
 				switch(param.SelectedCondTabIndex)
 				{
-					case ViewTypeCond.v_COND_TREEVIEW:
+					case ViewTypeCond.CT_SEQ_BLOCK:
 						break;
-					case ViewTypeCond.v_COND_GENE:	
+					case ViewTypeCond.CT_CENE:	
 						DisposeGridDataList();
 						// Real-time ticks use the timer getters. UpDateCondForm uses the plain
 						// getters for a full redraw.
 						this.gridDataList = this.GetGridTimerData();							
 						this.UpDateCondView(this.gridGene);
 						break;
-					case ViewTypeCond.v_COND_COND:	
+					case ViewTypeCond.CT_COND:	
 						DisposeGridDataList();
 						this.gridDataList = this.GetGridTimerData();							
 						this.UpDateCondView(this.gridCondition);
 						break;
-					case ViewTypeCond.v_COND_SEQ:	
+					case ViewTypeCond.CT_SEQ:	
 						this.UpDataTimerTreeView(this.treeSequence, this.graphDataCreator.LifeData);
 						break;
 					default:
@@ -144,20 +144,20 @@ namespace PfxControl
 
 			switch(this.param.SelectedCondTabIndex)
 			{
-                    case ViewTypeCond.v_COND_GENE: 
+                    case ViewTypeCond.CT_CENE: 
 					    DisposeGridDataList();
 					    this.gridDataList = this.GetGridData();
 					    this.UpDateCondView(this.gridView);
                         break;
-                    case ViewTypeCond.v_COND_COND: 
+                    case ViewTypeCond.CT_COND: 
 					    DisposeGridDataList();
 					    this.gridDataList = this.GetGridData();	
 					    this.UpDateCondView(this.gridView);
                         break;
-                    case ViewTypeCond.v_COND_SEQ: 
+                    case ViewTypeCond.CT_SEQ: 
                         this.UpDateCondTreeView(this.treeSequence, lifeData);
                         break;
-                    case ViewTypeCond.v_COND_TREEVIEW: 
+                    case ViewTypeCond.CT_SEQ_BLOCK: 
                         break;
 				
 				default:
@@ -177,17 +177,17 @@ namespace PfxControl
 
 			switch (this.param.SelectedCondTabIndex)
 			{
-				case ViewTypeCond.v_COND_GENE:
+				case ViewTypeCond.CT_CENE:
 					data = new List<List<IKiValue>>();
 					colData = this.graphDataCreator.GetCondGene(param);
 					break;
-				case ViewTypeCond.v_COND_COND:
+				case ViewTypeCond.CT_COND:
 					data = new List<List<IKiValue>>();
 					colData = this.graphDataCreator.GetCondition(param);
 					break;
-				case ViewTypeCond.v_COND_SEQ:
+				case ViewTypeCond.CT_SEQ:
 					break;
-				case ViewTypeCond.v_COND_TREEVIEW:
+				case ViewTypeCond.CT_SEQ_BLOCK:
 					break;
 			}
 			// data is only created for the general and condition tabs. On the other tabs the
@@ -209,17 +209,17 @@ namespace PfxControl
 
 			switch (this.param.SelectedCondTabIndex)
 			{
-				case ViewTypeCond.v_COND_GENE:
+				case ViewTypeCond.CT_CENE:
 					data = new List<List<IKiValue>>();
 					colData = this.graphDataCreator.GetCondGeneTimer(param);
 					break;
-				case ViewTypeCond.v_COND_COND:
+				case ViewTypeCond.CT_COND:
 					data = new List<List<IKiValue>>();
 					colData = this.graphDataCreator.GetConditionTimer(param);
 					break;
-				case ViewTypeCond.v_COND_SEQ:
+				case ViewTypeCond.CT_SEQ:
 					break;
-				case ViewTypeCond.v_COND_TREEVIEW:
+				case ViewTypeCond.CT_SEQ_BLOCK:
 					break;
 			}
 			if (colData != null)

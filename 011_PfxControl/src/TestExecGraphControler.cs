@@ -15,7 +15,7 @@ namespace PfxControl
 	public class TestExecGraphControler : BaseGraphControler,IObserver
 	{
 
-		private readonly ApplicationType appType = ApplicationType.PfxControl;
+		private readonly ApplicationType appType = ApplicationType.AT_TEST_EXECUTIVE;
 		
 
 		private PictureBox picBox = null;
@@ -74,13 +74,13 @@ namespace PfxControl
 		{
 			// With updates suspended the event is still reported as handled.
 			if (!this.KeepUpDate) return true;
-			if (pfxEvent.EventCode == PfxEventCode.PFX_CONTROLTHREAD)
+			if (pfxEvent.EventCode == EventCode.UPDATE_TIMER)
 			{
 				// Only control-thread events redraw, and only the visible tab. False means the tab
 				// has no event-driven refresh.
 				switch (param.SelectedTabIndex)
 				{
-					case ViewTypeGraph.RESULT:
+					case ViewTypeGraph.GT_RESULT:
 						// The previous grid data is disposed before it is replaced, so no stale
 						// IKiValue lists are held across ticks.
 						DisposeGridDataList();
@@ -89,26 +89,26 @@ namespace PfxControl
 						gridDataList = GetGridDataTimer();
 						this.UpDateView(gridResult, pfxModel);
 						break;
-					case ViewTypeGraph.MONITOR_LIST:
+					case ViewTypeGraph.GT_CELL_MONITOR:
 						DisposeGridDataList();
 						gridDataList = GetGridData();
 						this.UpDateView(this.gridCellMonitorVolt, this.gridCellMonitorTemp, pfxModel);
 						break;
-					case ViewTypeGraph.MONITOR2_LIST:
+					case ViewTypeGraph.GT_CELL_MONITOR2:
 						DisposeGridDataList();
 						gridDataList = GetGridData();
 						this.UpDateView(this.gridCellMonitor2Volt, this.gridCellMonitor2Temp, pfxModel);
 						break;
-					case ViewTypeGraph.CHAMBER_MONITOR:
+					case ViewTypeGraph.GT_CHAMBER_MONITOR:
 						DisposeGridDataList();
 						gridDataList = GetGridData();
 						this.UpDateView(this.gridChamber, pfxModel);
 						break;
 
-					case ViewTypeGraph.TESTPROFILES:
-					case ViewTypeGraph.NEXT_EXPECT_CURR:
-					case ViewTypeGraph.NEXT_EXPECT_TEMP:
-					case ViewTypeGraph.SEQUENCE:
+					case ViewTypeGraph.GT_PROF_ONE_CYCLE:
+					case ViewTypeGraph.GT_PROF_ALL:
+					case ViewTypeGraph.GT_ALL:
+					case ViewTypeGraph.GT_SEQ_ALL:
 						// Graph tabs only invalidate here; the graph is rebuilt when the form
 						// redraws through UpDateFromForm.
 						if (picBox != null)
@@ -133,28 +133,28 @@ namespace PfxControl
 			this.pfxModel = pfx;
 			switch  (param.SelectedTabIndex)
 			{
-				case ViewTypeGraph.RESULT:
-				case ViewTypeGraph.CHAMBER_MONITOR:
+				case ViewTypeGraph.GT_RESULT:
+				case ViewTypeGraph.GT_CHAMBER_MONITOR:
 					DisposeGridDataList();
 					gridDataList = GetGridData();
 					this.UpDateView(this.gridView, this.pfxModel);
 					break;
-				case ViewTypeGraph.MONITOR_LIST:
+				case ViewTypeGraph.GT_CELL_MONITOR:
 					DisposeGridDataList();
 					gridDataList = GetGridData();
 					this.UpDateView(this.gridCellMonitorVolt, this.gridCellMonitorTemp, this.pfxModel);
 					
 					break;
-				case ViewTypeGraph.MONITOR2_LIST:
+				case ViewTypeGraph.GT_CELL_MONITOR2:
 					DisposeGridDataList();
 					gridDataList = GetGridData();
 					this.UpDateView(this.gridCellMonitor2Volt, this.gridCellMonitor2Temp, this.pfxModel);
 					
 					break;
-				case ViewTypeGraph.TESTPROFILES:
-				case ViewTypeGraph.NEXT_EXPECT_CURR:
-				case ViewTypeGraph.NEXT_EXPECT_TEMP:
-				case ViewTypeGraph.SEQUENCE:
+				case ViewTypeGraph.GT_PROF_ONE_CYCLE:
+				case ViewTypeGraph.GT_PROF_ALL:
+				case ViewTypeGraph.GT_ALL:
+				case ViewTypeGraph.GT_SEQ_ALL:
 					CreateGraphCustomData(custom);
 					graphDataList = GetGraphData(custom);
 					this.UpDateView(picBox, graphics);
@@ -187,12 +187,12 @@ namespace PfxControl
 			{
 				// Only swaps in the cell monitor grids; any other tab returns false before data is
 				// fetched.
-				case ViewTypeGraph.MONITOR_LIST:
+				case ViewTypeGraph.GT_CELL_MONITOR:
 
 					this.gridCellMonitorVolt = gridView;
 					this.gridCellMonitorTemp = gridView2;
 					break;
-				case ViewTypeGraph.MONITOR2_LIST:
+				case ViewTypeGraph.GT_CELL_MONITOR2:
 
 					this.gridCellMonitor2Volt = gridView;
 					this.gridCellMonitor2Temp = gridView2;
@@ -262,17 +262,17 @@ namespace PfxControl
 			
 			switch  (param.SelectedTabIndex)
 			{
-				case ViewTypeGraph.RESULT:
+				case ViewTypeGraph.GT_RESULT:
 					graphDataList = new List<List<IKiValue>>();
 					rResult = graphDataCreator.GetResult(param);
 					break;
-				case ViewTypeGraph.MONITOR_LIST:
+				case ViewTypeGraph.GT_CELL_MONITOR:
 					graphDataList = graphDataCreator.GetCellMonitor(param);
 					break;
-				case ViewTypeGraph.MONITOR2_LIST:
+				case ViewTypeGraph.GT_CELL_MONITOR2:
 					graphDataList = graphDataCreator.GetCellMonitor2(param);
 					break;
-				case ViewTypeGraph.CHAMBER_MONITOR:
+				case ViewTypeGraph.GT_CHAMBER_MONITOR:
 					// A failed chamber read leaves the list null rather than aborting the refresh.
 					try
 					{
@@ -301,18 +301,18 @@ namespace PfxControl
 			
 			switch  (param.SelectedTabIndex)
 			{
-				case ViewTypeGraph.RESULT:
+				case ViewTypeGraph.GT_RESULT:
 					graphDataList = new List<List<IKiValue>>();
 					rResult = graphDataCreator.GetResultTimer(param);
 
 					break;
-				case ViewTypeGraph.MONITOR_LIST:
+				case ViewTypeGraph.GT_CELL_MONITOR:
 					graphDataList = graphDataCreator.GetCellMonitor(param);
 					break;
-				case ViewTypeGraph.MONITOR2_LIST:
+				case ViewTypeGraph.GT_CELL_MONITOR2:
 					graphDataList = graphDataCreator.GetCellMonitor2(param);
 					break;
-				case ViewTypeGraph.CHAMBER_MONITOR:
+				case ViewTypeGraph.GT_CHAMBER_MONITOR:
 					try
 					{
 						graphDataList = graphDataCreator.GetChamberMonitor(param);
@@ -341,21 +341,21 @@ namespace PfxControl
 
 			switch  (selectedTab)
 			{
-				case ViewTypeGraph.TESTPROFILES:
+				case ViewTypeGraph.GT_PROF_ONE_CYCLE:
 					graphDataList = graphDataCreator.GetSumnailProf(
 						this.param.SelectedGraphColumnList, 
 						custom,
 						this._RollMode);
 					break;
-				case ViewTypeGraph.NEXT_EXPECT_CURR:
+				case ViewTypeGraph.GT_PROF_ALL:
 					graphDataList = graphDataCreator.GetSumnailProfAll(
 						this.param.SelectedGraphColumnList);
 					break;
-				case ViewTypeGraph.SEQUENCE:
+				case ViewTypeGraph.GT_SEQ_ALL:
 					graphDataList = graphDataCreator.GetSumnailSeqAll(
 						this.param.SelectedGraphColumnList);
 					break;
-				case ViewTypeGraph.NEXT_EXPECT_TEMP:
+				case ViewTypeGraph.GT_ALL:
 					graphDataList = graphDataCreator.GetSumnailAll(
 						this.param.SelectedGraphColumnList);
 					break;

@@ -13,6 +13,7 @@
 //   ends by itself after --profile-sec seconds (its clock, and so the elapsed times and capacities it
 //   reports, runs --time-scale times faster); Pause holds it, NextProfile ends it, Stop and
 //   AlarmReset return to idle. Manual mode and the 16-bit DACs drive the Mon3 reading (CC/CV).
+//   Calibration values (CalValue) are printed: "Ch<n>: calibration value <kind>: gain <a> offset <b>".
 //
 // Usage: mono bin/PfxUnitStandIn.exe [--model 8104] [--profile-sec 2] [--time-scale 60] [--op 0] [--sl01 0]
 //            [--port-base 2500] <ch>=<address> ...
@@ -368,7 +369,7 @@ namespace PfxUnitStandIn
                     _motBytes += f.Length - 2;
                     return Ack(cmd);
                 default:
-                    // other settings (profiles, protections, IP, calibration values, ...) are taken as they are
+                    // other settings (profiles, protections, IP, ...) are taken as they are
                     return Ack(cmd);
             }
         }

@@ -29,11 +29,6 @@ namespace BxManual.Calibration
             m_UiPict1 = new UiPict1();
             this.m_UiPict1.Dock = System.Windows.Forms.DockStyle.Fill;
             m_UiPict1.DrawString("電流の校正をします。", m_Font, brush, 10, 10);
-            // 
-            // m_UiCalStsBar
-            // 
-            m_UiCalStsBar = new UiCalStsBar();
-            this.m_UiCalStsBar.Dock = System.Windows.Forms.DockStyle.Fill;
         }
 
         float HOvp;
@@ -47,10 +42,12 @@ namespace BxManual.Calibration
 
         /// <summary>
         /// Returns to page 0 and sends manual mode 1. Protection limits changed in CalStage2 are
-        /// not restored here.
+        /// put back when the sequence is stopped after it.
         /// </summary>
         public void Stop()
         {
+            if (m_CalStage > 2)
+                m_FormCal.Pfx.SetHProtect(HOvp, HUvp);
             m_CalStage = 0;
             m_Start = false;
             m_GenState = 0;
@@ -157,7 +154,7 @@ namespace BxManual.Calibration
         }
         public void Paint(System.Drawing.Graphics g)
         {
-            g.DrawImage(Resources.PSCAL0, 0, 0);
+            g.DrawImage(BxManual.Properties.Resources.PSCAL0, 0, 0);
 
             DrawImage(g, m_GenState);
         }
@@ -329,8 +326,8 @@ namespace BxManual.Calibration
             m_FormCal.Pfx.MonHProtect();
             HOvp = m_FormCal.Pfx.MonHOVP;
             HUvp = m_FormCal.Pfx.MonHUVP;
-            // Temporary limits for the duration of calibration. They are put back only in
-            // CalStage9, so a failed run (200) leaves these limits in place.
+            // Temporary limits for the duration of calibration. They are put back in CalStage9,
+            // in Alm on a failed run and in Stop.
             m_FormCal.Pfx.SetHProtect(66, -3);
 
             m_FormCal.Pfx.SendManualMode(0x97);
@@ -474,7 +471,8 @@ namespace BxManual.Calibration
 
         /// <summary>
         /// Messages are checked in priority order: output off, then alarm, then load not shorted.
-        /// Manual mode 1 is always sent, even when no message applies.
+        /// Manual mode 1 is always sent, even when no message applies, and the protection limits
+        /// saved in CalStage2 are put back.
         /// </summary>
         private void Alm()
         {
@@ -491,6 +489,7 @@ namespace BxManual.Calibration
                 m_UiCalStsBar.DrawString("負荷がショートではありません。", m_Font, brush, 10, 10);
             }
             m_FormCal.Pfx.SendManualMode(1);
+            m_FormCal.Pfx.SetHProtect(HOvp, HUvp);
         }
 
         double m_MeasCurr_Offset;

@@ -57,17 +57,13 @@ namespace BxManual.Calibration
         public PsCvCal(FormCal formCal, UiCalStsBar uiCalStsBar)
         {
             m_FormCal = formCal;
+            // FormCal hands the same status bar to the voltage and the current calibration; the
+            // picture control is this sequence's own.
             m_UiCalStsBar = uiCalStsBar;
 
-            // This form keeps its own picture control and status bar. The status bar passed in is
-            // replaced a few lines below.
             m_UiPict1 = new UiPict1();
             m_UiPict1.Dock = DockStyle.Fill;
             m_UiPict1.DrawString("電圧の校正をします。", m_Font, brush, 10, 10);
-
-
-            m_UiCalStsBar = new UiCalStsBar();
-            m_UiCalStsBar.Dock = DockStyle.Fill;
         }
 
         /// <summary>
@@ -83,6 +79,10 @@ namespace BxManual.Calibration
         //
         public void Stop()
         {
+            // Stages 3 to 9 run with the limits widened in CalStage2: put them back.
+            if (m_CalStage > 2)
+                m_FormCal.Pfx.SetHProtect(HOvp, HUvp);
+
             m_CalStage = 0;
             m_Start = false;
             m_GenState = 0;
@@ -567,7 +567,7 @@ namespace BxManual.Calibration
         void GetAB(int x1, int y1, int x2, int y2, out int a, out int b)
         {
             a = (x2 - x1) * fullscalse / (y2 - y1);
-            b = x2 - a * y2 / fullscalse;
+            b = x2 - (int)((long)a * y2 / fullscalse);
         }
 
         int CalStage9(int sts)
@@ -583,7 +583,8 @@ namespace BxManual.Calibration
 
         /// <summary>
         /// Reports the first failing bit in order: output off (bit 3 set), alarm (bit 2 clear),
-        /// then load not open (bit 0 set). It then returns to manual mode 1.
+        /// then load not open (bit 0 set). It then returns to manual mode 1 and puts back the
+        /// protection limits saved in CalStage2.
         /// </summary>
         void Alm()
         {
@@ -602,6 +603,7 @@ namespace BxManual.Calibration
 
 
             m_FormCal.Pfx.SendManualMode(1);
+            m_FormCal.Pfx.SetHProtect(HOvp, HUvp);
         }
 
         // 定電圧完了コードを返す
