@@ -184,16 +184,11 @@ namespace BxIoConfig
             this.tabPage1.AccessibleDescription = null;
             this.tabPage1.AccessibleName = null;
             resources.ApplyResources(this.tabPage1, "tabPage1");
+            // The tab pages carry no error-icon settings: Mono puts an error icon window beside the control, and a TabControl holds only TabPages.
             this.tabPage1.BackgroundImage = null;
             this.tabPage1.Controls.Add(this.cmdModelIdSend);
             this.tabPage1.Controls.Add(this.groupBox2);
-            this.epChSel.SetError(this.tabPage1, resources.GetString("tabPage1.Error"));
-            this.epIPadr.SetError(this.tabPage1, resources.GetString("tabPage1.Error1"));
             this.tabPage1.Font = null;
-            this.epChSel.SetIconAlignment(this.tabPage1, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPage1.IconAlignment"))));
-            this.epIPadr.SetIconAlignment(this.tabPage1, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPage1.IconAlignment1"))));
-            this.epChSel.SetIconPadding(this.tabPage1, ((int)(resources.GetObject("tabPage1.IconPadding"))));
-            this.epIPadr.SetIconPadding(this.tabPage1, ((int)(resources.GetObject("tabPage1.IconPadding1"))));
             this.tabPage1.Name = "tabPage1";
             this.tabPage1.UseVisualStyleBackColor = true;
             // 
@@ -288,13 +283,7 @@ namespace BxIoConfig
             this.tabPage2.BackgroundImage = null;
             this.tabPage2.Controls.Add(this.cmdNewIP);
             this.tabPage2.Controls.Add(this.groupBox3);
-            this.epChSel.SetError(this.tabPage2, resources.GetString("tabPage2.Error"));
-            this.epIPadr.SetError(this.tabPage2, resources.GetString("tabPage2.Error1"));
             this.tabPage2.Font = null;
-            this.epChSel.SetIconAlignment(this.tabPage2, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPage2.IconAlignment"))));
-            this.epIPadr.SetIconAlignment(this.tabPage2, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPage2.IconAlignment1"))));
-            this.epChSel.SetIconPadding(this.tabPage2, ((int)(resources.GetObject("tabPage2.IconPadding"))));
-            this.epIPadr.SetIconPadding(this.tabPage2, ((int)(resources.GetObject("tabPage2.IconPadding1"))));
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.UseVisualStyleBackColor = true;
             // 
@@ -438,13 +427,7 @@ namespace BxIoConfig
             this.tabPage3.Controls.Add(this.progressBar1);
             this.tabPage3.Controls.Add(this.groupBox4);
             this.tabPage3.Controls.Add(this.cmdUpDate);
-            this.epChSel.SetError(this.tabPage3, resources.GetString("tabPage3.Error"));
-            this.epIPadr.SetError(this.tabPage3, resources.GetString("tabPage3.Error1"));
             this.tabPage3.Font = null;
-            this.epChSel.SetIconAlignment(this.tabPage3, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPage3.IconAlignment"))));
-            this.epIPadr.SetIconAlignment(this.tabPage3, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPage3.IconAlignment1"))));
-            this.epChSel.SetIconPadding(this.tabPage3, ((int)(resources.GetObject("tabPage3.IconPadding"))));
-            this.epIPadr.SetIconPadding(this.tabPage3, ((int)(resources.GetObject("tabPage3.IconPadding1"))));
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.UseVisualStyleBackColor = true;
             // 

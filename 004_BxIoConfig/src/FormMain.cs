@@ -267,7 +267,7 @@ namespace BxIoConfig
         #region cmdSelect_Click MODEL IDの選択
         private void cmdSelect_Click(object sender, EventArgs e)
         {
-            fmNewProject.ShowDialog( BxTestCond.enumModelIDSelectMode.Only);      // ModelID選択モードに変更し、表示。
+            fmNewProject.ShowDialog( BxTestCond.enumModelIDSelectMode.IOConfig);      // ModelID選択モードに変更し、表示。
             // The model ID is read from the dialog after it closes.
             ClassModelID ModelID =  fmNewProject.ClassModelID;
             txtModelID.Text = ModelID.MODEL_ID.ToString();

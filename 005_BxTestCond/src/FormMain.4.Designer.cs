@@ -16,7 +16,7 @@ namespace BxTestCond
 		private System.Windows.Forms.DataGridViewTextBoxColumn errorDataGridViewTextBoxColumn;
 		private System.Windows.Forms.DataGridViewTextBoxColumn pfx2500DataGridViewTextBoxColumn;
 		private System.Windows.Forms.OpenFileDialog openCondFileDialog;
-		private System.Windows.Forms.SaveFileDialog saveCondFileDialog;
+		public System.Windows.Forms.SaveFileDialog saveCondFileDialog;
 
 		private void InitializeComponentPart5()
 		{  

@@ -152,7 +152,7 @@ namespace BxTestCond
 								// The worker loads the chosen profile while the modal editor is
 								// open. The progress bar is shown before it starts.
 								this.bwGetProfile.RunWorkerAsync();
-								pe.ShowDialog(ProfileEditMode.DBEdit, MelmeVo.enumProfileType.PROF_ALL);
+								pe.ShowDialog(ProfileEditMode.DBEdit, MelmeVo.enumProfileType.PROFILE_ALL);
 								Application.DoEvents();
 							}
 							else
@@ -164,7 +164,7 @@ namespace BxTestCond
 					else
 					{
 						pe.bNew = true;
-						pe.ShowDialog(ProfileEditMode.XMLEdit, MelmeVo.enumProfileType.PROF_ALL);
+						pe.ShowDialog(ProfileEditMode.XMLEdit, MelmeVo.enumProfileType.PROFILE_ALL);
 						Application.DoEvents();
 					}
 				}

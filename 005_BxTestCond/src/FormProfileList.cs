@@ -62,7 +62,7 @@ namespace BxTestCond
             bLoad         = true;
 
             // typeAll means the first query adds no type condition.
-            eProfileType = MelmeVo.enumProfileType.typeAll;
+            eProfileType = MelmeVo.enumProfileType.PROFILE_ALL;
 
             InitializeComponent();              // ダイアログコントロールInitialize
 
@@ -460,7 +460,7 @@ namespace BxTestCond
             SQL = _sql1;
 
             //プロファイル種類検索
-            if (eProfileType != MelmeVo.enumProfileType.typeAll)
+            if (eProfileType != MelmeVo.enumProfileType.PROFILE_ALL)
             {
                 _sql0 = "Type = " + (int)eProfileType;            // タイプ
 
@@ -761,16 +761,16 @@ namespace BxTestCond
         /// </summary>
         private void DispType_SelectChanged(object sender, EventArgs e)
         {
-            if (comboProfileType.Text == msgtxt.DISP_ALL) eProfileType = MelmeVo.enumProfileType.typeAll;
-            else if (comboProfileType.Text == msgtxt.typePattern) eProfileType = MelmeVo.enumProfileType.typePattern;
-            else if (comboProfileType.Text == msgtxt.typeCcChg) eProfileType = MelmeVo.enumProfileType.typeCcChg;
-            else if (comboProfileType.Text == msgtxt.typeCccvChg) eProfileType = MelmeVo.enumProfileType.typeCccvChg;
-            else if (comboProfileType.Text == msgtxt.typeCcDis) eProfileType = MelmeVo.enumProfileType.typeCcDis;
-            else if (comboProfileType.Text == msgtxt.typeCpDis) eProfileType = MelmeVo.enumProfileType.typeCpDis;
-            else if (comboProfileType.Text == msgtxt.typeCvChar) eProfileType = MelmeVo.enumProfileType.typeCvChar;
-            else if (comboProfileType.Text == msgtxt.typePause) eProfileType = MelmeVo.enumProfileType.typePause;
-            else if (comboProfileType.Text == msgtxt.typeCccvDis) eProfileType = MelmeVo.enumProfileType.typeCccvDis;
-            else if (comboProfileType.Text == msgtxt.typeCpcvDis) eProfileType = MelmeVo.enumProfileType.typeCpcvDis;
+            if (comboProfileType.Text == msgtxt.DISP_ALL) eProfileType = MelmeVo.enumProfileType.PROFILE_ALL;
+            else if (comboProfileType.Text == msgtxt.typePattern) eProfileType = MelmeVo.enumProfileType.PROFILE_PATTERN;
+            else if (comboProfileType.Text == msgtxt.typeCcChg) eProfileType = MelmeVo.enumProfileType.PROFILE_CHG_CC;
+            else if (comboProfileType.Text == msgtxt.typeCccvChg) eProfileType = MelmeVo.enumProfileType.PROFILE_CHG_CC_CV;
+            else if (comboProfileType.Text == msgtxt.typeCcDis) eProfileType = MelmeVo.enumProfileType.PROFILE_DIS_CC;
+            else if (comboProfileType.Text == msgtxt.typeCpDis) eProfileType = MelmeVo.enumProfileType.PROFILE_DIS_CP;
+            else if (comboProfileType.Text == msgtxt.typeCvChar) eProfileType = MelmeVo.enumProfileType.PROFILE_CV_CHARACT;
+            else if (comboProfileType.Text == msgtxt.typePause) eProfileType = MelmeVo.enumProfileType.PROFILE_PAUSE;
+            else if (comboProfileType.Text == msgtxt.typeCccvDis) eProfileType = MelmeVo.enumProfileType.PROFILE_DIS_CC_CV;
+            else if (comboProfileType.Text == msgtxt.typeCpcvDis) eProfileType = MelmeVo.enumProfileType.PROFILE_DIS_CP_CV;
 
             getProfileList();
             resize_gridProfList();

@@ -157,17 +157,17 @@ namespace BxTestCond
 
                             switch (start.GetProfileType())
                             {
-                                case enumProfileType.VOLTAGE:
-                                case enumProfileType.TOPVOLTAGE:
+                                case enumProfileType.PROFILE_CHG_CC:
+                                case enumProfileType.PROFILE_CHG_CC_CV:
                                     menuIn[1].Enabled = true;
                                     break;
-                                case enumProfileType.INJECTION:
+                                case enumProfileType.PROFILE_DIS_CC:
                                 // Falls through into the REFVOLT group, so INJECTION and FALLSLOPE
                                 // also enable item 2.
-                                case enumProfileType.FALLSLOPE:
+                                case enumProfileType.PROFILE_DIS_CP:
 
-                                case enumProfileType.REFVOLT:
-                                case enumProfileType.DOWN_REFVOLT:
+                                case enumProfileType.PROFILE_DIS_CC_CV:
+                                case enumProfileType.PROFILE_DIS_CP_CV:
                                     menuIn[2].Enabled = true;
                                     break;
                             }
@@ -314,19 +314,19 @@ namespace BxTestCond
                                     switch (start.GetProfileType())
                                     {
 
-                                        case enumProfileType.VOLTAGE:
-                                        case enumProfileType.TOPVOLTAGE:
+                                        case enumProfileType.PROFILE_CHG_CC:
+                                        case enumProfileType.PROFILE_CHG_CC_CV:
                                             menuOut[1].Enabled = false;
                                             break;
-                                        case enumProfileType.INJECTION:
-                                        case enumProfileType.FALLSLOPE:
-                                        case enumProfileType.REFVOLT:
-                                        case enumProfileType.DOWN_REFVOLT:
+                                        case enumProfileType.PROFILE_DIS_CC:
+                                        case enumProfileType.PROFILE_DIS_CP:
+                                        case enumProfileType.PROFILE_DIS_CC_CV:
+                                        case enumProfileType.PROFILE_DIS_CP_CV:
                                             menuOut[0].Enabled = false;
                                             break;
-                                        case enumProfileType.SEQEND:
-                                        case enumProfileType.TAG:
-                                        case enumProfileType.CONTINUEINJECTION:
+                                        case enumProfileType.PROFILE_PAUSE:
+                                        case enumProfileType.PROFILE_CV_CHARACT:
+                                        case enumProfileType.PROFILE_PATTERN:
                                             // End, tag and continue-injection steps cannot start a
                                             // link or a jump, so the whole menu is disabled.
                                             this.Menu.Enabled = false;
@@ -473,13 +473,13 @@ namespace BxTestCond
 
                                         switch (end.GetProfileType())
                                         {
-                                            case enumProfileType.VOLTAGE:
+                                            case enumProfileType.PROFILE_CHG_CC:
                                                 switch (start.GetProfileType())
                                                 {
-                                                    case enumProfileType.INJECTION:
-                                                    case enumProfileType.FALLSLOPE:
-                                                    case enumProfileType.REFVOLT:
-                                                    case enumProfileType.DOWN_REFVOLT:
+                                                    case enumProfileType.PROFILE_DIS_CC:
+                                                    case enumProfileType.PROFILE_DIS_CP:
+                                                    case enumProfileType.PROFILE_DIS_CC_CV:
+                                                    case enumProfileType.PROFILE_DIS_CP_CV:
                                                         if (this._MenuSelectStringFirst == msgtxt.MIN_VOLT || this._MenuSelectStringFirst == msgtxt.LAST_VOLT)
                                                         {
                                                             rule_Judge = true;
@@ -488,9 +488,9 @@ namespace BxTestCond
                                                 }
                                                 break;
 
-                                            case enumProfileType.TOPVOLTAGE:
-                                            case enumProfileType.REFVOLT:
-                                            case enumProfileType.DOWN_REFVOLT:
+                                            case enumProfileType.PROFILE_CHG_CC_CV:
+                                            case enumProfileType.PROFILE_DIS_CC_CV:
+                                            case enumProfileType.PROFILE_DIS_CP_CV:
 
 
                                                 // TOPVOLTAGE and the reference types reject MIN_VOLT
@@ -504,13 +504,13 @@ namespace BxTestCond
                                                 }
                                                 break;
 
-                                            case enumProfileType.INJECTION:
-                                            case enumProfileType.FALLSLOPE:
+                                            case enumProfileType.PROFILE_DIS_CC:
+                                            case enumProfileType.PROFILE_DIS_CP:
 
                                                 switch (start.GetProfileType())
                                                 {
-                                                    case enumProfileType.VOLTAGE:
-                                                    case enumProfileType.TOPVOLTAGE:
+                                                    case enumProfileType.PROFILE_CHG_CC:
+                                                    case enumProfileType.PROFILE_CHG_CC_CV:
                                                         if (this._MenuSelectStringFirst == msgtxt.MIN_VOLT || this._MenuSelectStringFirst == msgtxt.LAST_VOLT)
                                                         {
 
@@ -521,7 +521,7 @@ namespace BxTestCond
                                                 break;
 
 
-                                            case enumProfileType.SEQEND:
+                                            case enumProfileType.PROFILE_PAUSE:
 
                                                 break;
                                             // Step types not listed here can never be link

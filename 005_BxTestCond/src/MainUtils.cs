@@ -35,8 +35,8 @@ namespace BxTestCond
         // 連結タイプ
         private KeyValuePair<string, enumChain>[] Chain = new KeyValuePair<string, enumChain>[]
         {
-            new KeyValuePair<string, enumChain> ( "End", enumChain.endStep ),
-            new KeyValuePair<string, enumChain> ( "Next" , enumChain.nextStep ),
+            new KeyValuePair<string, enumChain> ( "End", enumChain.END ),
+            new KeyValuePair<string, enumChain> ( "Next" , enumChain.NEXT ),
         };
 
         /// <summary>

@@ -18,11 +18,11 @@ namespace BxTestCond
         /// </summary>
         private KeyValuePair<string, enumPatternType>[] ProfilePatternTypeArray = new KeyValuePair<string, enumPatternType>[]
         {
-                            new KeyValuePair<string, enumPatternType>(msgtxt.CC_CHARGE, enumPatternType.CC_CHARGE),
-        new KeyValuePair<string, MelmeVo.enumPatternType>(msgtxt.CC_CHARGE_AH, enumPatternType.CC_CHARGE_AH),
-        new KeyValuePair<string, MelmeVo.enumPatternType>(msgtxt.CC_DISCHARGE, enumPatternType.CC_DISCHARGE),
-                new KeyValuePair<string, MelmeVo.enumPatternType>(msgtxt.CP_DISCHARGE, enumPatternType.CP_DISCHARGE),
-       new KeyValuePair<string, MelmeVo.enumPatternType>(msgtxt.REST, enumPatternType.REST)
+                            new KeyValuePair<string, enumPatternType>(msgtxt.CC_CHARGE, enumPatternType.PATTERN_CC_CHG),
+        new KeyValuePair<string, MelmeVo.enumPatternType>(msgtxt.CC_CHARGE_AH, enumPatternType.PATTERN_CC_CAP_CHG),
+        new KeyValuePair<string, MelmeVo.enumPatternType>(msgtxt.CC_DISCHARGE, enumPatternType.PATTERN_CC_DIS),
+                new KeyValuePair<string, MelmeVo.enumPatternType>(msgtxt.CP_DISCHARGE, enumPatternType.PATTERN_CP_DIS),
+       new KeyValuePair<string, MelmeVo.enumPatternType>(msgtxt.REST, enumPatternType.PATTERN_REST)
     };
 
 

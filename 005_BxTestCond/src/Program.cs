@@ -27,7 +27,7 @@ namespace BxTestCond
         /// アプリケーションのメイン エントリ ポイントです。
         /// </summary>
         [STAThread]
-        static void Main()
+        static void Main(string[] args)
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
@@ -66,7 +66,8 @@ namespace BxTestCond
             // the app then ends.
             try
             {
-                Application.Run(new FormMain());
+                // BxTestExec passes the condition file to open as the first argument.
+                Application.Run(new FormMain(args.Length > 0 ? args[0] : null));
             }
             catch (Exception e)
             {

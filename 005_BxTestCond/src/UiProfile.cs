@@ -134,6 +134,23 @@ namespace BxTestCond
                 _HistoryCombos[i].WriteXml(writer);
         }
         //=====================================
+        // 終止条件（セル毎）グリッドの初期化
+        //=====================================
+        public void init_gridProfileEndCondCell(DataGridView gridEnd)
+        {
+            for (int i = 0; i < gridEnd.ColumnCount; i++)
+            {
+                // Column 0 holds the read-only term label.
+                gridEnd.Columns[i].DefaultCellStyle.BackColor = (i == 0) ? System.Drawing.SystemColors.Control : System.Drawing.Color.White;
+                gridEnd.Columns[i].DefaultCellStyle.SelectionBackColor = (i == 0) ? System.Drawing.SystemColors.Control : System.Drawing.Color.FromArgb(255, 255, 179);
+                gridEnd.Columns[i].DefaultCellStyle.ForeColor = System.Drawing.Color.Black;
+                gridEnd.Columns[i].DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Black;
+                gridEnd.Columns[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                gridEnd.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
+            gridEnd.Columns[0].ReadOnly = true;
+        }
+        //=====================================
         // SL01,SL05（グリッド上で「単一左クリック選択」）で使用）
         //=====================================
         public int GetSelectedIndex(DataGridView gridEnd)

@@ -41,7 +41,7 @@ namespace BxTestCond
             this.comboRestTemp = new HistoryCombo();
             this.checkEnableMinTemp = new System.Windows.Forms.CheckBox();
             this.groupEndCondition = new System.Windows.Forms.GroupBox();
-            this.tabEndCondition = new System.Windows.Forms.TabControl();
+            this.tabEndCondition = new BxTestCond.TabControlEx();
             this.Pack = new System.Windows.Forms.TabPage();
             this.labelIVMinVolt = new System.Windows.Forms.Label();
             this.labelIVMaxVolt = new System.Windows.Forms.Label();

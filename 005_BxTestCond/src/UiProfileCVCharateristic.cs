@@ -14,7 +14,7 @@ namespace BxTestCond
             , Op01Measure[] measSetting)
             : base(measSetting, spec)
         {
-            type = enumProfileType.CVChara;
+            type = enumProfileType.PROFILE_CV_CHARACT;
 
             InitializeComponent();
 
@@ -593,8 +593,8 @@ namespace BxTestCond
         private void AddStep(ProfileCVCharateristic profileCVC, enumCCCPPERCENT cccp, Pfx2500 pfx, double value, double time, int idx)
         {
             CVCStep step = new CVCStep(pfx, idx, cccp);
-            step.kiValue.SetValue(ActionMode.ENTER, value);
-            step.KiTime.SetValue(ActionMode.ENTER, time);
+            step.kiValue.SetValue(ActionMode.DIRECT, value);
+            step.KiTime.SetValue(ActionMode.DIRECT, time);
             profileCVC.addStep(step);
         }
 

@@ -33,7 +33,7 @@ namespace BxTestCond
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle53 = new System.Windows.Forms.DataGridViewCellStyle();
             this.panelEndCond = new System.Windows.Forms.Panel();
             this.groupEndCondition = new System.Windows.Forms.GroupBox();
-            this.tabEndCondition = new System.Windows.Forms.TabControl();
+            this.tabEndCondition = new BxTestCond.TabControlEx();
             this.Pack = new System.Windows.Forms.TabPage();
             this.comboMaxTemp = new BxTestCond.HistoryCombo();
             this.bsCVChara = new System.Windows.Forms.BindingSource(this.components);

@@ -8,7 +8,7 @@ namespace BxTestCond
     {
         public UiProfileCVCharateristic2(MelmeVo.ModelID modelID, MelmeVo.enumVoltRange voltRange, bool bProfEdit)
         {
-            type = enumProfileType.CV_CHARA2;
+            type = enumProfileType.PROFILE_CV_CHARACT;
 
             InitializeComponent();
 

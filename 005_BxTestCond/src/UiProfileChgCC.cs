@@ -20,7 +20,7 @@ namespace BxTestCond
         public UiProfileChgCC(int modelID, Spec spec, enumVoltRange voltRange, Op01Measure[] measSetting)
             :base(measSetting, spec)
         {
-            type = enumProfileType.CHG_CC;
+            type = enumProfileType.PROFILE_CHG_CC;
 
             InitializeComponent();
 

@@ -60,7 +60,7 @@ namespace BxTestCond
         public UiProfileChgCCCV(int modelID, Spec spec, enumVoltRange voltRange, Op01Measure[] measSetting)
             : base(measSetting, spec)
         {
-            this.type = enumProfileType.ProfileTypeCCCV;
+            this.type = enumProfileType.PROFILE_CHG_CC_CV;
 
             this.InitializeComponent();
             // The binding source must be attached before the profile becomes its DataSource. The

@@ -10,7 +10,7 @@ namespace BxTestCond
         public UiProfileDisCC(int modelID, Spec spec, enumVoltRange voltRange, double dVal, Op01Measure[] measSetting)
             :base(measSetting, spec)
         {
-            this.type = enumProfileType.DISCHARGE_CC;
+            this.type = enumProfileType.PROFILE_DIS_CC;
             InitializeComponent();
 
             this._UiProfile.Bs = this.bsDisCC as BindingSource;

@@ -21,7 +21,7 @@ namespace BxTestCond
 		public UiProfileDisCCCV( int modelID, Spec spec, enumVoltRange voltRange, double dVal, Op01Measure[] measSetting) 
             : base(measSetting, spec)
         {
-			type = enumProfileType.DisCCCV;	// プロファイルタイプ
+			type = enumProfileType.PROFILE_DIS_CC_CV;	// プロファイルタイプ
             InitializeComponent();
             _UiProfile.Bs = bsDisCC;
 

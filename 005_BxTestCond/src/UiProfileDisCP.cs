@@ -521,7 +521,7 @@ namespace BxTestCond
         {
             // Set before the expansion panels are initialised, because the second panel receives
             // this type.
-            type = MelmeVo.enumProfileType.DCH;
+            type = MelmeVo.enumProfileType.PROFILE_DIS_CP;
 
             InitializeComponent();
 

@@ -15,7 +15,7 @@ namespace BxTestCond
         {
             // The type must be set before the tabs are initialised, because it is passed to
             // uiProfileEx2Min.Init.
-            type = enumProfileType.CPCVDchg;
+            type = enumProfileType.PROFILE_DIS_CP_CV;
             InitializeComponent();
 
             // Bind設定(under controlBind)

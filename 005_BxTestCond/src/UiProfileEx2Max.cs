@@ -137,7 +137,7 @@ namespace BxTestCond
             // earlier batches are ignored.
             if (_Op03Num * 8 == dg1.RowCount)
             {
-                if (enumProfileType.Wave == _ProfType)
+                if (enumProfileType.PROFILE_NONSELECT == _ProfType)
                 {
                     this.SetCellReadOnly();
                 }

@@ -133,8 +133,8 @@ namespace BxTestCond
             // FICTや詳細条件から入ってきたとき
             if (_Op03Num * 8 == dgv.RowCount)
             {
-                if (enumProfileType.EnumImmediateFictProfile == _ProfType ||
-                    enumProfileType.EnumImmediateKyotutakapProfile == _ProfType)
+                if (enumProfileType.PROFILE_NONSELECT == _ProfType ||
+                    enumProfileType.PROFILE_NONSELECT == _ProfType)
                 {
                     SetCellReadOnly();
                 }

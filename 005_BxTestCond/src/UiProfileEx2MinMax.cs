@@ -581,7 +581,7 @@ namespace BxTestCond
             if (_Op03Num * 8 == dgView.RowCount)
             {
 				// 作为Profile使用
-                if (_ProfType != MelmeVo.enumProfileType.CONDITION)
+                if (_ProfType != MelmeVo.enumProfileType.PROFILE_NONSELECT)
                 {
                     // In the non-condition case, the parent is not told that rows were added.
                     SetCellReadOnly();

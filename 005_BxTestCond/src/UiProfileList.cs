@@ -26,7 +26,7 @@ namespace BxTestCond
             InitializeComponent();
 
             // Must be set before the first getProfileList, because MakeListSql reads it.
-            eProfileType = enumProfileType.x9_Disp_all;
+            eProfileType = enumProfileType.PROFILE_ALL;
 
             // データベースユーティリティ
             du = new DatabaseUtils();
@@ -136,7 +136,7 @@ namespace BxTestCond
             sql = sSQL;
 
             // プロファイルタイプで設定があるならば
-            if (eProfileType != enumProfileType.x9_Disp_all) 
+            if (eProfileType != enumProfileType.PROFILE_ALL) 
             {
                 sel = "Type = " + (int)eProfileType;
                 sql += where + sel;
@@ -606,43 +606,43 @@ namespace BxTestCond
             // matches no entry leaves eProfileType as it was.
             if (comboProfileType.Text == msgtxt.DISP_ALL)
             {
-                eProfileType = enumProfileType.x9_Disp_all;
+                eProfileType = enumProfileType.PROFILE_ALL;
             }
             else if (comboProfileType.Text == msgtxt.typePattern)
             {
-                eProfileType = enumProfileType.x0_ConPattern;
+                eProfileType = enumProfileType.PROFILE_PATTERN;
             }
             else if (comboProfileType.Text== msgtxt.typeCcChg)
             {
-                eProfileType = enumProfileType.x1_CC_Chg;
+                eProfileType = enumProfileType.PROFILE_CHG_CC;
             }
             else if (comboProfileType.Text == msgtxt.typeCccvChg)
             {
-                eProfileType = enumProfileType.x2_CCCV_Chg;
+                eProfileType = enumProfileType.PROFILE_CHG_CC_CV;
             }
             else if (comboProfileType.Text == msgtxt.typeCcDis)
             {
-                eProfileType = enumProfileType.x3_CC_Dis;
+                eProfileType = enumProfileType.PROFILE_DIS_CC;
             }
             else if (comboProfileType.Text == msgtxt.typeCpDis)
             {
-                eProfileType = enumProfileType.x4_CP_Dis;
+                eProfileType = enumProfileType.PROFILE_DIS_CP;
             }
             else if (comboProfileType.Text == msgtxt.typeCvChar)
             {
-                eProfileType = enumProfileType.x6_CV_Char;
+                eProfileType = enumProfileType.PROFILE_CV_CHARACT;
             }
             else if (comboProfileType.Text == msgtxt.typePause)
             {
-                eProfileType = enumProfileType.x5_Pause;
+                eProfileType = enumProfileType.PROFILE_PAUSE;
             }
             else if (comboProfileType.Text == msgtxt.typeCccvDis)
             {
-                eProfileType = enumProfileType.x7_CCCV_Dis;
+                eProfileType = enumProfileType.PROFILE_DIS_CC_CV;
             }
             else if (comboProfileType.Text == msgtxt.typeCpcvDis)
             {
-                eProfileType = enumProfileType.x8_CPCV_Dis;
+                eProfileType = enumProfileType.PROFILE_DIS_CP_CV;
             }
 
             // Every filter is rebuilt from the current combo states, so changing one combo keeps
@@ -690,7 +690,7 @@ namespace BxTestCond
             fp.selectName = fp.SelectedProfileName.sProfileName;    //名称を引き継ぎたい
 
             // 編集モードでプロファイルの設定画面を開く
-            Program.GetFormMain().pe.ShowDialog(ProfileEditMode.DBEdit, enumProfileType.x10_exProfInfo);
+            Program.GetFormMain().pe.ShowDialog(ProfileEditMode.DBEdit, enumProfileType.PROFILE_NONSELECT);
 
             // binding
             getProfileList("ProfileName");

@@ -35,7 +35,7 @@ namespace BxTestCond
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             this.groupEndCondition = new System.Windows.Forms.GroupBox();
-            this.tabEndCondition = new System.Windows.Forms.TabControl();
+            this.tabEndCondition = new BxTestCond.TabControlEx();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.patternCellCVGb = new System.Windows.Forms.GroupBox();
             this.checkPatternCellCv = new System.Windows.Forms.CheckBox();
@@ -118,7 +118,7 @@ namespace BxTestCond
             this.panelPatternAddButtonBase = new System.Windows.Forms.Panel();
             this.panelPatternEndCondBase = new System.Windows.Forms.Panel();
             this.groupEndCond = new System.Windows.Forms.GroupBox();
-            this.tabPatternEndCond = new System.Windows.Forms.TabControl();
+            this.tabPatternEndCond = new BxTestCond.TabControlEx();
             this.tabPagePack = new System.Windows.Forms.TabPage();
             this.comboPatternMinTemp = new System.Windows.Forms.ComboBox();
             this.checkPatternMinTemp = new System.Windows.Forms.CheckBox();

@@ -16,7 +16,7 @@ namespace BxTestCond
             bool bProfEdit, Op01Measure[] measSetting)
             : base(measSetting, spec)
         {
-            type = enumProfileType.Pattern;
+            type = enumProfileType.PROFILE_PATTERN;
 
             InitializeComponent();
 

@@ -607,7 +607,7 @@ namespace BxTestExec
                 }
 
                 // In this overload only END_COND_STANDBY rows can be edited.
-                if (ChList[iCh].State == PfxState.END_COND_STANDBY)
+                if (ChList[iCh].State == PfxState.PAUSE)
                 {
                     // 状態表示が "終了　条件待ち" だったら選択可能
                     gridContinueFrame.Rows[i].ReadOnly = false;
@@ -629,14 +629,14 @@ namespace BxTestExec
                     gridContinueFrame.Rows[i].Cells[6].Value = (ChList[iCh].Condition.sequence.GetCurrentProfNo() + 1).ToString();                    
 
                     // リピート回数
-                    gridContinueFrame.Rows[i].Cells[7].Value = ChList[iCh].Condition.sequence.seqNo[ChList[iCh].Condition.sequence.GetCurrentSeqNo()].RepeatCount.ToString();
+                    gridContinueFrame.Rows[i].Cells[7].Value = ChList[iCh].Condition.sequence.seqNo[(int)ChList[iCh].Condition.sequence.GetCurrentSeqNo()].RepeatCount.ToString();
                     
                     // The sequence and profile indexes are zero-based and are shown plus one. For
                     // example, index 0 is shown as "1". The repeat count is shown as stored for
                     // the current sequence.
                     SettingSeqNo[i] = (int)ChList[iCh].Condition.sequence.GetCurrentSeqNo() + 1;
                     SettingProfileNo[i] = (int)ChList[iCh].Condition.sequence.GetCurrentProfNo() + 1;
-                    SettingRepeatNo[i] =  ChList[iCh].Condition.sequence.seqNo[ChList[iCh].Condition.sequence.GetCurrentSeqNo()].RepeatCount;
+                    SettingRepeatNo[i] =  ChList[iCh].Condition.sequence.seqNo[(int)ChList[iCh].Condition.sequence.GetCurrentSeqNo()].RepeatCount;
                 }
                 else
                 {
@@ -740,7 +740,7 @@ namespace BxTestExec
                 }
 
                 // This overload also lets STOP and SEQ_END_STOP rows be edited.
-                if ((ChList[iCh].State == PfxState.END_COND_STANDBY) || (ChList[iCh].State == PfxState.STOP) || (ChList[iCh].State == PfxState.SEQ_END_STOP))
+                if ((ChList[iCh].State == PfxState.PAUSE) || (ChList[iCh].State == PfxState.ALM) || (ChList[iCh].State == PfxState.END))
                 {
                     // 状態表示が "終了　条件待ち" だったら選択可能
                     gridContinueFrame.Rows[i].ReadOnly = false;
@@ -829,7 +829,7 @@ namespace BxTestExec
                     {
                         // 次のプロファイル継続
                         continueFormInfo[_ChListContinueGrid[row].ChNo].Channel = _ChListContinueGrid[row].ChNo;
-                        continueFormInfo[_ChListContinueGrid[row].ChNo].mode = ContinueMode.FROMSEQNO;
+                        continueFormInfo[_ChListContinueGrid[row].ChNo].mode = ContinueMode.NEXTPROFILE;
                         continueFormInfo[_ChListContinueGrid[row].ChNo].seqNo = int.Parse(gridContinueFrame.Rows[row].Cells[5].Value.ToString()) - 1;
                         continueFormInfo[_ChListContinueGrid[row].ChNo].profileNo = int.Parse(gridContinueFrame.Rows[row].Cells[6].Value.ToString()) - 1;
                         continueFormInfo[_ChListContinueGrid[row].ChNo].repeatNo = int.Parse(gridContinueFrame.Rows[row].Cells[7].Value.ToString());

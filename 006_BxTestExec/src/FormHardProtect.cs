@@ -333,8 +333,8 @@ namespace BxTestExec
                     // The label uses the array index plus one, so index 0 shows "Ch1" even when
                     // earlier slots were null.
                     gridHardProtectFrame.Rows[seq].Cells[1].Value = "Ch" + (iCh + 1).ToString();  //CH
-                    if (ChList[iCh].State == PfxState.PLAN
-                    || ChList[iCh].State == PfxState.BREAK
+                    if (ChList[iCh].State == PfxState.STANDBY
+                    || ChList[iCh].State == PfxState.PAUSE
                     || ChList[iCh].State == PfxState.END)
                     {
                         gridHardProtectFrame.Rows[seq].ReadOnly = true;
@@ -404,7 +404,7 @@ namespace BxTestExec
                     if (Double.TryParse((string)this.gridHardProtectFrame.Rows[i].Cells[2].Value, out hov) &&
                     Double.TryParse((string)this.gridHardProtectFrame.Rows[i].Cells[3].Value, out huv))
                     {
-                        _ChListhardProtectGrid[i].SetHProtect(hov, huv);
+                        _ChListhardProtectGrid[i].SetHProtect((float)hov, (float)huv);
                     }
                 }
             }

@@ -165,7 +165,7 @@ namespace BxTestExec
 
                     // Channels in these states are still listed but cannot be edited. OK becomes
                     // true if at least one row is editable, and it selects the status message.
-                    if (ChList[i].State == PfxState.Unknown || ChList[i].State == PfxState.Local || ChList[i].State == PfxState.UnReady)
+                    if (ChList[i].State == PfxState.UNKNOWN || ChList[i].State == PfxState.LOCAL || ChList[i].State == PfxState.UNREADY)
                     {
                         gridHardProtectFrame.Rows[gridcount].ReadOnly = true;
                     }

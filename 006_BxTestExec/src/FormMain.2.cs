@@ -1,7 +1,7 @@
 using ConditionModel;
 using Microsoft.Win32;
 using PfxControl;
-using PfxControl.GridViewer;
+using static PfxControl.GridViewer;
 using ResultModel;
 using System;
 using System.Collections.Generic;
@@ -9,7 +9,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Threading;
 using System.Windows.Forms;
-using BPCIO = MelmeVo.BPCIO;
 using log4net;
 
 

@@ -254,7 +254,7 @@ namespace BxTestExec
             //ファイル書き込み
             string path = System.Environment.GetFolderPath(
                 System.Environment.SpecialFolder.ApplicationData)
-                + "\\\\" + @"Northfield\\SD007-BPC_V2\\TestExecUser.set";
+                + "\\\\" + @"Dorvatix\\SD007-BPC_V2\\TestExecUser.set";
 
             if (path == null)
             {
@@ -283,7 +283,7 @@ namespace BxTestExec
             // ユーザ情報ファイル名
             string path = System.Environment.GetFolderPath(
                 System.Environment.SpecialFolder.ApplicationData)
-                + "\\\\" + @"Northfield\\SD007-BPC_V2\\TestExecUser.set";
+                + "\\\\" + @"Dorvatix\\SD007-BPC_V2\\TestExecUser.set";
             // A missing file is treated as a first start: the caller gets false and no message is
             // shown.
             if (!System.IO.File.Exists(path))

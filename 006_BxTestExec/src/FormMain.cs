@@ -53,15 +53,15 @@ namespace BxTestExec
             // and each of the other modes starts one action on the channel recorded in that entry.
             for (int ch = 0; ch < GlobalInfo.MaxCh; ch++)
             {
-                if (formContinue.ContinueInfo[ch].mode == FormContinue.ContinueMode.OFF)
+                if (formContinue.ContinueInfo[ch].mode == FormContinue.ContinueMode.NULL)
                     continue;
                 if (formContinue.ContinueInfo[ch].mode == FormContinue.ContinueMode.NEXTPROFILE)
                 {
-                    Program.mainUtils.ContinueNextCh(formContinue.ContinueInfo[ch].Channel);
+                    Program.ControlCenter.ContinueNextCh(formContinue.ContinueInfo[ch].Channel);
                 }
                 else if (formContinue.ContinueInfo[ch].mode == FormContinue.ContinueMode.FROMSEQNO)
                 {
-                    Program.mainUtils.ContinueCh(formContinue.ContinueInfo[ch].Channel, formContinue.ContinueInfo[ch].seqNo,
+                    Program.ControlCenter.ContinueAtCh(formContinue.ContinueInfo[ch].Channel, formContinue.ContinueInfo[ch].seqNo,
                                                 formContinue.ContinueInfo[ch].profileNo, formContinue.ContinueInfo[ch].repeatNo);
                 }
                 else if (formContinue.ContinueInfo[ch].mode == FormContinue.ContinueMode.STOP)
@@ -197,7 +197,7 @@ namespace BxTestExec
             Trace.WriteLine(string.Format("{0} [ACTION]        [Menu] I/O Configuration...", DateTime.Now.ToString("[yyyy-MM-dd] (HH:mm:ss.fff)")));
             // The reconnect notice is shown and disposed before the I/O configuration dialog
             // opens, so the user has read it before changing anything.
-            BxTestCond.FormDialog form = new BxTestCond.FormDialog(msgtxt.DIALOG_INFO, msgtxt.MSG_RECONNECT_INFO, 0, "Test Executive"); //alert:0
+            BxTestCond.FormDialog form = new BxTestCond.FormDialog(MelmeVo.msgtxt.DIALOG_INFO, msgtxt.MSG_RECONNECT_INFO, 0, "Test Executive"); //alert:0
             form.ShowDialog();
             form.Dispose();
             Program.config.ShowDialog();
@@ -261,22 +261,22 @@ namespace BxTestExec
 
                 switch (tabType)
                 {
-                    case ViewTypeGraph.Profile:
+                    case ViewTypeGraph.GT_PROF_ONE_CYCLE:
                         this.picProf.Invalidate();
                         break;
-                    case ViewTypeGraph.ProfileList:
+                    case ViewTypeGraph.GT_PROF_ALL:
                         this.picProfAll.Invalidate();
                         break;
-                    case ViewTypeGraph.SequenceList:
+                    case ViewTypeGraph.GT_SEQ_ALL:
                         this.picSeqAll.Invalidate();
                         break;
-                    case ViewTypeGraph.TestList:
+                    case ViewTypeGraph.GT_ALL:
                         this.picAll.Invalidate();
                         break;
-                    case ViewTypeGraph.Result:
+                    case ViewTypeGraph.GT_RESULT:
                         Program.mainUtils.UpDateFromForm(null, this.gridResult, null); // 強制リフレッシュ
                         break;
-                    case ViewTypeGraph.ExpVolt1:
+                    case ViewTypeGraph.GT_CELL_MONITOR:
                         Program.mainUtils.UpDateFromForm(null, this.uiExp1.dgvVolt, null); // 強制リフレッシュ
                         // A ColumnCount of 1 or less means the volt grid has no data columns, so
                         // the "none" panel is shown in its place. The same rule holds for uiExp2
@@ -290,7 +290,7 @@ namespace BxTestExec
                             this.uiExp1.VisiblePanelNone = false;
                         }
                         break;
-                    case ViewTypeGraph.ExpVolt2:
+                    case ViewTypeGraph.GT_CELL_MONITOR2:
                         Program.mainUtils.UpDateFromForm(null, this.uiExp2.dgvVolt, null); // 強制リフレッシュ
                         if (this.uiExp2.dgvVolt.ColumnCount <= 1)
                         {
@@ -301,7 +301,7 @@ namespace BxTestExec
                             this.uiExp2.VisiblePanelNone = false;
                         }
                         break;
-                    case ViewTypeGraph.ChamberMonitor:
+                    case ViewTypeGraph.GT_CHAMBER_MONITOR:
                         Program.mainUtils.UpDateFromForm(null, this.gridChamberMonitor, null); // 強制リフレッシュ
                         break;
                 }
@@ -312,18 +312,18 @@ namespace BxTestExec
                 this.formInfo.SelectedCondTabIndex = mode;
                 switch (mode)
                 {
-                    case ViewTypeCond.General:
+                    case ViewTypeCond.CT_CENE:
                         Program.mainUtils.UpDateCondForm(null, this.gridCondGene, null); // 強制リフレッシュ
                         break;
-                    case ViewTypeCond.TestCond:
+                    case ViewTypeCond.CT_COND:
                         Program.mainUtils.UpDateCondForm(null, this.gridCondition, null); // 強制リフレッシュ
                         break;
-                    case ViewTypeCond.GridSeqSelect:
+                    case ViewTypeCond.CT_SEQ:
                         this.DrawSeqCondition();
                         this.DrawProfCondition();
                         Program.mainUtils.UpDateCondForm(null, this.treeSequenceExe, null); // 強制リフレッシュ
                         break;
-                    case ViewTypeCond.SequenceSelect:
+                    case ViewTypeCond.CT_SEQ_BLOCK:
                         Condition condition = Program.ControlCenter.GetCondition(this.GetSelectChNo());
                         if (condition != null)
                         {
@@ -377,7 +377,7 @@ namespace BxTestExec
             // Profile editing is disabled while the channel is Busy, Pausing or Paused. The method
             // returns true only when editing is allowed, and returns false for no selection or an
             // empty channel slot.
-            if (pfxMode.State == PfxState.Busy || pfxMode.State == PfxState.Pausing || pfxMode.State == PfxState.Paused)
+            if (pfxMode.State == PfxState.RUN || pfxMode.State == PfxState.AFTER_SYNC || pfxMode.State == PfxState.PAUSE)
             {
                 contextProfEdit.Enabled = false;
                 contextMenuSeqTree.Enabled = false;
@@ -412,25 +412,25 @@ namespace BxTestExec
 
             switch (tabType)
             {
-                case ViewTypeCond.General:
+                case ViewTypeCond.CT_CENE:
                     Program.mainUtils.UpDateCondForm(null, this.gridCondGene, null); // 強制リフレッシュ
                     Program.mainUtils.resize_gridCondGene();//used to resize dgcondgene when selecttabIndexChanged
                     this.gridCondGene.ClearSelection();
                     break;
 
-                case ViewTypeCond.TestCond:
+                case ViewTypeCond.CT_COND:
                     Program.mainUtils.UpDateCondForm(null, this.gridCondition, null); // 強制リフレッシュ
                     Program.mainUtils.resize_gridCondition();
                     this.gridCondition.ClearSelection();
                     break;
 
-                case ViewTypeCond.GridSeqSelect:
+                case ViewTypeCond.CT_SEQ:
                     this.DrawSeqCondition();
                     this.DrawProfCondition();
                     Program.mainUtils.UpDateCondForm(null, this.treeSequenceExe, null); // 強制リフレッシュ
                     break;
 
-                case ViewTypeCond.SequenceSelect:
+                case ViewTypeCond.CT_SEQ_BLOCK:
                     Condition condition = Program.ControlCenter.GetCondition(this.GetSelectChNo());
                     if (condition != null)
                     {
@@ -464,12 +464,12 @@ namespace BxTestExec
             
             switch (tabType)
             {
-                case ViewTypeGraph.Result:
+                case ViewTypeGraph.GT_RESULT:
                     Program.mainUtils.UpDateFromForm(null, this.gridResult, null); // 強制リフレッシュ
                     Program.mainUtils.resize_gridResult();
                     this.gridResult.ClearSelection();
                     break;
-                case ViewTypeGraph.ExpVolt1:
+                case ViewTypeGraph.GT_CELL_MONITOR:
                     Program.mainUtils.UpDateFromForm(null, this.uiExp1.dgvVolt, null); // 強制リフレッシュ
                     if (this.uiExp1.dgvVolt.ColumnCount <= 1)
                     {
@@ -480,7 +480,7 @@ namespace BxTestExec
                         this.uiExp1.VisiblePanelNone = false;
                     }
                     break;
-                case ViewTypeGraph.ExpVolt2:
+                case ViewTypeGraph.GT_CELL_MONITOR2:
                     Program.mainUtils.UpDateFromForm(null, this.uiExp2.dgvVolt, null); // 強制リフレッシュ
                     if (this.uiExp2.dgvVolt.ColumnCount <= 1)
                     {
@@ -491,28 +491,28 @@ namespace BxTestExec
                         this.uiExp2.VisiblePanelNone = false;
                     }
                     break;
-                case ViewTypeGraph.ChamberMonitor:
+                case ViewTypeGraph.GT_CHAMBER_MONITOR:
                     Program.mainUtils.UpDateFromForm(null, this.gridChamberMonitor, null); // 強制リフレッシュ
                     Program.mainUtils.resize_gridchambermonitor();
                     this.gridChamberMonitor.ClearSelection();
                     break;
-                case ViewTypeGraph.Profile:
+                case ViewTypeGraph.GT_PROF_ONE_CYCLE:
                     this.picProf.Invalidate();
                     break;
-                case ViewTypeGraph.ProfileList:
+                case ViewTypeGraph.GT_PROF_ALL:
                     // UpDateFromForm builds the picture into the grProfAll buffer first.
                     // Invalidate then raises picProfAll_Paint, which only renders that buffer, so
                     // this call must come before Invalidate or the old image is painted. The
                     // sequence list and test list cases work the same way.
-                    Program.mainUtils.UpDateFromForm(this.picProfAll, null, grProfAll.Graphics, ViewTypeGraph.ProfileList); // picProfAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
+                    Program.mainUtils.UpDateFromForm(this.picProfAll, null, grProfAll.Graphics, ViewTypeGraph.GT_PROF_ALL); // picProfAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
                     this.picProfAll.Invalidate();
                     break;
-                case ViewTypeGraph.SequenceList:
-                    Program.mainUtils.UpDateFromForm(this.picSeqAll, null, grSeqAll.Graphics, ViewTypeGraph.SequenceList);  // picSeqAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
+                case ViewTypeGraph.GT_SEQ_ALL:
+                    Program.mainUtils.UpDateFromForm(this.picSeqAll, null, grSeqAll.Graphics, ViewTypeGraph.GT_SEQ_ALL);  // picSeqAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
                     this.picSeqAll.Invalidate();
                     break;
-                case ViewTypeGraph.TestList:
-                    Program.mainUtils.UpDateFromForm(this.picAll, null, grAll.Graphics, ViewTypeGraph.TestList);        // picAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
+                case ViewTypeGraph.GT_ALL:
+                    Program.mainUtils.UpDateFromForm(this.picAll, null, grAll.Graphics, ViewTypeGraph.GT_ALL);        // picAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
                     this.picAll.Invalidate();
                     break;
    
@@ -773,17 +773,17 @@ namespace BxTestExec
             // Each button shows one sequence view page and hides the other. Both then select the
             // GridSeqSelect index, and which page ends up at that index depends on how
             // _tabPageManager orders the visible pages.
-            this._tabPageManager.ChangeTabPageVisible((int)ViewTypeCond.SequenceSelect, true);
-            this._tabPageManager.ChangeTabPageVisible((int)ViewTypeCond.GridSeqSelect, false);
-            this.tabTestCond.SelectedIndex = (int)ViewTypeCond.GridSeqSelect;
+            this._tabPageManager.ChangeTabPageVisible((int)ViewTypeCond.CT_SEQ_BLOCK, true);
+            this._tabPageManager.ChangeTabPageVisible((int)ViewTypeCond.CT_SEQ, false);
+            this.tabTestCond.SelectedIndex = (int)ViewTypeCond.CT_SEQ;
         }
 
         private void toolStripSequenceTreeButton_Click(object sender, EventArgs e)
         {
             Trace.WriteLine(string.Format("{0} [ACTION]        [Sequence Tree] ボタン", DateTime.Now.ToString("[yyyy-MM-dd] (HH:mm:ss.fff)")));
-            this._tabPageManager.ChangeTabPageVisible((int)ViewTypeCond.GridSeqSelect, true);
-            this._tabPageManager.ChangeTabPageVisible((int)ViewTypeCond.SequenceSelect, false);
-            this.tabTestCond.SelectedIndex = (int)ViewTypeCond.GridSeqSelect;
+            this._tabPageManager.ChangeTabPageVisible((int)ViewTypeCond.CT_SEQ, true);
+            this._tabPageManager.ChangeTabPageVisible((int)ViewTypeCond.CT_SEQ_BLOCK, false);
+            this.tabTestCond.SelectedIndex = (int)ViewTypeCond.CT_SEQ;
         }
 
         /// <summary>
@@ -795,10 +795,12 @@ namespace BxTestExec
         {
             switch (pfxEvent.EventCode)
             {
-                case EventCode.Updated:
+                case EventCode.UPDATE_TIMER:
                     DrawSeqCondition();
                     DrawProfCondition();
                     bsBlock.ResetBindings(false);
+                    // チャンネルグリッドはモニタ値を描画時に読むので、毎回再描画する
+                    this.gridExecState.Invalidate();
                     long memory = System.GC.GetTotalMemory(false);
                     // GetTotalMemory(false) returns bytes without forcing a collection, so the
                     // figure may include garbage not yet collected. Dividing by 1048576 (1024 ×
@@ -816,15 +818,15 @@ namespace BxTestExec
                     // channel's tabs using the current cell. That handler does nothing when no
                     // cell is selected.
                     gridExecState_Click(null, null);    // 選択CHの更新
-                    Program.mainUtils.UpDateFromForm(this.picAll, null, grAll.Graphics, ViewTypeGraph.TestList); // picAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
+                    Program.mainUtils.UpDateFromForm(this.picAll, null, grAll.Graphics, ViewTypeGraph.GT_ALL); // picAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
                     this.picAll.Invalidate();
-                    Program.mainUtils.UpDateFromForm(this.picSeqAll, null, grSeqAll.Graphics, ViewTypeGraph.SequenceList);  // picSeqAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
+                    Program.mainUtils.UpDateFromForm(this.picSeqAll, null, grSeqAll.Graphics, ViewTypeGraph.GT_SEQ_ALL);  // picSeqAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
                     this.picSeqAll.Invalidate();
-                    Program.mainUtils.UpDateFromForm(this.picProfAll, null, grProfAll.Graphics, ViewTypeGraph.ProfileList); // picProfAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
+                    Program.mainUtils.UpDateFromForm(this.picProfAll, null, grProfAll.Graphics, ViewTypeGraph.GT_PROF_ALL); // picProfAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
                     this.picProfAll.Invalidate();
                     // The single profile graph is given a Graphics from CreateGraphics rather than
                     // a stored buffer; picProf_Paint redraws it again from its own PaintEventArgs.
-                    Program.mainUtils.UpDateFromForm(this.picProf, null, this.picProf.CreateGraphics(), ViewTypeGraph.Profile);
+                    Program.mainUtils.UpDateFromForm(this.picProf, null, this.picProf.CreateGraphics(), ViewTypeGraph.GT_PROF_ONE_CYCLE);
                     this.picProf.Invalidate();
                     break;
 
@@ -844,20 +846,20 @@ namespace BxTestExec
                         // While TotalCycle is below 3, every History event rebuilds and repaints
                         // the test list graph, even when another tab is shown. The sequence and
                         // profile list graphs below follow the same rule for their own counters.
-                        Program.mainUtils.UpDateFromForm(this.picAll, null, grAll.Graphics, ViewTypeGraph.TestList); // picAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
+                        Program.mainUtils.UpDateFromForm(this.picAll, null, grAll.Graphics, ViewTypeGraph.GT_ALL); // picAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
                         this.picAll.Invalidate();
                     }
                     // トータルシーケンスの最初のヒストリが送信されたタイミングで
                     if (pfxModel[chNo].LifeData.SeqAllCountProfile < 3)
                     {
-                        Program.mainUtils.UpDateFromForm(this.picSeqAll, null, grSeqAll.Graphics, ViewTypeGraph.SequenceList);  // picSeqAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
+                        Program.mainUtils.UpDateFromForm(this.picSeqAll, null, grSeqAll.Graphics, ViewTypeGraph.GT_SEQ_ALL);  // picSeqAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
                         this.picSeqAll.Invalidate();
 
                     }
                     // トータルプロファイルの最初のヒストリが送信されたタイミングで
                     if (pfxModel[chNo].LifeData.ProfNo < 3)
                     {
-                        Program.mainUtils.UpDateFromForm(this.picProfAll, null, grProfAll.Graphics, ViewTypeGraph.ProfileList); // picProfAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
+                        Program.mainUtils.UpDateFromForm(this.picProfAll, null, grProfAll.Graphics, ViewTypeGraph.GT_PROF_ALL); // picProfAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
                         this.picProfAll.Invalidate();
                     }
                     #endregion
@@ -890,16 +892,16 @@ namespace BxTestExec
 
             switch (tabType)
             {
-                case ViewTypeGraph.TestList:
-                    Program.mainUtils.UpDateFromForm(this.picAll, null, grAll.Graphics, ViewTypeGraph.TestList); // picAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
+                case ViewTypeGraph.GT_ALL:
+                    Program.mainUtils.UpDateFromForm(this.picAll, null, grAll.Graphics, ViewTypeGraph.GT_ALL); // picAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
                     this.picAll.Invalidate();
                     break;
-                case ViewTypeGraph.SequenceList:
-                    Program.mainUtils.UpDateFromForm(this.picSeqAll, null, grSeqAll.Graphics, ViewTypeGraph.SequenceList);  // picSeqAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
+                case ViewTypeGraph.GT_SEQ_ALL:
+                    Program.mainUtils.UpDateFromForm(this.picSeqAll, null, grSeqAll.Graphics, ViewTypeGraph.GT_SEQ_ALL);  // picSeqAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
                     this.picSeqAll.Invalidate();
                     break;
-                case ViewTypeGraph.ProfileList:
-                    Program.mainUtils.UpDateFromForm(this.picProfAll, null, grProfAll.Graphics, ViewTypeGraph.ProfileList); // picProfAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
+                case ViewTypeGraph.GT_PROF_ALL:
+                    Program.mainUtils.UpDateFromForm(this.picProfAll, null, grProfAll.Graphics, ViewTypeGraph.GT_PROF_ALL); // picProfAll.AccessibleDefaultActionDescriptionは強制リフレッシュ用
                     this.picProfAll.Invalidate();
                     break;
             }
@@ -927,7 +929,7 @@ namespace BxTestExec
                 // gridExecStateが未選択時は、xxx.CurrentCell == nullなので何もしないで抜ける
                 if (this.gridExecState.CurrentCell != null)
                 {
-                    Program.mainUtils.TimerUpDate();
+                    Program.ControlCenter.TimerUpDate();
                     // This assumes the grid rows and the bsChStatus list are in the same order,
                     // because the grid row index is used directly as the list index.
                     PfxControl.OperationMonitor opMonitor = (PfxControl.OperationMonitor)this.bsChStatus.List[this.gridExecState.CurrentCell.RowIndex];

@@ -377,38 +377,38 @@ namespace BxTestExec
       // The list is rebuilt from scratch. CycleTime is always first, followed by the checked
       // curves in a fixed order.
       formInfo.SelectedGraphColumnList.Clear();
-      formInfo.SelectedGraphColumnList.Add(SelectedColumn.CycleTime);
-      if(checkVoltage.Checked)     formInfo.SelectedGraphColumnList.Add(SelectedColumn.Voltage);
-      if(checkCurrent.Checked)     formInfo.SelectedGraphColumnList.Add(SelectedColumn.Current);
-      if(checkCapacity.Checked)    formInfo.SelectedGraphColumnList.Add(SelectedColumn.Capacity);
-      if(checkTemperature.Checked) formInfo.SelectedGraphColumnList.Add(SelectedColumn.EnvironmentTemperature);
-      if(checkCellVoltage.Checked)    formInfo.SelectedGraphColumnList.Add(SelectedColumn.CellMaxVoltage);
-      if(checkCellTemperature.Checked) formInfo.SelectedGraphColumnList.Add(SelectedColumn.CellMaxTemperature);
+      formInfo.SelectedGraphColumnList.Add(SelectedColumn.TIME);
+      if(checkVoltage.Checked)     formInfo.SelectedGraphColumnList.Add(SelectedColumn.VOLTAGE);
+      if(checkCurrent.Checked)     formInfo.SelectedGraphColumnList.Add(SelectedColumn.CURRENT);
+      if(checkCapacity.Checked)    formInfo.SelectedGraphColumnList.Add(SelectedColumn.CAPACITY_AH);
+      if(checkTemperature.Checked) formInfo.SelectedGraphColumnList.Add(SelectedColumn.TEMP);
+      if(checkCellVoltage.Checked)    formInfo.SelectedGraphColumnList.Add(SelectedColumn.CELL_VOLTAGE_MAX);
+      if(checkCellTemperature.Checked) formInfo.SelectedGraphColumnList.Add(SelectedColumn.CELL_TEMP_MAX);
 
-      if(checkAutoVoltage.Checked) custom.CustomDataList[2].IsAutoRange = MelmeVo.RangeMode.OnRange;
-      else                         custom.CustomDataList[2].IsAutoRange = MelmeVo.RangeMode.OffRange;
+      if(checkAutoVoltage.Checked) custom.CustomDataList[2].IsAutoRange = MelmeVo.RangeMode.RM_AUTO;
+      else                         custom.CustomDataList[2].IsAutoRange = MelmeVo.RangeMode.RM_FIX;
       // The ranges are written even when auto range is on. They come from the fields, so edits in
       // the text boxes only reach here after GraphMinMaxSetting has parsed them.
       custom.CustomDataList[2].AxisMin = MinVolt;
       custom.CustomDataList[2].AxisMax = MaxVolt;
-      if(checkAutoCurrent.Checked) custom.CustomDataList[6].IsAutoRange = MelmeVo.RangeMode.OnRange;
-      else                         custom.CustomDataList[6].IsAutoRange = MelmeVo.RangeMode.OffRange;
+      if(checkAutoCurrent.Checked) custom.CustomDataList[6].IsAutoRange = MelmeVo.RangeMode.RM_AUTO;
+      else                         custom.CustomDataList[6].IsAutoRange = MelmeVo.RangeMode.RM_FIX;
       custom.CustomDataList[6].AxisMin = MinCurr;
       custom.CustomDataList[6].AxisMax = MaxCurr;
-      if(checkAutoCapacity.Checked) custom.CustomDataList[12].IsAutoRange = MelmeVo.RangeMode.OnRange;
-      else                          custom.CustomDataList[12].IsAutoRange = MelmeVo.RangeMode.OffRange;
+      if(checkAutoCapacity.Checked) custom.CustomDataList[12].IsAutoRange = MelmeVo.RangeMode.RM_AUTO;
+      else                          custom.CustomDataList[12].IsAutoRange = MelmeVo.RangeMode.RM_FIX;
       custom.CustomDataList[12].AxisMin = MinCapa;
       custom.CustomDataList[12].AxisMax = MaxCapa;
-      if(checkAutoTemperature.Checked) custom.CustomDataList[7].IsAutoRange = MelmeVo.RangeMode.OnRange;
-      else                             custom.CustomDataList[7].IsAutoRange = MelmeVo.RangeMode.OffRange;
+      if(checkAutoTemperature.Checked) custom.CustomDataList[7].IsAutoRange = MelmeVo.RangeMode.RM_AUTO;
+      else                             custom.CustomDataList[7].IsAutoRange = MelmeVo.RangeMode.RM_FIX;
       custom.CustomDataList[7].AxisMin = MinTemp;
       custom.CustomDataList[7].AxisMax = MaxTemp;
-      if(checkAutoCelVoltage.Checked) custom.CustomDataList[5].IsAutoRange = MelmeVo.RangeMode.OnRange;
-      else             custom.CustomDataList[5].IsAutoRange = MelmeVo.RangeMode.OffRange;
+      if(checkAutoCelVoltage.Checked) custom.CustomDataList[5].IsAutoRange = MelmeVo.RangeMode.RM_AUTO;
+      else             custom.CustomDataList[5].IsAutoRange = MelmeVo.RangeMode.RM_FIX;
       custom.CustomDataList[5].AxisMin = MinCelVolt;
       custom.CustomDataList[5].AxisMax = MaxCelVolt;
-      if(checkAutoCelTemperature.Checked) custom.CustomDataList[10].IsAutoRange = MelmeVo.RangeMode.OnRange;
-      else             custom.CustomDataList[10].IsAutoRange = MelmeVo.RangeMode.OffRange;
+      if(checkAutoCelTemperature.Checked) custom.CustomDataList[10].IsAutoRange = MelmeVo.RangeMode.RM_AUTO;
+      else             custom.CustomDataList[10].IsAutoRange = MelmeVo.RangeMode.RM_FIX;
       custom.CustomDataList[10].AxisMin = MinCelTemp;
       custom.CustomDataList[10].AxisMax = MaxCelTemp;
     }
@@ -1168,7 +1168,6 @@ namespace BxTestExec
         this.tabPage1.Controls.Add(this.graphSettingInit);
         this.tabPage1.Controls.Add(this.groupBox2);
         this.tabPage1.Controls.Add(this.groupBox1);
-        this.epFormat.SetIconAlignment(this.tabPage1, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPage1.IconAlignment"))));
         this.tabPage1.Name = "tabPage1";
         this.tabPage1.UseVisualStyleBackColor = true;
         // 
@@ -1632,7 +1631,6 @@ namespace BxTestExec
         this.tabPage2.Controls.Add(this.label7);
         this.tabPage2.Controls.Add(this.labelChamber);
         this.tabPage2.Controls.Add(this.groupBoxChamber);
-        this.epFormat.SetIconAlignment(this.tabPage2, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPage2.IconAlignment"))));
         this.tabPage2.Name = "tabPage2";
         this.tabPage2.UseVisualStyleBackColor = true;
         // 
@@ -1706,7 +1704,6 @@ namespace BxTestExec
         this.CreateTextTab.Controls.Add(this.labelCreateTxt);
         this.CreateTextTab.Controls.Add(this.groupCreatTxt);
         this.CreateTextTab.Controls.Add(this.TextSaveCheckBox);
-        this.epFormat.SetIconAlignment(this.CreateTextTab, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("CreateTextTab.IconAlignment"))));
         this.CreateTextTab.Name = "CreateTextTab";
         this.CreateTextTab.UseVisualStyleBackColor = true;
         // 
@@ -1806,7 +1803,6 @@ namespace BxTestExec
         this.tabPage4.Controls.Add(this.label25);
         this.tabPage4.Controls.Add(this.label26);
         this.tabPage4.Controls.Add(this.label27);
-        this.epFormat.SetIconAlignment(this.tabPage4, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPage4.IconAlignment"))));
         this.tabPage4.Name = "tabPage4";
         this.tabPage4.UseVisualStyleBackColor = true;
         // 
@@ -1848,7 +1844,6 @@ namespace BxTestExec
         resources.ApplyResources(this.tabPage3, "tabPage3");
         this.tabPage3.Controls.Add(this.groupBox5);
         this.tabPage3.Controls.Add(this.groupBox3);
-        this.epFormat.SetIconAlignment(this.tabPage3, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("tabPage3.IconAlignment"))));
         this.tabPage3.Name = "tabPage3";
         this.tabPage3.UseVisualStyleBackColor = true;
         // 

@@ -111,8 +111,8 @@ public partial class FormPause : Form {
                 gridPauseFrame.Rows[j].Cells[4].Value = msgtxt.FPAUSE_PAUSE;
 
                 //入力の可/不可
-                if (ChList[i].State == PfxState.Testing || ChList[i].State == PfxState.TestingReConnectAPLC ||
-                    ChList[i].State == PfxState.TestingPause || ChList[i].State == PfxState.TestingPauseCancel) {
+                if (ChList[i].State == PfxState.RUN || ChList[i].State == PfxState.BEFORE_SYNC ||
+                    ChList[i].State == PfxState.PAUSE || ChList[i].State == PfxState.AFTER_SYNC) {
                     // Only Testing, TestingReConnectAPLC, TestingPause and TestingPauseCancel rows
                     // stay editable. The right-click menu and IsAllNChk skip every other row.
                     gridPauseFrame.Rows[j].ReadOnly = false;

@@ -107,31 +107,31 @@ namespace BxTestExec
                 // exact strings. A chamber in alarm stop, or not allowed by CanUseChamber, is left
                 // out and cannot be picked.
                 Column2.Items.Add("None");
-                if (Program.ControlCenter.GroupList[0].ChamberState != ChamberState.ChamberAlmStop && Program.CanUseChamber[0])
+                if (Program.ControlCenter.GroupList[0].ChamberState != ChamberState.ALM && Program.CanUseChamber[0])
                 {
                     Column2.Items.Add("Chamber 1");
                 }
-                if (Program.ControlCenter.GroupList[1].ChamberState != ChamberState.ChamberAlmStop && Program.CanUseChamber[1])
+                if (Program.ControlCenter.GroupList[1].ChamberState != ChamberState.ALM && Program.CanUseChamber[1])
                 {
                     Column2.Items.Add("Chamber 2");
                 }
-                if (Program.ControlCenter.GroupList[2].ChamberState != ChamberState.ChamberAlmStop && Program.CanUseChamber[2])
+                if (Program.ControlCenter.GroupList[2].ChamberState != ChamberState.ALM && Program.CanUseChamber[2])
                 {
                     Column2.Items.Add("Chamber 3");
                 }
-                if (Program.ControlCenter.GroupList[3].ChamberState != ChamberState.ChamberAlmStop && Program.CanUseChamber[3])
+                if (Program.ControlCenter.GroupList[3].ChamberState != ChamberState.ALM && Program.CanUseChamber[3])
                 {
                     Column2.Items.Add("Chamber 4");
                 }
-                if (Program.ControlCenter.GroupList[4].ChamberState != ChamberState.ChamberAlmStop && Program.CanUseChamber[4])
+                if (Program.ControlCenter.GroupList[4].ChamberState != ChamberState.ALM && Program.CanUseChamber[4])
                 {
                     Column2.Items.Add("Chamber 5");
                 }
-                if (Program.ControlCenter.GroupList[5].ChamberState != ChamberState.ChamberAlmStop && Program.CanUseChamber[5])
+                if (Program.ControlCenter.GroupList[5].ChamberState != ChamberState.ALM && Program.CanUseChamber[5])
                 {
                     Column2.Items.Add("Chamber 6");
                 }
-                if (Program.ControlCenter.GroupList[6].ChamberState != ChamberState.ChamberAlmStop && Program.CanUseChamber[6])
+                if (Program.ControlCenter.GroupList[6].ChamberState != ChamberState.ALM && Program.CanUseChamber[6])
                 {
                     Column2.Items.Add("Chamber 7");
                 }
@@ -273,7 +273,7 @@ namespace BxTestExec
                 row.Cells[6].Value = this.startSet[i].bHiPriority ? this.imageFlag.Images[1] : this.imageFlag.Images[0];
 
                 //停止中のチャンネルのみ選択可能とする
-                if (ChList[i].State == PfxState.Stop || ChList[i].State == PfxState.Idle)
+                if (ChList[i].State == PfxState.END || ChList[i].State == PfxState.IDLE)
                 {
                     bSelectable = true;
                     row.ReadOnly = false;
@@ -335,7 +335,7 @@ namespace BxTestExec
                     if ((bool)this.gridRecoveryFrame.Rows[i].Cells[0].Value == true)
                     {
                         lifeData = new LifeData(resultfilepath[_ChListRecoveryGrid[i].ChNo],
-                                Program.dbE, null, DBOpenMode.Copy);
+                                Program.dbE, null, DBOpenMode.Recover);
 
                         // After the loop, Ch, Chamber and LifeData hold the values of the last
                         // checked row only.
@@ -660,12 +660,12 @@ namespace BxTestExec
                     // the chamber state check.
                     if (n >= 0)
                     {
-                        if (Program.ControlCenter.GetChamberState(n) == ChamberState.ChamberAlmStop)
+                        if (Program.ControlCenter.GetChamberState(n) == ChamberState.ALM)
                         {
                             this.RecoveryTextContent.Text = msgtxt.MEG_FSTART_CHAMBER_ALM;
                             return;
                         }
-                        else if (Program.ControlCenter.GetChamberState(n) != ChamberState.ChamberIdle)
+                        else if (Program.ControlCenter.GetChamberState(n) != ChamberState.IDLE)
                         {
                             this.RecoveryTextContent.Text = msgtxt.MEG_FSTART_CHAMBER_RUNSTATUS;
                             return;

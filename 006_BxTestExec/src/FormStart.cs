@@ -551,12 +551,12 @@ namespace BxTestExec
                     {
                         // An alarm is tested first so it gets its own message. Any other state
                         // except Stop blocks the start as running.
-                        if (Program.ControlCenter.GetChamberState(temp) == ChamberState.Alm)
+                        if (Program.ControlCenter.GetChamberState(temp) == ChamberState.ALM)
                         {
                             this.StartTextContent.Text = msgtxt.MEG_FSTART_CHAMBER_ALM;
                             return;
                         }
-                        else if (Program.ControlCenter.GetChamberState(temp) != ChamberState.Stop)
+                        else if (Program.ControlCenter.GetChamberState(temp) != ChamberState.IDLE)
                         {
                             this.StartTextContent.Text = msgtxt.MEG_FSTART_CHAMBER_RUNSTATUS;
                             return;

@@ -108,9 +108,9 @@ namespace BxTestExec
 
                     // Only these states can be stopped. All other rows are read-only and shown in
                     // silver.
-                    if( (ChList[no].State == PfxControl.PfxState.TEST) ||
-                        (ChList[no].State == PfxControl.PfxState.PURGE) ||
-                        (ChList[no].State == PfxControl.PfxState.STEP3) ||
+                    if( (ChList[no].State == PfxControl.PfxState.RUN) ||
+                        (ChList[no].State == PfxControl.PfxState.BEFORE_SYNC) ||
+                        (ChList[no].State == PfxControl.PfxState.AFTER_SYNC) ||
                         (ChList[no].State == PfxControl.PfxState.PAUSE))
                     {
                         gridStopFrame.Rows[rowcnt].ReadOnly = false;

@@ -16,13 +16,13 @@ using ConditionModel;
 using BxTestCond;
 using BxTestExec.Properties;
 using Ivi.Visa.Interop;
-using Kikusui.B2kStdChamberInterface.Interop;
+using Dorvatix.B2kStdChamberInterface.Interop;
 
 namespace BxTestExec
 {
     public partial class FormSystemConfig : Form
     {
-        private string m_VoltRangeFile = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Northwind\SD007-BPC_V2\VoltRange.xml";
+        private string m_VoltRangeFile = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Dorvatix\SD007-BPC_V2\VoltRange.xml";
 
         //------ Constructor ------
         public FormSystemConfig()
@@ -84,7 +84,7 @@ namespace BxTestExec
         }
 
         //-------------- Private method ----------------
-        private static  string spAppData = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Northwind\SD007-BPC_V2\addr.bin";
+        private static  string spAppData = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Dorvatix\SD007-BPC_V2\addr.bin";
 
         private class ChamberLastTemp
         {
@@ -337,7 +337,7 @@ namespace BxTestExec
 
         private void SaveVoltRange()
         {
-            string DirPath = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Northwind\SD007-BPC_V2";
+            string DirPath = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Dorvatix\SD007-BPC_V2";
 
             if (Directory.Exists(DirPath) == false)
             {
@@ -790,7 +790,7 @@ namespace BxTestExec
                     
                     // A direct address counts as found only if this connect check opens without an
                     // IO error. Otherwise the channel reports null, just as a failed search does.
-                    PfxSocket pfxSocket = new PfxSocket(i, DirectSrarch[i], 1, EChSpyTargetType.CONNECTCHECK, m_Spy[i]); 
+                    PfxSocket pfxSocket = new PfxSocket(i, DirectSrarch[i], 1, EChSpyTargetType.PFX, m_Spy[i]); 
                     if (pfxSocket.IOError == false)
                     {
                         adr = DirectSrarch[i];
@@ -1334,7 +1334,7 @@ namespace BxTestExec
         {
             IPAddressBackup ipAddressBackup;
 
-            string p = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Northwind\SD007-BPC_V2\IPAddr.xml";
+            string p = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Dorvatix\SD007-BPC_V2\IPAddr.xml";
 
             try
             {
@@ -1356,7 +1356,7 @@ namespace BxTestExec
 
         private void WriteAddressInfo(IPAddressBackup ipAddressBackup)
         {
-            string p = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Northwind\SD007-BPC_V2\IPAddr.xml";
+            string p = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Dorvatix\SD007-BPC_V2\IPAddr.xml";
 
             try
             {

@@ -160,8 +160,8 @@ namespace BxTestExec
                 }
 
                 // check only when channel is finished or initial state
-                if ((ChList[i].State == PfxControl.PfxState.CONDITION_FINISH)
-                    || (ChList[i].State == PfxControl.PfxState.INITIAL))
+                if ((ChList[i].State == PfxControl.PfxState.END)
+                    || (ChList[i].State == PfxControl.PfxState.IDLE))
                 {
                     // Both flags are set by the same condition, so the status message and the
                     // start button always agree: at least one idle or finished channel is needed.
@@ -221,19 +221,19 @@ namespace BxTestExec
                 chamberName.Items.Add("None");
                 // A chamber is offered only when its state is known and its use is allowed;
                 // GroupList and CanUseChamber must each have at least 7 entries.
-                if ((Program.ControlCenter.GroupList[0].ChamberState != PfxControl.ChamberState.UNKNOWN) && Program.CanUseChamber[0])
+                if ((Program.ControlCenter.GroupList[0].ChamberState != PfxControl.ChamberState.ALM) && Program.CanUseChamber[0])
                     chamberName.Items.Add("Chamber 1");
-                if ((Program.ControlCenter.GroupList[1].ChamberState != PfxControl.ChamberState.UNKNOWN) && Program.CanUseChamber[1])
+                if ((Program.ControlCenter.GroupList[1].ChamberState != PfxControl.ChamberState.ALM) && Program.CanUseChamber[1])
                     chamberName.Items.Add("Chamber 2");
-                if ((Program.ControlCenter.GroupList[2].ChamberState != PfxControl.ChamberState.UNKNOWN) && Program.CanUseChamber[2])
+                if ((Program.ControlCenter.GroupList[2].ChamberState != PfxControl.ChamberState.ALM) && Program.CanUseChamber[2])
                     chamberName.Items.Add("Chamber 3");
-                if ((Program.ControlCenter.GroupList[3].ChamberState != PfxControl.ChamberState.UNKNOWN) && Program.CanUseChamber[3])
+                if ((Program.ControlCenter.GroupList[3].ChamberState != PfxControl.ChamberState.ALM) && Program.CanUseChamber[3])
                     chamberName.Items.Add("Chamber 4");
-                if ((Program.ControlCenter.GroupList[4].ChamberState != PfxControl.ChamberState.UNKNOWN) && Program.CanUseChamber[4])
+                if ((Program.ControlCenter.GroupList[4].ChamberState != PfxControl.ChamberState.ALM) && Program.CanUseChamber[4])
                     chamberName.Items.Add("Chamber 5");
-                if ((Program.ControlCenter.GroupList[5].ChamberState != PfxControl.ChamberState.UNKNOWN) && Program.CanUseChamber[5])
+                if ((Program.ControlCenter.GroupList[5].ChamberState != PfxControl.ChamberState.ALM) && Program.CanUseChamber[5])
                     chamberName.Items.Add("Chamber 6");
-                if ((Program.ControlCenter.GroupList[6].ChamberState != PfxControl.ChamberState.UNKNOWN) && Program.CanUseChamber[6])
+                if ((Program.ControlCenter.GroupList[6].ChamberState != PfxControl.ChamberState.ALM) && Program.CanUseChamber[6])
                     chamberName.Items.Add("Chamber 7");
 
                 // Change combobox

@@ -140,9 +140,9 @@ namespace BxTestExec.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap Kikusui {
+        internal static System.Drawing.Bitmap Dorvatix {
             get {
-                object obj = ResourceManager.GetObject("Kikusui", resourceCulture);
+                object obj = ResourceManager.GetObject("Dorvatix", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }

@@ -1,0 +1,249 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using ConditionModel;
+using MelmeVo;
+using MelmeVo.ChSpy;
+using Microsoft.CSharp;
+using PfxControl;
+using ResultModel;
+using Xunit;
+
+namespace Tests
+{
+    // These tests talk to stand-in PFX units (stubs/PfxUnit) on loopback addresses and find them by
+    // broadcast, so the test run has to be started inside its own network namespace:
+    //   unshare -n sh -c 'ip link set lo up; ip route add default dev lo; <dotnet test ...>'
+    // Each job runs in a child mono process (see ResultModelTests): result files need
+    // ResultBase.mdb beside the executable and a fresh ApplicationData.
+    public class PfxControlTests
+    {
+        static string Bin
+        {
+            get { return AppDomain.CurrentDomain.BaseDirectory; }
+        }
+
+        static string MainBin
+        {
+            get { return Path.GetFullPath(Path.Combine(Bin, "..", "..", "bin")); }
+        }
+
+        static void AssertInNamespace()
+        {
+            Assert.True(NetworkInterface.GetAllNetworkInterfaces().All(n => n.NetworkInterfaceType == NetworkInterfaceType.Loopback),
+                "start the test run inside a network namespace (unshare -n, README)");
+        }
+
+        // Starts the stand-in units and waits until each one reports that it listens.
+        static Process StartUnits(string args)
+        {
+            var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(MainBin, "PfxUnitStandIn.exe") + "\" " + args)
+            {
+                RedirectStandardOutput = true, UseShellExecute = false
+            };
+            Process p = Process.Start(psi);
+            int units = args.Split(' ').Count(a => a.Contains("=127."));
+            for (int i = 0; i < units; i++)
+            {
+                Assert.StartsWith("PFX unit", p.StandardOutput.ReadLine());
+            }
+            return p;
+        }
+
+        static string RunAsProgram(string job, string dir)
+        {
+            string exe = Path.Combine(Bin, "PfxControlProgram.exe");
+            if (!File.Exists(exe))
+            {
+                var cp = new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe };
+                cp.ReferencedAssemblies.Add(Path.Combine(Bin, "Tests.dll"));
+                var r = new CSharpCodeProvider().CompileAssemblyFromSource(cp,
+                    "class P { static void Main(string[] a) { System.Console.Write(typeof(Tests.PfxControlTests).GetMethod(a[0]).Invoke(null, new object[] { a[1] })); } }");
+                Assert.False(r.Errors.HasErrors);
+            }
+            var psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + job + " \"" + dir + "\"")
+            {
+                RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false
+            };
+            psi.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(dir, "appdata");
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            psi.EnvironmentVariables["LD_LIBRARY_PATH"] = MainBin;
+            using (var p = Process.Start(psi))
+            {
+                string output = p.StandardOutput.ReadToEnd();
+                string error = p.StandardError.ReadToEnd();
+                Assert.True(p.WaitForExit(120000), "job did not end");
+                Assert.True(p.ExitCode == 0, error);
+                return output;
+            }
+        }
+
+        static string TempDir()
+        {
+            string d = Path.Combine(Path.GetTempPath(), "pfxcontrol-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(d, "appdata", "Dorvatix", "SD007-BPC_V2"));
+            return d;
+        }
+
+        // As BxTestExec does at start and in its system configuration: search the channels, make
+        // the ControlCenter with the found addresses and connect each found channel.
+        static ControlCenter Connect(params int[] chs)
+        {
+            IPAddress[] adr = new IPAddress[GlobalInfo.MaxCh];
+            foreach (int ch in chs)
+            {
+                adr[ch] = BxTestExec.Search.DoSearch(ch + 1);
+            }
+            var cc = new ControlCenter(new BindingSource(), new dao.DBEngineClass(), adr, enumALMSYNC.ALM, new ToolStripStatusLabel());
+            cc.CreateTextInfo = new CTextOutputter { makeGVFiles = true };
+            foreach (int ch in chs)
+            {
+                cc.MakeCh(new CChSpyClient(ch + 1), ch, adr[ch], null, "None");
+            }
+            return cc;
+        }
+
+        // A condition of one sequence with a CC charge and a CC discharge profile, saved and read
+        // back as the test executive loads a condition file, then started on the channel.
+        static void Start(ControlCenter cc, int ch, string dir)
+        {
+            Condition cond = new Condition(false, false, false);
+            cond.FullPath = Path.Combine(dir, "Run" + ch + ".xml");
+            cond.sequence.insertSeq(0, "SeqA");
+            SeqNo seq = cond.sequence.seqNo[0];
+            seq.setBindingSource(new BindingSource());
+            seq.insertProfile(0, new ProfileChgCC(cond.Pfx2500Info), new ChamberProfile(1, cond.Pfx2500Info));
+            seq.insertProfile(1, new ProfileDisCC(cond.Pfx2500Info), new ChamberProfile(2, cond.Pfx2500Info));
+            cc.MakeCh(ch, cond, "None", false);
+            cc.StartCh(ch);
+        }
+
+        // The main form's timer: one TimerUpDate every 200 ms until the condition holds.
+        static void Tick(ControlCenter cc, Func<bool> until)
+        {
+            for (int i = 0; i < 150 && !until(); i++)
+            {
+                cc.TimerUpDate();
+                Thread.Sleep(200);
+            }
+        }
+
+        // The run's results as the viewer reads them back from its .BPCL3.
+        static string Results(PfxModel model)
+        {
+            string bpcl = model.LifeData.BpclFilePath;
+            model.LifeData.Dispose();
+            LifeData view = new LifeData(bpcl, new dao.DBEngineClass());
+            string s = string.Join(", ", view.resultData.Select(r =>
+                string.Format("{0} {1}", r.sProfileKind, r.KiCapacity.ToDouble() > 0 ? "Ah" : "0")));
+            view.Dispose();
+            return s;
+        }
+
+        public static string RunJob(string dir)
+        {
+            ControlCenter cc = Connect(0, 1);
+            Start(cc, 0, dir);
+            Start(cc, 1, dir);
+            Tick(cc, () => cc.GetPfxState(0) == PfxState.END && cc.GetPfxState(1) == PfxState.END);
+            var sb = new StringBuilder();
+            for (int ch = 0; ch < 2; ch++)
+            {
+                PfxModel m = cc.GetPfxModel(ch);
+                sb.AppendFormat("Ch{0} {1} {2}: {3}\n", ch + 1, m.State, cc.getOperationMonitor(ch).Status, Results(m));
+            }
+            return sb.ToString();
+        }
+
+        public static string PauseContinueStopJob(string dir)
+        {
+            ControlCenter cc = Connect(2);
+            PfxModel m = cc.GetPfxModel(2);
+            OperationMonitor mon = cc.getOperationMonitor(2);
+            var sb = new StringBuilder();
+            Start(cc, 2, dir);
+            Tick(cc, () => mon.Status == "Charge");
+            cc.PauseCh(2);
+            // The unit holds the profile: its elapsed time stands still.
+            int n = 0;
+            Tick(cc, () => n++ == 3);
+            string held = m.Mon2Block.KiElapsedTime.Text;
+            Tick(cc, () => n++ == 6);
+            sb.AppendFormat("{0} {1} {2} {3}\n", m.State, m.Mon2Block.MonStataus2.Text, m.CycleNo, m.Mon2Block.KiElapsedTime.Text == held);
+            // Continue from the next profile: the paused charge ends and the discharge runs.
+            cc.ContinueNextCh(2);
+            Tick(cc, () => mon.Status == "Discharge");
+            sb.AppendFormat("{0} {1} {2}\n", m.State, mon.Status, m.CycleNo);
+            cc.StopCh(2);
+            sb.AppendFormat("{0} {1} {2} {3}\n", m.State, mon.Status, m.GetPropRunSts(), Results(m));
+            return sb.ToString();
+        }
+
+        public static string LostUnitJob(string dir)
+        {
+            ControlCenter cc = Connect(3);
+            OperationMonitor mon = cc.getOperationMonitor(3);
+            Start(cc, 3, dir);
+            Tick(cc, () => mon.Status == "Charge");
+            // The unit goes away: the channel reports the I/O error and is disconnected.
+            Process.GetProcessById(int.Parse(File.ReadAllText(Path.Combine(dir, "unit.pid")))).Kill();
+            Tick(cc, () => cc.GetPfxModel(3) == null);
+            return string.Format("{0} {1} {2}", cc.GetPfxModel(3) == null, mon.Status, mon.IOErr);
+        }
+
+        [Fact]
+        public void TwoUnitsRunAConditionToTheEnd()
+        {
+            AssertInNamespace();
+            using (Process units = StartUnits("--profile-sec 1 1=127.0.0.11 2=127.0.0.12"))
+            {
+                try
+                {
+                    Assert.Equal("Ch1 END Finish: CC charge Ah, CC discharge Ah\n" +
+                                 "Ch2 END Finish: CC charge Ah, CC discharge Ah\n", RunAsProgram("RunJob", TempDir()));
+                }
+                finally
+                {
+                    units.Kill();
+                }
+            }
+        }
+
+        [Fact]
+        public void PauseContinueAndStopActOnARunningChannel()
+        {
+            AssertInNamespace();
+            using (Process units = StartUnits("--profile-sec 60 3=127.0.0.13"))
+            {
+                try
+                {
+                    Assert.Equal("PAUSE Pause 0 True\nRUN Discharge 1\nEND Finish(Stop) False CC charge Ah, CC discharge Ah\n",
+                                 RunAsProgram("PauseContinueStopJob", TempDir()));
+                }
+                finally
+                {
+                    units.Kill();
+                }
+            }
+        }
+
+        [Fact]
+        public void ALostUnitDisconnectsItsChannel()
+        {
+            AssertInNamespace();
+            string dir = TempDir();
+            using (Process units = StartUnits("--profile-sec 60 4=127.0.0.14"))
+            {
+                File.WriteAllText(Path.Combine(dir, "unit.pid"), units.Id.ToString());
+                Assert.Equal("True IOErr True", RunAsProgram("LostUnitJob", dir));
+            }
+        }
+    }
+}
