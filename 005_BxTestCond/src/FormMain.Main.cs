@@ -471,9 +471,12 @@ namespace BxTestCond
 				{
 					// 分割位置はタブが初めて出たとき（大きさが決まってから）に合わせる
 					bSequenceLayout = true;
-					splitContainer3.SplitterDistance = Math.Min(240, splitContainer3.Width / 4);
-					splitContainer1.SplitterDistance = splitContainer1.Height * 2 / 5;
-					splitContainer2.SplitterDistance = splitContainer2.Height / 2;
+					this.BeginInvoke((MethodInvoker)delegate
+					{
+						splitContainer3.SplitterDistance = Math.Min(240, splitContainer3.Width / 4);
+						splitContainer1.SplitterDistance = splitContainer1.Height * 2 / 5;
+						splitContainer2.SplitterDistance = splitContainer2.Height / 2;
+					});
 				}
 				mu.resize_gridSequence();
 				mu.resize_gridProfile();

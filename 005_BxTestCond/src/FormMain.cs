@@ -271,7 +271,14 @@ namespace BxTestCond
 				this.Close();
 				return;
 			}
+			this.NewProject();
+		}
 
+		/// <summary>
+		/// New after the licence check: confirm, pick the model, start an empty condition.
+		/// </summary>
+		private void NewProject()
+		{
 			bool bChg = false;
 			if ((cond_bk != null) && (!Program.Condition.Equals(cond_bk)))
 				bChg = true;

@@ -275,7 +275,7 @@ namespace BxTestCond
         {
             // The last state is saved under the per-user application data folder, using the same
             // routine as a normal save.
-            string savePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Kikusui\SD007-BPC_V2\LastState2.xml";
+            string savePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Dorvatix\SD007-BPC_V2\LastState2.xml";
             saveTestCondition(savePath);
         }
 

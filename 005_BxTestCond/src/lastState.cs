@@ -26,7 +26,7 @@ namespace BxTestCond
             string sLocalAppDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             // The folder below ApplicationData is not created here; if it does not exist the
             // XmlTextWriter constructor throws and nothing is written.
-            string sPath = sLocalAppDataFolder + @"\Kikusui\SD007-BPC_V2\DefaultState.xml";
+            string sPath = sLocalAppDataFolder + @"\Dorvatix\SD007-BPC_V2\DefaultState.xml";
             // This writer has no try/catch, so any failure after the file is opened leaves a
             // truncated file and the handle open until finalization.
             System.Xml.XmlTextWriter writer = new System.Xml.XmlTextWriter(sPath, System.Text.Encoding.UTF8);
@@ -54,7 +54,7 @@ namespace BxTestCond
         public static void readLastStateXml(FormMain mm)
         {
             string sLocalAppDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string sPath = sLocalAppDataFolder + @"\Kikusui\SD007-BPC_V2\LastState2.xml";
+            string sPath = sLocalAppDataFolder + @"\Dorvatix\SD007-BPC_V2\LastState2.xml";
             // A missing file is the normal first-run case; the protection settings then keep
             // whatever values they already hold.
             if (!File.Exists(sPath))
@@ -311,7 +311,7 @@ namespace BxTestCond
         {
             // 保存場所決定
             string sLocalAppDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string sPath = sLocalAppDataFolder + @"\Kikusui\SD007-BPC_V2\ComboList.xml";
+            string sPath = sLocalAppDataFolder + @"\Dorvatix\SD007-BPC_V2\ComboList.xml";
             System.Xml.XmlTextWriter writer = new System.Xml.XmlTextWriter(sPath, System.Text.Encoding.UTF8);
             int i;
             string sLabel = "";
@@ -455,7 +455,7 @@ namespace BxTestCond
         {
             // 読込場所決定
             string sLocalAppDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string sPath = sLocalAppDataFolder + @"\Kikusui\SD007-BPC_V2\ComboList.xml";
+            string sPath = sLocalAppDataFolder + @"\Dorvatix\SD007-BPC_V2\ComboList.xml";
             if (!File.Exists(sPath))
             {
                 // ファイルが無い場合
@@ -711,7 +711,7 @@ namespace BxTestCond
         {
             // 保存場所決定
             string sLocalAppDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string sPath = sLocalAppDataFolder + @"\Kikusui\SD007-BPC_V2\ProfComboList.xml";
+            string sPath = sLocalAppDataFolder + @"\Dorvatix\SD007-BPC_V2\ProfComboList.xml";
             System.Xml.XmlTextWriter writer = new System.Xml.XmlTextWriter(sPath, System.Text.Encoding.UTF8);
             int i;
             string sLabel = "";

@@ -808,11 +808,11 @@ namespace BxTestExec
             }
             try
             {
-                Process.Start(Application.StartupPath + @"\BxTestCond.exe", "\"" + condition.FullPath + "\"");
+                Process.Start(Path.Combine(Application.StartupPath, "BxTestCond.exe"), "\"" + condition.FullPath + "\"");
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message + Application.StartupPath + @"\BxTestCond.exe " + condition.FullPath);
+                MessageBox.Show(ex.Message + " " + Path.Combine(Application.StartupPath, "BxTestCond.exe") + " " + condition.FullPath);
             }
         }
 

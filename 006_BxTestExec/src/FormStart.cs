@@ -914,7 +914,7 @@ namespace BxTestExec
             {
                 // The path is quoted so that file names with spaces reach the editor as one
                 // argument.
-                Process prog = Process.Start(Application.StartupPath + @"\BxTestCond.exe", "\"" + sFileName + "\"");
+                Process prog = Process.Start(Path.Combine(Application.StartupPath, "BxTestCond.exe"), "\"" + sFileName + "\"");
             }
             catch (Exception ex)
             {

@@ -1105,7 +1105,8 @@ namespace PfxControl
 			get { return _FinishBy; }
 		}
 
-		public MonData2Block Mon2Block
+		// Read through IMonData, as OperationMonitor reads SocImage: the block's own SocImage is empty.
+		public IMonData Mon2Block
 		{
 			get { return _Mon2Block; }
 		}

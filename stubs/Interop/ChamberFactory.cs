@@ -130,26 +130,19 @@ namespace Dorvatix.ChamberFactory.Interop
         private readonly SocketChamberController _controller;
         private double _temp;
         private double _humid = -1;
-        private double _tempMon;
-        private double _humidMon = -1;
 
         internal SocketChamber(SocketChamberController controller)
         {
             _controller = controller;
         }
 
-        // Reads do not throw: a chamber that does not answer keeps its last values and shows it
-        // in Status.
         public int Status { get; private set; }
 
         public double TempMon
         {
             get
             {
-                string reply = Query("TEMP?");
-                if (reply != null)
-                    _tempMon = FirstField(reply);
-                return _tempMon;
+                return FirstField(Query("TEMP?"));
             }
         }
 
@@ -158,9 +151,7 @@ namespace Dorvatix.ChamberFactory.Interop
             get
             {
                 string reply = Query("HUMI?");
-                if (reply != null)
-                    _humidMon = reply.Contains("NA:") ? -1 : FirstField(reply);
-                return _humidMon;
+                return reply.Contains("NA:") ? -1 : FirstField(reply);
             }
         }
 
@@ -195,7 +186,7 @@ namespace Dorvatix.ChamberFactory.Interop
             Query("TEMP?");
         }
 
-        // The reply, or null when the chamber does not answer.
+        // The reply; a chamber that does not answer sets Status and throws, as the driver's errors do.
         private string Query(string command)
         {
             try
@@ -207,7 +198,7 @@ namespace Dorvatix.ChamberFactory.Interop
             catch (Exception)
             {
                 Status = StatusError;
-                return null;
+                throw;
             }
         }
 
@@ -215,7 +206,7 @@ namespace Dorvatix.ChamberFactory.Interop
         private void Set(string command)
         {
             string reply = Query(command);
-            if (reply == null || !reply.StartsWith("OK:"))
+            if (!reply.StartsWith("OK:"))
             {
                 Status = StatusError;
                 throw new COMException("Chamber refused " + command + ": " + reply);

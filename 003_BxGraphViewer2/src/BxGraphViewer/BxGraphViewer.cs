@@ -75,3 +75,17 @@ namespace BxGraphViewer
 			);
 	}
 }
+
+namespace BxGraphViewer
+{
+    /// <summary>
+    /// Current polarity as stored in Settings.CurrPol and handed to B3kResultFile.CurrPol:
+    /// UP keeps the sign, DOWN inverts it, BOTH inverts the discharge profiles only.
+    /// </summary>
+    public enum ProfileDirection : int
+    {
+        UP = 0,
+        DOWN = 1,
+        BOTH = 2
+    }
+}

@@ -440,7 +440,7 @@ namespace BxGraphViewer
             MakeY(_LifeRec1, 0, comboAxisY.SelectedIndex);
 
             //2ch用
-            MakeY(_LifeRec2, 1, (int)SelectedColumn.PERFORMANCE);
+            MakeY(_LifeRec2, 1, (int)SelectedColumn.EFFICIENT_WORK);
 
             // 効率化対象DBをクローズする
             if (radioOtherCH.Checked)
@@ -453,12 +453,12 @@ namespace BxGraphViewer
             m_SelectedColumn[0] = TranslateUtil.TranslateLifeIndexToColumn(comboAxisX.SelectedIndex);
             m_SelectedColumn[1] = TranslateUtil.TranslateLifeIndexToColumn(comboAxisY.SelectedIndex);
             m_SelectedColumn[2] = TranslateUtil.TranslateLifeIndexToColumn(comboAxisYOther.SelectedIndex);
-            m_SelectedColumn[3] = SelectedColumn.UNUSED;
-            m_SelectedColumn[4] = SelectedColumn.UNUSED;
+            m_SelectedColumn[3] = SelectedColumn.NONE;
+            m_SelectedColumn[4] = SelectedColumn.NONE;
             _selectedIndex[0] =
                 (int)TranslateUtil.TranslateLifeIndexToColumn(comboAxisY.SelectedIndex);
             _selectedIndex[1] =
-                (int)SelectedColumn.PERFORMANCE;
+                (int)SelectedColumn.EFFICIENT_WORK;
 
             Program.GraphViewerGraphController.NotifyObservers(
                     new GraphEvent(GVEventCode.EfficientDataUpDate,
@@ -555,7 +555,7 @@ namespace BxGraphViewer
             {
                 this._OneWaveDrawData[index] = new OneWaveDrawData(
                     TranslateUtil.TranslateLifeIndexToColumn(comboAxisX.SelectedIndex),
-                    SelectedColumn.PERFORMANCE,
+                    SelectedColumn.EFFICIENT_WORK,
                     maxval, minval, BbyMaxMinMaxArray, BbyMaxMinMinArray);
                 // OneWaveDataとグラフ描画条件をセットで持ってるので、DB内の描画条件をコピー
                 CopyEfficientWorkInfo(
@@ -580,7 +580,7 @@ namespace BxGraphViewer
             this.selIndexBukup = otherIndex;
 
             int efficorrectindex =
-                            (int)SelectedColumn.PERFORMANCE;
+                            (int)SelectedColumn.EFFICIENT_WORK;
 
             // Copies display settings from the chosen column's entry onto the PERFORMANCE entry so
             // the efficiency curve draws like the source column.
@@ -603,7 +603,7 @@ namespace BxGraphViewer
         public void CopyEfficientWorkInfo()
         {
             int efficorrectindex =
-                            (int)SelectedColumn.PERFORMANCE;
+                            (int)SelectedColumn.EFFICIENT_WORK;
 
             userInfo.Custom.CustomDataList[efficorrectindex].Caption = userInfo.Custom.CustomDataList[selIndexBukup].Caption;
             userInfo.Custom.CustomDataList[efficorrectindex].AxisColor = userInfo.Custom.CustomDataList[selIndexBukup].AxisColor;
@@ -670,7 +670,7 @@ namespace BxGraphViewer
 
                 OtherDBp = new
                     DBProfileData(Path.GetDirectoryName(textOtherCH.Text),
-                    textOtherCH.Text, DBOpenMode.TYPE_READ_ONLY, this._dbE,
+                    textOtherCH.Text, DBOpenMode.Read, this._dbE,
                     Cycler_CH - 1, true);
 
                 if (!OtherDBp.IsOpen)

@@ -8,10 +8,8 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Security.AccessControl;
 using System.Windows.Forms;
-using ZedGraph;
 
 using BxGraphViewer.Life;
-using Bpc3000.Pfx;
 
 
 using ResultModel;
@@ -43,6 +41,14 @@ namespace BxGraphViewer
             // and FormLifeOverLap) are created.
             m_XAxisMediator = new XAxisMediator();
             InitializeComponent();
+            // Mono binds a grid's columns only when its DataSource is set outside BeginInit/EndInit,
+            // so the grids bound in InitializeComponent are bound once more here.
+            foreach (DataGridView grid in new DataGridView[] { gridCondition, gridResult, GridOverLap, gridComment, dataGridLife })
+            {
+                object source = grid.DataSource;
+                grid.DataSource = null;
+                grid.DataSource = source;
+            }
 
             if (Properties.Settings.Default.Mixmaize)
             {
@@ -370,7 +376,7 @@ namespace BxGraphViewer
             lifeData.condition.SetUnit(Program.CommonSetting.bPowCapa, Program.CommonSetting.bVolume, Program.CommonSetting.bMass);
 
             B3kResultFile resultFile = lifeData.GetResultData(0);
-            resultFile.SetBindinSource(gridData, gridCell, gridHSMON);
+            resultFile.SetBindinSourceProfileData(gridData); resultFile.SetBindinSourceOptionBaod(gridCell); resultFile.SetBindinSourceHSMon(gridHSMON);
             resultFile.ReadMonData();
 
             // The min/max range has to be applied to lifeData before the controller's Init
@@ -540,7 +546,7 @@ namespace BxGraphViewer
             {
                 // Rows 0, 2, 8, 13, 18 and 20 are headings and get no value. Row 2 (comment) is a
                 // heading row in this layout.
-                dgv.Rows[1].Cells[1].Value = _condition.FileFullPath;
+                dgv.Rows[1].Cells[1].Value = _condition.FullPath;
                 dgv.Rows[3].Cells[1].Value = _condition.general.comment.ProjectName;
                 dgv.Rows[4].Cells[1].Value = _condition.general.comment.Date;
                 dgv.Rows[5].Cells[1].Value = _condition.general.comment.Operator;

@@ -34,7 +34,7 @@ namespace BxGraphViewer
 
 			// lifeData must be replaced before the polarity and settings steps below, which read
 			// lifeData.condition.
-			lifeData = new LifeData(_fileName, Program.dbE, tsProgress, DBOpenMode.File);
+			lifeData = new LifeData(_fileName, Program.dbE, tsProgress, DBOpenMode.Read);
 
 			// A stored BOTH polarity is kept as it is; otherwise the stored direction is taken
 			// from the file's pol1 flag, true giving DOWN and false giving UP.
@@ -180,23 +180,23 @@ namespace BxGraphViewer
 			}
 
 			switch (tabTextPain.SelectedIndex) {
-				case (int)TextPainSelectTab.TextMeas:
+				case (int)TextPainSelectTab.eInfo:
 					break;
-				case (int)TextPainSelectTab.TextStatus:
+				case (int)TextPainSelectTab.eCondition:
 					break;
-				case (int)TextPainSelectTab.TextChg:
+				case (int)TextPainSelectTab.eData:
 					UpDateTextData(ev);
 					break;
-				case (int)TextPainSelectTab.TextSelect:
+				case (int)TextPainSelectTab.eOpBoard:
 					UpDateCellData(ev);
 					break;
-				case (int)TextPainSelectTab.TextFilter:
+				case (int)TextPainSelectTab.eResult:
 					UpDateTextData(ev);
 					break;
-				case (int)TextPainSelectTab.TextComment:
+				case (int)TextPainSelectTab.eOverlap:
 					UpDateTextData(ev);
 					break;
-				case (int)TextPainSelectTab.HiSpeedLogData:
+				case (int)TextPainSelectTab.eHsMon:
 					UpDateHiSpeed(ev);
 					break;
 				default:
@@ -448,11 +448,11 @@ namespace BxGraphViewer
 		private void InitFormInfo()
 		{
 			Program.tmProfileCustom.UserDefineInfo.Info.SelectedGraphColumnList.Clear();
-			Program.tmProfileCustom.UserDefineInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.Cursor);
-			Program.tmProfileCustom.UserDefineInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.Overlap2);
-			Program.tmProfileCustom.UserDefineInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.DotLine);
-			Program.tmProfileCustom.UserDefineInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.DotLine);
-			Program.tmProfileCustom.UserDefineInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.DotLine);
+			Program.tmProfileCustom.UserDefineInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.TIME);
+			Program.tmProfileCustom.UserDefineInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.VOLTAGE);
+			Program.tmProfileCustom.UserDefineInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.NONE);
+			Program.tmProfileCustom.UserDefineInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.NONE);
+			Program.tmProfileCustom.UserDefineInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.NONE);
 		}
 		#endregion
 
@@ -467,19 +467,19 @@ namespace BxGraphViewer
 		private void UpdateUserDefineInfo()
 		{
 			switch (tabProfilePain.SelectedIndex) {
-				case (int)ProfilePainSelectTab.Profile:
+				case (int)ProfilePainSelectTab.eProfile:
 					uiProfile.UpdateUserDefineInfo();
 					break;
 				case (int)ProfilePainSelectTab.e2Profile:
 					ui2Profile.UpdateUserDefineInfo();
 					break;
-				case (int)ProfilePainSelectTab.Life:
+				case (int)ProfilePainSelectTab.eLife:
 					uiLife.UpdateUserDefineInfo();
 					break;
-				case (int)ProfilePainSelectTab.VI:
+				case (int)ProfilePainSelectTab.eVI:
 					uiVI.UpdateUserDefineInfo();
 					break;
-				case (int)ProfilePainSelectTab.Efficient:
+				case (int)ProfilePainSelectTab.eEfficient:
 					uiEfficient.UpdateUserDefineInfo();
 					break;
 			}
@@ -590,45 +590,45 @@ namespace BxGraphViewer
 			}
 			
 			switch (gParent.SelectedIndex) {
-				case (int)ProfilePainSelectTab.Profile:
+				case (int)ProfilePainSelectTab.eProfile:
 					Program.GraphViewerGraphController.SetProfileSelectItem();
 					uiProfile.IsCurrentTab = true;
-					Program.GraphViewerGraphController.GraphContorolCenter.SelectTabIndex = (int)GSCSelectTab.profile;
-					uiProfile.UserDefInfo.Info.SelectedTabIndex = ViewTypeGraph.shortProf;
+					Program.GraphViewerGraphController.GraphContorolCenter.SelectTabIndex = (int)ProfilePainSelectTab.eProfile;
+					uiProfile.UserDefInfo.Info.SelectedTabIndex = ViewTypeGraph.GT_PROF_ONE_CYCLE;
 					Program.GraphViewerGraphController.UpdateSelectedColumn(uiProfile.UserDefInfo.Info);
-					_gcc.WaveMemory.ChangeSelectedTab((int)ProfilePainSelectTab.Profile);
+					_gcc.WaveMemory.ChangeSelectedTab((int)ProfilePainSelectTab.eProfile);
 					uiProfile.RefreshBindingSource(bsComment);
 					break;
 				case (int)ProfilePainSelectTab.e2Profile:
 					Program.GraphViewerGraphController.SetProfileSelectItem();
 					ui2Profile.IsCurrentTab = true;
-					Program.GraphViewerGraphController.GraphContorolCenter.SelectTabIndex = (int)GSCSelectTab.profile2;
-					ui2Profile.UserDefInfo.Info.SelectedTabIndex = ViewTypeGraph.profile2;
+					Program.GraphViewerGraphController.GraphContorolCenter.SelectTabIndex = (int)ProfilePainSelectTab.e2Profile;
+					ui2Profile.UserDefInfo.Info.SelectedTabIndex = ViewTypeGraph.GT_2PROF;
 					Program.GraphViewerGraphController.UpdateSelectedColumn(ui2Profile.UserDefInfo.Info);
 					_gcc.WaveMemory.ChangeSelectedTab((int)ProfilePainSelectTab.e2Profile);
 					ui2Profile.RefreshBindingSource(bsComment);
 					break;
-				case (int)ProfilePainSelectTab.Life:
+				case (int)ProfilePainSelectTab.eLife:
 					DisableCMenu();
 					uiLife.IsCurrentTab = true;
-					Program.GraphViewerGraphController.GraphContorolCenter.SelectTabIndex = (int)GSCSelectTab.life;
-					uiLife.UserDefInfo.Info.SelectedTabIndex = ViewTypeGraph.life;
-					_gcc.WaveMemory.ChangeSelectedTab((int)ProfilePainSelectTab.Life);
+					Program.GraphViewerGraphController.GraphContorolCenter.SelectTabIndex = (int)ProfilePainSelectTab.eLife;
+					uiLife.UserDefInfo.Info.SelectedTabIndex = ViewTypeGraph.GT_LIFE;
+					_gcc.WaveMemory.ChangeSelectedTab((int)ProfilePainSelectTab.eLife);
 					uiLife.RefreshBindingSource(bsComment);
 					break;
-				case (int)ProfilePainSelectTab.VI:
+				case (int)ProfilePainSelectTab.eVI:
 					uiVI.IsCurrentTab = true;
-					Program.GraphViewerGraphController.GraphContorolCenter.SelectTabIndex = (int)GSCSelectTab.vipaint;
-					uiVI.UserDefInfo.Info.SelectedTabIndex = ViewTypeGraph.vi;
-					_gcc.WaveMemory.ChangeSelectedTab((int)ProfilePainSelectTab.VI);
+					Program.GraphViewerGraphController.GraphContorolCenter.SelectTabIndex = (int)ProfilePainSelectTab.eVI;
+					uiVI.UserDefInfo.Info.SelectedTabIndex = ViewTypeGraph.GT_IV;
+					_gcc.WaveMemory.ChangeSelectedTab((int)ProfilePainSelectTab.eVI);
 					uiVI.RefreshBindingSource(bsComment);
 					break;
-				case (int)ProfilePainSelectTab.Efficient:
+				case (int)ProfilePainSelectTab.eEfficient:
 					DisableCMenu();
 					uiEfficient.IsCurrentTab = true;
-					Program.GraphViewerGraphController.GraphContorolCenter.SelectTabIndex = (int)GSCSelectTab.efficient;
-					uiEfficient.UserDefInfo.Info.SelectedTabIndex = ViewTypeGraph.efficient;
-					_gcc.WaveMemory.ChangeSelectedTab((int)ProfilePainSelectTab.Efficient);
+					Program.GraphViewerGraphController.GraphContorolCenter.SelectTabIndex = (int)ProfilePainSelectTab.eEfficient;
+					uiEfficient.UserDefInfo.Info.SelectedTabIndex = ViewTypeGraph.GT_EFFICIENCY;
+					_gcc.WaveMemory.ChangeSelectedTab((int)ProfilePainSelectTab.eEfficient);
 					uiEfficient.RefreshBindingSource(bsComment);
 					break;
 				default:
@@ -674,13 +674,13 @@ namespace BxGraphViewer
 		private void ChangeEnabledWave(int no, bool enabled)
 		{
 			switch (tabProfilePain.SelectedIndex) {
-				case (int)ProfilePainSelectTab.Profile:
+				case (int)ProfilePainSelectTab.eProfile:
 					uiProfile.ChangeWaveEnabled(no, enabled);
 					break;
 				case (int)ProfilePainSelectTab.e2Profile:
 					ui2Profile.ChangeWaveEnabled(no, enabled);
 					break;
-				case (int)ProfilePainSelectTab.VI:
+				case (int)ProfilePainSelectTab.eVI:
 					uiVI.ChangeWaveEnabled(no, enabled);
 					break;
 				default:
@@ -694,13 +694,13 @@ namespace BxGraphViewer
 		private void ChangeEnabledNote(int row, bool enabled)
 		{
 			switch (tabProfilePain.SelectedIndex) {
-				case (int)ProfilePainSelectTab.Profile:
+				case (int)ProfilePainSelectTab.eProfile:
 					uiProfile.ChangeNoteEnabled(row, enabled);
 					break;
 				case (int)ProfilePainSelectTab.e2Profile:
 					ui2Profile.ChangeNoteEnabled(row, enabled);
 					break;
-				case (int)ProfilePainSelectTab.VI:
+				case (int)ProfilePainSelectTab.eVI:
 					uiVI.ChangeNoteEnabled(row, enabled);
 					break;
 				default:
@@ -714,13 +714,13 @@ namespace BxGraphViewer
 		private void ChangeGraphNote(int row, OverLapInfo overlap)
 		{
 			switch (tabProfilePain.SelectedIndex) {
-				case (int)ProfilePainSelectTab.Profile:
+				case (int)ProfilePainSelectTab.eProfile:
 					uiProfile.ChangeGraphNote(row, overlap);
 					break;
 				case (int)ProfilePainSelectTab.e2Profile:
 					ui2Profile.ChangeGraphNote(row, overlap);
 					break;
-				case (int)ProfilePainSelectTab.VI:
+				case (int)ProfilePainSelectTab.eVI:
 					uiVI.ChangeGraphNote(row, overlap);
 					break;
 				default:
@@ -734,19 +734,19 @@ namespace BxGraphViewer
 		private void ReDrawComment()
 		{
 			switch (tabProfilePain.SelectedIndex) {
-				case (int)ProfilePainSelectTab.Profile:
+				case (int)ProfilePainSelectTab.eProfile:
 					uiProfile.ReDraw();
 					break;
 				case (int)ProfilePainSelectTab.e2Profile:
 					ui2Profile.ReDraw();
 					break;
-				case (int)ProfilePainSelectTab.Life:
+				case (int)ProfilePainSelectTab.eLife:
 					uiLife.ReDraw();
 					break;
-				case (int)ProfilePainSelectTab.VI:
+				case (int)ProfilePainSelectTab.eVI:
 					uiVI.ReDraw();
 					break;
-				case (int)ProfilePainSelectTab.Efficient:
+				case (int)ProfilePainSelectTab.eEfficient:
 					uiEfficient.ReDraw();
 					break;
 				default:
@@ -820,7 +820,7 @@ namespace BxGraphViewer
 
 		private void cmdZoomIn_Click(object sender, EventArgs e)
 		{
-			if (_ProfilePainSelectTab == ProfilePainSelectTab.Profile) {
+			if (_ProfilePainSelectTab == ProfilePainSelectTab.eProfile) {
 				uiProfile.tsZoomIn_Click(sender, e);
 			} else if (_ProfilePainSelectTab == ProfilePainSelectTab.e2Profile) {
 				ui2Profile.tsbXZoomIn_Click(sender, e);
@@ -829,7 +829,7 @@ namespace BxGraphViewer
 
 		private void cmdZoomOut_Click(object sender, EventArgs e)
 		{
-			if (_ProfilePainSelectTab == ProfilePainSelectTab.Profile) {
+			if (_ProfilePainSelectTab == ProfilePainSelectTab.eProfile) {
 				uiProfile.tsZoomOut_Click(sender, e);
 			} else if (_ProfilePainSelectTab == ProfilePainSelectTab.e2Profile) {
 				ui2Profile.tsbXZoomOut_Click(sender, e);
@@ -838,7 +838,7 @@ namespace BxGraphViewer
 
 		private void currsorMemClrToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if (_ProfilePainSelectTab == ProfilePainSelectTab.Profile) {
+			if (_ProfilePainSelectTab == ProfilePainSelectTab.eProfile) {
 				uiProfile.ClearABCurrStack();
 			} else if (_ProfilePainSelectTab == ProfilePainSelectTab.e2Profile) {
 				ui2Profile.ClearABCurrStack();
@@ -1123,7 +1123,7 @@ namespace BxGraphViewer
                 // The overlap file names its life file, which is loaded and opened before the
                 // overlap entries are added to it.
                 string lifeFileName = _gcc.WaveMemory.GetLifeFileName(fd.FileName);
-                lifeData = new LifeData(lifeFileName, Program.dbE, tsProgress, DBOpenMode.File);
+                lifeData = new LifeData(lifeFileName, Program.dbE, tsProgress, DBOpenMode.Read);
 
                 subOpen();
 

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using PowerControl.Input;
 using ResultModel;
 using System.Threading;
 using System.Diagnostics;

@@ -397,7 +397,7 @@ namespace BxGraphViewer
                 return;
             }
 
-            Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[data].IsAutoRange = RangeMode.AUTO_FILTER_OFF;
+            Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[data].IsAutoRange = RangeMode.RM_AUTO;
         }
 
         /// <summary>
@@ -443,7 +443,7 @@ namespace BxGraphViewer
             if (comboAxisY2.SelectedIndex == 0)
             {
                 //--rev.1.2.0.4
-                _OneWaveDrawData[index] = new OneWaveDrawData(SelectedColumn._NONE, SelectedColumn._NONE, max, min, listX, listY);
+                _OneWaveDrawData[index] = new OneWaveDrawData(SelectedColumn.NONE, SelectedColumn.NONE, max, min, listX, listY);
                 return;
             }
             for (int i = 0; i < lifeRec.Count; ++i)
@@ -473,7 +473,7 @@ namespace BxGraphViewer
             if (comboAxisY3.SelectedIndex == 0)
             {
                 //--rev.1.2.0.4
-                _OneWaveDrawData[index] = new OneWaveDrawData(SelectedColumn._NONE, SelectedColumn._NONE, max, min, listX, listY);
+                _OneWaveDrawData[index] = new OneWaveDrawData(SelectedColumn.NONE, SelectedColumn.NONE, max, min, listX, listY);
                 return;
             }
 
@@ -503,7 +503,7 @@ namespace BxGraphViewer
             if (comboAxisY4.SelectedIndex == 0)
             {
                 //--rev.1.2.0.4
-                _OneWaveDrawData[index] = new OneWaveDrawData(SelectedColumn._NONE, SelectedColumn._NONE, max, min, listX, listY);
+                _OneWaveDrawData[index] = new OneWaveDrawData(SelectedColumn.NONE, SelectedColumn.NONE, max, min, listX, listY);
                 return;
             }
 

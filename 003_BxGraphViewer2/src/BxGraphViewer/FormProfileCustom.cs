@@ -333,7 +333,7 @@ namespace BxGraphViewer
 		public DialogResult ShowDialog(object obj)
 		{
 
-			if( _UserDefineInfo.Custom.CustomDataList[0].IsAutoRange == RangeMode.AutoRange )
+			if( _UserDefineInfo.Custom.CustomDataList[0].IsAutoRange == RangeMode.RM_AUTO )
 			{
 				rdoAutoX.Checked = true;
 				rdoManualX.Checked = false;
@@ -385,7 +385,7 @@ namespace BxGraphViewer
 
 		private Range CreateRange(LineCustomData lineCustom)
 		{
-			Range range = new Range( lineCustom.IsAutoRange == RangeMode.AutoRange ,lineCustom.AxisMin ,lineCustom.AxisMax );
+			Range range = new Range( lineCustom.IsAutoRange == RangeMode.RM_AUTO ,lineCustom.AxisMin ,lineCustom.AxisMax );
 			return range;
 		}
 
@@ -669,7 +669,7 @@ namespace BxGraphViewer
 			txtNumOfParY.Text = Settings.Default.YNum;
 			txtIntervalY.Text = Settings.Default.YDiv;
 
-			if( _UserDefineInfo.Custom.CustomDataList[0].IsAutoRange == RangeMode.AutoRange )
+			if( _UserDefineInfo.Custom.CustomDataList[0].IsAutoRange == RangeMode.RM_AUTO )
 			{
 				rdoAutoX.Checked = true;
 				rdoManualX.Checked = false;
@@ -840,7 +840,7 @@ namespace BxGraphViewer
 			// The scale settings go to the quantity now shown in cmbYAxis. Messure means there is
 			// no mapped column, and then nothing is written.
 			SelectedColumn sel = Index2SelectedColumn(cmbYAxis.SelectedIndex + 1);
-			if( sel != SelectedColumn.Messure )
+			if( sel != SelectedColumn.NONE )
 			{
 				uint uiTemp;
 				float fTemp;
@@ -878,11 +878,11 @@ namespace BxGraphViewer
 			// max.
 			if( rdoAutoX.Checked == true )
 			{
-				_UserDefineInfo.Custom.CustomDataList[0].IsAutoRange = RangeMode.AutoRange;
+				_UserDefineInfo.Custom.CustomDataList[0].IsAutoRange = RangeMode.RM_AUTO;
 			}
 			else
 			{
-				_UserDefineInfo.Custom.CustomDataList[0].IsAutoRange = RangeMode.CustomRange;
+				_UserDefineInfo.Custom.CustomDataList[0].IsAutoRange = RangeMode.RM_FIX;
 			}
 			Settings.Default.XMin	= txtMinX.Text;
 			Settings.Default.XMax	= txtMaxX.Text;
@@ -934,10 +934,10 @@ namespace BxGraphViewer
 			for( int i = 1; i < _Range.Length; i++)
 			{
 				SelectedColumn xx = Index2SelectedColumn(i);
-				if( xx != SelectedColumn.Messure)
+				if( xx != SelectedColumn.NONE)
 				{
 					_UserDefineInfo.Custom.CustomDataList[(int)xx].IsAutoRange 
-						= _Range[i].AutoManual?RangeMode.AutoRange:RangeMode.CustomRange;
+						= _Range[i].AutoManual?RangeMode.RM_AUTO:RangeMode.RM_FIX;
 					_UserDefineInfo.Custom.CustomDataList[(int)xx].AxisMax = _Range[i].Max;
 					_UserDefineInfo.Custom.CustomDataList[(int)xx].AxisMin = _Range[i].Min;
 				}
@@ -948,13 +948,13 @@ namespace BxGraphViewer
 			switch( Settings.Default.XUnit )
 			{
 				case 0:
-					_UserDefineInfo.Info.SelectedGraphColumnList[0] = SelectedColumn.Time;
+					_UserDefineInfo.Info.SelectedGraphColumnList[0] = SelectedColumn.TIME;
 					break;
 				case 1:
-					_UserDefineInfo.Info.SelectedGraphColumnList[0] = SelectedColumn.Capacity;
+					_UserDefineInfo.Info.SelectedGraphColumnList[0] = SelectedColumn.CAPACITY_AH;
 					break;
 				case 2:
-					_UserDefineInfo.Info.SelectedGraphColumnList[0] = SelectedColumn.EnergyWh;
+					_UserDefineInfo.Info.SelectedGraphColumnList[0] = SelectedColumn.CAPACITY_WH;
 					break;
 			}
 
@@ -972,11 +972,11 @@ namespace BxGraphViewer
 			// In manual mode the X range also becomes the controller's zoom window.
 			if( rdoAutoX.Checked == true )
 			{
-				_UserDefineInfo.Custom.CustomDataList[0].IsAutoRange = RangeMode.AutoRange;
+				_UserDefineInfo.Custom.CustomDataList[0].IsAutoRange = RangeMode.RM_AUTO;
 			}
 			else
 			{
-				_UserDefineInfo.Custom.CustomDataList[0].IsAutoRange = RangeMode.CustomRange;
+				_UserDefineInfo.Custom.CustomDataList[0].IsAutoRange = RangeMode.RM_FIX;
 				// Unlike the TryParse calls above, float.Parse and uint.Parse throw on text that
 				// does not parse, and then Settings.Default.Save below is not reached.
 				_UserDefineInfo.Custom.CustomDataList[0].AxisMin = float.Parse( txtMinX.Text );
@@ -1173,52 +1173,52 @@ namespace BxGraphViewer
 			switch( _XAXsisSelect )
 			{
 				case 0:
-					return SelectedColumn.Time;
+					return SelectedColumn.TIME;
 				case 1:
-					return SelectedColumn.Capacity;
+					return SelectedColumn.CAPACITY_AH;
 				default:
-					return SelectedColumn.EnergyWh;
+					return SelectedColumn.CAPACITY_WH;
 			}
 		}
 
 		// コンボボックスの項目番号を SelectedColumn に変換する
 		private SelectedColumn Index2SelectedColumn(int index)
 		{
-			SelectedColumn sel = SelectedColumn.Messure;
+			SelectedColumn sel = SelectedColumn.NONE;
 			switch( index )
 			{
 				case 1:
-					sel = SelectedColumn.Voltage;
+					sel = SelectedColumn.VOLTAGE;
 					break;
 				case 2:
-					sel = SelectedColumn.Current;
+					sel = SelectedColumn.CURRENT;
 					break;
 				case 3:
-					sel = SelectedColumn.Temperature;
+					sel = SelectedColumn.TEMP;
 					break;
 				case 4:
-					sel = SelectedColumn.Power;
+					sel = SelectedColumn.POWER;
 					break;
 				case 5:
-					sel = SelectedColumn.Capacity;
+					sel = SelectedColumn.CAPACITY_AH;
 					break;
 				case 6:
-					sel = SelectedColumn.EnergyWh;
+					sel = SelectedColumn.CAPACITY_WH;
 					break;
 				case 7:
-					sel = SelectedColumn.SocRate;
+					sel = SelectedColumn.SOC;
 					break;
 				case 8:
-					sel = SelectedColumn.SocRateBMS;
+					sel = SelectedColumn.SOCBMS;
 					break;
 				case 9:
-					sel = SelectedColumn.BoardVolt;
+					sel = SelectedColumn.CELL_VOLTAGE;
 					break;
 				case 10:
-					sel = SelectedColumn.BoardTemp;
+					sel = SelectedColumn.CELL_TEMP;
 					break;
 				case 16:
-					sel = SelectedColumn.ChambTemp;
+					sel = SelectedColumn.CHAMBER_TEMP;
 					break;
 			}
 			return sel;
@@ -1227,41 +1227,41 @@ namespace BxGraphViewer
 		// SelectedColumn をレンジ配列の添え字に変換する
 		private MonMinMaxIndex SelectedColumn2Index(SelectedColumn index)
 		{
-			MonMinMaxIndex result = MonMinMaxIndex.CycleNo;
+			MonMinMaxIndex result = MonMinMaxIndex.IndexNone;
 			switch( index )
 			{
-				case SelectedColumn.Voltage:
-					result = MonMinMaxIndex.Voltage;
+				case SelectedColumn.VOLTAGE:
+					result = MonMinMaxIndex.IndexVolatege;
 					break;
-				case SelectedColumn.Current:
-					result = MonMinMaxIndex.Current;
+				case SelectedColumn.CURRENT:
+					result = MonMinMaxIndex.IndexCurrent;
 					break;
-				case SelectedColumn.Temperature:
-					result = MonMinMaxIndex.Temperature;
+				case SelectedColumn.TEMP:
+					result = MonMinMaxIndex.IndexTemperature;
 					break;
-				case SelectedColumn.Power:
-					result = MonMinMaxIndex.Power;
+				case SelectedColumn.POWER:
+					result = MonMinMaxIndex.IndexPower;
 					break;
-				case SelectedColumn.Capacity:
-					result = MonMinMaxIndex.CapacityAh;
+				case SelectedColumn.CAPACITY_AH:
+					result = MonMinMaxIndex.IndexCapacityAh;
 					break;
-				case SelectedColumn.EnergyWh:
-					result = MonMinMaxIndex.CapacityWh;
+				case SelectedColumn.CAPACITY_WH:
+					result = MonMinMaxIndex.IndexCapacityWh;
 					break;
-				case SelectedColumn.SocRate:
-					result = MonMinMaxIndex.SocRate;
+				case SelectedColumn.SOC:
+					result = MonMinMaxIndex.IndexSOC;
 					break;
-				case SelectedColumn.SocRateBMS:
-					result = MonMinMaxIndex.SocRateBMS;
+				case SelectedColumn.SOCBMS:
+					result = MonMinMaxIndex.IndexSOCBMS;
 					break;
-				case SelectedColumn.BoardVolt:
-					result = MonMinMaxIndex.BoardVolt;
+				case SelectedColumn.CELL_VOLTAGE:
+					result = MonMinMaxIndex.IndexCellVoltage;
 					break;
-				case SelectedColumn.BoardTemp:
-					result = MonMinMaxIndex.BoardTemp;
+				case SelectedColumn.CELL_TEMP:
+					result = MonMinMaxIndex.IndexCellTemperature;
 					break;
-				case SelectedColumn.ChambTemp:
-					result = MonMinMaxIndex.ChambTemp;
+				case SelectedColumn.CHAMBER_TEMP:
+					result = MonMinMaxIndex.IndexChamberTemp;
 					break;
 			}
 			return result;
@@ -1274,7 +1274,7 @@ namespace BxGraphViewer
 		public void SetRangeFromCustomData(SelectedColumn sel)
 		{
 			MonMinMaxIndex index = SelectedColumn2Index(sel);
-			_Range[(int)index].AutoManual = _UserDefineInfo.Custom.CustomDataList[(int)sel].IsAutoRange == RangeMode.AutoRange;
+			_Range[(int)index].AutoManual = _UserDefineInfo.Custom.CustomDataList[(int)sel].IsAutoRange == RangeMode.RM_AUTO;
 			_Range[(int)index].Max = _UserDefineInfo.Custom.CustomDataList[(int)sel].AxisMax;
 			_Range[(int)index].Min = _UserDefineInfo.Custom.CustomDataList[(int)sel].AxisMin;
 		}
@@ -2722,7 +2722,7 @@ namespace BxGraphViewer
 		private void cmbSeleColorProfile_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			SelectedColumn sel2 = Index2SelectedColumn(cmbSeleColorProfile.SelectedIndex+1);
-			if(sel2 != SelectedColumn.Messure)
+			if(sel2 != SelectedColumn.NONE)
 				labVolt.BackColor = _ItemColor[cmbSeleColorProfile.SelectedIndex+1];
 		}
 
@@ -2840,12 +2840,12 @@ namespace BxGraphViewer
 			switch( cmbXAxis.SelectedIndex )
 			{
 				case 0:
-					return SelectedColumn.Time;
+					return SelectedColumn.TIME;
 				case 1:
-					return SelectedColumn.Capacity;
+					return SelectedColumn.CAPACITY_AH;
 				case 2:
-					return SelectedColumn.EnergyWh;
-					default:return SelectedColumn.Messure;
+					return SelectedColumn.CAPACITY_WH;
+					default:return SelectedColumn.NONE;
 			}
 		}
 

@@ -154,7 +154,7 @@ namespace BxGraphViewer
             {   // 一番下のグラフのインデックスをインクリメントする。
                 // Non-FFT/WELCH columns, and any data that has a second Y list, step by column.
                 // Only FFT/WELCH data without YDataList2 steps by cell.
-                if (( SelectedColumn.FFT != drawData.YName && SelectedColumn.WELCH != drawData.YName )
+                if (( SelectedColumn.CELL_VOLTAGE != drawData.YName && SelectedColumn.CELL_TEMP != drawData.YName )
                     || (null != drawData.YDataList2)
                     )
                 {
@@ -168,8 +168,8 @@ namespace BxGraphViewer
             }
             else
             {   // オーバーラップグラフのインデックスをインクリメントする。
-                if (SelectedColumn.FFT != drawData.YName &&
-                    SelectedColumn.WELCH != drawData.YName)
+                if (SelectedColumn.CELL_VOLTAGE != drawData.YName &&
+                    SelectedColumn.CELL_TEMP != drawData.YName)
                 {
                     this.IncrementToNextDataIndexOverLap( this.TabNo );
                 }

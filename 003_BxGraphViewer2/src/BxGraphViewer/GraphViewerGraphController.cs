@@ -7,7 +7,6 @@ using PfxControl;
 using Excel = Microsoft.Office.Interop.Excel;
 using MelmeVo;
 using ResultModel;
-using sp4070msg;
 
 namespace BxGraphViewer
 {
@@ -89,7 +88,7 @@ namespace BxGraphViewer
             if (drawData == null) return flag;
 
             // A wave with no Y column draws nothing, but the method still returns true.
-            if (SelectedColumn.Non != drawData.YName)
+            if (SelectedColumn.NONE != drawData.YName)
             {
                 UserDefineInfo tempDefInfo = new UserDefineInfo();
                 
@@ -111,7 +110,7 @@ namespace BxGraphViewer
                     graphDrawer.DrawOneWave(tempDefInfo, drawData, graphics, (plot == null));
                 }
 
-                if (bSampling && drawData.XName == SelectedColumn.Time)
+                if (bSampling && drawData.XName == SelectedColumn.TIME)
                 {
                     // データサンプリング
                     graphDrawer.DrawSampling(tempDefInfo, drawData, graphics);
@@ -188,7 +187,7 @@ namespace BxGraphViewer
             tempDefInfo.Info = this.userDefInfo.Info;
             tempDefInfo.Custom = graphCustomData.Clone();
 
-            if (this.bSampling && drawData.XName == SelectedColumn.Time)
+            if (this.bSampling && drawData.XName == SelectedColumn.TIME)
             {
                 // データサンプリング
                 this.graphDrawer.DrawSampling(tempDefInfo, drawData, graphics);
@@ -294,7 +293,7 @@ namespace BxGraphViewer
                     return false;
                 }
                 this.userDefInfo.Info.SelectedGraphColumnList.Clear();
-                this.userDefInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.Time);
+                this.userDefInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.TIME);
                 this.userDefInfo.Info.SelectedGraphColumnList.Add(Program.tmProfileCustom.GetSelectedColumn(0));
                 this.userDefInfo.Info.SelectedGraphColumnList.Add(Program.tmProfileCustom.GetSelectedColumn(1));
                 this.userDefInfo.Info.SelectedGraphColumnList.Add(Program.tmProfileCustom.GetSelectedColumn(2));
@@ -310,7 +309,7 @@ namespace BxGraphViewer
             {
                 axis = this._WaveDispAreaController.WaveMemory.GetAxisDrawDataVI(Program.formGraphViewer.UiVI.ColumnList);
                 this.userDefInfo.Info.SelectedGraphColumnList.Clear();
-                this.userDefInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.Current);
+                this.userDefInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.CURRENT);
                 this.userDefInfo.Info.SelectedGraphColumnList.Add(Program.formGraphViewer.UiVI.ColumnList[1]);
                 this.userDefInfo.Info.SelectedGraphColumnList.Add(Program.formGraphViewer.UiVI.ColumnList[2]);
                 this.userDefInfo.Info.SelectedGraphColumnList.Add(Program.formGraphViewer.UiVI.ColumnList[3]);
@@ -329,15 +328,15 @@ namespace BxGraphViewer
                 // value puts time.
                 if (1 == Program.tmProfileCustom.XAXsisSelect)
                 {
-                    this.userDefInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.Capacity_Ah);
+                    this.userDefInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.CAPACITY_AH);
                 }
                 else if (2 == Program.tmProfileCustom.XAXsisSelect)
                 {
-                    this.userDefInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.Capacity_Wh);
+                    this.userDefInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.CAPACITY_WH);
                 }
                 else
                 {
-                    this.userDefInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.Time);
+                    this.userDefInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.TIME);
                 }
                 this.userDefInfo.Info.SelectedGraphColumnList.Add(Program.tmProfileCustom.GetSelectedColumn(0));
                 this.userDefInfo.Info.SelectedGraphColumnList.Add(Program.tmProfileCustom.GetSelectedColumn(1));
@@ -369,7 +368,7 @@ namespace BxGraphViewer
         public void SetProfileSelectItem()
         {
             this.userDefInfo.Info.SelectedGraphColumnList.Clear();
-            this.userDefInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.Time);
+            this.userDefInfo.Info.SelectedGraphColumnList.Add(SelectedColumn.TIME);
             this.userDefInfo.Info.SelectedGraphColumnList.Add(Program.tmProfileCustom.GetSelectedColumn(0));
             this.userDefInfo.Info.SelectedGraphColumnList.Add(Program.tmProfileCustom.GetSelectedColumn(1));
             this.userDefInfo.Info.SelectedGraphColumnList.Add(Program.tmProfileCustom.GetSelectedColumn(2));
@@ -406,51 +405,51 @@ namespace BxGraphViewer
 
         private SelectedColumn SearchSelectedColumnFromColumnName(string columnName)
         {
-            SelectedColumn retValue = SelectedColumn.Non;
+            SelectedColumn retValue = SelectedColumn.NONE;
 
             if (msgtxt.CMB_Voltage.Equals(columnName))
             {
-                retValue = SelectedColumn.Voltage;
+                retValue = SelectedColumn.VOLTAGE;
             }
             else if (msgtxt.CMB_Current.Equals(columnName))
             {
-                retValue = SelectedColumn.Current;
+                retValue = SelectedColumn.CURRENT;
             }
             else if (msgtxt.CMB_Temperature.Equals(columnName))
             {
-                retValue = SelectedColumn.Temperature;
+                retValue = SelectedColumn.TEMP;
             }
             else if (msgtxt.CMB_Power.Equals(columnName))
             {
-                retValue = SelectedColumn.Watt;
+                retValue = SelectedColumn.POWER;
             }
             else if (msgtxt.CMB_Capacity_Ah.Equals(columnName))
             {
-                retValue = SelectedColumn.Capacity_Ah;
+                retValue = SelectedColumn.CAPACITY_AH;
             }
             else if (msgtxt.CMB_Capacity_Wh.Equals(columnName))
             {
-                retValue = SelectedColumn.Capacity_Wh;
+                retValue = SelectedColumn.CAPACITY_WH;
             }
             else if (msgtxt.CMB_SOC_Mesure.Equals(columnName))
             {
-                retValue = SelectedColumn.SOC_MESURE;
+                retValue = SelectedColumn.SOC;
             }
             else if (msgtxt.CMB_SOC_BMS.Equals(columnName))
             {
-                retValue = SelectedColumn.SOC_MESURE;
+                retValue = SelectedColumn.SOC;
             }
             else if (msgtxt.CMB_CellVoltage.Equals(columnName))
             {
-                retValue = SelectedColumn.CellVoltage;
+                retValue = SelectedColumn.CELL_VOLTAGE;
             }
             else if (msgtxt.CMB_CellTemperature.Equals(columnName))
             {
-                retValue = SelectedColumn.CellTemperature;
+                retValue = SelectedColumn.CELL_TEMP;
             }
             else
             {
-                retValue = SelectedColumn.Non;
+                retValue = SelectedColumn.NONE;
             }
             return retValue;
         }
@@ -562,7 +561,7 @@ namespace BxGraphViewer
 
             foreach (SelectedColumn selectColumn in CutomSelect)
             {
-                if (SelectedColumn.Non != selectColumn)
+                if (SelectedColumn.NONE != selectColumn)
                 {
                     // The custom list is indexed by the column enum value, so it must have an
                     // entry for every enum member that is used.
@@ -658,7 +657,7 @@ namespace BxGraphViewer
             int colCount = 0;
             for(int i = 0; i < info.SelectedGraphColumnList.Count; i++)
             {
-                if (info.SelectedGraphColumnList[i] != SelectedColumn.Non)
+                if (info.SelectedGraphColumnList[i] != SelectedColumn.NONE)
                 {
                     colCount++;
                 }
@@ -695,11 +694,11 @@ namespace BxGraphViewer
                     }
                 }
             }
-            if (info.SelectedGraphColumnList.Contains(SelectedColumn.CellTemperature))
+            if (info.SelectedGraphColumnList.Contains(SelectedColumn.CELL_TEMP))
             {
                 colCount = colCount + cellTempColumnCount - 1;
             }
-            if (info.SelectedGraphColumnList.Contains(SelectedColumn.CellVoltage))
+            if (info.SelectedGraphColumnList.Contains(SelectedColumn.CELL_VOLTAGE))
             {
                 colCount = colCount + cellvoltColumnCount - 1;
             }
@@ -719,35 +718,35 @@ namespace BxGraphViewer
                 // no case here, so it would leave a null slot at the end of the header array.
                 switch (info.SelectedGraphColumnList[i])
                 {
-                    case SelectedColumn.Time:
+                    case SelectedColumn.TIME:
                         columnHeaderValues[columnHeaderCount] = "Time";
                         columnHeaderCount++;
                         break;
-                    case SelectedColumn.Cycle:
+                    case SelectedColumn.CHARGE_DISCHARGE_COUNT:
                         columnHeaderValues[columnHeaderCount] = "Cycle";
                         columnHeaderCount++;
                         break;
-                    case SelectedColumn.Voltage:
+                    case SelectedColumn.VOLTAGE:
                         columnHeaderValues[columnHeaderCount] = "Voltage";
                         columnHeaderCount++;
                         break;
-                    case SelectedColumn.Current:
+                    case SelectedColumn.CURRENT:
                         columnHeaderValues[columnHeaderCount] = "Current";
                         columnHeaderCount++;
                         break;
-                    case SelectedColumn.Temperature:
+                    case SelectedColumn.TEMP:
                         columnHeaderValues[columnHeaderCount] = "Temperature";
                         columnHeaderCount++;
                         break;
-                    case SelectedColumn.Capacity_Ah:
+                    case SelectedColumn.CAPACITY_AH:
                         columnHeaderValues[columnHeaderCount] = "Capacity[Ah]";
                         columnHeaderCount++;
                         break;
-                    case SelectedColumn.Capacity_Wh:
+                    case SelectedColumn.CAPACITY_WH:
                         columnHeaderValues[columnHeaderCount] = "Capacity[Wh]";
                         columnHeaderCount++;
                         break;
-                    case SelectedColumn.SOC_MESURE:
+                    case SelectedColumn.SOC:
                         columnHeaderValues[columnHeaderCount] = "SOC";
                         columnHeaderCount++;
                         break;
@@ -756,8 +755,8 @@ namespace BxGraphViewer
 
             // Cell headers follow all plain columns, voltage first and then temperature, in the
             // same order the values are written.
-            if (info.SelectedGraphColumnList.Contains(SelectedColumn.CellTemperature)
-             || info.SelectedGraphColumnList.Contains(SelectedColumn.CellVoltage))
+            if (info.SelectedGraphColumnList.Contains(SelectedColumn.CELL_TEMP)
+             || info.SelectedGraphColumnList.Contains(SelectedColumn.CELL_VOLTAGE))
             {
                 // Both cell loops use the length of the temperature flag array, so DrawCellVolt
                 // must be at least as long.
@@ -833,13 +832,13 @@ namespace BxGraphViewer
             for (int i = 0; i < info.SelectedGraphColumnList.Count; i++)
             {
                 SelectedColumn column = info.SelectedGraphColumnList[i];
-                if (column != SelectedColumn.CellVoltage && column != SelectedColumn.CellTemperature
-                    && SelectedColumn.Non != column)
+                if (column != SelectedColumn.CELL_VOLTAGE && column != SelectedColumn.CELL_TEMP
+                    && SelectedColumn.NONE != column)
                 {
                     List<float> values = this.graphDataCreator.GetProfileData(
                                                 result, column, 0, interval, 0, xAxisIndex);
 
-                    if (column == SelectedColumn.Time)
+                    if (column == SelectedColumn.TIME)
                     {
                         for(int j = 0; j < values.Count; j++)
                         {
@@ -876,16 +875,16 @@ namespace BxGraphViewer
             }
 
             #region セル数
-            if (info.SelectedGraphColumnList.Contains(SelectedColumn.CellTemperature)
-             || info.SelectedGraphColumnList.Contains(SelectedColumn.CellVoltage))
+            if (info.SelectedGraphColumnList.Contains(SelectedColumn.CELL_TEMP)
+             || info.SelectedGraphColumnList.Contains(SelectedColumn.CELL_VOLTAGE))
             {
                 int allLineCount = info.DrawCellTemp.Length;//最大鎖数
                 if (info.CellVoltOnlyMinMax)
                 {
-                    List<float> values = this.graphDataCreator.GetProfileCellMax(result, SelectedColumn.CellVoltage, interval, xAxisIndex);
+                    List<float> values = this.graphDataCreator.GetProfileCellMax(result, SelectedColumn.CELL_VOLTAGE, interval, xAxisIndex);
                     this.AddValuesToAllValuesArray(allValues, values, values_row);
                     values_row++;
-                    values = this.graphDataCreator.GetProfileCellMin(result, SelectedColumn.CellVoltage, interval, xAxisIndex);
+                    values = this.graphDataCreator.GetProfileCellMin(result, SelectedColumn.CELL_VOLTAGE, interval, xAxisIndex);
                     this.AddValuesToAllValuesArray(allValues, values, values_row);
                     values_row++;
                 }
@@ -895,7 +894,7 @@ namespace BxGraphViewer
                     {
                         if (info.DrawCellVolt[i])
                         {
-                            List<float> values = this.graphDataCreator.GetProfileData(result, SelectedColumn.CellVoltage, i, interval, 0, xAxisIndex);
+                            List<float> values = this.graphDataCreator.GetProfileData(result, SelectedColumn.CELL_VOLTAGE, i, interval, 0, xAxisIndex);
 
                             this.AddValuesToAllValuesArray(allValues, values, values_row);
                             values_row++;
@@ -904,10 +903,10 @@ namespace BxGraphViewer
                 }
                 if (info.CellTempOnlyMinMax)
                 {
-                    List<float> values = this.graphDataCreator.GetProfileCellMax(result, SelectedColumn.CellTemperature, interval, xAxisIndex);
+                    List<float> values = this.graphDataCreator.GetProfileCellMax(result, SelectedColumn.CELL_TEMP, interval, xAxisIndex);
                     this.AddValuesToAllValuesArray(allValues, values, values_row);
                     values_row++;
-                    values = this.graphDataCreator.GetProfileCellMin(result, SelectedColumn.CellTemperature, interval, xAxisIndex);
+                    values = this.graphDataCreator.GetProfileCellMin(result, SelectedColumn.CELL_TEMP, interval, xAxisIndex);
                     this.AddValuesToAllValuesArray(allValues, values, values_row);
                     values_row++;
                 }
@@ -917,7 +916,7 @@ namespace BxGraphViewer
                     {
                         if (info.DrawCellTemp[i])
                         {
-                            List<float> values = this.graphDataCreator.GetProfileData(result, SelectedColumn.CellTemperature, i, interval, 0, xAxisIndex);
+                            List<float> values = this.graphDataCreator.GetProfileData(result, SelectedColumn.CELL_TEMP, i, interval, 0, xAxisIndex);
 
                             this.AddValuesToAllValuesArray(allValues, values, values_row);
                             values_row++;
@@ -1045,13 +1044,13 @@ namespace BxGraphViewer
 
             // A column of Non has no custom data entry, so the move is dropped after computing it.
             int graphType = (int)this.userDefInfo.Info.SelectedGraphColumnList[yAxisIndex + 1];
-            if ((int)SelectedColumn.Non == graphType)
+            if ((int)SelectedColumn.NONE == graphType)
             {
                 return;
             }
 
             // CustomDataの データセット
-            Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[graphType].IsAutoRange = RangeMode.Fix;
+            Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[graphType].IsAutoRange = RangeMode.RM_FIX;
             Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[graphType].AxisMax = max;
             Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[graphType].AxisMin = min;
             Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[graphType].AxisScaleMode = false;
@@ -1134,10 +1133,10 @@ namespace BxGraphViewer
 
             // The center comes from the result's stored wave range only when that range is valid,
             // max above min; otherwise it is the middle of the axis as currently drawn.
-            if (b3k.WaveRangeMax[monMinMaxIndex] > b3k.WaveRangeMin[monMinMaxIndex])
+            if (b3k.MonMinMax.dMax[monMinMaxIndex] > b3k.MonMinMax.dMin[monMinMaxIndex])
             {
                 //最大最小反映後の目盛り
-                center = (b3k.WaveRangeMax[monMinMaxIndex] + b3k.WaveRangeMin[monMinMaxIndex]) / 2;
+                center = (b3k.MonMinMax.dMax[monMinMaxIndex] + b3k.MonMinMax.dMin[monMinMaxIndex]) / 2;
             }
             else
             {
@@ -1178,7 +1177,7 @@ namespace BxGraphViewer
             }
 
             // CustomDataの データセット
-            Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[graphType].IsAutoRange = RangeMode.Fix;
+            Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[graphType].IsAutoRange = RangeMode.RM_FIX;
             Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[graphType].AxisMax = max;
             Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[graphType].AxisMin = min;
             Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[graphType].AxisScaleMode = false;
@@ -1204,7 +1203,7 @@ namespace BxGraphViewer
         /// <param name="index">Index</param>
         public void MovementOfYAxisLife(bool upDown, int index)
         {
-            if ((int)SelectedColumn.Non == index)
+            if ((int)SelectedColumn.NONE == index)
             {
                 return;
             }
@@ -1225,7 +1224,7 @@ namespace BxGraphViewer
                 max = max - tempScale;
                 min = min - tempScale;
             }
-            this.userDefInfo.Custom.CustomDataList[index].IsAutoRange = RangeMode.Fix;
+            this.userDefInfo.Custom.CustomDataList[index].IsAutoRange = RangeMode.RM_FIX;
             this.userDefInfo.Custom.CustomDataList[index].AxisMax = max;
             this.userDefInfo.Custom.CustomDataList[index].AxisMin = min;
             this.userDefInfo.Custom.CustomDataList[index].AxisScaleMode = true;
@@ -1240,7 +1239,7 @@ namespace BxGraphViewer
         /// <param name="index">処理対象のインデックス</param>
         public void ZoomOfYAxisLife(bool zoomType, int index)
         {
-            if ((int)SelectedColumn.Non == index)
+            if ((int)SelectedColumn.NONE == index)
             {
                 return;
             }
@@ -1264,7 +1263,7 @@ namespace BxGraphViewer
             max = GetNext(zoomType, max);
             min = -max;
             
-            this.userDefInfo.Custom.CustomDataList[index].IsAutoRange = RangeMode.Fix;
+            this.userDefInfo.Custom.CustomDataList[index].IsAutoRange = RangeMode.RM_FIX;
             this.userDefInfo.Custom.CustomDataList[index].AxisMax = max;
             this.userDefInfo.Custom.CustomDataList[index].AxisMin = min;
             this.userDefInfo.Custom.CustomDataList[index].AxisScaleMode = true;
@@ -1279,7 +1278,7 @@ namespace BxGraphViewer
         /// <param name="index">処理対象のインデックス</param>
         public void ZoomOfYAxisIV(bool zoomType, int index, B3kResultFile b3k)
         {
-            if ((int)SelectedColumn.Non == index)
+            if ((int)SelectedColumn.NONE == index)
             {
                 return;
             }
@@ -1318,7 +1317,7 @@ namespace BxGraphViewer
             min = this.Rund01(min);
             max = this.Rund01(max);
             
-            this.userDefInfo.Custom.CustomDataList[index].IsAutoRange = RangeMode.Fix;
+            this.userDefInfo.Custom.CustomDataList[index].IsAutoRange = RangeMode.RM_FIX;
             this.userDefInfo.Custom.CustomDataList[index].AxisMax = max;
             this.userDefInfo.Custom.CustomDataList[index].AxisMin = min;
             this.userDefInfo.Custom.CustomDataList[index].AxisScaleMode = true;
@@ -1377,45 +1376,45 @@ namespace BxGraphViewer
             SelectedColumn selcol = column;
             switch (selcol)
             {
-                case SelectedColumn.Voltage:
+                case SelectedColumn.VOLTAGE:
                     index = 1;
                     break;
-                case SelectedColumn.Current:
+                case SelectedColumn.CURRENT:
                     index = 2;
                     break;
-                case SelectedColumn.Temperature:
+                case SelectedColumn.TEMP:
                     index = 3;
                     break;
-                case SelectedColumn.SOC_MESURE:
+                case SelectedColumn.SOC:
                     index = 7;
                     break;
-                case SelectedColumn.SOC_BMS:
+                case SelectedColumn.SOCBMS:
                     index = 8;
                     break;
-                case SelectedColumn.Watt:
+                case SelectedColumn.POWER:
                     index = 4;
                     break;
-                case SelectedColumn.CellTemperature:
+                case SelectedColumn.CELL_TEMP:
                     index = 10;
                     break;
-                case SelectedColumn.CellVoltage:
+                case SelectedColumn.CELL_VOLTAGE:
                 // IRVStdR shares slot 9 with cell voltage.
-                case SelectedColumn.IRVStdR:
+                case SelectedColumn.CELL_VOLTAGE_MAX:
                     index = 9;
                     break;
-                case SelectedColumn.Capacity_Ah:
+                case SelectedColumn.CAPACITY_AH:
                     index = 5;
                     break;
-                case SelectedColumn.Capacity_Wh:
+                case SelectedColumn.CAPACITY_WH:
                     index = 6;
                     break;
-                case SelectedColumn.CHADEMO_CC2:
+                case SelectedColumn.CHAMBER_TEMP:
                     index = 16;
                     break;
-                case SelectedColumn.CCS_CC2:
+                case SelectedColumn.VI_CHARGE:
                     index = 22;
                     break;
-                case SelectedColumn.CCS_DELTA_VOLT:
+                case SelectedColumn.VI_DISCHARGE:
                     index = 20;
                     break;
             }

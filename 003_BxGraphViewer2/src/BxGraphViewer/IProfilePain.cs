@@ -72,7 +72,9 @@ namespace BxGraphViewer {
 		eOpBoard,
 		eResult,
 		eOverlap,
-		eNon
+		eNon,
+		// 高速モニタのタブ（tabPage3）
+		eHsMon = 8
 	}
 }
 #endregion

@@ -247,7 +247,7 @@ namespace BxGraphViewer
             if (_Node1.IsSelected)
             {
                 Pen p = new Pen(_Color1, 3);
-                List<float> monhs = _b3k.GetData(MonMinMaxIndex.MonHS);
+                List<float> monhs = _b3k.GetData(MonMinMaxIndex.IndexElapsedTime);
                 List<float> ch = _b3k.GetData((MonMinMaxIndex)Program.tmProfileCustom.Y1AXsisSelect);
                 _GraphDrawer.DrawWave(g, p, 0, monhs, ch);
                 // The zoom-out pass records where each trace ends (last time, last value). Draw2
@@ -259,7 +259,7 @@ namespace BxGraphViewer
             if (_Node2.IsSelected)
             {
                 Pen p = new Pen(_Color2, 3);
-                List<float> monhs = _b3k.GetData(MonMinMaxIndex.MonHS);
+                List<float> monhs = _b3k.GetData(MonMinMaxIndex.IndexElapsedTime);
                 List<float> ch = _b3k.GetData((MonMinMaxIndex)Program.tmProfileCustom.Y2AXsisSelect);
                 _GraphDrawer.DrawWave(g, p, 1, monhs, ch);
                 Y2point.X = monhs[monhs.Count - 1];
@@ -268,7 +268,7 @@ namespace BxGraphViewer
             if (_Node3.IsSelected)
             {
                 Pen p = new Pen(_Color3, 3);
-                List<float> monhs = _b3k.GetData(MonMinMaxIndex.MonHS);
+                List<float> monhs = _b3k.GetData(MonMinMaxIndex.IndexElapsedTime);
                 List<float> ch = _b3k.GetData((MonMinMaxIndex)Program.tmProfileCustom.Y3AXsisSelect);
                 _GraphDrawer.DrawWave(g, p, 2, monhs, ch);
                 Y3point.X = monhs[monhs.Count - 1];
@@ -277,7 +277,7 @@ namespace BxGraphViewer
             if (_Node4.IsSelected)
             {
                 Pen p = new Pen(_Color4, 3);
-                List<float> monhs = _b3k.GetData(MonMinMaxIndex.MonHS);
+                List<float> monhs = _b3k.GetData(MonMinMaxIndex.IndexElapsedTime);
                 List<float> ch = _b3k.GetData((MonMinMaxIndex)Program.tmProfileCustom.Y4AXsisSelect);
                 _GraphDrawer.DrawWave(g, p, 3, monhs, ch);
                 Y4point.X = monhs[monhs.Count - 1];
@@ -309,11 +309,11 @@ namespace BxGraphViewer
                 // 処理改善 add start
                 if (myProfilePain == ProfilePainEnum.VI)
                 {
-                    _b3k.GetDataVI(MonMinMaxIndex.MonVI, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, ref monhs, ref ch);
+                    _b3k.GetDataVI(MonMinMaxIndex.IndexVIPoVolt, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, out monhs, out ch);
                 }
                 else
                 {
-                    monhs = _b3k.GetDataOp(MonMinMaxIndex.MonHS, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
+                    monhs = _b3k.GetDataOp(MonMinMaxIndex.IndexElapsedTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
                     ch = _b3k.GetDataOp((MonMinMaxIndex)Program.tmProfileCustom.Y1AXsisSelect, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
                 }
                 // 処理改善 add end
@@ -324,7 +324,7 @@ namespace BxGraphViewer
             else if (YNo == 1)
             {
                 Pen p = new Pen(_Color2, 3);
-                List<float> monhs = _b3k.GetDataOp(MonMinMaxIndex.MonHS, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
+                List<float> monhs = _b3k.GetDataOp(MonMinMaxIndex.IndexElapsedTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
                 List<float> ch = _b3k.GetDataOp((MonMinMaxIndex)Program.tmProfileCustom.Y2AXsisSelect, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
 
                 _GraphDrawer.DrawWave(g, p, YNo, monhs, ch);
@@ -333,7 +333,7 @@ namespace BxGraphViewer
             else if (YNo == 2)
             {
                 Pen p = new Pen(_Color3, 3);
-                List<float> monhs = _b3k.GetDataOp(MonMinMaxIndex.MonHS, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
+                List<float> monhs = _b3k.GetDataOp(MonMinMaxIndex.IndexElapsedTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
                 List<float> ch = _b3k.GetDataOp((MonMinMaxIndex)Program.tmProfileCustom.Y3AXsisSelect, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
 
                 _GraphDrawer.DrawWave(g, p, YNo, monhs, ch);
@@ -342,7 +342,7 @@ namespace BxGraphViewer
             else if (YNo == 3)
             {
                 Pen p = new Pen(_Color4, 3);
-                List<float> monhs = _b3k.GetDataOp(MonMinMaxIndex.MonHS, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
+                List<float> monhs = _b3k.GetDataOp(MonMinMaxIndex.IndexElapsedTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
                 List<float> ch = _b3k.GetDataOp((MonMinMaxIndex)Program.tmProfileCustom.Y4AXsisSelect, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
 
                 _GraphDrawer.DrawWave(g, p, YNo, monhs, ch);
@@ -361,7 +361,7 @@ namespace BxGraphViewer
 
             List<float> result = new List<float>();
 
-            List<float> monhs = _b3k.GetDataOp(MonMinMaxIndex.MonHS, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
+            List<float> monhs = _b3k.GetDataOp(MonMinMaxIndex.IndexElapsedTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
 
             float addtime = monhs[monhs.Count - 1];
             for (int i = 0; i < data.Count; i++)
@@ -398,7 +398,7 @@ namespace BxGraphViewer
             if (_Node1.IsSelected)
             {
                 Pen p = new Pen(_Color1, 3);
-                List<float> monhs = _b3k2.GetDataOp(MonMinMaxIndex.MonHS, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
+                List<float> monhs = _b3k2.GetDataOp(MonMinMaxIndex.IndexElapsedTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
                 List<float> ch = _b3k2.GetDataOp((MonMinMaxIndex)Program.tmProfileCustom.Y1AXsisSelect, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
                 List<float> list1;
 
@@ -415,7 +415,7 @@ namespace BxGraphViewer
             if (_Node2.IsSelected)
             {
                 Pen p = new Pen(_Color2, 3);
-                List<float> monhs = _b3k2.GetDataOp(MonMinMaxIndex.MonHS, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
+                List<float> monhs = _b3k2.GetDataOp(MonMinMaxIndex.IndexElapsedTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
                 List<float> ch = _b3k2.GetDataOp((MonMinMaxIndex)Program.tmProfileCustom.Y2AXsisSelect, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
                 List<float> list1;
 
@@ -431,7 +431,7 @@ namespace BxGraphViewer
             if (_Node3.IsSelected)
             {
                 Pen p = new Pen(_Color3, 3);
-                List<float> monhs = _b3k2.GetDataOp(MonMinMaxIndex.MonHS, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
+                List<float> monhs = _b3k2.GetDataOp(MonMinMaxIndex.IndexElapsedTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
                 List<float> ch = _b3k2.GetDataOp((MonMinMaxIndex)Program.tmProfileCustom.Y3AXsisSelect, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
                 List<float> list1;
 
@@ -448,7 +448,7 @@ namespace BxGraphViewer
             if (_Node4.IsSelected)
             {
                 Pen p = new Pen(_Color4, 3);
-                List<float> monhs = _b3k2.GetDataOp(MonMinMaxIndex.MonHS, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
+                List<float> monhs = _b3k2.GetDataOp(MonMinMaxIndex.IndexElapsedTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
                 List<float> ch = _b3k2.GetDataOp((MonMinMaxIndex)Program.tmProfileCustom.Y4AXsisSelect, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime, Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime, 0, thlNo009);
                 List<float> list1;
 
@@ -530,38 +530,38 @@ namespace BxGraphViewer
         }
 
         /// <summary>
-        /// HgChannel and any value not listed map to SelectedColumn.Null. MonHS maps to Time.
+        /// HgChannel and any value not listed map to SelectedColumn.NONE. MonHS maps to Time.
         /// </summary>
         SelectedColumn MonMinMaxIndex2SelectedColumn(MonMinMaxIndex index)
         {
             switch (index)
             {
-                case MonMinMaxIndex.HgChannel:
-                    return SelectedColumn.Null;
-                case MonMinMaxIndex.MonVoltage:
-                    return SelectedColumn.Voltage;
-                case MonMinMaxIndex.MonMax:
-                    return SelectedColumn.MonMax;
-                case MonMinMaxIndex.MonMin:
-                    return SelectedColumn.MonMin;
-                case MonMinMaxIndex.MonTp:
-                    return SelectedColumn.MonTp;
-                case MonMinMaxIndex.MonEnd:
-                    return SelectedColumn.MonEnd;
-                case MonMinMaxIndex.MonDCin:
-                    return SelectedColumn.MonDCin;
-                case MonMinMaxIndex.MonBounceTime:
-                    return SelectedColumn.BounceTime;
-                case MonMinMaxIndex.MonBounceCount:
-                    return SelectedColumn.BounceCount;
-                case MonMinMaxIndex.MonHS:
-                    return SelectedColumn.Time;
-                case MonMinMaxIndex.OpHSTime:
-                    return SelectedColumn.OpHSTime;
-                case MonMinMaxIndex.HgCurrent:
-                    return SelectedColumn.HgCurrent;
+                case MonMinMaxIndex.IndexNone:
+                    return SelectedColumn.NONE;
+                case MonMinMaxIndex.IndexVolatege:
+                    return SelectedColumn.VOLTAGE;
+                case MonMinMaxIndex.IndexCurrent:
+                    return SelectedColumn.CURRENT;
+                case MonMinMaxIndex.IndexTemperature:
+                    return SelectedColumn.TEMP;
+                case MonMinMaxIndex.IndexPower:
+                    return SelectedColumn.POWER;
+                case MonMinMaxIndex.IndexCapacityAh:
+                    return SelectedColumn.CAPACITY_AH;
+                case MonMinMaxIndex.IndexCapacityWh:
+                    return SelectedColumn.CAPACITY_WH;
+                case MonMinMaxIndex.IndexSOC:
+                    return SelectedColumn.SOC;
+                case MonMinMaxIndex.IndexSOCBMS:
+                    return SelectedColumn.SOCBMS;
+                case MonMinMaxIndex.IndexElapsedTime:
+                    return SelectedColumn.TIME;
+                case MonMinMaxIndex.IndexHsElapsedTime:
+                    return SelectedColumn.TIME;
+                case MonMinMaxIndex.IndexHsMonCurrent:
+                    return SelectedColumn.CURRENT;
                 default:
-                    return SelectedColumn.Null;
+                    return SelectedColumn.NONE;
             }
         }
 

@@ -497,11 +497,11 @@ namespace BxGraphViewer
                 startPos.X += Move.X;
 
 
-                e.Graphics.DrawString(tmpPain.Capacity, font, Brushes.Black, startPos);
+                e.Graphics.DrawString(tmpPain.Ah, font, Brushes.Black, startPos);
                 e.Graphics.DrawRectangle(Pens.Black, startPos.X, startPos.Y, Move.X, Move.Y);
                 startPos.X += Move.X;
 
-                e.Graphics.DrawString(tmpPain.Power, font, Brushes.Black, startPos);
+                e.Graphics.DrawString(tmpPain.Wh, font, Brushes.Black, startPos);
                 e.Graphics.DrawRectangle(Pens.Black, startPos.X, startPos.Y, Move.X, Move.Y);
                 startPos.X += Move.X;
 

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using MelmeVo;
-using TalreNiaCorporation.GraphViewer;
 using ResultModel;
 
 namespace BxGraphViewer
@@ -54,43 +53,43 @@ namespace BxGraphViewer
 			// Buttons for Y axes 2 to 4 are made in code and tagged below with axis index 1 to 3.
 			// SetYToolStrip places them on the strip, so each axis uses the same four images in
 			// the order zoom in, zoom out, up, down.
-			o = new ToolStripButton(imgListYButton.Images[0]);
-			q = new ToolStripButton(imgListYButton.Images[1]);
-			r = new ToolStripButton(imgListYButton.Images[2]);
-			t = new ToolStripButton(imgListYButton.Images[3]);
-			u = new ToolStripButton(imgListYButton.Images[0]);
-			v = new ToolStripButton(imgListYButton.Images[1]);
-			w = new ToolStripButton(imgListYButton.Images[2]);
-			z = new ToolStripButton(imgListYButton.Images[3]);
-			aa = new ToolStripButton(imgListYButton.Images[0]);
-			ac = new ToolStripButton(imgListYButton.Images[1]);
-			ad = new ToolStripButton(imgListYButton.Images[2]);
-			ae = new ToolStripButton(imgListYButton.Images[3]);
+			tsY2ZoomIn = new ToolStripButton(imgListYButton.Images[0]);
+			tsY2ZoomOut = new ToolStripButton(imgListYButton.Images[1]);
+			tsY2Up = new ToolStripButton(imgListYButton.Images[2]);
+			tsY2Down = new ToolStripButton(imgListYButton.Images[3]);
+			tsY3ZoomIn = new ToolStripButton(imgListYButton.Images[0]);
+			tsY3ZoomOut = new ToolStripButton(imgListYButton.Images[1]);
+			tsY3Up = new ToolStripButton(imgListYButton.Images[2]);
+			tsY3Down = new ToolStripButton(imgListYButton.Images[3]);
+			tsY4ZoomIn = new ToolStripButton(imgListYButton.Images[0]);
+			tsY4ZoomOut = new ToolStripButton(imgListYButton.Images[1]);
+			tsY4Up = new ToolStripButton(imgListYButton.Images[2]);
+			tsY4Down = new ToolStripButton(imgListYButton.Images[3]);
             
-			o.Click += new System.EventHandler(this.tsbY2ZoomIn_Click);
-			q.Click += new System.EventHandler(this.tsbY2ZoomOut_Click);
-			r.Click += new System.EventHandler(this.tsY2Up_Click);
-			t.Click += new System.EventHandler(this.tsY2Down_Click);
-			u.Click += new System.EventHandler(this.tsbY3ZoomIn_Click);
-			v.Click += new System.EventHandler(this.tsbY3ZoomOut_Click);
-			w.Click += new System.EventHandler(this.tsY3Up_Click);
-			z.Click += new System.EventHandler(this.tsY3Down_Click);
-			aa.Click += new System.EventHandler(this.tsbY4ZoomIn_Click);
-			ac.Click += new System.EventHandler(this.tsbY4ZoomOut_Click);
-			ad.Click += new System.EventHandler(this.tsY4Up_Click);
-			ae.Click += new System.EventHandler(this.tsY4Down_Click);
-			o.Tag = new GraphEvent(GVEventCode.ButtonZoomIn, GVElement.Profile2, 1);
-			q.Tag = new GraphEvent(GVEventCode.ButtonZoomOut, GVElement.Profile2, 1);
-			r.Tag = new GraphEvent(GVEventCode.ButtonUp, GVElement.Profile2, 1);
-			t.Tag = new GraphEvent(GVEventCode.ButtonDown, GVElement.Profile2, 1);
-			u.Tag = new GraphEvent(GVEventCode.ButtonZoomIn, GVElement.Profile2, 2);
-			v.Tag = new GraphEvent(GVEventCode.ButtonZoomOut, GVElement.Profile2, 2);
-			w.Tag = new GraphEvent(GVEventCode.ButtonUp, GVElement.Profile2, 2);
-			z.Tag = new GraphEvent(GVEventCode.ButtonDown, GVElement.Profile2, 2);
-			aa.Tag = new GraphEvent(GVEventCode.ButtonZoomIn, GVElement.Profile2, 3);
-			ac.Tag = new GraphEvent(GVEventCode.ButtonZoomOut, GVElement.Profile2, 3);
-			ad.Tag = new GraphEvent(GVEventCode.ButtonUp, GVElement.Profile2, 3);
-			ae.Tag = new GraphEvent(GVEventCode.ButtonDown, GVElement.Profile2, 3);
+			tsY2ZoomIn.Click += new System.EventHandler(this.tsbY2ZoomIn_Click);
+			tsY2ZoomOut.Click += new System.EventHandler(this.tsbY2ZoomOut_Click);
+			tsY2Up.Click += new System.EventHandler(this.tsY2Up_Click);
+			tsY2Down.Click += new System.EventHandler(this.tsY2Down_Click);
+			tsY3ZoomIn.Click += new System.EventHandler(this.tsbY3ZoomIn_Click);
+			tsY3ZoomOut.Click += new System.EventHandler(this.tsbY3ZoomOut_Click);
+			tsY3Up.Click += new System.EventHandler(this.tsY3Up_Click);
+			tsY3Down.Click += new System.EventHandler(this.tsY3Down_Click);
+			tsY4ZoomIn.Click += new System.EventHandler(this.tsbY4ZoomIn_Click);
+			tsY4ZoomOut.Click += new System.EventHandler(this.tsbY4ZoomOut_Click);
+			tsY4Up.Click += new System.EventHandler(this.tsY4Up_Click);
+			tsY4Down.Click += new System.EventHandler(this.tsY4Down_Click);
+			tsY2ZoomIn.Tag = new GraphEvent(GVEventCode.ButtonZoomIn, GVElement.Profile2, 1);
+			tsY2ZoomOut.Tag = new GraphEvent(GVEventCode.ButtonZoomOut, GVElement.Profile2, 1);
+			tsY2Up.Tag = new GraphEvent(GVEventCode.ButtonUp, GVElement.Profile2, 1);
+			tsY2Down.Tag = new GraphEvent(GVEventCode.ButtonDown, GVElement.Profile2, 1);
+			tsY3ZoomIn.Tag = new GraphEvent(GVEventCode.ButtonZoomIn, GVElement.Profile2, 2);
+			tsY3ZoomOut.Tag = new GraphEvent(GVEventCode.ButtonZoomOut, GVElement.Profile2, 2);
+			tsY3Up.Tag = new GraphEvent(GVEventCode.ButtonUp, GVElement.Profile2, 2);
+			tsY3Down.Tag = new GraphEvent(GVEventCode.ButtonDown, GVElement.Profile2, 2);
+			tsY4ZoomIn.Tag = new GraphEvent(GVEventCode.ButtonZoomIn, GVElement.Profile2, 3);
+			tsY4ZoomOut.Tag = new GraphEvent(GVEventCode.ButtonZoomOut, GVElement.Profile2, 3);
+			tsY4Up.Tag = new GraphEvent(GVEventCode.ButtonUp, GVElement.Profile2, 3);
+			tsY4Down.Tag = new GraphEvent(GVEventCode.ButtonDown, GVElement.Profile2, 3);
 
 
 			SetYToolStrip(tsProfile);
@@ -332,26 +331,26 @@ namespace BxGraphViewer
 
 				// Y1 has no "none" entry, so its drop-down index is the selection minus one. For
 				// Y2 to Y4, entry 0 is "none", so the selection is used directly as the index.
-				ChangeYMenuItem((ToolStripMenuItem)tsdbY1.DropDownItems[Program.tmProfileCustom.Y1AXsisSelect - 1], 0, ev);
+				ChangeYMenuItem((ToolStripMenuItem)tsdbY1.DropDownItems[Program.tmProfileCustom.Y1AXsisSelect - 1], 0, ev, false);
 
 				// A negative selection means the axis keeps its current item.
 				if(Program.tmProfileCustom.Y2AXsisSelect >= 0)
 				{
-					ChangeYMenuItem((ToolStripMenuItem)toolStripDropDownButton1.DropDownItems[Program.tmProfileCustom.Y2AXsisSelect], 1, ev);
+					ChangeYMenuItem((ToolStripMenuItem)toolStripDropDownButton1.DropDownItems[Program.tmProfileCustom.Y2AXsisSelect], 1, ev, false);
 				}
 
 				if(Program.tmProfileCustom.Y3AXsisSelect >= 0)
 				{
-					ChangeYMenuItem((ToolStripMenuItem)toolStripDropDownButton2.DropDownItems[Program.tmProfileCustom.Y3AXsisSelect], 2, ev);
+					ChangeYMenuItem((ToolStripMenuItem)toolStripDropDownButton2.DropDownItems[Program.tmProfileCustom.Y3AXsisSelect], 2, ev, false);
 				}
 
 				if(Program.tmProfileCustom.Y4AXsisSelect >= 0)
 				{
-					ChangeYMenuItem((ToolStripMenuItem)toolStripDropDownButton3.DropDownItems[Program.tmProfileCustom.Y4AXsisSelect], 3, ev);
+					ChangeYMenuItem((ToolStripMenuItem)toolStripDropDownButton3.DropDownItems[Program.tmProfileCustom.Y4AXsisSelect], 3, ev, false);
 				}
 			}
 
-			isChanged = UpDateCommon(ev, ViewTypeGraph.eProfileUserDefine);
+			isChanged = UpDateCommon(ev, ViewTypeGraph.GT_2PROF);
 
 			// When another profile tab is shown, only YSelect still goes on, so the axis menus
 			// stay in step across tabs.
@@ -398,10 +397,10 @@ namespace BxGraphViewer
 					Program.tmProfileCustom.Y1AXsisSelect = 1;
 				}
 
-				this.ChangeYMenuItem((ToolStripMenuItem)tsdbY1.DropDownItems[Program.tmProfileCustom.Y1AXsisSelect - 1], 0, ev);
-				this.ChangeYMenuItem((ToolStripMenuItem)toolStripDropDownButton1.DropDownItems[Program.tmProfileCustom.Y2AXsisSelect], 1, ev);
-				this.ChangeYMenuItem((ToolStripMenuItem)toolStripDropDownButton2.DropDownItems[Program.tmProfileCustom.Y3AXsisSelect], 2, ev);
-				this.ChangeYMenuItem((ToolStripMenuItem)toolStripDropDownButton3.DropDownItems[Program.tmProfileCustom.Y4AXsisSelect], 3, ev);
+				this.ChangeYMenuItem((ToolStripMenuItem)tsdbY1.DropDownItems[Program.tmProfileCustom.Y1AXsisSelect - 1], 0, ev, false);
+				this.ChangeYMenuItem((ToolStripMenuItem)toolStripDropDownButton1.DropDownItems[Program.tmProfileCustom.Y2AXsisSelect], 1, ev, false);
+				this.ChangeYMenuItem((ToolStripMenuItem)toolStripDropDownButton2.DropDownItems[Program.tmProfileCustom.Y3AXsisSelect], 2, ev, false);
+				this.ChangeYMenuItem((ToolStripMenuItem)toolStripDropDownButton3.DropDownItems[Program.tmProfileCustom.Y4AXsisSelect], 3, ev, false);
 				// Only the panel that started the change, or the first profile panel, writes the
 				// chosen columns back. This stops every observer from repeating the write.
 				if (ev.Element == _Sender || ev.Element == GVElement.Profile)
@@ -417,7 +416,7 @@ namespace BxGraphViewer
 
 			if (isChanged
 			        || GVEventCode.Open == ev.EventCode
-			        || ev.EventCode == GVEventCode.None)
+			        || ev.EventCode == GVEventCode.Dummy)
 			{
 				// Opening a file can leave the second profile missing, so the redraw needs both
 				// files.
@@ -775,7 +774,7 @@ namespace BxGraphViewer
 			//グラフ押下時は、グラフを強制的に、活性化する。
 			//表示しているのがテーブルログやリストログのときはテーブルログに切り替え
 			Program.GraphViewerGraphController.GraphContorolCenter.SelectTabIndex = 1;
-			Program.GraphViewerGraphController.UserDefInfo.Info.SelectedTabIndex = ViewTypeGraph.eProfileUserDefine;
+			Program.GraphViewerGraphController.UserDefInfo.Info.SelectedTabIndex = ViewTypeGraph.GT_2PROF;
 			Program.GraphViewerGraphController.UpdateSelectedColumn(Program.GraphViewerGraphController.UserDefInfo.Info);
 
 			//指定されたタブを選択状態にする
@@ -806,7 +805,7 @@ namespace BxGraphViewer
 			ToolStripMenuItem item = (ToolStripMenuItem)sender;
 			// Only Y1 copies the item tag to the drop-down button.
 			tsdbY1.Tag = item.Tag;
-			ChangeYMenuItem((ToolStripMenuItem)sender, 0, null);
+			ChangeYMenuItem((ToolStripMenuItem)sender, 0, null, false);
 			//----[Start] 修正 2007.01.29 GVEventCode.ButtonUp->GVEventCode.YSelect
 			Program.GraphViewerGraphController.NotifyObservers(new GraphEvent(GVEventCode.YSelect, GVElement.Profile2));
 			Program.GraphViewerGraphController.UpdateSelectedColumn(UserDefInfo.Info);
@@ -820,7 +819,7 @@ namespace BxGraphViewer
 		/// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
 		private void tsY2MenuItem_Click(object sender, EventArgs e)
 		{
-			ChangeYMenuItem((ToolStripMenuItem)sender, 1, null);
+			ChangeYMenuItem((ToolStripMenuItem)sender, 1, null, false);
 			Program.GraphViewerGraphController.NotifyObservers(new GraphEvent(GVEventCode.YSelect, GVElement.Profile2));
 			Program.GraphViewerGraphController.UpdateSelectedColumn(UserDefInfo.Info);
 		}
@@ -832,7 +831,7 @@ namespace BxGraphViewer
 		/// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
 		private void tsY3MenuItem_Click(object sender, EventArgs e)
 		{
-			ChangeYMenuItem((ToolStripMenuItem)sender, 2, null);
+			ChangeYMenuItem((ToolStripMenuItem)sender, 2, null, false);
 			Program.GraphViewerGraphController.NotifyObservers(new GraphEvent(GVEventCode.YSelect, GVElement.Profile2));
 			Program.GraphViewerGraphController.UpdateSelectedColumn(UserDefInfo.Info);
 		}
@@ -844,7 +843,7 @@ namespace BxGraphViewer
 		/// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
 		private void tsY4MenuItem_Click(object sender, EventArgs e)
 		{
-			ChangeYMenuItem((ToolStripMenuItem)sender, 3, null);
+			ChangeYMenuItem((ToolStripMenuItem)sender, 3, null, false);
 			Program.GraphViewerGraphController.NotifyObservers(new GraphEvent(GVEventCode.YSelect, GVElement.Profile2));
 			Program.GraphViewerGraphController.UpdateSelectedColumn(UserDefInfo.Info);
 		}
@@ -1123,7 +1122,7 @@ namespace BxGraphViewer
 
 				// Zooming switches the time axis to a user-defined range, so auto range no longer
 				// overrides these limits.
-				Program.GraphViewerGraphController.UserDefInfo.Custom.CustomDataList[0].IsAutoRange = RangeMode.eUserDefine;
+				Program.GraphViewerGraphController.UserDefInfo.Custom.CustomDataList[0].IsAutoRange = RangeMode.RM_FIX;
 				Program.GraphViewerGraphController.UserDefInfo.Custom.CustomDataList[0].AxisMin = _gcc.ZoomInStartTime;
 				Program.GraphViewerGraphController.UserDefInfo.Custom.CustomDataList[0].AxisMax = _gcc.ZoomInEndTime;
 
@@ -1145,7 +1144,7 @@ namespace BxGraphViewer
 
 			if (!bwZoom.IsBusy)
 			{
-				Program.GraphViewerGraphController.UserDefInfo.Custom.CustomDataList[0].IsAutoRange = RangeMode.eUserDefine;
+				Program.GraphViewerGraphController.UserDefInfo.Custom.CustomDataList[0].IsAutoRange = RangeMode.RM_FIX;
 
 				float minref = abcurr[0].GetLastSide();
 				float maxref = abcurr[1].GetLastSide();

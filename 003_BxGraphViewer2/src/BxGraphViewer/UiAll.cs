@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using LifeCycleTest.TestEngine;
 using BxGraphViewer.Properties;
 using ResultModel;
 
-using ResultModel.Profile;
 using System.Drawing.Drawing2D;
-using ResultModel.Condition;
 
 
 namespace BxGraphViewer

@@ -318,7 +318,7 @@ namespace BxGraphViewer
         public bool UpDate(GraphEvent pfxEvent)
         {
             //メニューよりユーザー定義グラフの開始
-            if (pfxEvent.EventCode == GVEventCode.Click && pfxEvent.Element == GVElement.FormAllPainCust)
+            if (pfxEvent.EventCode == GVEventCode.UpDate && pfxEvent.Element == GVElement.FormAllPainCust)
             {
                 //UserDefineInfo を２個にしたときの処理
                 UserDefInfo.Custom.AxisColor = Properties.Settings.Default.AxisColor;
@@ -456,7 +456,7 @@ namespace BxGraphViewer
             // Tab index 4 is set in two places here and again in ChangeSelectedTab. All three
             // calls use the same value and must be changed together.
             Program.GraphViewerGraphController.GraphContorolCenter.SelectTabIndex = 4;
-            Program.GraphViewerGraphController.UserDefInfo.Info.SelectedTabIndex = ViewTypeGraph.Eff;
+            Program.GraphViewerGraphController.UserDefInfo.Info.SelectedTabIndex = ViewTypeGraph.GT_EFFICIENCY;
             Program.GraphViewerGraphController.UpdateEfficientSelectedColumn(Program.GraphViewerGraphController.UserDefInfo.Info);
 
             // This must come after UpdateEfficientSelectedColumn so that the wave memory follows

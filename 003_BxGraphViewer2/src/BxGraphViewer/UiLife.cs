@@ -134,7 +134,7 @@ namespace BxGraphViewer
         {
             // On form load, the saved axis color, grid color, current polarity and rest-drawing
             // settings are copied into the user definitions before any drawing.
-            if (pfxEvent.EventCode == GVEventCode.FormLoad
+            if (pfxEvent.EventCode == GVEventCode.UpDate
                 && pfxEvent.Element == GVElement.FormAllPainCust)
             {
                 UserDefInfo.Custom.AxisColor = BxGraphViewer.Properties.Settings.Default.AxisColor;
@@ -378,7 +378,7 @@ namespace BxGraphViewer
         {
 
             Program.GraphViewerGraphController.GraphContorolCenter.SelectTabIndex = 2;
-            Program.GraphViewerGraphController.UserDefInfo.Info.SelectedTabIndex = ViewTypeGraph.Life;
+            Program.GraphViewerGraphController.UserDefInfo.Info.SelectedTabIndex = ViewTypeGraph.GT_LIFE;
             Program.GraphViewerGraphController.UpdateLifeSelectedColumn(Program.GraphViewerGraphController.UserDefInfo.Info);
 
             _gcc.WaveMemory.ChangeSelectedTab(2);
@@ -409,10 +409,10 @@ namespace BxGraphViewer
 
 
 
-            // Tab index 2 and ViewTypeGraph.Life mark the life view as current before the columns
+            // Tab index 2 and ViewTypeGraph.GT_LIFE mark the life view as current before the columns
             // are chosen and the layers redrawn.
             Program.GraphViewerGraphController.GraphContorolCenter.SelectTabIndex=2;
-            Program.GraphViewerGraphController.UserDefInfo.Info.SelectedTabIndex = ViewTypeGraph.Life;
+            Program.GraphViewerGraphController.UserDefInfo.Info.SelectedTabIndex = ViewTypeGraph.GT_LIFE;
             Program.GraphViewerGraphController.UpdateLifeSelectedColumn (Program.GraphViewerGraphController.UserDefInfo.Info);
 
             _gcc.WaveMemory.ChangeSelectedTab(2);

@@ -913,54 +913,54 @@ namespace BxGraphViewer
 			AssignLayer(GraphPicBox);
 
 			// Y2ボタンの追加
-			o = new ToolStripButton(imgListYButton.Images[0]);
-			q = new ToolStripButton(imgListYButton.Images[1]);
-			r = new ToolStripButton(imgListYButton.Images[2]);
-			t = new ToolStripButton(imgListYButton.Images[3]);
+			tsY2ZoomIn = new ToolStripButton(imgListYButton.Images[0]);
+			tsY2ZoomOut = new ToolStripButton(imgListYButton.Images[1]);
+			tsY2Up = new ToolStripButton(imgListYButton.Images[2]);
+			tsY2Down = new ToolStripButton(imgListYButton.Images[3]);
 
 			// Y3ボタンの追加
-			u = new ToolStripButton(imgListYButton.Images[0]);
-			v = new ToolStripButton(imgListYButton.Images[1]);
-			w = new ToolStripButton(imgListYButton.Images[2]);
-			z = new ToolStripButton(imgListYButton.Images[3]);
+			tsY3ZoomIn = new ToolStripButton(imgListYButton.Images[0]);
+			tsY3ZoomOut = new ToolStripButton(imgListYButton.Images[1]);
+			tsY3Up = new ToolStripButton(imgListYButton.Images[2]);
+			tsY3Down = new ToolStripButton(imgListYButton.Images[3]);
 
 			// Y4ボタンの追加
-			aa = new ToolStripButton(imgListYButton.Images[0]);
-			ac = new ToolStripButton(imgListYButton.Images[1]);
-			ad = new ToolStripButton(imgListYButton.Images[2]);
-			ae = new ToolStripButton(imgListYButton.Images[3]);
+			tsY4ZoomIn = new ToolStripButton(imgListYButton.Images[0]);
+			tsY4ZoomOut = new ToolStripButton(imgListYButton.Images[1]);
+			tsY4Up = new ToolStripButton(imgListYButton.Images[2]);
+			tsY4Down = new ToolStripButton(imgListYButton.Images[3]);
 			
 
-			o.Click += new EventHandler(tsbZoomIn2_Click);
-			q.Click += new EventHandler(tsbZoomOut2_Click);
-			r.Click += new EventHandler(tsY2Up_Click);
-			t.Click += new EventHandler(tsY2Down_Click);
+			tsY2ZoomIn.Click += new EventHandler(tsbZoomIn2_Click);
+			tsY2ZoomOut.Click += new EventHandler(tsbZoomOut2_Click);
+			tsY2Up.Click += new EventHandler(tsY2Up_Click);
+			tsY2Down.Click += new EventHandler(tsY2Down_Click);
 
-			u.Click += new EventHandler(tsbZoomIn3_Click);
-			v.Click += new EventHandler(tsbZoomOut3_Click);
-			w.Click += new EventHandler(tsY3Up_Click);
-			z.Click += new EventHandler(tsY3Down_Click);
+			tsY3ZoomIn.Click += new EventHandler(tsbZoomIn3_Click);
+			tsY3ZoomOut.Click += new EventHandler(tsbZoomOut3_Click);
+			tsY3Up.Click += new EventHandler(tsY3Up_Click);
+			tsY3Down.Click += new EventHandler(tsY3Down_Click);
 
-			aa.Click += new EventHandler(tsbZoomIn4_Click);
-			ac.Click += new EventHandler(tsbZoomOut4_Click);
-			ad.Click += new EventHandler(tsY4Up_Click);
-			ae.Click += new EventHandler(tsY4Down_Click);
+			tsY4ZoomIn.Click += new EventHandler(tsbZoomIn4_Click);
+			tsY4ZoomOut.Click += new EventHandler(tsbZoomOut4_Click);
+			tsY4Up.Click += new EventHandler(tsY4Up_Click);
+			tsY4Down.Click += new EventHandler(tsY4Down_Click);
 
 			// 1軸画面、2軸画面、3軸画面の識別
-			o.Tag = new GraphEvent(GVEventCode.ButtonZoomIn, GVElement.Profile, 1);
-			q.Tag = new GraphEvent(GVEventCode.ButtonZoomOut, GVElement.Profile, 1);
-			r.Tag = new GraphEvent(GVEventCode.ButtonUp, GVElement.Profile, 1);
-			t.Tag = new GraphEvent(GVEventCode.ButtonDown, GVElement.Profile, 1);
+			tsY2ZoomIn.Tag = new GraphEvent(GVEventCode.ButtonZoomIn, GVElement.Profile, 1);
+			tsY2ZoomOut.Tag = new GraphEvent(GVEventCode.ButtonZoomOut, GVElement.Profile, 1);
+			tsY2Up.Tag = new GraphEvent(GVEventCode.ButtonUp, GVElement.Profile, 1);
+			tsY2Down.Tag = new GraphEvent(GVEventCode.ButtonDown, GVElement.Profile, 1);
 
-			u.Tag = new GraphEvent(GVEventCode.ButtonZoomIn, GVElement.Profile, 2);
-			v.Tag = new GraphEvent(GVEventCode.ButtonZoomOut, GVElement.Profile, 2);
-			w.Tag = new GraphEvent(GVEventCode.ButtonUp, GVElement.Profile, 2);
-			z.Tag = new GraphEvent(GVEventCode.ButtonDown, GVElement.Profile, 2);
+			tsY3ZoomIn.Tag = new GraphEvent(GVEventCode.ButtonZoomIn, GVElement.Profile, 2);
+			tsY3ZoomOut.Tag = new GraphEvent(GVEventCode.ButtonZoomOut, GVElement.Profile, 2);
+			tsY3Up.Tag = new GraphEvent(GVEventCode.ButtonUp, GVElement.Profile, 2);
+			tsY3Down.Tag = new GraphEvent(GVEventCode.ButtonDown, GVElement.Profile, 2);
 
-			aa.Tag = new GraphEvent(GVEventCode.ButtonZoomIn, GVElement.Profile, 3);
-			ac.Tag = new GraphEvent(GVEventCode.ButtonZoomOut, GVElement.Profile, 3);
-			ad.Tag = new GraphEvent(GVEventCode.ButtonUp, GVElement.Profile, 3);
-			ae.Tag = new GraphEvent(GVEventCode.ButtonDown, GVElement.Profile, 3);
+			tsY4ZoomIn.Tag = new GraphEvent(GVEventCode.ButtonZoomIn, GVElement.Profile, 3);
+			tsY4ZoomOut.Tag = new GraphEvent(GVEventCode.ButtonZoomOut, GVElement.Profile, 3);
+			tsY4Up.Tag = new GraphEvent(GVEventCode.ButtonUp, GVElement.Profile, 3);
+			tsY4Down.Tag = new GraphEvent(GVEventCode.ButtonDown, GVElement.Profile, 3);
 
 			// ツールストリップにボタンを追加
 			SetYToolStrip(tsProfile);
@@ -1369,7 +1369,7 @@ namespace BxGraphViewer
             }
 
 
-            ret = UpDateCommon(ev, MelmeVo.ViewTypeGraph.Tab1);
+            ret = UpDateCommon(ev, MelmeVo.ViewTypeGraph.GT_PROF_ONE_CYCLE);
 
 			switch (ev.EventCode)
 			{
@@ -1662,7 +1662,7 @@ namespace BxGraphViewer
 			// every resize.
 			Program.GraphViewerGraphController.GraphContorolCenter.SelectTabIndex = 0;
 
-			Program.GraphViewerGraphController.UserDefInfo.Info.SelectedTabIndex = MelmeVo.ViewTypeGraph.Tab1;
+			Program.GraphViewerGraphController.UserDefInfo.Info.SelectedTabIndex = MelmeVo.ViewTypeGraph.GT_PROF_ONE_CYCLE;
 			Program.GraphViewerGraphController.UpdateSelectedColumn(Program.GraphViewerGraphController.UserDefInfo.Info);
 			_gcc.WaveMemory.ChangeSelectedTab(0);
 
@@ -1799,10 +1799,10 @@ namespace BxGraphViewer
 			Program.GraphViewerGraphController.HiddnNormalSpeed = false;
 
 			// オートレンジの場合は現在の最大値で固定する
-			if (Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[(int)xColumn].IsAutoRange == MelmeVo.RangeMode.Auto)
+			if (Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[(int)xColumn].IsAutoRange == MelmeVo.RangeMode.RM_AUTO)
 			{
 				GraphDrawer drawer = Program.GraphViewerGraphController.GetGraphDrawer();
-				Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[(int)xColumn].IsAutoRange = MelmeVo.RangeMode.Manual;
+				Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[(int)xColumn].IsAutoRange = MelmeVo.RangeMode.RM_FIX;
 				Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[(int)xColumn].AxisMax = drawer.GetMaxScaleOfXAxis();
 			}
 
@@ -1884,7 +1884,7 @@ namespace BxGraphViewer
 			}
 
 			// Zooming in always leaves the X axis in manual range.
-			Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[(int)xColumn].IsAutoRange = MelmeVo.RangeMode.Manual;
+			Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[(int)xColumn].IsAutoRange = MelmeVo.RangeMode.RM_FIX;
 			Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[(int)xColumn].AxisMin = _gcc.ZoomInStartTime;
 			Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[(int)xColumn].AxisMax = _gcc.ZoomInEndTime;
 

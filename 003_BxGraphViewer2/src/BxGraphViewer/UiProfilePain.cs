@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using NewGraphModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Threading;
 using MelmeVo;
 using ResultModel;
-using IUiProfilePain = GraphModel.IUiProfilePain;
 using BxGraphViewer.Properties;
 
 namespace BxGraphViewer
@@ -610,14 +608,14 @@ namespace BxGraphViewer
         {
             switch (viewType)
             {
-                case ViewTypeGraph.Prof:
+                case ViewTypeGraph.GT_PROF_ONE_CYCLE:
                     _gcc.ChangeOverLapProfile();
                     break;
-                case ViewTypeGraph.Prof2:
+                case ViewTypeGraph.GT_2PROF:
                     _gcc.ChangeOverLap2Profile();
                     break;
                 
-                case ViewTypeGraph.VI:
+                case ViewTypeGraph.GT_IV:
                     _gcc.ChangeOverLapVI();
                     break;
             }
@@ -675,13 +673,13 @@ namespace BxGraphViewer
         {
             switch (viewType)
             {
-                case ViewTypeGraph.Prof:
+                case ViewTypeGraph.GT_PROF_ONE_CYCLE:
                     _gcc.ClearOverLapProfile();
                     break;
-                case ViewTypeGraph.Prof2:
+                case ViewTypeGraph.GT_2PROF:
                     _gcc.ClearOverLap2Profile();
                     break;
-                case ViewTypeGraph.VI:
+                case ViewTypeGraph.GT_IV:
                     _gcc.ClearOverLapVI();
                     break;
             }
@@ -692,13 +690,13 @@ namespace BxGraphViewer
         {
             switch (viewType)
             {
-                case ViewTypeGraph.Prof:
+                case ViewTypeGraph.GT_PROF_ONE_CYCLE:
                     _gcc.OverLapProfile();
                     break;
-                case ViewTypeGraph.Prof2:
+                case ViewTypeGraph.GT_2PROF:
                     _gcc.OverLap2Profile();
                     break;
-                case ViewTypeGraph.VI:
+                case ViewTypeGraph.GT_IV:
                     _gcc.OverLapVI();
                     break;
             }
@@ -1181,13 +1179,13 @@ namespace BxGraphViewer
             switch ((SaveFormat) sfd.FilterIndex)
             {
                 case SaveFormat.BMP:
-                    bmp.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    bmp.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
                     break;
 
-                case SaveFormat.JPEG:
+                case SaveFormat.JPG:
                     try
                     {
-                        bmp.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
+                        bmp.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
                     }
                     catch (Exception)
                     {
@@ -1625,10 +1623,10 @@ namespace BxGraphViewer
                 return false;
 
             // セルは非表示
-            if (SelectedColumn.Temp == drawData.YName && !userDefInfo.Info.DrawCellTemp[plot.CurrentCellNo])
+            if (SelectedColumn.CELL_TEMP == drawData.YName && !userDefInfo.Info.DrawCellTemp[plot.CurrentCellNo])
                 return false;
             
-            if (SelectedColumn.Volt == drawData.YName && !userDefInfo.Info.DrawCellVolt[plot.CurrentCellNo])
+            if (SelectedColumn.CELL_VOLTAGE == drawData.YName && !userDefInfo.Info.DrawCellVolt[plot.CurrentCellNo])
                 return false;
 
             return res;
@@ -1638,10 +1636,10 @@ namespace BxGraphViewer
         {
             Boolean res = false;
 
-            if ((drawData.YName == SelectedColumn.Temp) && userDefInfo.Info.CellTempOnlyMinMax == true)
+            if ((drawData.YName == SelectedColumn.CELL_TEMP) && userDefInfo.Info.CellTempOnlyMinMax == true)
                 res = true;
 
-            if ((drawData.YName == SelectedColumn.Volt) && userDefInfo.Info.CellVoltOnlyMinMax == true)
+            if ((drawData.YName == SelectedColumn.CELL_VOLTAGE) && userDefInfo.Info.CellVoltOnlyMinMax == true)
                 res = true;
             return res;
         }
@@ -2043,7 +2041,7 @@ namespace BxGraphViewer
             {
                 if (mon != null)
                 {
-                    String s = mon.GetData(no).ToString();
+                    String s = mon.GetData((MonMinMaxIndex)no).ToString();
                     graphics.DrawString(cap + s, font, brush, x, y);
                 }
             }
@@ -2169,7 +2167,7 @@ namespace BxGraphViewer
 
                 DrawLayerMeasMeas(graphics, font, point.X, point.Y + offset, voltPo, voltNe, "Y1 " + cap, y1);
                 offset += 10;
-                if (y2 != SelectedColumn.Null)
+                if (y2 != SelectedColumn.NONE)
                 {
                     DrawLayerMeasMeas(graphics, font, point.X, point.Y + offset, voltPo, voltNe, "Y2 " + cap, y2);
                     offset += 10;
@@ -2182,7 +2180,7 @@ namespace BxGraphViewer
                 String s;
                 // When the axis is current, the value from the negative-side search is shown;
                 // every other selection shows the positive-side value.
-                if (no == SelectedColumn.Curr)
+                if (no == SelectedColumn.CURRENT)
                 {
                     s = voltNe.ToString();
                     graphics.DrawString(cap + s, font, brush, x, y);

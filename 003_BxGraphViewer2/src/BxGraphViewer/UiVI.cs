@@ -350,7 +350,7 @@ public class UiVI : UiProfilePain, IGVObserver
 
 	#region メンバ変数
 
-	SelectedColumn y1Sel = SelectedColumn.CURRENT2;
+	SelectedColumn y1Sel = SelectedColumn.VI_CHARGE;
 	SelectedColumn y2Sel = SelectedColumn.NONE;
 	B3kResultFile _B3kResultFile;
 
@@ -392,15 +392,15 @@ public UiVI(WaveDispAreaController gcc)
 		UpdateVISelectedColumn();
 		SetYToolStripDropDownButton( tsdbY1, toolStripDropDownButton1, null, null );
 
-		tsbY2ZoomIn		= new ToolStripButton( imgListYButton.Images[0] );
-		tsbY2ZoomOut	= new ToolStripButton( imgListYButton.Images[1] );
-		tsbY2Up			= new ToolStripButton( imgListYButton.Images[2] );
-		tsbY2Down		= new ToolStripButton( imgListYButton.Images[3] );
+		tsY2ZoomIn		= new ToolStripButton( imgListYButton.Images[0] );
+		tsY2ZoomOut	= new ToolStripButton( imgListYButton.Images[1] );
+		tsY2Up			= new ToolStripButton( imgListYButton.Images[2] );
+		tsY2Down		= new ToolStripButton( imgListYButton.Images[3] );
 
-		tsbY2ZoomIn.Click		+= new EventHandler( tsbY2ZoomIn_Click );
-		tsbY2ZoomOut.Click		+= new EventHandler( tsbY2ZoomOut_Click );
-		tsbY2Up.Click			+= new EventHandler( tsY2Up_Click );
-		tsbY2Down.Click			+= new EventHandler( tsY2Down_Click );
+		tsY2ZoomIn.Click		+= new EventHandler( tsbY2ZoomIn_Click );
+		tsY2ZoomOut.Click		+= new EventHandler( tsbY2ZoomOut_Click );
+		tsY2Up.Click			+= new EventHandler( tsY2Up_Click );
+		tsY2Down.Click			+= new EventHandler( tsY2Down_Click );
 
 		SetYToolStrip( tsProfile );
 
@@ -434,7 +434,7 @@ public UiVI(WaveDispAreaController gcc)
 			return false;
 
 		// 共通処理を呼んでおく
-		flag = UpDateCommon( ev, ViewTypeGraph.VI );
+		flag = UpDateCommon( ev, ViewTypeGraph.GT_IV );
 
 		// VI タブ以外からの更新で CVチャートの場合には描画window更新
 		// もしCVになっていなくてもファイルは読み込んでおく
@@ -630,7 +630,7 @@ public UiVI(WaveDispAreaController gcc)
 		if( Program.GraphViewerGraphController.UserDefInfo == null ) return;
 		//profileを強制的に開く
 		Program.GraphViewerGraphController.GraphContorolCenter.SelectTabIndex = 3;
-		Program.GraphViewerGraphController.UserDefInfo.Info.SelectedTabIndex = ViewTypeGraph.VI;
+		Program.GraphViewerGraphController.UserDefInfo.Info.SelectedTabIndex = ViewTypeGraph.GT_IV;
 		Program.GraphViewerGraphController.UpdateSelectedColumn( userDefInfo.Info );
 		// Tab index 3 is required here; any other value leaves the profile undrawn.
 		_gcc.WaveMemory.ChangeSelectedTab( 3 );   //3でないとPROFILE が描かれない
@@ -678,9 +678,9 @@ public UiVI(WaveDispAreaController gcc)
 
 		// Any tag other than 11 (including 10) selects CURRENT3; Y1 has no NONE choice.
 		if( y1Tag == 11 )
-			this.y1Sel = SelectedColumn.CURRENT2;
+			this.y1Sel = SelectedColumn.VI_CHARGE;
 		else 
-			this.y1Sel = SelectedColumn.CURRENT3;
+			this.y1Sel = SelectedColumn.VI_DISCHARGE;
 
 		ChangeYMenuItem( tsmi, 0, null, true );
 		Program.GraphViewerGraphController.UpdateSelectedColumn( userDefInfo.Info );
@@ -699,9 +699,9 @@ public UiVI(WaveDispAreaController gcc)
 		if( y2Tag == 0 )
 			y2Sel = SelectedColumn.NONE;
 		else if( y2Tag == 11 )
-			this.y2Sel = SelectedColumn.CURRENT2;
+			this.y2Sel = SelectedColumn.VI_CHARGE;
 		else
-			this.y2Sel = SelectedColumn.CURRENT3;
+			this.y2Sel = SelectedColumn.VI_DISCHARGE;
 
 
 		ChangeYMenuItem( tsmi, 1, null, true );
@@ -757,7 +757,7 @@ public UiVI(WaveDispAreaController gcc)
 
 			// Setting MANUAL before writing AxisMin/AxisMax keeps the new range from being
 			// replaced by an automatic one.
-			Program.GraphViewerGraphController.UserDefInfo.Custom.CustomDataList[6].IsAutoRange = RangeMode.MANUAL;
+			Program.GraphViewerGraphController.UserDefInfo.Custom.CustomDataList[6].IsAutoRange = RangeMode.RM_FIX;
 			Program.GraphViewerGraphController.UserDefInfo.Custom.CustomDataList[6].AxisMin = _gcc.ZoomInStartTime;
 			Program.GraphViewerGraphController.UserDefInfo.Custom.CustomDataList[6].AxisMax = _gcc.ZoomInEndTime;
 
@@ -775,7 +775,7 @@ public UiVI(WaveDispAreaController gcc)
 		if( !bwZoom.IsBusy )
 		{
 			Program.GraphViewerGraphController.HiddnNormalSpeed = false;
-			Program.GraphViewerGraphController.UserDefInfo.Custom.CustomDataList[6].IsAutoRange = RangeMode.MANUAL;
+			Program.GraphViewerGraphController.UserDefInfo.Custom.CustomDataList[6].IsAutoRange = RangeMode.RM_FIX;
 			float lstart = abcurr[0].GetLastSide();
 			float lend = abcurr[1].GetLastSide();
 
@@ -1002,10 +1002,10 @@ public UiVI(WaveDispAreaController gcc)
 				columnList.Add( SelectedColumn.NONE );
 				break;
 			case CDType.DISCHARGE:
-				columnList.Add( SelectedColumn.CURRENT3 );
+				columnList.Add( SelectedColumn.VI_DISCHARGE );
 				break;
 			case CDType.CHARGE:
-				columnList.Add( SelectedColumn.CURRENT2 );
+				columnList.Add( SelectedColumn.VI_CHARGE );
 				break;
 		}
 	}

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using MelmeVo;
 using BxGraphViewer;
 using ConditionModel;
-using PfxComponents;
 using ResultModel;
 
 namespace BxGraphViewer
@@ -599,7 +598,7 @@ namespace BxGraphViewer
 
             }
 
-            if (Program.GraphViewerGraphController.LifeData.MapType[serch] == enumProfileType.CV_CHARGE)
+            if (Program.GraphViewerGraphController.LifeData.MapType[serch] == enumProfileType.PROFILE_CV_CHARACT)
             {
                 return true;
 

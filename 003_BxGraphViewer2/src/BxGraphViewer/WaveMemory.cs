@@ -141,7 +141,7 @@ namespace BxGraphViewer
             if (columnList[2] == SelectedColumn.NONE)
             {
                 oneWaveDrawDataArray = new OneWaveDrawData[1];
-                if (columnList[1] == SelectedColumn.Capacity_mAh)
+                if (columnList[1] == SelectedColumn.VI_CHARGE)
                 {
                     oneWaveDrawDataArray[0] = resultFile.GetOneWaveDrawDataChg();
                     return GetAxisDrawData(oneWaveDrawDataArray);
@@ -155,7 +155,7 @@ namespace BxGraphViewer
             else
             {
                 oneWaveDrawDataArray = new OneWaveDrawData[2];
-                if (columnList[1] == SelectedColumn.Capacity_mAh)
+                if (columnList[1] == SelectedColumn.VI_CHARGE)
                 {
                     oneWaveDrawDataArray[0] = resultFile.GetOneWaveDrawDataChg();
                 }
@@ -163,7 +163,7 @@ namespace BxGraphViewer
                 {
                     oneWaveDrawDataArray[0] = resultFile.GetOneWaveDrawDataDis();
                 }
-                if (columnList[2] == SelectedColumn.Capacity_mAh)
+                if (columnList[2] == SelectedColumn.VI_CHARGE)
                 {
                     oneWaveDrawDataArray[1] = resultFile.GetOneWaveDrawDataChg();
                     return GetAxisDrawData(oneWaveDrawDataArray);
@@ -227,13 +227,13 @@ namespace BxGraphViewer
             switch (columnList[plot.CurrentYNo])
             {
                 case SelectedColumn.NONE:
-                    oneWaveData = new OneWaveDrawData(SelectedColumn.Elapsed_Minute, SelectedColumn.NONE, 0.0F, 0.0F, null, null);
+                    oneWaveData = new OneWaveDrawData(SelectedColumn.TIME, SelectedColumn.NONE, 0.0F, 0.0F, null, null);
                     break;
-                case SelectedColumn.Capacity_mAh_Create:
+                case SelectedColumn.VI_DISCHARGE:
                     resultFile = Program.GraphViewerGraphController.GraphContorolCenter.GetResultData();
                     oneWaveData = resultFile.GetOneWaveDrawDataDis();
                     break;
-                case SelectedColumn.Capacity_mAh:
+                case SelectedColumn.VI_CHARGE:
                     resultFile = Program.GraphViewerGraphController.GraphContorolCenter.GetResultData();
                     oneWaveData = resultFile.GetOneWaveDrawDataChg();
                     break;
@@ -276,7 +276,7 @@ namespace BxGraphViewer
             }
             // 横軸は設定を確かめる
             SelectedColumn column = formInfo.SelectedGraphColumnList[0];
-            if (Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[(int)column].IsAutoRange == RangeMode.Fix)
+            if (Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[(int)column].IsAutoRange == RangeMode.RM_FIX)
             {
                 xAxisRange.Add(Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[(int)column].AxisMin);
                 xAxisRange.Add(Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[(int)column].AxisMax);
@@ -317,14 +317,14 @@ namespace BxGraphViewer
         public bool IsDrawMinMax(SelectedColumn column)
         {
             bool drawMinMax = false;
-            if (SelectedColumn.CellVoltage == column)
+            if (SelectedColumn.CELL_VOLTAGE == column)
             {
                 if (this.formInfo.CellVoltOnlyMinMax)
                 {
                     drawMinMax = true;
                 }
             }
-            if (SelectedColumn.CellTemperature == column)
+            if (SelectedColumn.CELL_TEMP == column)
             {
                 if (this.formInfo.CellTempOnlyMinMax)
                 {

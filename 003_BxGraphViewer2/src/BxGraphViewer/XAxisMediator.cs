@@ -92,7 +92,7 @@ namespace BxGraphViewer
 
         #region [-- Auto & Manu --]
         /// <summary>
-        /// True means automatic range (RangeMode.Default). Slot 0 holds time, 12 holds Ah and 13
+        /// True means automatic range (RangeMode.RM_AUTO). Slot 0 holds time, 12 holds Ah and 13
         /// holds Wh. These slots must match the ones used by the setters and the Min/Max methods.
         /// </summary>
         private Boolean GetAutoManuProfile(Int32 type)
@@ -102,15 +102,15 @@ namespace BxGraphViewer
             {
                 case 0:
                     //本体配列[0]=時間, Dllでの配列[0]＝時間・・・0スタート
-                    ret = Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[0].IsAutoRange == RangeMode.Default;
+                    ret = Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[0].IsAutoRange == RangeMode.RM_AUTO;
                     break;
                 case 1:
                      // AH
-                    ret = Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[12].IsAutoRange == RangeMode.Default;
+                    ret = Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[12].IsAutoRange == RangeMode.RM_AUTO;
                     break;
                 case 2:
                     // WH
-                    ret = Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[13].IsAutoRange == RangeMode.Default;
+                    ret = Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[13].IsAutoRange == RangeMode.RM_AUTO;
                     break;
             }
             return ret;
@@ -200,7 +200,7 @@ namespace BxGraphViewer
         {
             Boolean ret = false;
             Int32 index = ConvConboIndex2UserDefineIndex(type);
-            ret = Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[index].IsAutoRange == RangeMode.Default;
+            ret = Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[index].IsAutoRange == RangeMode.RM_AUTO;
             return ret;
         }
 
@@ -210,24 +210,24 @@ namespace BxGraphViewer
         /// </summary>
         private void SetAutoManuProfile(Int32 type, Boolean val)
         {
-            RangeMode mode = val ? RangeMode.Default : RangeMode.Customize;
+            RangeMode mode = val ? RangeMode.RM_AUTO : RangeMode.RM_FIX;
 
             switch (type)
             {
                 case 0:
                     // 本体配列[0] = Time, Dllでの配列[0]=Time・・・0スタート
                     Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[0].IsAutoRange = mode;
-                    m_FormProfileCustom.SetRangeFromCustomData(SelectedColumn.sec);
+                    m_FormProfileCustom.SetRangeFromCustomData(SelectedColumn.TIME);
                     break;
                 case 1:
                     // AH
                     Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[12].IsAutoRange = mode;
-                    m_FormProfileCustom.SetRangeFromCustomData(SelectedColumn.Ah);
+                    m_FormProfileCustom.SetRangeFromCustomData(SelectedColumn.CAPACITY_AH);
                     break;
                 case 2:
                     // WH
                     Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[13].IsAutoRange = mode;
-                    m_FormProfileCustom.SetRangeFromCustomData(SelectedColumn.Wh);
+                    m_FormProfileCustom.SetRangeFromCustomData(SelectedColumn.CAPACITY_WH);
                     break;
             }
         }
@@ -238,7 +238,7 @@ namespace BxGraphViewer
         private void SetAutoManuLife(Int32 type, Boolean val)
         {
             Int32 index = ConvConboIndex2UserDefineIndex(type);
-            RangeMode mode = val ? RangeMode.Default : RangeMode.Customize;
+            RangeMode mode = val ? RangeMode.RM_AUTO : RangeMode.RM_FIX;
             Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[index].IsAutoRange = mode;
         }
 
@@ -256,7 +256,7 @@ namespace BxGraphViewer
                     ret = GetAutoManuProfile(m_SelectProfile);
                     break;
                 case 1:
-                    ret = Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[19].IsAutoRange == RangeMode.Default;
+                    ret = Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[19].IsAutoRange == RangeMode.RM_AUTO;
                     break;
                 case 2:
                     ret = GetAutoManuLife(m_SelectLife);
@@ -279,9 +279,9 @@ namespace BxGraphViewer
                     break;
                 case 1:
                     if (val)
-                        Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[19].IsAutoRange = RangeMode.Default;
+                        Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[19].IsAutoRange = RangeMode.RM_AUTO;
                     else
-                        Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[19].IsAutoRange = RangeMode.Customize;
+                        Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[19].IsAutoRange = RangeMode.RM_FIX;
                     break;
                 case 2:
                     SetAutoManuLife(m_SelectLife, val);
@@ -324,15 +324,15 @@ namespace BxGraphViewer
             {
                 case 0://本体配列[0] = Time, Dllでの配列[0]=Time・・・0スタート
                     Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[0].AxisMin = val;
-                    m_FormProfileCustom.SetRangeFromCustomData(SelectedColumn.sec);
+                    m_FormProfileCustom.SetRangeFromCustomData(SelectedColumn.TIME);
                     break;
                 case 1:     // AH
                     Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[12].AxisMin = val;
-                    m_FormProfileCustom.SetRangeFromCustomData(SelectedColumn.Ah);
+                    m_FormProfileCustom.SetRangeFromCustomData(SelectedColumn.CAPACITY_AH);
                     break;
                 case 2:     // WH
                     Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[13].AxisMin = val;
-                    m_FormProfileCustom.SetRangeFromCustomData(SelectedColumn.Wh);
+                    m_FormProfileCustom.SetRangeFromCustomData(SelectedColumn.CAPACITY_WH);
                     break;
             }
         }
@@ -361,15 +361,15 @@ namespace BxGraphViewer
             {
                 case 0:  // Time[s]
                     Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[0].AxisMax = val;
-                    m_FormProfileCustom.SetRangeFromCustomData(SelectedColumn.sec);
+                    m_FormProfileCustom.SetRangeFromCustomData(SelectedColumn.TIME);
                     break;
                 case 1:  // AH
                     Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[12].AxisMax = val;
-                    m_FormProfileCustom.SetRangeFromCustomData(SelectedColumn.Ah);
+                    m_FormProfileCustom.SetRangeFromCustomData(SelectedColumn.CAPACITY_AH);
                     break;
                 case 2:  // WH
                     Program.tmProfileCustom.UserDefineInfo.Custom.CustomDataList[13].AxisMax = val;
-                    m_FormProfileCustom.SetRangeFromCustomData(SelectedColumn.Wh);
+                    m_FormProfileCustom.SetRangeFromCustomData(SelectedColumn.CAPACITY_WH);
                     break;
             }
         }

@@ -4,7 +4,6 @@ using System.Drawing;
 using MelmeVo;
 using ResultModel;
 using BxGraphViewer.Life;
-using MMI;
 using System.Windows.Forms;
 
 namespace BxGraphViewer.IVChar
@@ -182,7 +181,7 @@ namespace BxGraphViewer.IVChar
         {
             List<float> vList = null;
             List<float> iList = null;
-            b3k.GetDataVI(monMinMaxIndex, float.MinValue, float.MaxValue, ref vList, ref iList);
+            b3k.GetDataVI(monMinMaxIndex, float.MinValue, float.MaxValue, out vList, out iList);
 
             // With no samples, min stays float.MaxValue and max stays float.MinValue. Their
             // difference is then too large for the zero-width widening in the caller to apply.
@@ -205,7 +204,7 @@ namespace BxGraphViewer.IVChar
         {
             List<float> vList = null;
             List<float> iList = null;
-            b3k.GetDataVI(monMinMaxIndex, float.MinValue, float.MaxValue, ref vList, ref iList);
+            b3k.GetDataVI(monMinMaxIndex, float.MinValue, float.MaxValue, out vList, out iList);
 
             float iMax = float.MaxValue;
             float iMin = float.MinValue;
@@ -227,11 +226,11 @@ namespace BxGraphViewer.IVChar
         {
             List<float> vList = null;
             List<float> iList = null;
-            b3k.GetDataVI(monMinMaxIndex, float.MinValue, float.MaxValue, ref vList, ref iList);
+            b3k.GetDataVI(monMinMaxIndex, float.MinValue, float.MaxValue, out vList, out iList);
 
             // The second vertical axis and its caption are drawn only when a third column is
             // selected.
-            if (sc[2] != SelectedColumn.EMPTY)
+            if (sc[2] != SelectedColumn.NONE)
             {
                 DrawGridH2(g, col, start, end, b3k, monMinMaxIndex);
                 DrawCaptionY2(g, start, end, sc[2], col2);

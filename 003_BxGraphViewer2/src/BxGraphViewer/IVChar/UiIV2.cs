@@ -60,7 +60,7 @@ namespace BxGraphViewer.IVChar
 		private SelectedColumn m_Y1Sel;
 		private SelectedColumn m_Y2Sel;
 		private List<SelectedColumn> m_ColumnList;
-		private MonMinMaxIndex m_IVY1Sel = MonMinMaxIndex.IVY1;
+		private MonMinMaxIndex m_IVY1Sel = MonMinMaxIndex.IndexVIPoVolt;
 		private MonMinMaxIndex m_IVY2Sel;
 		private bool m_HasData;
 		private bool m_IsCurrentTab;
@@ -498,11 +498,11 @@ namespace BxGraphViewer.IVChar
 			m_MaxStack = new Stack<float>();
 			m_DivStack = new Stack<float>();
 			m_SelectedColumn = new SelectedColumn[5];
-			m_SelectedColumn[0] = SelectedColumn.IVX;
-			m_SelectedColumn[1] = SelectedColumn.IVY;
-			m_SelectedColumn[2] = SelectedColumn.None;
-			m_SelectedColumn[3] = SelectedColumn.None;
-			m_SelectedColumn[4] = SelectedColumn.None;
+			m_SelectedColumn[0] = SelectedColumn.IV;
+			m_SelectedColumn[1] = SelectedColumn.VI_CHARGE;
+			m_SelectedColumn[2] = SelectedColumn.NONE;
+			m_SelectedColumn[3] = SelectedColumn.NONE;
+			m_SelectedColumn[4] = SelectedColumn.NONE;
 
 			m_gcc = gcc;
 			// InitializeComponent2 must run after InitializeComponent and before the Y2 buttons
@@ -570,7 +570,7 @@ namespace BxGraphViewer.IVChar
 			if( m_SelectedColumn == null ) return;
 			// Offset 9 is the count of items tsProfile is built with, so the Y2 buttons go after
 			// the Y2 drop-down.
-			if( m_SelectedColumn[2] != SelectedColumn.None )
+			if( m_SelectedColumn[2] != SelectedColumn.NONE )
 			{
 				AddToolStripButton( this.tsProfile, 9, y2ZoomIn, y2ZoomOut,
 									y2Up, y2Down );
@@ -612,8 +612,8 @@ namespace BxGraphViewer.IVChar
 				// On Open the X range goes back to auto, and ManualReq is cleared so GetIVData
 				// also resets both Y ranges.
 				case GVEventCode.Open:                    // 新規オープン
-					ourLCD = this.GetLineCustomData( SelectedColumn.IVX );
-					ourLCD.IsAutoRange = RangeMode.端数調整;
+					ourLCD = this.GetLineCustomData( SelectedColumn.IV );
+					ourLCD.IsAutoRange = RangeMode.RM_AUTO;
 					EnableButton();
 					ManualReq = false;
 					GetIVData();
@@ -659,15 +659,15 @@ namespace BxGraphViewer.IVChar
 					m_HasData = true;
 					b3k.ReadMonData();		// エクセルテーブルからモニタデータを読み込む
 
-					LineCustomData lcd = GetLineCustomData( SelectedColumn.IVX );
-					lcd = GetLineCustomData( SelectedColumn.IVY );
+					LineCustomData lcd = GetLineCustomData( SelectedColumn.IV );
+					lcd = GetLineCustomData( SelectedColumn.VI_CHARGE );
 					// After a manual zoom or pan on Y, reloading keeps the user's range instead of
 					// going back to auto.
 					if( !ManualReq )
-						lcd.IsAutoRange = RangeMode.端数調整;
-					lcd = GetLineCustomData( SelectedColumn.IDX );
+						lcd.IsAutoRange = RangeMode.RM_AUTO;
+					lcd = GetLineCustomData( SelectedColumn.VI_DISCHARGE );
 					if( !ManualReq )
-						lcd.IsAutoRange = RangeMode.端数調整;
+						lcd.IsAutoRange = RangeMode.RM_AUTO;
 					
 				}
 				
@@ -734,10 +734,10 @@ namespace BxGraphViewer.IVChar
 			// that enum. Any other index saves nothing.
 			switch( (SaveFormat)sfd.FilterIndex )
 			{
-				case SaveFormat.Jpeg:		// Jpeg
+				case SaveFormat.JPG:		// Jpeg
 					bmp.Save( sfd.FileName, System.Drawing.Imaging.ImageFormat.Jpeg );
 					break;
-				case SaveFormat.Bmp:		// Bitmap
+				case SaveFormat.BMP:		// Bitmap
 					try
 					{
 						bmp.Save( sfd.FileName, System.Drawing.Imaging.ImageFormat.Bmp );
@@ -746,7 +746,7 @@ namespace BxGraphViewer.IVChar
 					{
 					}
 					break;
-				case SaveFormat.Png:		// Png
+				case SaveFormat.PNG:		// Png
 					bmp.Save( sfd.FileName, System.Drawing.Imaging.ImageFormat.Png );
 					break;
 			}
@@ -957,7 +957,7 @@ namespace BxGraphViewer.IVChar
 			}
 			// The Y2 branch reads _OverLapInfo[0] without a count check, so it needs at least one
 			// entry whenever Y2 is selected.
-			if ( m_IVY2Sel != MonMinMaxIndex.None )
+			if ( m_IVY2Sel != MonMinMaxIndex.IndexNone )
 			{
 				if (_OverLapInfo[0].EnableWave == true)
 				{
@@ -1042,8 +1042,8 @@ namespace BxGraphViewer.IVChar
 			if (IsEmpty()) return;
 			System.Windows.Forms.ToolStripMenuItem tsmi = (System.Windows.Forms.ToolStripMenuItem)sender;
 
-			this.m_IVY1Sel = MonMinMaxIndex.IDX;
-			m_SelectedColumn[1] = SelectedColumn.IDX;
+			this.m_IVY1Sel = MonMinMaxIndex.IndexVINeVolt;
+			m_SelectedColumn[1] = SelectedColumn.VI_DISCHARGE;
 			this.tsdbY1.Image = tsmi.Image;
 			// The values 12 and 13 match this class's Charge and DisCharge constants. 13 goes with
 			// IDX and 12 goes with IVY, in all four axis menu handlers.
@@ -1059,8 +1059,8 @@ namespace BxGraphViewer.IVChar
 			if (IsEmpty()) return;
 			System.Windows.Forms.ToolStripMenuItem tsmi = (System.Windows.Forms.ToolStripMenuItem)sender;
 
-			this.m_IVY1Sel = MonMinMaxIndex.IVY1;
-			m_SelectedColumn[1] = SelectedColumn.IVY;
+			this.m_IVY1Sel = MonMinMaxIndex.IndexVIPoVolt;
+			m_SelectedColumn[1] = SelectedColumn.VI_CHARGE;
 			this.tsdbY1.Image = tsmi.Image;
 			m_gcc.VIYItem1 = 12;
 			upDateOverLapMsg();
@@ -1071,10 +1071,10 @@ namespace BxGraphViewer.IVChar
 			if (IsEmpty()) return;
 			System.Windows.Forms.ToolStripMenuItem tsmi = (System.Windows.Forms.ToolStripMenuItem)sender;
 
-			this.m_IVY2Sel = MonMinMaxIndex.None;
+			this.m_IVY2Sel = MonMinMaxIndex.IndexNone;
 			// The column is cleared before SetToolStripBottun, which reads it to decide whether
 			// the Y2 buttons are removed.
-			m_SelectedColumn[2] = SelectedColumn.None;
+			m_SelectedColumn[2] = SelectedColumn.NONE;
 			SetToolStripBottun();
 			this.toolStripLabel2.Image = tsmi.Image;
 			m_gcc.VIYItem2 = 0;
@@ -1097,8 +1097,8 @@ namespace BxGraphViewer.IVChar
 			if (IsEmpty()) return;
 			System.Windows.Forms.ToolStripMenuItem tsmi = (System.Windows.Forms.ToolStripMenuItem)sender;
 
-			this.m_IVY2Sel = MonMinMaxIndex.IDX;
-			m_SelectedColumn[2] = SelectedColumn.IDX;
+			this.m_IVY2Sel = MonMinMaxIndex.IndexVINeVolt;
+			m_SelectedColumn[2] = SelectedColumn.VI_DISCHARGE;
 			SetToolStripBottun();
 			this.toolStripLabel2.Image = tsmi.Image;
 			m_gcc.VIYItem2 = 13;
@@ -1113,8 +1113,8 @@ namespace BxGraphViewer.IVChar
 			if (IsEmpty()) return;
 			System.Windows.Forms.ToolStripMenuItem tsmi = (System.Windows.Forms.ToolStripMenuItem)sender;
 
-			this.m_IVY2Sel = MonMinMaxIndex.IVY1;
-			m_SelectedColumn[2] = SelectedColumn.IVY;
+			this.m_IVY2Sel = MonMinMaxIndex.IndexVIPoVolt;
+			m_SelectedColumn[2] = SelectedColumn.VI_CHARGE;
 			SetToolStripBottun();
 			this.toolStripLabel2.Image = tsmi.Image;
 			m_gcc.VIYItem2 = 12;
@@ -1135,13 +1135,13 @@ namespace BxGraphViewer.IVChar
 			{
 				this.m_BaseDraw.ZoomInY1();
 				lcd = GetLineCustomData( m_SelectedColumn[1] );
-				lcd.IsAutoRange = RangeMode.手動;
+				lcd.IsAutoRange = RangeMode.RM_FIX;
 			}
 			else
 			{
 				this.m_BaseDraw.ZoomInY2();
 				lcd = GetLineCustomData( m_SelectedColumn[2] );
-				lcd.IsAutoRange = RangeMode.手動;
+				lcd.IsAutoRange = RangeMode.RM_FIX;
 			}
 			BufferRefresh();
 		}
@@ -1156,13 +1156,13 @@ namespace BxGraphViewer.IVChar
 			{
 				this.m_BaseDraw.ZoomOutY1();
 				lcd = GetLineCustomData( m_SelectedColumn[1] );
-				lcd.IsAutoRange = RangeMode.手動;
+				lcd.IsAutoRange = RangeMode.RM_FIX;
 			}
 			else
 			{
 				this.m_BaseDraw.ZoomOutY2();
 				lcd = GetLineCustomData( m_SelectedColumn[2] );
-				lcd.IsAutoRange = RangeMode.手動;
+				lcd.IsAutoRange = RangeMode.RM_FIX;
 			}
 			BufferRefresh();
 		}
@@ -1177,13 +1177,13 @@ namespace BxGraphViewer.IVChar
 			{
 				this.m_BaseDraw.UpY1();
 				lcd = GetLineCustomData( m_SelectedColumn[1] );
-				lcd.IsAutoRange = RangeMode.手動;
+				lcd.IsAutoRange = RangeMode.RM_FIX;
 			}
 			else
 			{
 				this.m_BaseDraw.UpY2();
 				lcd = GetLineCustomData( m_SelectedColumn[2] );
-				lcd.IsAutoRange = RangeMode.手動;
+				lcd.IsAutoRange = RangeMode.RM_FIX;
 			}
 			BufferRefresh();
 		}
@@ -1198,13 +1198,13 @@ namespace BxGraphViewer.IVChar
 			{
 				this.m_BaseDraw.DownY1();
 				lcd = GetLineCustomData( m_SelectedColumn[1] );
-				lcd.IsAutoRange = RangeMode.手動;
+				lcd.IsAutoRange = RangeMode.RM_FIX;
 			}
 			else
 			{
 				this.m_BaseDraw.DownY2();
 				lcd = GetLineCustomData( m_SelectedColumn[2] );
-				lcd.IsAutoRange = RangeMode.手動;
+				lcd.IsAutoRange = RangeMode.RM_FIX;
 			}
 			BufferRefresh();
 		}
@@ -1302,13 +1302,13 @@ namespace BxGraphViewer.IVChar
 		private void MakeZoomIn()
 		{
 			float minV, maxV, minX, maxX, div;
-			LineCustomData ourLCD = GetLineCustomData( SelectedColumn.IVX );
+			LineCustomData ourLCD = GetLineCustomData( SelectedColumn.IV );
 			// The three stacks are pushed and popped together, so entry n of each belongs to the
 			// same earlier X range that MakeZoomOut restores.
 			m_MinStack.Push( ourLCD.AxisMin );
 			m_MaxStack.Push( ourLCD.AxisMax );
 			m_DivStack.Push( ourLCD.AxisScaleInterval );
-			ourLCD.IsAutoRange = RangeMode.手動;
+			ourLCD.IsAutoRange = RangeMode.RM_FIX;
 			// The new range spans the values under cursors A and B. If A lies right of B, the span
 			// is negative and takes the 0.001 step.
 			minV = currA;
@@ -1344,9 +1344,9 @@ namespace BxGraphViewer.IVChar
 		}
 		private void MakeZoomOut()
 		{
-			LineCustomData ourLCD = GetLineCustomData( SelectedColumn.IVX );
+			LineCustomData ourLCD = GetLineCustomData( SelectedColumn.IV );
 			float zm = ourLCD.AxisMax * 2;
-			ourLCD.IsAutoRange = RangeMode.手動;
+			ourLCD.IsAutoRange = RangeMode.RM_FIX;
 			// The clear button is turned off once the last saved range has been popped.
 			if( m_MinStack.Count != 0 )
 			{

@@ -826,7 +826,7 @@ namespace BxGraphViewer.Life
 
             // A selected Y3 axis needs room on the right, so the alternative bottom-right corner
             // is used. Y4 does the same on the left.
-            if (selectedColumn[(int)XY.Y3] == SelectedColumn.None)
+            if (selectedColumn[(int)XY.Y3] == SelectedColumn.NONE)
             {
                 end = m_UiLife2.LifeConst.GetBR1(size);
             }
@@ -835,7 +835,7 @@ namespace BxGraphViewer.Life
                 end = m_UiLife2.LifeConst.GetBR2(size);
             }
 
-            if (selectedColumn[(int)XY.Y4] == SelectedColumn.None)
+            if (selectedColumn[(int)XY.Y4] == SelectedColumn.NONE)
             {
                 start = m_UiLife2.LifeConst.GetUL1(size);
             }
@@ -1482,7 +1482,7 @@ namespace BxGraphViewer.Life
         {
 
             // Y2軸（右側）
-            if (sc[(int)XY.Y2] != SelectedColumn.None)
+            if (sc[(int)XY.Y2] != SelectedColumn.NONE)
             {
 
                 // Y2軸データ表示はMAXMIN値決定に影響しない。
@@ -1495,7 +1495,7 @@ namespace BxGraphViewer.Life
 
 
             //　Y3軸（右側）
-            if (sc[(int)XY.Y3] != SelectedColumn.None)
+            if (sc[(int)XY.Y3] != SelectedColumn.NONE)
             {
 
                 DrawGridH3(g, col, start, end, lifeRec);
@@ -1505,7 +1505,7 @@ namespace BxGraphViewer.Life
 
  
             //　Y4軸（左側）
-            if (sc[(int)XY.Y4] != SelectedColumn.None)
+            if (sc[(int)XY.Y4] != SelectedColumn.NONE)
             {
 
                 DrawGridH4(g, col, start, end, lifeRec);
@@ -1797,7 +1797,7 @@ namespace BxGraphViewer.Life
 
             // Only an automatic axis gets its computed range written back, so a fixed X setting
             // remains unchanged.
-            if (a.IsAutoRange == RangeMode.AutoRange)
+            if (a.IsAutoRange == RangeMode.RM_AUTO)
             {
                 a.AxisMin = m_xmin;
                 a.AxisMax = m_xmax;
@@ -1824,7 +1824,7 @@ namespace BxGraphViewer.Life
             // current range. Drawing passes false.
             if (setfix)
             {
-                dataY.IsAutoRange = RangeMode.FixRange;
+                dataY.IsAutoRange = RangeMode.RM_FIX;
                 dataY.AxisMin = m_y1min;
                 dataY.AxisMax = m_y1max;
                 dataY.AxisScaleInterval = m_y1div;
@@ -1833,7 +1833,7 @@ namespace BxGraphViewer.Life
             else
             {
 
-                if (dataY.IsAutoRange == RangeMode.AutoRange)
+                if (dataY.IsAutoRange == RangeMode.RM_AUTO)
                 {
                     dataY.AxisMin = m_y1min;
                     dataY.AxisMax = m_y1max;
@@ -1859,7 +1859,7 @@ namespace BxGraphViewer.Life
             // saved only while the axis is automatic.
             if (setfix)
             {
-                dataY.IsAutoRange = RangeMode.FixRange;
+                dataY.IsAutoRange = RangeMode.RM_FIX;
                 dataY.AxisMin = m_y2min;
                 dataY.AxisMax = m_y2max;
                 dataY.AxisScaleInterval = m_y2div;
@@ -1868,7 +1868,7 @@ namespace BxGraphViewer.Life
             else
             {
 
-                if (dataY.IsAutoRange == RangeMode.AutoRange)
+                if (dataY.IsAutoRange == RangeMode.RM_AUTO)
                 {
                     dataY.AxisMin = m_y2min;
                     dataY.AxisMax = m_y2max;
@@ -1891,7 +1891,7 @@ namespace BxGraphViewer.Life
             // updated only in automatic mode.
             if (setfix)
             {
-                dataY.IsAutoRange = RangeMode.FixRange;
+                dataY.IsAutoRange = RangeMode.RM_FIX;
                 dataY.AxisMin = m_y3min;
                 dataY.AxisMax = m_y3max;
                 dataY.AxisScaleInterval = m_y3div;
@@ -1899,7 +1899,7 @@ namespace BxGraphViewer.Life
             }
             else
             {
-                if (dataY.IsAutoRange == RangeMode.AutoRange)
+                if (dataY.IsAutoRange == RangeMode.RM_AUTO)
                 {
                     dataY.AxisMin = m_y3min;
                     dataY.AxisMax = m_y3max;
@@ -1924,7 +1924,7 @@ namespace BxGraphViewer.Life
             // updated only in automatic mode.
             if (setfix)
             {
-                dataY.IsAutoRange = RangeMode.FixRange;
+                dataY.IsAutoRange = RangeMode.RM_FIX;
                 dataY.AxisMin = m_y4min;
                 dataY.AxisMax = m_y4max;
                 dataY.AxisScaleInterval = m_y4div;
@@ -1932,7 +1932,7 @@ namespace BxGraphViewer.Life
             }
             else
             {
-                if (dataY.IsAutoRange == RangeMode.AutoRange)
+                if (dataY.IsAutoRange == RangeMode.RM_AUTO)
                 {
                     dataY.AxisMin = m_y4min;
                     dataY.AxisMax = m_y4max;
@@ -1954,7 +1954,7 @@ namespace BxGraphViewer.Life
             // X settings are read from the profile's list at the fixed X position, not through the
             // selected column as Y is.
             m_xauto = true;
-            if (dataX.IsAutoRange == RangeMode.FixRange)
+            if (dataX.IsAutoRange == RangeMode.RM_FIX)
             {
                 m_xauto = false;
                 m_xmin = dataX.AxisMin;
@@ -1976,7 +1976,7 @@ namespace BxGraphViewer.Life
             // Automatic mode is the default. Only a fixed setting supplies the range, which then
             // replaces the data range in DrawGridH.
             m_y1auto = true;
-            if (dataY.IsAutoRange == RangeMode.FixRange)
+            if (dataY.IsAutoRange == RangeMode.RM_FIX)
             {
                 m_y1auto = false;
                 m_y1min = dataY.AxisMin;

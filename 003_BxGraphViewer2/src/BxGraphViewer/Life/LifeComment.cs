@@ -2,11 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Caltator.Command;
-using Caltator.Logic.Based;
-using Caltator.Model.UI;
-using Caltator.Model_UI_Based;
-using Caltator.Model_UI_Based.ModelItem;
 
 namespace BxGraphViewer.Life
 {

@@ -318,4 +318,16 @@ namespace BxGraphViewer.Life
         }
         #endregion
     }
+
+    /// <summary>
+    /// 軸の選択項目配列（SelectedColumn[5]）の添え字：X, Y1, Y2, Y3, Y4
+    /// </summary>
+    internal enum XY
+    {
+        X = 0,
+        Y,
+        Y2,
+        Y3,
+        Y4
+    }
 }

@@ -129,10 +129,10 @@ namespace BxGraphViewer.Life
             // must match the enum values.
             switch ((SaveFormat)sfd.FilterIndex)
             {
-                case SaveFormat.JPEG:
+                case SaveFormat.JPG:
                     bmp.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
                     break;
-                case SaveFormat.BITMAP:
+                case SaveFormat.BMP:
                     try
                     {
                         bmp.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
