@@ -829,7 +829,7 @@ namespace BxTestExec
             }
             try
             {
-                Process.Start(Path.GetDirectoryName(model.LifeData.LifeFileName));
+                Process.Start(Path.GetDirectoryName(model.LifeData.LifeFileName.Replace('\\', Path.DirectorySeparatorChar)));
             }
             catch (Exception ex)
             {

@@ -26,7 +26,7 @@ namespace BxGraphViewer2
 
             // user settings dir
             string dir = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) +
-                @"\Kikusui\SD007-BPC_V2";
+                @"\Dorvatix\SD007-BPC_V2";
 
             // The per-user settings folder is created up front so that later saving of chart and
             // axis settings can assume it exists.

@@ -552,7 +552,7 @@ namespace BxGraphViewer2.DrawingEngine
             _AxisY[num].LineOption = _LineOption[num];
 
             // Digital 以外が含まれていたら
-            if (y.AxisType != EAxisType.D)
+            if (y.AxisType != EAxisType.Y_None)
             {
                 _Anchor[num].Enable = true;
                 return;
@@ -1152,7 +1152,7 @@ namespace BxGraphViewer2.DrawingEngine
             int now = 0, max = 0;
             foreach (EAxisYNum key in _AxisY.Keys)
             {
-                if (_AxisY[key].AxisType != EAxisType.D)
+                if (_AxisY[key].AxisType != EAxisType.Y_None)
                 {
                     max += _AxisY[key].Collection.Count;
                 }
@@ -1191,7 +1191,7 @@ namespace BxGraphViewer2.DrawingEngine
         {
             // 描画進捗ダイアログを表示
             int now = 0, max = 0;
-            if (_AxisY[num].AxisType != EAxisType.D)
+            if (_AxisY[num].AxisType != EAxisType.Y_None)
             {
                 max = _AxisY[num].Collection.Count;
             }
@@ -1221,7 +1221,7 @@ namespace BxGraphViewer2.DrawingEngine
                 // redraw.
                 pc.Clear();
 
-                if (y.AxisType != EAxisType.D)
+                if (y.AxisType != EAxisType.Y_None)
                 {
                     // 各波形に、波形を描画する為のプロッタークラスを関連付ける
                     y.Plotter = _WavePlotter;
@@ -1643,7 +1643,7 @@ namespace BxGraphViewer2.DrawingEngine
 
             foreach (IAxisY axisY in axis)
             {
-                if (axisY.AxisType != EAxisType.D)
+                if (axisY.AxisType != EAxisType.Y_None)
                 {
                     switch (index)
                     {
@@ -1680,7 +1680,7 @@ namespace BxGraphViewer2.DrawingEngine
             SizeF text;
             Font font = GetFont();
             Brush brush = new SolidBrush(_GraphCommon.ScaleColor);
-            if (axis.AxisType == EAxisType.D)
+            if (axis.AxisType == EAxisType.Y_None)
             {
                 return;
             }
@@ -1758,7 +1758,7 @@ namespace BxGraphViewer2.DrawingEngine
             SizeF text;
             Font font = GetFont();
             Brush brush = new SolidBrush(_GraphCommon.ScaleColor);
-            if (axis.AxisType == EAxisType.D)
+            if (axis.AxisType == EAxisType.Y_None)
             {
                 return;
             }
@@ -1827,7 +1827,7 @@ namespace BxGraphViewer2.DrawingEngine
             Font font = GetFont();
             Brush brush = new SolidBrush(_GraphCommon.ScaleColor);
 
-            if (axis.AxisType == EAxisType.D)
+            if (axis.AxisType == EAxisType.Y_None)
             {
                 return;
             }
@@ -1906,7 +1906,7 @@ namespace BxGraphViewer2.DrawingEngine
 
             foreach (EAxisYNum num in _AxisY.Keys)
             {
-                if (EAxisType.D != _AxisY[num].AxisType)
+                if (EAxisType.Y_None != _AxisY[num].AxisType)
                 {
                     list.Add(num);
                 }

@@ -24,7 +24,7 @@ namespace BxGraphViewer2.DrawingEngine
             {
                 if (_Singleton == null)
                 {
-                    string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Kikusui\SD007-BPC_V2\GVEngineOption.xml";
+                    string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Dorvatix\SD007-BPC_V2\GVEngineOption.xml";
                     _Singleton = Load(path);
                 }
                 // Each caller receives its own copy, so changes a caller makes never reach the

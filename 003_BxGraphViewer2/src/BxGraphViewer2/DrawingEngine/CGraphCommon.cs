@@ -77,7 +77,7 @@ namespace BxGraphViewer2.DrawingEngine
         /// <summary>
         /// 容量EUの単位
         /// </summary>
-        ECapacityUnit _CapacityUnit = ECapacityUnit.Ah;
+        ECapacityUnit _CapacityUnit = ECapacityUnit.None;
         /// <summary>
         /// プロフィールグラフの縦軸目盛り単位が[1/L]のときの基準SOCとなる基準容量EU
         /// </summary>

@@ -17,7 +17,7 @@ using ConditionModel;
 using dao;
 
 using PfxControl;
-using PfxControl.GridViewer;
+using static PfxControl.GridViewer;
 
 using BxGraphViewer2.DrawingEngine;
 using BxGraphViewer2.DrawingEngine.Axis;
@@ -655,9 +655,9 @@ namespace BxGraphViewer2.Svc
             }
             foreach( IAxisY axY in axisList.YValues )
             {
-                // Special axes have no database column. A null column is also skipped, so the list
+                // The none axis has no database column. A null column is also skipped, so the list
                 // holds only columns the query can fill.
-                if( EB3KProfileType.Special != axY.AxisType )
+                if( EAxisType.Y_None != axY.AxisType )
                 {
                     DBColumn col = axY.CreateDBColumn();
                     if( null != col)
@@ -1158,7 +1158,7 @@ namespace BxGraphViewer2.Svc
                 return false;
             }
             
-            if (enumProfileType.Discharge == _CurrentProject.MapType[serch])
+            if (enumProfileType.PROFILE_CV_CHARACT == _CurrentProject.MapType[serch])
             {
                 return true;
             }

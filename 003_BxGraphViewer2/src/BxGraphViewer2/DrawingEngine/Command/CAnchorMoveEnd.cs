@@ -2,7 +2,6 @@ using System;
 
 using BxGraphViewer2.DrawingEngine.Axis;
 using BxGraphViewer2.DrawingEngine.WaveData;
-using BxGraphViewer2.DrawingEngine.Data;
 using BxGraphViewer2.DrawingEngine.Item;
 
 namespace BxGraphViewer2.DrawingEngine.Command

@@ -59,7 +59,7 @@ namespace BxGraphViewer2.DrawingEngine.Command
       if (redraw == true)
       {
         param.Canvas.DrawAnchorLayer(anchor);
-        param.Canvas.DrawStrongLayer(anchor);
+        param.Canvas.DrawStrongLayer(anchor, null, null);
 
         param.Canvas.Paint(param.Buffer.Graphics);
         param.Buffer.Refresh();
@@ -84,7 +84,7 @@ namespace BxGraphViewer2.DrawingEngine.Command
       {
         anchor.Selected = true;
         param.Canvas.DrawAnchorLayer(anchor);
-        param.Canvas.DrawStrongLayer(anchor);
+        param.Canvas.DrawStrongLayer(anchor, null, null);
       }
       else
       {

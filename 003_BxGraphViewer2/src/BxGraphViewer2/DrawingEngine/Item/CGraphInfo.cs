@@ -275,7 +275,7 @@ namespace BxGraphViewer2.DrawingEngine.Item
             var waveData = x.GetAllWaveDataList(x.Collection[0]);
             foreach (var ay in y.Values) {
                 // Axes of type None get no legend entry.
-                if (ay.AxisType == AxisType.None) {
+                if (ay.AxisType == EAxisType.Y_None) {
                     continue;
                 }
                 var item = new GraphInfoRecord(font);
@@ -295,10 +295,10 @@ namespace BxGraphViewer2.DrawingEngine.Item
                 /// <summary>
                 /// Formats the Y value at the cursor with the given pattern, such as "A : {0}".
                 /// </summary>
-                string GetDrawMeasString(IAxisX x, IAxisY y, List<DrawingEngine.WaveData.IWaveData> waveData, double curr, string fmt) {
+                string GetDrawMeasString(IAxisX x, IAxisY y, List<WaveData.IWaveData> waveData, double curr, string fmt) {
 
             string dataString;
-            DrawingEngine.WaveData.IWaveData data = null;
+            WaveData.IWaveData data = null;
 
             data = x.GetWaveData(curr, waveData);
             // When no sample is found at the cursor, the first sample is used so a value is still

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 
-using BxGraphViewer2.Condition;
 
 namespace BxGraphViewer2.DrawingEngine.Item
 {

@@ -54,7 +54,7 @@ namespace BxGraphViewer2.DrawingEngine.WaveData
             {
                 // This writes the value into the caller's kiVal, so the instance passed in is
                 // changed as a side effect.
-                kiVal.SetValue(ActionMode.REAL_CV, val);
+                kiVal.SetValue(ActionMode.DIRECT_NOCHK, val);
                 ret = kiVal.ToString();
             }
 

@@ -169,12 +169,23 @@ namespace BxGraphViewer2.DrawingEngine.WaveData
             }
         }
 
+        /// <summary>
+        /// 複製. セル値の配列も複製する.
+        /// </summary>
+        public override object Clone()
+        {
+            CWaveData ret = (CWaveData)this.MemberwiseClone();
+            ret._CellVoltage = (double[])this._CellVoltage.Clone();
+            ret._CellTemperature = (double[])this._CellTemperature.Clone();
+            return ret;
+        }
+
         #region プロパティ
 
         #region バインドありデータ（AWaveDataのプロパティを上書き）
 
         //プロファイルタイプ
-        protected enumProfileType _ProfType = enumProfileType.Unknown;
+        protected enumProfileType _ProfType = enumProfileType.PROFILE_NONSELECT;
 
         //経過時間（自動計算）
         protected double _ElapsedTime;

@@ -372,6 +372,89 @@ public class CWaveDataCollection : AWaveDataCollection
 		}
 	}
 
+	/// <summary>
+	/// Takes records built elsewhere as the single profile, then applies the current scale.
+	/// </summary>
+	public override void SetData(List<IWaveData> data)
+	{
+		ClearProfile();
+		foreach (IWaveData wData in data)
+		{
+			if (wData.HasHighSpeedData)
+			{
+				m_HsWaveData1Profile.Add(wData);
+			}
+			else
+			{
+				m_WaveData1Profile.Add(wData);
+				if (!wData.IsRest)
+				{
+					m_WaveData1ProfileNotRest.Add(wData);
+				}
+			}
+		}
+		m_AllWaveData1Profile.AddRange(m_WaveData1Profile);
+		m_AllWaveData1Profile.AddRange(m_HsWaveData1Profile);
+		m_AllWaveData1ProfileNotRest.AddRange(m_WaveData1ProfileNotRest);
+		m_AllWaveData1ProfileNotRest.AddRange(m_HsWaveData1Profile);
+		m_WaveData2Profile.AddRange(m_WaveData1Profile);
+		m_WaveData2ProfileNotRest.AddRange(m_WaveData1ProfileNotRest);
+		m_HsWaveData2Profile.AddRange(m_HsWaveData1Profile);
+		m_AllWaveData2Profile.AddRange(m_AllWaveData1Profile);
+		m_AllWaveData2ProfileNotRest.AddRange(m_AllWaveData1ProfileNotRest);
+		UpdateWaveData();
+	}
+
+	/// <summary>
+	/// Life data belongs to CWaveDataCollectionLife.
+	/// </summary>
+	public override void SetData(Pfx2500 model, List<DBColumn> life, string name, string fileName, int baseCycle)
+	{
+		throw new NotSupportedException();
+	}
+
+	/// <summary>
+	/// Deep copy. A record shared by several lists is cloned once, so the copy shares it the same way.
+	/// </summary>
+	public override object Clone()
+	{
+		CWaveDataCollection ret = new CWaveDataCollection(_Settings);
+		ret._Name = _Name;
+		ret._OverlapInfo = (COverlapInfo)_OverlapInfo.Clone();
+		ret._IsCurrent = _IsCurrent;
+		ret.m_ProfileName = m_ProfileName;
+		ret.m_Category1 = m_Category1;
+		ret.m_Category2 = m_Category2;
+		ret.m_Condition = m_Condition;
+		ret.m_Multiple = m_Multiple;
+		ret.m_NormalData = m_NormalData;
+		ret.m_RestData = m_RestData;
+		Dictionary<IWaveData, IWaveData> map = new Dictionary<IWaveData, IWaveData>();
+		CloneList(m_AllWaveData1Profile, ret.m_AllWaveData1Profile, map);
+		CloneList(m_AllWaveData1ProfileNotRest, ret.m_AllWaveData1ProfileNotRest, map);
+		CloneList(m_WaveData1Profile, ret.m_WaveData1Profile, map);
+		CloneList(m_WaveData1ProfileNotRest, ret.m_WaveData1ProfileNotRest, map);
+		CloneList(m_HsWaveData1Profile, ret.m_HsWaveData1Profile, map);
+		CloneList(m_AllWaveData2Profile, ret.m_AllWaveData2Profile, map);
+		CloneList(m_AllWaveData2ProfileNotRest, ret.m_AllWaveData2ProfileNotRest, map);
+		CloneList(m_WaveData2Profile, ret.m_WaveData2Profile, map);
+		CloneList(m_WaveData2ProfileNotRest, ret.m_WaveData2ProfileNotRest, map);
+		CloneList(m_HsWaveData2Profile, ret.m_HsWaveData2Profile, map);
+		return ret;
+	}
+
+	private static void CloneList(List<IWaveData> src, List<IWaveData> dst, Dictionary<IWaveData, IWaveData> map)
+	{
+		foreach (IWaveData wData in src)
+		{
+			if (!map.ContainsKey(wData))
+			{
+				map.Add(wData, (IWaveData)wData.Clone());
+			}
+			dst.Add(map[wData]);
+		}
+	}
+
 	protected override List<IWaveData> GetUpdateWaveData()
 	{
 		// Always returns the joined list with rests and high-speed waves, whatever the flags are

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 
-using BxGraphViewer2.DrawingEngine.Layer;
-using BxGraphViewer2.DrawingEngine.Language;
 
 
 namespace BxGraphViewer2.DrawingEngine.WaveData
@@ -143,7 +141,7 @@ namespace BxGraphViewer2.DrawingEngine.WaveData
             newData._FileName = this._FileName;
             // The overlay info is cloned so that changing overlay settings on the copy leaves the
             // source display unchanged.
-            newData._OverlapInfo = (DrawingEngine.Item.COverlapInfo)this._OverlapInfo.Clone();
+            newData._OverlapInfo = (Item.COverlapInfo)this._OverlapInfo.Clone();
             newData._IsCurrent = this._IsCurrent;
             IWaveData orgMainData = null;
             foreach (IWaveData data in AllWaveData)

@@ -86,6 +86,12 @@ namespace BxGraphViewer2.DrawingEngine.WaveData {
 			return list;
 		}
 		/// <summary>
+		/// 寿命データはCWaveDataLifeHelperが作る
+		/// </summary>
+		public List<IWaveData> CreateLife(CGraphCommon common, IWaveDataCollection profile, MelmeVo.Pfx2500 model, List<ResultModel.DBColumn> columns, string name, string fileName, int baseCycle) {
+			throw new NotImplementedException();
+		}
+		/// <summary>
 		/// ユーザー操作によりCsvファイルから生成したWaveDataを編集した後、
 		/// 積み上げ等の値の再計算などを行うためのメソッド
 		/// </summary>
@@ -133,20 +139,20 @@ namespace BxGraphViewer2.DrawingEngine.WaveData {
             if (absolute) {
                 // Charge-up, discharge-up shows both directions as positive, e.g. a base current
                 // of -2.5 is drawn as 2.5.
-                cur.SetValue(MelmeVo.ActionMode.ACTION_END, Math.Abs(data.dBaseCurrent));
-                pow.SetValue(MelmeVo.ActionMode.ACTION_END, Math.Abs(data.dBasePower));
-                ah.SetValue(MelmeVo.ActionMode.ACTION_END, Math.Abs(data.dBaseAh));
-                wh.SetValue(MelmeVo.ActionMode.ACTION_END, Math.Abs(data.dBaseWh));
+                cur.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, Math.Abs(data.dBaseCurrent));
+                pow.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, Math.Abs(data.dBasePower));
+                ah.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, Math.Abs(data.dBaseAh));
+                wh.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, Math.Abs(data.dBaseWh));
             } else if (0f > sign) {
-                cur.SetValue(MelmeVo.ActionMode.ACTION_END, data.dBaseCurrent * sign);
-                pow.SetValue(MelmeVo.ActionMode.ACTION_END, data.dBasePower * sign);
-                ah.SetValue(MelmeVo.ActionMode.ACTION_END, data.dBaseAh * sign);
-                wh.SetValue(MelmeVo.ActionMode.ACTION_END, data.dBaseWh * sign);
+                cur.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, data.dBaseCurrent * sign);
+                pow.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, data.dBasePower * sign);
+                ah.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, data.dBaseAh * sign);
+                wh.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, data.dBaseWh * sign);
             } else {
-                cur.SetValue(MelmeVo.ActionMode.ACTION_END, data.dBaseCurrent);
-                pow.SetValue(MelmeVo.ActionMode.ACTION_END, data.dBasePower);
-                ah.SetValue(MelmeVo.ActionMode.ACTION_END, data.dBaseAh);
-                wh.SetValue(MelmeVo.ActionMode.ACTION_END, data.dBaseWh);
+                cur.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, data.dBaseCurrent);
+                pow.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, data.dBasePower);
+                ah.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, data.dBaseAh);
+                wh.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, data.dBaseWh);
             }
 
             // ユニット単位
@@ -155,23 +161,23 @@ namespace BxGraphViewer2.DrawingEngine.WaveData {
             // over 0.5 gives 3.0. A mass of zero sets Ah and Wh to 0 instead of dividing by zero.
             case ECapacityUnit.G:
                 if (0f == mass) {
-                    ah.SetValue(MelmeVo.ActionMode.ACTION_END, 0d);
-                    wh.SetValue(MelmeVo.ActionMode.ACTION_END, 0d);
+                    ah.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, 0d);
+                    wh.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, 0d);
                 } else {
                     // The division runs in decimal, so a mass or capacity outside decimal range
                     // makes Convert throw.
-                    ah.SetValue(MelmeVo.ActionMode.ACTION_END, Convert.ToDouble((Convert.ToDecimal(ah.ToDouble())) / Convert.ToDecimal(mass)));
-                    wh.SetValue(MelmeVo.ActionMode.ACTION_END, Convert.ToDouble((Convert.ToDecimal(wh.ToDouble())) / Convert.ToDecimal(mass)));
+                    ah.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, Convert.ToDouble((Convert.ToDecimal(ah.ToDouble())) / Convert.ToDecimal(mass)));
+                    wh.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, Convert.ToDouble((Convert.ToDecimal(wh.ToDouble())) / Convert.ToDecimal(mass)));
                 }
                 break;
             // Same rule as mass, using volume; a volume of zero sets Ah and Wh to 0.
             case ECapacityUnit.L:
                 if (0f == volume) {
-                    ah.SetValue(MelmeVo.ActionMode.ACTION_END, 0d);
-                    wh.SetValue(MelmeVo.ActionMode.ACTION_END, 0d);
+                    ah.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, 0d);
+                    wh.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, 0d);
                 } else {
-                    ah.SetValue(MelmeVo.ActionMode.ACTION_END, Convert.ToDouble((Convert.ToDecimal(ah.ToDouble())) / Convert.ToDecimal(volume)));
-                    wh.SetValue(MelmeVo.ActionMode.ACTION_END, Convert.ToDouble((Convert.ToDecimal(wh.ToDouble())) / Convert.ToDecimal(volume)));
+                    ah.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, Convert.ToDouble((Convert.ToDecimal(ah.ToDouble())) / Convert.ToDecimal(volume)));
+                    wh.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, Convert.ToDouble((Convert.ToDecimal(wh.ToDouble())) / Convert.ToDecimal(volume)));
                 }
                 break;
             }
@@ -208,11 +214,11 @@ namespace BxGraphViewer2.DrawingEngine.WaveData {
                 break;
             }
             if (absolute) {
-                cur.SetValue(MelmeVo.ActionMode.ACTION_END, Math.Abs(data.dBaseCurrent));
+                cur.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, Math.Abs(data.dBaseCurrent));
             } else if (0f > sign) {
-                cur.SetValue(MelmeVo.ActionMode.ACTION_END, data.dBaseCurrent * sign);
+                cur.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, data.dBaseCurrent * sign);
             } else {
-                cur.SetValue(MelmeVo.ActionMode.ACTION_END, data.dBaseCurrent);
+                cur.SetValue(MelmeVo.ActionMode.DIRECT_NOCHK, data.dBaseCurrent);
             }
 
             data.dCurrent = cur.ToDouble();

@@ -71,6 +71,14 @@ namespace BxGraphViewer2.DrawingEngine.WaveData
         }
 
         /// <summary>
+        /// 複製.
+        /// </summary>
+        public override object Clone()
+        {
+            return this.MemberwiseClone();
+        }
+
+        /// <summary>
         /// HsWaveを持つかを取得
         /// </summary>
         public override bool HasHighSpeedData

@@ -5,7 +5,6 @@ using MelmeVo;
 
 using ResultModel;
 using ConditionModel;
-using dao.BxFileManager;
 
 namespace BxGraphViewer2.DrawingEngine.WaveData
 {
@@ -55,24 +54,24 @@ namespace BxGraphViewer2.DrawingEngine.WaveData
             decDeltaV = Math.Abs(decOffV - decOnV);
             //I-V抵抗は0.4.2.9より、オフ－オン[V]/オン[A]に変更。（率ではない）
 
-            IEnd.SetValue(ActionMode.Kai4, System.Math.Abs(OnData.dCurrent));
-            DeltaVoltage.SetValue(ActionMode.Kai4, (double)decDeltaV);
+            IEnd.SetValue(ActionMode.DIRECT_NOCHK, System.Math.Abs(OnData.dCurrent));
+            DeltaVoltage.SetValue(ActionMode.DIRECT_NOCHK, (double)decDeltaV);
 
             // With zero on-current the resistance is reported as 0, not as a division error or
             // infinity.
             if (0 == decIOn)
             {
-                InternalR.SetValue(ActionMode.Kai4, 0);
+                InternalR.SetValue(ActionMode.DIRECT_NOCHK, 0d);
             }
             else
             {
                 decimal decKVal;
                 decKVal = decDeltaV / decIOn * 1000;
-                InternalR.SetValue(ActionMode.Kai4, (double)decKVal);
+                InternalR.SetValue(ActionMode.DIRECT_NOCHK, (double)decKVal);
             }
 
             // The values are read back from the value objects, so they carry whatever rounding or
-            // resolution SetValue applied under Kai4.
+            // resolution SetValue applied under DIRECT_NOCHK.
             nowData.dIvDeltaV = DeltaVoltage.ToDouble();
             nowData.dIvIon = IEnd.ToDouble();
             nowData.dIvR = InternalR.ToDouble();

@@ -79,7 +79,7 @@ namespace BxGraphViewer2.DrawingEngine.WaveData
         private void Update1(IWaveData data, CGraphCommon common, float volume, float mass)
         {
             // Clones are used so the conversions below do not alter the model's shared result
-            // values. ActionMode.ConditionDisCutLimitCurr is passed to SetValue throughout.
+            // values. ActionMode.DIRECT_NOCHK is passed to SetValue throughout.
             IKiValue kiAh = data.Model.GetResultCapacityClone();
             IKiValue kiWh = data.Model.GetResultPowerClone();
             IKiValue kiIk = data.Model.GetResultCutCurrentClone();
@@ -106,22 +106,22 @@ namespace BxGraphViewer2.DrawingEngine.WaveData
 
             if (checking)
             {
-                kiIk.SetValue(ActionMode.ConditionDisCutLimitCurr, System.Math.Abs(data.dLifeBaseEndCurr));
-                kiAh.SetValue(ActionMode.ConditionDisCutLimitCurr, System.Math.Abs(data.dLifeBaseAh));
-                kiWh.SetValue(ActionMode.ConditionDisCutLimitCurr, System.Math.Abs(data.dLifeBaseWh));
+                kiIk.SetValue(ActionMode.DIRECT_NOCHK, System.Math.Abs(data.dLifeBaseEndCurr));
+                kiAh.SetValue(ActionMode.DIRECT_NOCHK, System.Math.Abs(data.dLifeBaseAh));
+                kiWh.SetValue(ActionMode.DIRECT_NOCHK, System.Math.Abs(data.dLifeBaseWh));
             }
             else if (0.0f > sign)
             {
                 // With reversed polarity every value is negated, for example -1.2 Ah becomes 1.2.
-                kiIk.SetValue(ActionMode.ConditionDisCutLimitCurr, data.dLifeBaseEndCurr * sign);
-                kiAh.SetValue(ActionMode.ConditionDisCutLimitCurr, data.dLifeBaseAh * sign);
-                kiWh.SetValue(ActionMode.ConditionDisCutLimitCurr, data.dLifeBaseWh * sign);
+                kiIk.SetValue(ActionMode.DIRECT_NOCHK, data.dLifeBaseEndCurr * sign);
+                kiAh.SetValue(ActionMode.DIRECT_NOCHK, data.dLifeBaseAh * sign);
+                kiWh.SetValue(ActionMode.DIRECT_NOCHK, data.dLifeBaseWh * sign);
             }
             else
             {
-                kiIk.SetValue(ActionMode.ConditionDisCutLimitCurr, data.dLifeBaseEndCurr);
-                kiAh.SetValue(ActionMode.ConditionDisCutLimitCurr, data.dLifeBaseAh);
-                kiWh.SetValue(ActionMode.ConditionDisCutLimitCurr, data.dLifeBaseWh);
+                kiIk.SetValue(ActionMode.DIRECT_NOCHK, data.dLifeBaseEndCurr);
+                kiAh.SetValue(ActionMode.DIRECT_NOCHK, data.dLifeBaseAh);
+                kiWh.SetValue(ActionMode.DIRECT_NOCHK, data.dLifeBaseWh);
             }
 
             switch (common.CapacityUnit)
@@ -131,25 +131,25 @@ namespace BxGraphViewer2.DrawingEngine.WaveData
                     // capacity and energy unscaled.
                     if (0.0f == mass)
                     {
-                        kiAh.SetValue(ActionMode.ConditionDisCutLimitCurr, 0d);
-                        kiWh.SetValue(ActionMode.ConditionDisCutLimitCurr, 0d);
+                        kiAh.SetValue(ActionMode.DIRECT_NOCHK, 0d);
+                        kiWh.SetValue(ActionMode.DIRECT_NOCHK, 0d);
                     }
                     else
                     {
-                        kiAh.SetValue(ActionMode.ConditionDisCutLimitCurr, (double)((decimal)kiAh.ToDouble() / (decimal)mass));
-                        kiWh.SetValue(ActionMode.ConditionDisCutLimitCurr, (double)((decimal)kiWh.ToDouble() / (decimal)mass));
+                        kiAh.SetValue(ActionMode.DIRECT_NOCHK, (double)((decimal)kiAh.ToDouble() / (decimal)mass));
+                        kiWh.SetValue(ActionMode.DIRECT_NOCHK, (double)((decimal)kiWh.ToDouble() / (decimal)mass));
                     }
                     break;
                 case ECapacityUnit.L:
                     if (0.0 == volume)
                     {
-                        kiAh.SetValue(ActionMode.ConditionDisCutLimitCurr, 0d);
-                        kiWh.SetValue(ActionMode.ConditionDisCutLimitCurr, 0d);
+                        kiAh.SetValue(ActionMode.DIRECT_NOCHK, 0d);
+                        kiWh.SetValue(ActionMode.DIRECT_NOCHK, 0d);
                     }
                     else
                     {
-                        kiAh.SetValue(ActionMode.ConditionDisCutLimitCurr, (double)((decimal)kiAh.ToDouble() / (decimal)volume));
-                        kiWh.SetValue(ActionMode.ConditionDisCutLimitCurr, (double)((decimal)kiWh.ToDouble() / (decimal)volume));
+                        kiAh.SetValue(ActionMode.DIRECT_NOCHK, (double)((decimal)kiAh.ToDouble() / (decimal)volume));
+                        kiWh.SetValue(ActionMode.DIRECT_NOCHK, (double)((decimal)kiWh.ToDouble() / (decimal)volume));
                     }
                     break;
             }
@@ -165,7 +165,7 @@ namespace BxGraphViewer2.DrawingEngine.WaveData
         {
             IKiValue kiRatio = data.Model.GetGVRatio();
 
-            kiRatio.SetValue(ActionMode.ConditionDisCutLimitCurr, this.CalcRatio(data.dLifeAh, data.BaseData.dLifeAh));
+            kiRatio.SetValue(ActionMode.DIRECT_NOCHK, this.CalcRatio(data.dLifeAh, data.BaseData.dLifeAh));
             // A "---" text marks a value the ratio object cannot display. It is stored as NaN so
             // later consumers can detect it.
             if ("---" != kiRatio.Text)
@@ -176,7 +176,7 @@ namespace BxGraphViewer2.DrawingEngine.WaveData
             {
                 data.dLifeAhRatio = Double.NaN;
             }
-            kiRatio.SetValue(ActionMode.ConditionDisCutLimitCurr, this.CalcRatio(data.dLifeWh, data.BaseData.dLifeWh));
+            kiRatio.SetValue(ActionMode.DIRECT_NOCHK, this.CalcRatio(data.dLifeWh, data.BaseData.dLifeWh));
             if ("---" != kiRatio.Text)
             {
                 data.dLifeWhRatio = kiRatio.ToDouble();
@@ -185,7 +185,7 @@ namespace BxGraphViewer2.DrawingEngine.WaveData
             {
                 data.dLifeWhRatio = Double.NaN;
             }
-            kiRatio.SetValue(ActionMode.ConditionDisCutLimitCurr, this.CalcRatio(data.dLifeTime, data.BaseData.dLifeTime));
+            kiRatio.SetValue(ActionMode.DIRECT_NOCHK, this.CalcRatio(data.dLifeTime, data.BaseData.dLifeTime));
             if ("---" != kiRatio.Text)
             {
                 data.dLifeTimeRatio = kiRatio.ToDouble();
@@ -194,7 +194,7 @@ namespace BxGraphViewer2.DrawingEngine.WaveData
             {
                 data.dLifeTimeRatio = Double.NaN;
             }
-            kiRatio.SetValue(ActionMode.ConditionDisCutLimitCurr, this.CalcRatio(data.dLifeEndVolt, data.BaseData.dLifeEndVolt));
+            kiRatio.SetValue(ActionMode.DIRECT_NOCHK, this.CalcRatio(data.dLifeEndVolt, data.BaseData.dLifeEndVolt));
             if ("---" != kiRatio.Text)
             {
                 data.dLifeEndVoltRatio = kiRatio.ToDouble();
@@ -203,7 +203,7 @@ namespace BxGraphViewer2.DrawingEngine.WaveData
             {
                 data.dLifeEndVoltRatio = Double.NaN;
             }
-            kiRatio.SetValue(ActionMode.ConditionDisCutLimitCurr, this.CalcRatio(data.dLifeEndCurr, data.BaseData.dLifeEndCurr));
+            kiRatio.SetValue(ActionMode.DIRECT_NOCHK, this.CalcRatio(data.dLifeEndCurr, data.BaseData.dLifeEndCurr));
             if ("---" != kiRatio.Text)
             {
                 data.dLifeEndCurrRatio = kiRatio.ToDouble();
@@ -212,7 +212,7 @@ namespace BxGraphViewer2.DrawingEngine.WaveData
             {
                 data.dLifeEndCurrRatio = Double.NaN;
             }
-            kiRatio.SetValue(ActionMode.ConditionDisCutLimitCurr, this.CalcRatio(data.dLifeEndTemp, data.BaseData.dLifeEndTemp));
+            kiRatio.SetValue(ActionMode.DIRECT_NOCHK, this.CalcRatio(data.dLifeEndTemp, data.BaseData.dLifeEndTemp));
             if ("---" != kiRatio.Text)
             {
                 data.dLifeEndTempRatio = kiRatio.ToDouble();
@@ -221,7 +221,7 @@ namespace BxGraphViewer2.DrawingEngine.WaveData
             {
                 data.dLifeEndTempRatio = Double.NaN;
             }
-            kiRatio.SetValue(ActionMode.ConditionDisCutLimitCurr, this.CalcRatio(data.dLifeEndSoc, data.BaseData.dLifeEndSoc));
+            kiRatio.SetValue(ActionMode.DIRECT_NOCHK, this.CalcRatio(data.dLifeEndSoc, data.BaseData.dLifeEndSoc));
             if ("---" != kiRatio.Text)
             {
                 data.dLifeEndSocRatio = kiRatio.ToDouble();
@@ -230,7 +230,7 @@ namespace BxGraphViewer2.DrawingEngine.WaveData
             {
                 data.dLifeEndSocRatio = Double.NaN;
             }
-            kiRatio.SetValue(ActionMode.ConditionDisCutLimitCurr, this.CalcRatio(data.dLifeEndCellVolt, data.BaseData.dLifeEndCellVolt));
+            kiRatio.SetValue(ActionMode.DIRECT_NOCHK, this.CalcRatio(data.dLifeEndCellVolt, data.BaseData.dLifeEndCellVolt));
             if ("---" != kiRatio.Text)
             {
                 data.dLifeEndCellVoltRatio = kiRatio.ToDouble();
@@ -239,7 +239,7 @@ namespace BxGraphViewer2.DrawingEngine.WaveData
             {
                 data.dLifeEndCellVoltRatio = Double.NaN;
             }
-            kiRatio.SetValue(ActionMode.ConditionDisCutLimitCurr, this.CalcRatio(data.dLifeEndCellUbVolt, data.BaseData.dLifeEndCellUbVolt));
+            kiRatio.SetValue(ActionMode.DIRECT_NOCHK, this.CalcRatio(data.dLifeEndCellUbVolt, data.BaseData.dLifeEndCellUbVolt));
             if ("---" != kiRatio.Text)
             {
                 data.dLifeEndCellUbVoltRatio = kiRatio.ToDouble();
@@ -248,7 +248,7 @@ namespace BxGraphViewer2.DrawingEngine.WaveData
             {
                 data.dLifeEndCellUbVoltRatio = Double.NaN;
             }
-            kiRatio.SetValue(ActionMode.ConditionDisCutLimitCurr, this.CalcRatio(data.dLifeEndCellTemp, data.BaseData.dLifeEndCellTemp));
+            kiRatio.SetValue(ActionMode.DIRECT_NOCHK, this.CalcRatio(data.dLifeEndCellTemp, data.BaseData.dLifeEndCellTemp));
             if ("---" != kiRatio.Text)
             {
                 data.dLifeEndCellTempRatio = kiRatio.ToDouble();

@@ -261,7 +261,7 @@ namespace BxGraphViewer2.Gui.Analysis {
 
 			B3kResultFile result = _Svc.GetCurrentResultData();
 			ProfileCVCharateristic cv_profile = (ProfileCVCharateristic)result.ProfileContainer.Profile;
-			if (cv_profile.GetCVCMode() != MelmeVo.enumCCCPPERCENT.CCC) {
+			if (cv_profile.GetCVCMode() != MelmeVo.enumCCCPPERCENT.CC) {
 				MessageBox.Show(ErrMsg.IV_WIZARD_CAPACITY_STEP);
 				return;
 			}

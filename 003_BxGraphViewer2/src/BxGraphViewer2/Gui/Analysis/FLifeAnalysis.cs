@@ -269,7 +269,7 @@ namespace BxGraphViewer2.Gui.Analysis
             StringBuilder sb = new StringBuilder();
             if (_Svc != null)
             {
-                List<LifeAxis> list = _Svc.Settings.GraphSettings.LifeAxisList;
+                DrawingEngine.Axis.CAxisList list = _Svc.Settings.GraphSettings.LifeAxisList;
                 string join = filter.GetWhere();
 
                 sb.AppendFormat("SELECT * FROM Result {0}",join);
@@ -280,8 +280,8 @@ namespace BxGraphViewer2.Gui.Analysis
         }
 
         public ResultModel.LifeData Data { get { return _Data; } }
-        public float Volume { get { return float.Parse(textOtherVolume.Text); } }
-        public float Mass { get { return float.Parse(textOtherVolume.Text); } }
+        public float Volume { get { return _Volume; } }
+        public float Mass { get { return _Mass; } }
 
         private void FLifeComparisonAnalysis_Load(object sender, EventArgs e)
         {
@@ -430,6 +430,8 @@ namespace BxGraphViewer2.Gui.Analysis
         {
             // The capacity box is editable only for another file with a G or L unit; the current
             // project always uses the saved settings.
+            _Mass = mass;
+            _Volume = volume;
             textOtherVolume.Enabled = false;
             switch (type)
             {
@@ -472,9 +474,9 @@ namespace BxGraphViewer2.Gui.Analysis
                 if (_Backup != textOtherCH.Text)
                 {
                     _Backup = textOtherCH.Text;
-                    // The file is opened exclusively with the shared DbE engine; its nominal
+                    // The file is opened for reading with the shared DbE engine; its nominal
                     // volume and mass must parse as floats.
-                    _Data = new LifeData(textOtherCH.Text, _DbE, null, ResultModel.DBOpenMode.EXCLUSIVE);
+                    _Data = new LifeData(textOtherCH.Text, _DbE, null, ResultModel.DBOpenMode.Read);
                     volume = float.Parse(_Data.condition.general.nominal.sVolume);
                     mass = float.Parse(_Data.condition.general.nominal.sMass);
                     uFilter.Init(_Data);

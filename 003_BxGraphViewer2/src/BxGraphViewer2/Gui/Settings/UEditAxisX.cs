@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BxGraphViewer2.DrawingEngine.Axis;
-using BxGraphViewer2.DrawingEngine.Plot;
+using BxGraphViewer2.DrawingEngine.Plotter;
 
 namespace BxGraphViewer2.Gui.Settings
 {

@@ -29,8 +29,8 @@ namespace BxGraphViewer2.Gui.Settings {
 
             List<IAxisY> y_list = new List<IAxisY>();
             foreach (DrawingEngine.EAxisType et in item.Y.Keys) {
-                // Y axes keyed EAxisType.None are left out of the Y editor, unlike on the X side.
-                if (DrawingEngine.EAxisType.None != et) {
+                // Y axes keyed EAxisType.Y_None are left out of the Y editor, unlike on the X side.
+                if (DrawingEngine.EAxisType.Y_None != et) {
                     y_list.Add(item.Y[et]);
                 }
             }

@@ -86,8 +86,8 @@ namespace BxGraphViewer2.Gui.Settings
 
             foreach (var item in axis)
             {
-                // Only axes that are not X axes get a grid row.
-                if (item.AxisType != DrawingEngine.Axis.EAxisType.X)
+                // Only axes other than the none axis get a grid row.
+                if (item.AxisType != DrawingEngine.EAxisType.Y_None)
                 {
                     gridAxis.Rows.Add();
                 }

@@ -47,6 +47,10 @@ namespace BxGraphViewer2.Svc.Observer {
 		ChangeLifeOverlap,      //!<拡張プロフィール比較データの変更が完了する直前に変更するために最後の手続き途中を通知
 		ChangeLifeOverlapAfter, //!<拡張プロフィール比較データの変更が完了の通知
 		PrintShortcut,          //!<ショートカットキー押下により、印刷ダイアログを表示する必要があることを通知
+		ChangeResult,           //!<結果の変更を通知(サムネイルが受ける)
+		ChangeRepetition,       //!<繰り返し表示の変更を通知(サムネイルが受ける)
+		SelectMoblabOverlap,    //!<比較データの選択を通知(サムネイルが受ける)
+		ChangeMoblabOverlapAfter,//!<比較データの変更完了の通知(サムネイルが受ける)
 	}
 
 	/// <summary>

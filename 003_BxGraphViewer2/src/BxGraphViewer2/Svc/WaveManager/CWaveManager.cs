@@ -132,6 +132,30 @@ namespace BxGraphViewer2.Svc.WaveManager {
 		}
 
 		/// <summary>
+		/// 作成済みの波形データで選択中のサイクルを置き換える
+		/// </summary>
+		public virtual DrawingEngine.WaveData.IWaveDataCollection SetCurrent(string name, List<DrawingEngine.WaveData.IWaveData> data) {
+			this.m_LifeCurrent = new DrawingEngine.WaveData.CWaveDataCollection(m_GraphCommon);
+			this.m_LifeCurrent.Multiple = this.m_Multiple;
+			this.m_LifeCurrent.NormalData = this.m_NormalData;
+			this.m_LifeCurrent.RestData = this.m_RestData;
+			this.m_LifeCurrent.IsCurrent = true;
+			this.m_LifeCurrent.SetData(data);
+			this.m_LifeCurrent.EnableWave = true;
+
+			this.ChangeList();
+
+			return this.m_LifeCurrent;
+		}
+
+		/// <summary>
+		/// 寿命データはCWaveManagerLifeが扱う
+		/// </summary>
+		public virtual DrawingEngine.WaveData.IWaveDataCollection SetCurrent(MelmeVo.Pfx2500 model, string name, string fileName, List<ResultModel.DBColumn> life, float volume, float mass, int baseCycle) {
+			throw new NotSupportedException();
+		}
+
+		/// <summary>
 		/// 重畳リストにプロファイルを追加登録する
 		/// </summary>
 		/// <param name="file1"></param>

@@ -25,7 +25,7 @@ namespace BxGraphViewer2.Svc.Worker {
                 // The memory check runs before the overlap is added. On failure, the error is set
                 // and the overlap is not added.
                 if ( CGVSvc.ChkNowMemoryAndAddMemory( overlap ) == false ) {
-                    base._ErrMsg = ErrMsg.MEMORY_CAPACITY_MISSING;
+                    base._ErrMsg = BxGraphViewer2.ErrMsg.MEMORY_CAPACITY_MISSING;
                     return;
                 }
                 _Mng.AddOverlap( overlap );

@@ -5,6 +5,17 @@ using MelmeVo;
 namespace BxGraphViewer2.Svc.Worker
 {
     /// <summary>
+    /// プロジェクトを開く処理の段階. _End が段階数.
+    /// </summary>
+    public enum EWorkerOpenProgress
+    {
+        _Start,
+        DBOpen,
+        MakeTreeView,
+        _End,
+    }
+
+    /// <summary>
     /// プロジェクトを開くワーカスレッド
     /// </summary>
     public class CWorkerOpen : AWorker
@@ -58,7 +69,7 @@ namespace BxGraphViewer2.Svc.Worker
                     {
                         // エラー
                         throw new Exception(string.Format(
-                            msgtxt.WarnModelIdNotFoundError,
+                            MelmeVo.msgtxt.WarnModelIdNotFoundError,
                             _Svc.CurrentProject.condition.ModelID));
                     }
                     break;

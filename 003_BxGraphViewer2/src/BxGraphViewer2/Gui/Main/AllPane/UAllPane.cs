@@ -5,7 +5,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using BxGraphViewer2.Gui.Main;
 using BxGraphViewer2.Gui;
-using BxGraphViewer2.Settings;
+using BxGraphViewer2.Svc.Settings;
 using BxGraphViewer2.DrawingEngine;
 using BxGraphViewer2.Svc;
 using BxGraphViewer2.Svc.Observer;

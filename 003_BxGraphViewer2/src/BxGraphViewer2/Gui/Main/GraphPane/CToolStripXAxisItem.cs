@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using System.Drawing;
 using BxGraphViewer2.Svc;
 using BxGraphViewer2.Svc.Settings;
-using BxGraphViewer2.Svc.Controller;
 using BxGraphViewer2.DrawingEngine.Axis;
 using BxGraphViewer2.DrawingEngine;
 using BxGraphViewer2.Properties;
@@ -248,8 +247,8 @@ public class CToolStripXAxisItem
 			{
 				if (axis == m_AxisTypeItem[key])
 				{
-					// An axis of type NONE hides the zoom and cursor-clear buttons.
-					if(key.AxisType == BxGraphViewer2.DrawingEngine.EAxisType.NONE){
+					// An axis of type Y_None hides the zoom and cursor-clear buttons.
+					if(key.AxisType == BxGraphViewer2.DrawingEngine.EAxisType.Y_None){
 						VisibleChange(false);
 					}
 					else {

@@ -179,7 +179,7 @@ namespace BxGraphViewer2.Gui.Main.GraphPane
         {
             IAxisY item = (IAxisY)_AxisType.Tag;
             if (null == item) { return; }
-            if (EAxisType.Non == item.AxisType) { return; }
+            if (EAxisType.Y_None == item.AxisType) { return; }
             // 
             _Range.SelectedIndexChanged -= new EventHandler(Range_SelectedIndexChanged);
             _Range.SelectedIndex         = item.Range.RangeIdx;
@@ -235,8 +235,8 @@ namespace BxGraphViewer2.Gui.Main.GraphPane
                 {
                     if (axis == _AxisTypeItem[key])
                     {
-                        // The Non axis type hides the range combo box.
-                        if (EAxisType.Non == key.AxisType)
+                        // The Y_None axis type hides the range combo box.
+                        if (EAxisType.Y_None == key.AxisType)
                         {
                             Expand(false);
                         }

@@ -251,11 +251,11 @@ namespace BxGraphViewer2.Gui.Main.GraphPane
 		{
 			// The same axis may not be chosen on two Y items. If another item already shows
 			// e.Axis, this item is set back to BeforeAxis and the change is not forwarded.
-			// Choosing the NULL axis is always forwarded, since several items may be empty.
+			// Choosing the Y_None axis is always forwarded, since several items may be empty.
 			CToolStripYAxisItem now = (CToolStripYAxisItem)sender;
 			bool flag = false;
 
-			if (EAxisType.NULL != e.Axis.AxisType)
+			if (EAxisType.Y_None != e.Axis.AxisType)
 			{
 				if ((m_Y1Axis != now) && (m_Y1Axis.SelectedAxis == e.Axis))
 				{

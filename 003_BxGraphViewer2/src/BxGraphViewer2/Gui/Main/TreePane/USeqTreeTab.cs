@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BxGraphViewer2.Svc;
 using BxGraphViewer2.Svc.Observer;
-using BxGraphViewer2.Api.Model;
 using ResultModel;
 using System.Drawing;
 using BxGraphViewer2.DrawingEngine;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using BxGraphViewer2.DrawingEngine;
 using BxGraphViewer2.DrawingEngine.WaveData;
 using BxGraphViewer2.Svc;
-using msgtxt=BxGraphViewer2.Gui.Main.msgtxt;
+using msgtxt=BxGraphViewer2.msgtxt;
 
 namespace BxGraphViewer2.Gui.Main.TreePane
 {

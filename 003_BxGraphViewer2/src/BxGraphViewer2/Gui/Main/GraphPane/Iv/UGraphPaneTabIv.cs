@@ -322,8 +322,8 @@ namespace BxGraphViewer2.Gui.Main.GraphPane.Iv
             resources.ApplyResources(this.toolStripAxis, "toolStripAxis");
             this.toolStripAxis.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.toolStripAxis.Name = "toolStripAxis";
-            this.toolStripAxis.YAxisChangeHandler += new BxGraphViewer2.Svc.CAxisChangeEventArgs.DAxisChange(this.toolStripYAxis_AxisChangeHandler);
-            this.toolStripAxis.YRangeChangeHandler += new BxGraphViewer2.Svc.CAxisChangeEventArgs.DAxisChange(this.toolStripYAxis_RangeChangeHandler);
+            this.toolStripAxis.YAxisChangeHandler += new CAxisChangeEventArgs.DAxisChange(this.toolStripYAxis_AxisChangeHandler);
+            this.toolStripAxis.YRangeChangeHandler += new CAxisChangeEventArgs.DAxisChange(this.toolStripYAxis_RangeChangeHandler);
             // 
             // tabIvData
             // 

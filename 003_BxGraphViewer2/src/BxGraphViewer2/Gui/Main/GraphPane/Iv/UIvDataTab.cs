@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using BxGraphViewer2.Svc.Observer;
-using BxGraphViewer2.Svc.Entity;
 using BxGraphViewer2.DrawingEngine;
 using BxGraphViewer2.DrawingEngine.WaveData;
 
@@ -35,6 +34,11 @@ namespace BxGraphViewer2.Gui.Main.GraphPane.Iv
             // This tells the grid to re-read the list, since the same list instance may come back
             // with changed contents.
             this.bsMaster.ResetBindings(false);
+            // Mono's grid keeps the column-to-property map it built for IWaveData, while the
+            // binding then lists the properties of the items' own type; binding the grid again
+            // rebuilds the map, so each column reads its own property.
+            this.gridMaster.DataSource = null;
+            this.gridMaster.DataSource = this.bsMaster;
         }
 
         /// <summary>

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using BxGraphViewer2.ConditionModel;
+using ConditionModel;
 using BxGraphViewer2.DrawingEngine.WaveData;
 using BxGraphViewer2.Svc;
 using BxGraphViewer2.Svc.Observer;

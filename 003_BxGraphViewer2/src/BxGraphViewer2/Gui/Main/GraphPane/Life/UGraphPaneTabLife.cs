@@ -259,13 +259,13 @@ namespace BxGraphViewer2.Gui.Main.GraphPane.Life
                 // No current profile clears both slots, so the data tab never keeps stale values.
                 this.uiLifeDataTab.UpdateData(null, null);
             }
-            // An Auto axis collapses its toolstrip section (Expand(false)) and any other axis type
+            // A Y_None axis collapses its toolstrip section (Expand(false)) and any other axis type
             // expands it so the manual range can be edited. Keys other than Y1 to Y4 are skipped.
             foreach (BxGraphViewer2.DrawingEngine.EAxisYNum num in this._AxisY.Keys)
             {
                 if (num == BxGraphViewer2.DrawingEngine.EAxisYNum.Y1)
                 {
-                    if (this._AxisY[num].AxisType == BxGraphViewer2.DrawingEngine.Axis.EAxisType.Auto)
+                    if (this._AxisY[num].AxisType == BxGraphViewer2.DrawingEngine.EAxisType.Y_None)
                     {
                         this.toolStripAxis.Y1Axis.Expand(false);
                         continue;
@@ -275,7 +275,7 @@ namespace BxGraphViewer2.Gui.Main.GraphPane.Life
                 }
                 if (num == BxGraphViewer2.DrawingEngine.EAxisYNum.Y2)
                 {
-                    if (this._AxisY[num].AxisType == BxGraphViewer2.DrawingEngine.Axis.EAxisType.Auto)
+                    if (this._AxisY[num].AxisType == BxGraphViewer2.DrawingEngine.EAxisType.Y_None)
                     {
                         this.toolStripAxis.Y2Axis.Expand(false);
                         continue;
@@ -285,7 +285,7 @@ namespace BxGraphViewer2.Gui.Main.GraphPane.Life
                 }
                 if (num == BxGraphViewer2.DrawingEngine.EAxisYNum.Y3)
                 {
-                    if (this._AxisY[num].AxisType == BxGraphViewer2.DrawingEngine.Axis.EAxisType.Auto)
+                    if (this._AxisY[num].AxisType == BxGraphViewer2.DrawingEngine.EAxisType.Y_None)
                     {
                         this.toolStripAxis.Y3Axis.Expand(false);
                         continue;
@@ -295,7 +295,7 @@ namespace BxGraphViewer2.Gui.Main.GraphPane.Life
                 }
                 if (num == BxGraphViewer2.DrawingEngine.EAxisYNum.Y4)
                 {
-                    if (this._AxisY[num].AxisType == BxGraphViewer2.DrawingEngine.Axis.EAxisType.Auto)
+                    if (this._AxisY[num].AxisType == BxGraphViewer2.DrawingEngine.EAxisType.Y_None)
                     {
                         this.toolStripAxis.Y4Axis.Expand(false);
                     }

@@ -28,6 +28,11 @@ namespace BxGraphViewer2.Gui.Main.GraphPane.Life {
         {
             this.bsLife.DataSource = data1;
             this.bsLife.ResetBindings(false);
+            // Mono's grid keeps the column-to-property map it built for IWaveData, while the
+            // binding then lists the properties of the items' own type; binding the grid again
+            // rebuilds the map, so each column reads its own property.
+            this.gridLife1.DataSource = null;
+            this.gridLife1.DataSource = this.bsLife;
         }
         /// <summary>
         /// 行番号の表示

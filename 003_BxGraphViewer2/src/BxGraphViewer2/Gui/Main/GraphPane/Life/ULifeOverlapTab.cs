@@ -7,7 +7,7 @@ using BxGraphViewer2.DrawingEngine.WaveData;
 using BxGraphViewer2.Svc;
 using BxGraphViewer2.Svc.Observer;
 using BxGraphViewer2.Svc.WaveManager;
-using msgtxt=BxGraphViewer2.Gui.Main.msgtxt;
+using msgtxt=BxGraphViewer2.msgtxt;
 
 namespace BxGraphViewer2.Gui.Main.GraphPane.Life
 {

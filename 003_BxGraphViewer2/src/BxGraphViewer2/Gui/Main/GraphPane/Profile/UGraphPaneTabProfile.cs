@@ -4,14 +4,10 @@ using System.Windows.Forms;
 
 using BxGraphViewer2.DrawingEngine;
 using BxGraphViewer2.DrawingEngine.Axis;
-using BxGraphViewer2.DrawingEngine.Framework.Util;
 using BxGraphViewer2.Svc;
 using BxGraphViewer2.Svc.Observer;
 using BxGraphViewer2.Svc.Printer;
-using BxGraphViewer2.Svc.ResultSender;
 using BxGraphViewer2.Svc.WaveManager;
-using BxGraphViewer2.Util;
-using BxGraphViewer2.Util.DataSet;
 
 namespace BxGraphViewer2.Gui.Main.GraphPane.Profile {
     /// 波形データ用グラフ表示Pane

@@ -27,6 +27,11 @@ namespace BxGraphViewer2.Gui.Main.GraphPane.Profile
             this.bsHsData.DataSource = data;
             // false means the item schema is unchanged, so only values are re-read.
             this.bsHsData.ResetBindings(false);
+            // Mono's grid keeps the column-to-property map it built for IWaveData, while the
+            // binding then lists the properties of the items' own type; binding the grid again
+            // rebuilds the map, so each column reads its own property.
+            this.gridHsData.DataSource = null;
+            this.gridHsData.DataSource = this.bsHsData;
         }
 
         /// <summary>

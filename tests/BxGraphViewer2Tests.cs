@@ -1,0 +1,211 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+using ConditionModel;
+using MelmeVo;
+using ResultModel;
+using BxGraphViewer2.DrawingEngine;
+using BxGraphViewer2.DrawingEngine.Axis;
+using BxGraphViewer2.DrawingEngine.WaveData;
+using BxGraphViewer2.Svc;
+using BxGraphViewer2.Svc.Settings;
+using BxGraphViewer2.Svc.WaveManager;
+using BxGraphViewer2.Svc.Worker;
+using Microsoft.CSharp;
+using Xunit;
+
+namespace Tests
+{
+    public class BxGraphViewer2Tests
+    {
+        // The viewer's service reads ResultBase.mdb beside the executable and keeps its settings
+        // under ApplicationData, so the jobs run in one child mono process with a fresh
+        // ApplicationData; each fact checks its own lines of that output.
+        static readonly Lazy<string[]> Output = new Lazy<string[]>(() =>
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            string exe = Path.Combine(bin, "BxGraphViewer2Program.exe");
+            if (!File.Exists(exe))
+            {
+                var cp = new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe };
+                cp.ReferencedAssemblies.Add(Path.Combine(bin, "Tests.dll"));
+                var r = new CSharpCodeProvider().CompileAssemblyFromSource(cp,
+                    "class P { static void Main(string[] a) { System.Console.Write(Tests.BxGraphViewer2Tests.ViewerJob(a[0])); } }");
+                Assert.False(r.Errors.HasErrors);
+            }
+            string dir = Path.Combine(Path.GetTempPath(), "viewer-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var psi = new ProcessStartInfo("mono", "\"" + exe + "\" \"" + dir + "\"")
+            {
+                RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false
+            };
+            psi.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(dir, "appdata");
+            psi.EnvironmentVariables["LD_LIBRARY_PATH"] = Path.GetFullPath(Path.Combine(bin, "..", "..", "bin"));
+            using (var p = Process.Start(psi))
+            {
+                string output = p.StandardOutput.ReadToEnd();
+                string error = p.StandardError.ReadToEnd();
+                Assert.True(p.WaitForExit(180000), "job did not end");
+                Assert.True(p.ExitCode == 0, error);
+                return output.Split('\n');
+            }
+        });
+
+        static string Line(string key)
+        {
+            return Array.Find(Output.Value, l => l.StartsWith(key + " "));
+        }
+
+        static string Run(IWorker worker)
+        {
+            worker.Start();
+            while (!worker.IsCompleted)
+            {
+                Application.DoEvents();
+            }
+            worker.Stop();
+            return worker.ErrMsg;
+        }
+
+        // A run as the test executive records it on a PFX 60V 20A unit: one sequence of a CC
+        // charge and a CC discharge, three monitor rows each, capacities 2.0 and 1.0.
+        static string Record(string dir)
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "appdata", "Dorvatix", "SD007-BPC_V2"));
+            Condition cond = new Condition(false, false, false);
+            cond.FullPath = Path.Combine(dir, "RunA.xml");
+            cond.setModelID("ID_8104", false);
+            cond.sequence.insertSeq(0, "SeqA");
+            SeqNo seq = cond.sequence.seqNo[0];
+            seq.setBindingSource(new BindingSource());
+            seq.insertProfile(0, new ProfileChgCC(cond.Pfx2500Info), new ChamberProfile(1, cond.Pfx2500Info));
+            seq.insertProfile(1, new ProfileDisCC(cond.Pfx2500Info), new ChamberProfile(2, cond.Pfx2500Info));
+            LifeData life = new LifeData(0, cond, new dao.DBEngineClass());
+            for (int cycle = 0; cycle < 2; cycle++)
+            {
+                int finishCode;
+                ProfileContainer pc = cond.sequence.GetNextProfileContainer(null, out finishCode);
+                var ctxt = new CTextOutputter { makeGVFiles = true };
+                for (int k = 0; k < 3; k++)
+                {
+                    MonData2Block raw = new MonData2Block(cond.Pfx2500Info);
+                    raw.KiVoltage.SetValue(ActionMode.IN_RANGE, 3.5 + cycle * 0.5 + k * 0.1);
+                    raw.KiCurrent.SetValue(ActionMode.IN_RANGE, 2.0);
+                    raw.KiElapsedTime.SetValue(ActionMode.IN_RANGE, k * 10);
+                    raw.MonOperation.setData(1);
+                    raw.Graph = true;
+                    life.AddOperationMonData(raw);
+                    life.AddMonData(new MonDataLight(raw, "50", "50", true, null, 0), life.MonOP, null, cycle, ctxt, 0, false);
+                }
+                B3kResult res = new B3kResult(cond.Pfx2500Info);
+                res.KiCapacity.SetValue(ActionMode.IN_RANGE, 2.0 - cycle);
+                res.KiFinishedBy.SetValue(ActionMode.IN_RANGE, 2);
+                life.SetResult(cycle, cond.sequence.getCurrentSeuenceName(), cond, pc, DateTime.Now, DateTime.Now, 50, 60, res, false);
+            }
+            life.Dispose();
+            return life.BpclFilePath;
+        }
+
+        // Drives the viewer's service on a recorded run as the main window does.
+        public static string ViewerJob(string dir)
+        {
+            string bpcl = Record(dir);
+            Type program = typeof(CGVSvc).Assembly.GetType("BxGraphViewer2.Program");
+            program.GetField("Logger").SetValue(null, log4net.LogManager.GetLogger("viewer"));
+            var svc = new CGVSvc();
+            program.GetField("Svc").SetValue(null, svc);
+            svc.Start();
+            var lines = new List<string>();
+
+            string notRun = Path.Combine(dir, "notes.BPCL3");
+            File.WriteAllText(notRun, "no run");
+            string err = Run(new CWorkerOpen(svc, notRun, new TreeView()));
+            lines.Add("refused " + ("" != err) + " " + (null == svc.CurrentProject));
+
+            var tree = new TreeView();
+            err = Run(new CWorkerOpen(svc, bpcl, tree));
+            lines.Add("open [" + err + "] " + svc.LifeCountMax + " " + tree.Nodes[0].Nodes[0].Text);
+
+            IWaveManager profiles = svc.ManagerList[EGraphPaneTabType.ProfileTab];
+            profiles.Multiple = true;
+            IWaveDataCollection cur = profiles.SetCurrent(svc.GetCurrentResultData(), svc.GetCurrentResultData2());
+            lines.Add("profile " + cur.WaveData.Count + " " + cur.WaveData[0].dVoltage + " " + cur.WaveData[5].dVoltage);
+
+            svc.CreateOverlap(new List<int> { 1 });
+            string over = Path.Combine(dir, "o.OVER2");
+            svc.SaveOverlap(over, profiles.Collections);
+            profiles.RemoveOverlap();
+            svc.LoadOverlap(over);
+            lines.Add("overlap " + profiles.OverlapCollections.Count + " " + profiles.OverlapCollections[0].FileName);
+
+            svc.SetLife("L", "SELECT * FROM Result ORDER BY CycleNo", 0);
+            List<IWaveData> life = svc.ManagerList[EGraphPaneTabType.LifeTab].Current.AllWaveData;
+            lines.Add("life " + life.Count + " " + life[1].dLifeIndex + " " + life[1].dLifeAhRatio);
+
+            string set = Path.Combine(dir, "s.SET2");
+            svc.Settings.GraphSettings.GraphCommon.SplitY = 10;
+            CGVSettings.Save(set, svc.Settings);
+            lines.Add("settings " + CGVSettings.Load(set).GraphSettings.GraphCommon.SplitY);
+            return string.Join("\n", lines);
+        }
+
+        [Fact]
+        public void OpeningAFileThatIsNoRunIsRefused()
+        {
+            Assert.Equal("refused True True", Line("refused"));
+        }
+
+        [Fact]
+        public void ARunOpensWithItsSequenceTreeAndProfiles()
+        {
+            Assert.Equal("open [] 2 SeqA", Line("open"));
+            // Two profiles of three rows joined into one timeline.
+            Assert.Equal("profile 6 3.5 4.2", Line("profile"));
+        }
+
+        [Fact]
+        public void SavedOverlapLoadsBack()
+        {
+            Assert.Equal("overlap 1 CYCLE1_DIS.BPCG3", Line("overlap"));
+        }
+
+        [Fact]
+        public void LifeAnalysisGivesOnePointPerCycleAgainstTheBaseCycle()
+        {
+            Assert.Equal("life 2 2 50", Line("life"));
+        }
+
+        [Fact]
+        public void ExportedGraphSettingsImportAgain()
+        {
+            Assert.Equal("settings 10", Line("settings"));
+        }
+
+        [Fact]
+        public void YRangeCoversTheDataInOneTwoFiveSteps()
+        {
+            CRangeY range = CRangeY.Create(EAxisType.Y_Volt, 8);
+            range.SetRealValue(3.21, 4.19);
+            range.AutoRangeRegulation();
+            Assert.Equal(0.2, range.RangeDetail);
+            Assert.Equal(new[] { 2.8, 4.4 }, new[] { range.Min, range.Max });
+            Assert.Equal(9, range.GetMeasureList().Length);
+            Assert.Equal("4.4", range.GetMeasureList()[0]);
+
+            range.Up();
+            Assert.Equal(4.6, range.Max);
+            range.ChangeDivRange(range.RangeIdx - 1);
+            Assert.Equal(0.1, range.RangeDetail);
+
+            // No data (min above max) keeps the range as it is.
+            range.SetRealValue(double.MaxValue, double.MinValue);
+            range.AutoRangeRegulation();
+            Assert.Equal(0.1, range.RangeDetail);
+            // A zoom point beyond what the axis can show is refused, as the axis editor expects.
+            Assert.Throws<OverflowException>(() => range.GetString(1e30));
+        }
+    }
+}
