@@ -30,19 +30,19 @@ namespace Tests
             get { return AppDomain.CurrentDomain.BaseDirectory; }
         }
 
-        static string MainBin
+        internal static string MainBin
         {
             get { return Path.GetFullPath(Path.Combine(Bin, "..", "..", "bin")); }
         }
 
-        static void AssertInNamespace()
+        internal static void AssertInNamespace()
         {
             Assert.True(NetworkInterface.GetAllNetworkInterfaces().All(n => n.NetworkInterfaceType == NetworkInterfaceType.Loopback),
                 "start the test run inside a network namespace (unshare -n, README)");
         }
 
         // Starts the stand-in units and waits until each one reports that it listens.
-        static Process StartUnits(string args)
+        internal static Process StartUnits(string args)
         {
             var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(MainBin, "PfxUnitStandIn.exe") + "\" " + args)
             {
@@ -57,22 +57,24 @@ namespace Tests
             return p;
         }
 
-        static string RunAsProgram(string job, string dir)
+        // Runs the public static job of the given test class (PfxControlTests unless named).
+        internal static string RunAsProgram(string job, string dir, string jobs = "Tests.PfxControlTests")
         {
-            string exe = Path.Combine(Bin, "PfxControlProgram.exe");
+            string exe = Path.Combine(Bin, "JobProgram.exe");
             if (!File.Exists(exe))
             {
                 var cp = new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe };
                 cp.ReferencedAssemblies.Add(Path.Combine(Bin, "Tests.dll"));
                 var r = new CSharpCodeProvider().CompileAssemblyFromSource(cp,
-                    "class P { static void Main(string[] a) { System.Console.Write(typeof(Tests.PfxControlTests).GetMethod(a[0]).Invoke(null, new object[] { a[1] })); } }");
+                    "class P { static void Main(string[] a) { System.Console.Write(typeof(Tests.PfxControlTests).Assembly.GetType(a[2]).GetMethod(a[0]).Invoke(null, new object[] { a[1] })); } }");
                 Assert.False(r.Errors.HasErrors);
             }
-            var psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + job + " \"" + dir + "\"")
+            var psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + job + " \"" + dir + "\" " + jobs)
             {
                 RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false
             };
             psi.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(dir, "appdata");
+            psi.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(dir, "appdata");
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             psi.EnvironmentVariables["LD_LIBRARY_PATH"] = MainBin;
             using (var p = Process.Start(psi))
@@ -85,7 +87,7 @@ namespace Tests
             }
         }
 
-        static string TempDir()
+        internal static string TempDir()
         {
             string d = Path.Combine(Path.GetTempPath(), "pfxcontrol-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(d, "appdata", "Dorvatix", "SD007-BPC_V2"));
@@ -94,7 +96,7 @@ namespace Tests
 
         // As BxTestExec does at start and in its system configuration: search the channels, make
         // the ControlCenter with the found addresses and connect each found channel.
-        static ControlCenter Connect(params int[] chs)
+        internal static ControlCenter Connect(params int[] chs)
         {
             IPAddress[] adr = new IPAddress[GlobalInfo.MaxCh];
             foreach (int ch in chs)
@@ -126,7 +128,7 @@ namespace Tests
         }
 
         // The main form's timer: one TimerUpDate every 200 ms until the condition holds.
-        static void Tick(ControlCenter cc, Func<bool> until)
+        internal static void Tick(ControlCenter cc, Func<bool> until)
         {
             for (int i = 0; i < 150 && !until(); i++)
             {

@@ -135,6 +135,10 @@ namespace BxTestCond
 			linkMenu = new LinkMenu(contextMenuStripStart, new EventHandler(this.linkOut_Click), new EventHandler(this.linkJump_Click));
 
 			mu.DataBindSet();
+			// Under Mono a grid binds again when its window is made; the lists are made while
+			// they are still empty, so that happens on empty lists.
+			IntPtr handle = gridSequence.Handle;
+			handle = gridProfile.Handle;
 			mu.init_ModelInfo1();
 			mu.init_gridSequence();
 			mu.init_gridProfile();
@@ -366,7 +370,7 @@ namespace BxTestCond
 		/// </summary>
 		public void EndEdit()
 		{
-			this.Validate();
+			WriteActiveControl(this);
 			gridSequence.EndEdit();
 			gridDutProt.EndEdit();
 			bsComment.EndEdit();
@@ -383,6 +387,25 @@ namespace BxTestCond
 			bsOp01Meas.EndEdit();
 			bsOp03Meas.EndEdit();
 			bsOp03Protect.EndEdit();
+		}
+
+		/// <summary>
+		/// フォーカスのあるコントロールの入力をバインド先へ書く（Validate の代わり）
+		/// </summary>
+		public static void WriteActiveControl(ContainerControl container)
+		{
+			Control c = container.ActiveControl;
+			while (c is ContainerControl && ((ContainerControl)c).ActiveControl != null)
+			{
+				c = ((ContainerControl)c).ActiveControl;
+			}
+			if (c != null)
+			{
+				foreach (Binding b in c.DataBindings)
+				{
+					b.WriteValue();
+				}
+			}
 		}
 
 		/// <summary>
@@ -624,6 +647,17 @@ namespace BxTestCond
 			ProfSeqUpDownButtonEn();
 			Refresh_gridProfile();
 			mu.redrawTreeSeq("Profile");
+		}
+
+		/// <summary>
+		/// 空の一覧に行が入ったら先頭のセルを現在のセルにする（追加の処理は現在の列を使う）
+		/// </summary>
+		private void bsProfile_ListChanged(object sender, ListChangedEventArgs e)
+		{
+			if (gridProfile.CurrentCell == null && gridProfile.RowCount > 0)
+			{
+				gridProfile.CurrentCell = gridProfile[1, 0];
+			}
 		}
 
 		private void buttonProfUpDown_MouseLeave(object sender, EventArgs e)

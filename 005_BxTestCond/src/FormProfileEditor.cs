@@ -264,7 +264,7 @@ namespace BxTestCond
 
         private void EndEditAll()
         {
-            this.Validate();
+            FormMain.WriteActiveControl(this);
             bsProfileName.EndEdit();
             bsChamber.EndEdit();
             if (uiProfile != null)
@@ -442,7 +442,7 @@ namespace BxTestCond
             comboCategory2 = new ComboBox();
             comboCategory2.Width = 140;
             comboCategory2.Location = new Point(260, 118);
-            comboCategory2.DataBindings.Add("Text", bsProfileName, "Category2", true, DataSourceUpdateMode.OnValidation);
+            comboCategory2.DataBindings.Add("Text", bsProfileName, "Category2", true, DataSourceUpdateMode.OnPropertyChanged);
             groupName.Controls.Add(comboCategory2);
 
             // データ記録
@@ -458,7 +458,7 @@ namespace BxTestCond
             comboFixTime = new ComboBox();
             comboFixTime.Location = new Point(150, 18);
             comboFixTime.Width = 120;
-            comboFixTime.DataBindings.Add("Text", bsProfileName, "DeltaFixedTIme", true, DataSourceUpdateMode.OnValidation);
+            comboFixTime.DataBindings.Add("Text", bsProfileName, "DeltaFixedTIme", true, DataSourceUpdateMode.OnPropertyChanged);
             checkDeltaVolt = new CheckBox();
             checkDeltaVolt.Text = "dV";
             checkDeltaVolt.AutoSize = true;
@@ -467,7 +467,7 @@ namespace BxTestCond
             comboDeltaVolt = new ComboBox();
             comboDeltaVolt.Location = new Point(150, 70);
             comboDeltaVolt.Width = 120;
-            comboDeltaVolt.DataBindings.Add("Text", bsProfileName, "DeltaVolt", true, DataSourceUpdateMode.OnValidation);
+            comboDeltaVolt.DataBindings.Add("Text", bsProfileName, "DeltaVolt", true, DataSourceUpdateMode.OnPropertyChanged);
             checkDeltaCurr = new CheckBox();
             checkDeltaCurr.Text = "dI";
             checkDeltaCurr.AutoSize = true;
@@ -476,7 +476,7 @@ namespace BxTestCond
             comboDeltaCurr = new ComboBox();
             comboDeltaCurr.Location = new Point(150, 98);
             comboDeltaCurr.Width = 120;
-            comboDeltaCurr.DataBindings.Add("Text", bsProfileName, "DeltaCurr", true, DataSourceUpdateMode.OnValidation);
+            comboDeltaCurr.DataBindings.Add("Text", bsProfileName, "DeltaCurr", true, DataSourceUpdateMode.OnPropertyChanged);
             groupData.Controls.AddRange(new Control[] { radioFixTime, radioDeltaTime, comboFixTime, checkDeltaVolt, comboDeltaVolt, checkDeltaCurr, comboDeltaCurr });
 
             // 恒温槽
@@ -561,7 +561,7 @@ namespace BxTestCond
             AddLabel(parent, caption, y + 3);
             c.Location = new Point(110, y);
             c.Width = (parent.Width - 120);
-            c.DataBindings.Add(prop, bs, member, true, DataSourceUpdateMode.OnValidation);
+            c.DataBindings.Add(prop, bs, member, true, DataSourceUpdateMode.OnPropertyChanged);
             parent.Controls.Add(c);
         }
 

@@ -429,7 +429,7 @@ namespace BxTestExec
 
         private void FormMain_Resize(object sender, EventArgs e)
         {
-            if (this.WindowState == FormWindowState.Minimized)
+            if (this.WindowState == FormWindowState.Minimized || formInfo == null)
                 return;
             formInfo.WindowSize = this.Size;
         }

@@ -583,7 +583,8 @@ namespace PfxControl
 						// an earlier Bitmap after reading again.
 						if(workBitmap != null)
 							workBitmap.Dispose();
-						workBitmap = _pfxModel.Mon2Block.SocImage;
+						// The gauge drawn from KiSoc is the base block's; MonData2Block's own SocImage is empty.
+						workBitmap = ((AbstractMondata)_pfxModel.Mon2Block).SocImage;
 						return workBitmap;
 					}
 					else

@@ -1105,8 +1105,7 @@ namespace PfxControl
 			get { return _FinishBy; }
 		}
 
-		// Read through IMonData, as OperationMonitor reads SocImage: the block's own SocImage is empty.
-		public IMonData Mon2Block
+		public MonData2Block Mon2Block
 		{
 			get { return _Mon2Block; }
 		}
@@ -1141,7 +1140,7 @@ namespace PfxControl
 
 		private double NominalCapacityAh
 		{
-			get { return _Condition.general.nominal.kiCapacity.ToDouble(); }
+			get { return _Condition == null ? 0 : _Condition.general.nominal.kiCapacity.ToDouble(); }
 		}
 
 		public int CycleNo

@@ -1,0 +1,312 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using BxTestCond;
+using BxTestExec;
+using ConditionModel;
+using MelmeVo;
+using Microsoft.CSharp;
+using PfxControl;
+using Xunit;
+
+namespace Tests
+{
+    // Each job runs the test executive's own forms in a child mono process with a fresh
+    // ApplicationData and answers its dialogs as a user would. The run job searches by broadcast
+    // for stand-in units on channels 4 and 5, so the test run has to be inside its own network
+    // namespace (README).
+    [Collection("PFX units")]
+    public class BxTestExecTests
+    {
+        static string Bin
+        {
+            get { return AppDomain.CurrentDomain.BaseDirectory; }
+        }
+
+        static string RunAsProgram(string job, string dir)
+        {
+            string exe = Path.Combine(Bin, "BxTestExecProgram.exe");
+            if (!File.Exists(exe))
+            {
+                var cp = new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe };
+                cp.ReferencedAssemblies.Add(Path.Combine(Bin, "Tests.dll"));
+                var r = new CSharpCodeProvider().CompileAssemblyFromSource(cp,
+                    "class P { static void Main(string[] a) { System.Console.Write(typeof(Tests.BxTestExecTests).GetMethod(a[0]).Invoke(null, new object[] { a[1] })); } }");
+                Assert.False(r.Errors.HasErrors);
+            }
+            var psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + job + " \"" + dir + "\"")
+            {
+                RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false
+            };
+            psi.EnvironmentVariables["XDG_CONFIG_HOME"] = dir;
+            psi.EnvironmentVariables["XDG_DATA_HOME"] = dir;
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            psi.EnvironmentVariables["LD_LIBRARY_PATH"] = Path.GetFullPath(Path.Combine(Bin, "..", "..", "bin"));
+            using (var p = Process.Start(psi))
+            {
+                var output = p.StandardOutput.ReadToEndAsync();
+                var error = p.StandardError.ReadToEndAsync();
+                if (!p.WaitForExit(180000))
+                {
+                    p.Kill();
+                    Assert.True(false, "job did not end");
+                }
+                Assert.True(p.ExitCode == 0, error.Result);
+                return output.Result;
+            }
+        }
+
+        static string TempDir()
+        {
+            string d = Path.Combine(Path.GetTempPath(), "bxtestexec-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(d, "Dorvatix", "SD007-BPC_V2"));
+            return d;
+        }
+
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        // The member as declared on the object's class or a base class (startUtils is a FormStart).
+        static T Member<T>(object o, Func<Type, T> find) where T : class
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                T m = find(t);
+                if (m != null) return m;
+            }
+            return null;
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)Member(o, t => t.GetField(name, Any)).GetValue(o);
+        }
+
+        // A click on the control whose Click handler this is.
+        static void Click(object form, string handler, params object[] args)
+        {
+            Member(form, t => t.GetMethod(handler, Any)).Invoke(form, args.Length > 0 ? args : new object[] { null, EventArgs.Empty });
+        }
+
+        // Answers the next open dialog of type T (or named T's name) once answer returns true for it.
+        static void OnDialog<T>(Func<T, bool> answer, string typeName = null) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                T f = Application.OpenForms.OfType<T>().LastOrDefault(x => typeName == null || x.GetType().Name == typeName);
+                if (f == null || !f.Visible) return;
+                // The answer may open a modal dialog; the timer must not tick into it again.
+                timer.Stop();
+                if (!answer(f)) timer.Start();
+            };
+            timer.Start();
+        }
+
+        static void Wait(Func<bool> until)
+        {
+            for (int i = 0; i < 600 && !until(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+        }
+
+        // The HW protect dialog's input box: a value outside the unit's range is refused with an
+        // error and the box stays open; a value inside it is taken.
+        public static string HwProtectInputJob(string dir)
+        {
+            var pfx = new Pfx2500();
+            pfx.setModelID(8104);
+            IKiValue ovp = pfx.GetVoltClone();
+            var input = new FormInput();
+            string error = null;
+            OnDialog<FormDialog>(d => { error = Field<Label>(d, "labelTitle").Text; d.Close(); return true; });
+            // First the value above the range, then (on a later tick, once the box is usable again)
+            // a value inside it.
+            bool refusedOnce = false;
+            OnDialog<FormInput>(f =>
+            {
+                Field<TextBox>(f, "textOvp").Text = refusedOnce ? "1" : (ovp.dMax + 1).ToString();
+                Field<Button>(f, "buttonOK").PerformClick();
+                if (refusedOnce) return true;
+                error += " " + f.Visible;
+                refusedOnce = true;
+                return false;
+            });
+            DialogResult r = input.ShowDialog(false, "Ch1", ovp, pfx.GetVoltClone());
+            return string.Format("{0} {1} {2}", error, r, input.Ovp.ToDouble());
+        }
+
+        [Fact]
+        public void HwProtectInputRefusesValueOutsideRange()
+        {
+            Assert.Equal(MelmeVo.msgtxt.DIALOG_ERROR + " True OK 1", RunAsProgram("HwProtectInputJob", TempDir()));
+        }
+
+        // A condition of one sequence with a CC charge and a CC discharge profile for the
+        // stand-in's model, saved as the condition editor saves it.
+        static string ConditionFile(string dir)
+        {
+            Condition cond = new Condition(false, false, false);
+            cond.sequence.insertSeq(0, "SeqA");
+            SeqNo seq = cond.sequence.seqNo[0];
+            seq.setBindingSource(new BindingSource());
+            seq.insertProfile(0, new ProfileChgCC(cond.Pfx2500Info), new ChamberProfile(1, cond.Pfx2500Info));
+            seq.insertProfile(1, new ProfileDisCC(cond.Pfx2500Info), new ChamberProfile(2, cond.Pfx2500Info));
+            cond.VoltRange = enumVoltRange.VOLT_HI;
+            cond.btProtectionAndOptions.Op01Pfx.Op01Info.Num = "0";
+            string path = Path.Combine(dir, "Run.xml");
+            using (Stream fs = new FileStream(path, FileMode.Create))
+            {
+                new XmlSerializer(typeof(Condition)).Serialize(fs, cond);
+            }
+            File.WriteAllText(path, File.ReadAllText(path).Replace("ID_7101", "ID_8104"));
+            return path;
+        }
+
+        // As Program.Main prepares the test executive before its main window.
+        static void PrepareProgram()
+        {
+            Type program = typeof(BxTestExec.FormMain).Assembly.GetType("BxTestExec.Program");
+            Action<string, object> set = (n, v) => program.GetField(n).SetValue(null, v);
+            GlobalInfo.MaxCh = 7;
+            set("Spec", Spec.ReadSpecInfo());
+            var log = new PfxLog();
+            log.Start();
+            set("pfxLog", log);
+            set("PfxIpAdress", new IPAddress[7]);
+            set("ModelID", new int[7]);
+            set("CanUseChamber", new bool[7]);
+            set("dbE", new dao.DBEngineClass());
+            set("process", Process.GetCurrentProcess());
+        }
+
+        static string Status(BxTestExec.FormMain form, int row)
+        {
+            return ((OperationMonitor)Field<BindingSource>(form, "bsChStatus")[row]).Status;
+        }
+
+        // The user's run: the search at start finds both units, the condition is started on both
+        // channels, Ch4 is paused, continued and stopped, Ch5 runs to its end and its results
+        // show in the result grid.
+        public static string RunJob(string dir)
+        {
+            PrepareProgram();
+            string cond = ConditionFile(dir);
+            bool searching = false;
+            OnDialog<FormSystemConfig>(f =>
+            {
+                Button ok = Field<Button>(f, "buttonOK");
+                searching |= !ok.Enabled;
+                if (searching && ok.Enabled) ok.PerformClick();
+                return searching && ok.Enabled;
+            });
+            var form = new BxTestExec.FormMain();
+            typeof(BxTestExec.FormMain).Assembly.GetType("BxTestExec.Program").GetField("mainUtils").SetValue(null, form);
+            form.Show();
+            DataGridView grid = Field<DataGridView>(form, "gridExecState");
+            Wait(() => grid.RowCount == 2 && !Application.OpenForms.OfType<FormSystemConfig>().Any(f => f.Visible));
+
+            OnDialog<Form>(f =>
+            {
+                DataGridView rows = Field<DataGridView>(f, "gridStartFrame");
+                OnDialog<Form>(d =>
+                {
+                    ComboBox name = AllControls(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    name.Text = cond;
+                    AllControls(d).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                    return true;
+                }, "DialogForm");
+                Click(f, "gridFrame_CellContentClick", rows, new DataGridViewCellEventArgs(3, 0));
+                rows.CurrentCell = rows[4, 0];
+                Click(f, "toolStripMenuCopytoAllCh_Click");
+                rows[0, 0].Value = true;
+                rows[0, 1].Value = true;
+                Field<Button>(f, "StartbuttonOK").PerformClick();
+                return true;
+            }, "startUtils");
+            Click(form, "toolStart_Click");
+            Wait(() => Status(form, 0) == "Charge" && Status(form, 1) == "Charge");
+
+            OnDialog<FormPause>(f =>
+            {
+                Click(f, "toolStripMenuAllChPauseNow_Click");
+                Field<DataGridView>(f, "gridPauseFrame")[0, 1].Value = false;
+                Field<Button>(f, "PauseButtonOK").PerformClick();
+                return true;
+            });
+            Click(form, "toolPause_Click");
+            Wait(() => Status(form, 0) == "PAUSE");
+            string paused = Status(form, 0) + "/" + Status(form, 1);
+
+            OnDialog<FormContinue>(f =>
+            {
+                Field<DataGridView>(f, "gridContinueFrame")[0, 0].Value = true;
+                Field<Button>(f, "ContinueButtonOK").PerformClick();
+                return true;
+            });
+            Click(form, "toolContinue_Click");
+            Wait(() => Status(form, 0) == "Charge");
+            string continued = Status(form, 0);
+
+            OnDialog<FormStop>(f =>
+            {
+                Field<DataGridView>(f, "gridStopFrame")[0, 0].Value = true;
+                Field<Button>(f, "StopButtonOK").PerformClick();
+                return true;
+            });
+            Click(form, "toolStop_Click");
+            Wait(() => Status(form, 1).StartsWith("Finish"));
+
+            grid.CurrentCell = grid[0, 1];
+            Field<TabControl>(form, "GraphTab").SelectedIndex = (int)ViewTypeGraph.GT_RESULT;
+            Click(form, "gridExecState_Click");
+            Application.DoEvents();
+            DataGridView result = Field<DataGridView>(form, "gridResult");
+            string type = result.Rows.Cast<DataGridViewRow>().Select(r => ((string)r.Cells[1].Value ?? "").Trim())
+                .FirstOrDefault(v => v == MelmeVo.msgtxt.typeCcDis);
+            string end = Status(form, 0) + " " + Status(form, 1);
+            form.Close();
+            return string.Format("{0} {1} {2} {3}", paused, continued, end, type);
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in AllControls(c)) yield return d;
+            }
+        }
+
+        [Fact]
+        public void RunPauseContinueStopAndResult()
+        {
+            Assert.True(NetworkInterface.GetAllNetworkInterfaces().All(n => n.NetworkInterfaceType == NetworkInterfaceType.Loopback),
+                "start the test run inside a network namespace (unshare -n, README)");
+            string standIn = Path.Combine(Bin, "..", "..", "bin", "PfxUnitStandIn.exe");
+            var psi = new ProcessStartInfo("mono", "\"" + standIn + "\" --profile-sec 3 4=127.0.0.14 5=127.0.0.15") { RedirectStandardOutput = true, UseShellExecute = false };
+            using (Process units = Process.Start(psi))
+            {
+                units.StandardOutput.ReadLine();
+                units.StandardOutput.ReadLine();
+                try
+                {
+                    Assert.Equal("PAUSE/Charge Charge Finish(Stop) Finish " + MelmeVo.msgtxt.typeCcDis, RunAsProgram("RunJob", TempDir()));
+                }
+                finally
+                {
+                    units.Kill();
+                }
+            }
+        }
+    }
+}

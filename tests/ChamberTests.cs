@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BxTestExec;
+using ConditionModel;
+using MelmeVo;
+using PfxControl;
+using Xunit;
+
+namespace Tests
+{
+    // The chamber and CAN paths of the test executive against the chamber and CAN tool stand-ins
+    // (stubs/Chamber, stubs/CanTool) and stand-in units on channels 5 and 7. Jobs run in a child
+    // mono process with its own ApplicationData (PfxControlTests.RunAsProgram), inside the network
+    // namespace of the test run (README).
+    public class ChamberTests
+    {
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        static Process StartStandIn(string exe, string args)
+        {
+            var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(PfxControlTests.MainBin, exe) + "\" " + args)
+            {
+                RedirectStandardOutput = true, UseShellExecute = false
+            };
+            Process p = Process.Start(psi);
+            Assert.Contains("listening", p.StandardOutput.ReadLine());
+            return p;
+        }
+
+        // As BxIoConfig saves them: chamber 1 through the chamber driver at the VISA socket address,
+        // chamber 2 on the LAN (visa32).
+        static string ChamberSettings(int driverPort, int lanPort)
+        {
+            string dir = PfxControlTests.TempDir();
+            string app = Path.Combine(dir, "appdata", "Dorvatix", "SD007-BPC_V2");
+            File.WriteAllText(Path.Combine(app, "ChamberControlCenter.xml"), "<ChamberControlCenter><VisaAdr>TCPIP0::127.0.0.1::" +
+                driverPort + "::SOCKET</VisaAdr><DriverName>SocketChamber</DriverName><MaxCh>Ch2</MaxCh></ChamberControlCenter>");
+            var lan = new ChamberLanSettings();
+            lan.EnableLanConnection[1] = true;
+            lan.IpAddress[1] = "127.0.0.1";
+            lan.PortNumber[1] = lanPort.ToString();
+            Assert.True(new XmlDataConverter().SerializeToXml(lan, Path.Combine(app, "ChamberLANSettings.xml")));
+            return dir;
+        }
+
+        // The system configuration's chamber connection, as the test executive runs it when the
+        // dialog loads; gives which chambers the start form may offer.
+        static bool[] ConnectChambers(ControlCenter cc)
+        {
+            Type program = typeof(FormSystemConfig).Assembly.GetType("BxTestExec.Program");
+            program.GetField("ControlCenter").SetValue(null, cc);
+            program.GetField("CanUseChamber").SetValue(null, new bool[7]);
+            typeof(FormSystemConfig).GetMethod("ChamberConnect", Any).Invoke(new FormSystemConfig(), null);
+            return (bool[])program.GetField("CanUseChamber").GetValue(null);
+        }
+
+        // The chamber monitor's state and temperature cells of each chamber.
+        static string Monitor(ControlCenter cc, int chamber)
+        {
+            List<List<IKiValue>> rows = new GraphDataCreator { ControlCenter = cc }.GetChamberMonitor(null);
+            return rows[2][chamber].Text + " " + rows[4][chamber].Text;
+        }
+
+        // A condition whose chamber profile sets 26 °C and holds 2 s once the chamber is there,
+        // started on the channel as the priority channel of the chamber.
+        static void StartInChamber(ControlCenter cc, int ch, string chamber, string dir)
+        {
+            Condition cond = new Condition(false, false, false);
+            cond.FullPath = Path.Combine(dir, "Chamber" + ch + ".xml");
+            cond.sequence.insertSeq(0, "SeqA");
+            SeqNo seq = cond.sequence.seqNo[0];
+            seq.setBindingSource(new BindingSource());
+            var profile = new ChamberProfile(1, cond.Pfx2500Info) { EnableFirstStepSync = true };
+            profile.KiWaitTime.Text = "0:00:02";
+            profile.AddChamberStep(new ChamberStep(cond.Pfx2500Info) { ChamberTemp = "26" });
+            seq.insertProfile(0, new ProfileChgCC(cond.Pfx2500Info), profile);
+            cc.MakeCh(ch, cond, chamber, true);
+            cc.StartCh(ch);
+        }
+
+        public static string ChamberJob(string dir)
+        {
+            ControlCenter cc = PfxControlTests.Connect(4, 6);
+            bool[] usable = ConnectChambers(cc);
+            StartInChamber(cc, 4, "Chamber 1", dir);
+            StartInChamber(cc, 6, "Chamber 2", dir);
+            var states = new[] { new List<string>(), new List<string>() };
+            var atRun = new string[2];
+            PfxControlTests.Tick(cc, () =>
+            {
+                for (int g = 0; g < 2; g++)
+                {
+                    string state = cc.GroupList[g].GetChamberStateName();
+                    if (atRun[g] == null && states[g].LastOrDefault() != state)
+                        states[g].Add(state);
+                    if (atRun[g] == null && state == "RUN")
+                        atRun[g] = cc.GetPfxState(g == 0 ? 4 : 6) + ", " + Monitor(cc, g);
+                }
+                return atRun.All(a => a != null);
+            });
+            return string.Format("{0} {1}\n{2}: {3}\n{4}: {5}\n", usable[0], usable[1],
+                string.Join(" ", states[0]), atRun[0], string.Join(" ", states[1]), atRun[1]);
+        }
+
+        [Fact]
+        public void AChamberGroupWaitsForTheChamberTemperatureThenRuns()
+        {
+            PfxControlTests.AssertInNamespace();
+            string dir = ChamberSettings(57741, 57742);
+            using (Process units = PfxControlTests.StartUnits("--profile-sec 60 5=127.0.0.15 7=127.0.0.17"))
+            using (Process driven = StartStandIn("ChamberStandIn.exe", "--port 57741 --rate 2"))
+            using (Process lan = StartStandIn("ChamberStandIn.exe", "--port 57742 --rate 2"))
+            {
+                try
+                {
+                    Assert.Equal("True True\n" +
+                                 "WAIT WAIT_TIME RUN: RUN, Running / Step1 26.0 / 26.0\n" +
+                                 "WAIT WAIT_TIME RUN: RUN, Running / Step1 26.0 / 26.0\n",
+                                 PfxControlTests.RunAsProgram("ChamberJob", dir, "Tests.ChamberTests"));
+                }
+                finally
+                {
+                    units.Kill();
+                    driven.Kill();
+                    lan.Kill();
+                }
+            }
+        }
+
+        public static string NotAnsweringJob(string dir)
+        {
+            ControlCenter cc = PfxControlTests.Connect();
+            bool[] usable = ConnectChambers(cc);
+            return string.Format("{0} {1}\n{2}\n{3}", usable[0], usable[1], Monitor(cc, 0), Monitor(cc, 1));
+        }
+
+        [Fact]
+        public void AChamberThatDoesNotAnswerShowsNotConnected()
+        {
+            PfxControlTests.AssertInNamespace();
+            string error = msgtxt.MEG_CHAMBERCONNECTERROR + " --- / ---";
+            Assert.Equal("False False\n" + error + "\n" + error,
+                         PfxControlTests.RunAsProgram("NotAnsweringJob", ChamberSettings(57743, 57744), "Tests.ChamberTests"));
+        }
+
+        // The CAN configuration as a user fills it: the tool's port, the channel that uses CAN,
+        // Connect; the channel grid then shows the tool's SOC.
+        public static string CanJob(string dir)
+        {
+            ControlCenter cc = PfxControlTests.Connect(4);
+            var form = new FormCanConfig(cc.CANConnect);
+            form.Show();
+            Func<string, object> field = name => typeof(FormCanConfig).GetField(name, Any).GetValue(form);
+            ((TextBox)field("textPort")).Text = "8001";
+            ((ComboBox)field("comboCh")).SelectedIndex = 5;
+            typeof(FormCanConfig).GetMethod("buttonConnect_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
+            PfxModel model = cc.GetPfxModel(4);
+            PfxControlTests.Tick(cc, () => model.Soc != null);
+            return string.Format("{0} {1} {2}", ((TextBox)field("textStatus")).Text, model.Soc, cc.getOperationMonitor(4).SocImage != null);
+        }
+
+        [Fact]
+        public void CanConfigurationConnectsAndTheChannelShowsTheToolSoc()
+        {
+            PfxControlTests.AssertInNamespace();
+            using (Process units = PfxControlTests.StartUnits("5=127.0.0.15"))
+            using (Process tool = StartStandIn("CanToolStandIn.exe", "--port 8001 23=80"))
+            {
+                try
+                {
+                    Assert.Equal("Connect 80 True", PfxControlTests.RunAsProgram("CanJob", PfxControlTests.TempDir(), "Tests.ChamberTests"));
+                }
+                finally
+                {
+                    units.Kill();
+                    tool.Kill();
+                }
+            }
+        }
+    }
+}
