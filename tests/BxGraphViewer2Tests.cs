@@ -1,11 +1,7 @@
 using System;
-using System.CodeDom.Compiler;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
-using ConditionModel;
-using MelmeVo;
 using ResultModel;
 using BxGraphViewer2.DrawingEngine;
 using BxGraphViewer2.DrawingEngine.Axis;
@@ -14,7 +10,6 @@ using BxGraphViewer2.Svc;
 using BxGraphViewer2.Svc.Settings;
 using BxGraphViewer2.Svc.WaveManager;
 using BxGraphViewer2.Svc.Worker;
-using Microsoft.CSharp;
 using Xunit;
 
 namespace Tests
@@ -22,37 +17,9 @@ namespace Tests
     public class BxGraphViewer2Tests
     {
         // The viewer's service reads ResultBase.mdb beside the executable and keeps its settings
-        // under ApplicationData, so the jobs run in one child mono process with a fresh
-        // ApplicationData; each fact checks its own lines of that output.
-        static readonly Lazy<string[]> Output = new Lazy<string[]>(() =>
-        {
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
-            string exe = Path.Combine(bin, "BxGraphViewer2Program.exe");
-            if (!File.Exists(exe))
-            {
-                var cp = new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe };
-                cp.ReferencedAssemblies.Add(Path.Combine(bin, "Tests.dll"));
-                var r = new CSharpCodeProvider().CompileAssemblyFromSource(cp,
-                    "class P { static void Main(string[] a) { System.Console.Write(Tests.BxGraphViewer2Tests.ViewerJob(a[0])); } }");
-                Assert.False(r.Errors.HasErrors);
-            }
-            string dir = Path.Combine(Path.GetTempPath(), "viewer-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            var psi = new ProcessStartInfo("mono", "\"" + exe + "\" \"" + dir + "\"")
-            {
-                RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false
-            };
-            psi.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(dir, "appdata");
-            psi.EnvironmentVariables["LD_LIBRARY_PATH"] = Path.GetFullPath(Path.Combine(bin, "..", "..", "bin"));
-            using (var p = Process.Start(psi))
-            {
-                string output = p.StandardOutput.ReadToEnd();
-                string error = p.StandardError.ReadToEnd();
-                Assert.True(p.WaitForExit(180000), "job did not end");
-                Assert.True(p.ExitCode == 0, error);
-                return output.Split('\n');
-            }
-        });
+        // under ApplicationData, so the jobs run in one child mono process (ChildProgram); each
+        // fact checks its own lines of that output.
+        static readonly Lazy<string[]> Output = new Lazy<string[]>(() => ChildProgram.Run(typeof(BxGraphViewer2Tests), nameof(ViewerJob)).Split('\n'));
 
         static string Line(string key)
         {
@@ -74,36 +41,10 @@ namespace Tests
         // charge and a CC discharge, three monitor rows each, capacities 2.0 and 1.0.
         static string Record(string dir)
         {
-            Directory.CreateDirectory(Path.Combine(dir, "appdata", "Dorvatix", "SD007-BPC_V2"));
-            Condition cond = new Condition(false, false, false);
-            cond.FullPath = Path.Combine(dir, "RunA.xml");
-            cond.setModelID("ID_8104", false);
-            cond.sequence.insertSeq(0, "SeqA");
-            SeqNo seq = cond.sequence.seqNo[0];
-            seq.setBindingSource(new BindingSource());
-            seq.insertProfile(0, new ProfileChgCC(cond.Pfx2500Info), new ChamberProfile(1, cond.Pfx2500Info));
-            seq.insertProfile(1, new ProfileDisCC(cond.Pfx2500Info), new ChamberProfile(2, cond.Pfx2500Info));
-            LifeData life = new LifeData(0, cond, new dao.DBEngineClass());
+            LifeData life = new LifeData(0, ResultModelTests.MakeCondition(dir, "ID_8104"), new dao.DBEngineClass());
             for (int cycle = 0; cycle < 2; cycle++)
             {
-                int finishCode;
-                ProfileContainer pc = cond.sequence.GetNextProfileContainer(null, out finishCode);
-                var ctxt = new CTextOutputter { makeGVFiles = true };
-                for (int k = 0; k < 3; k++)
-                {
-                    MonData2Block raw = new MonData2Block(cond.Pfx2500Info);
-                    raw.KiVoltage.SetValue(ActionMode.IN_RANGE, 3.5 + cycle * 0.5 + k * 0.1);
-                    raw.KiCurrent.SetValue(ActionMode.IN_RANGE, 2.0);
-                    raw.KiElapsedTime.SetValue(ActionMode.IN_RANGE, k * 10);
-                    raw.MonOperation.setData(1);
-                    raw.Graph = true;
-                    life.AddOperationMonData(raw);
-                    life.AddMonData(new MonDataLight(raw, "50", "50", true, null, 0), life.MonOP, null, cycle, ctxt, 0, false);
-                }
-                B3kResult res = new B3kResult(cond.Pfx2500Info);
-                res.KiCapacity.SetValue(ActionMode.IN_RANGE, 2.0 - cycle);
-                res.KiFinishedBy.SetValue(ActionMode.IN_RANGE, 2);
-                life.SetResult(cycle, cond.sequence.getCurrentSeuenceName(), cond, pc, DateTime.Now, DateTime.Now, 50, 60, res, false);
+                ResultModelTests.RunProfile(life, cycle, 2.0 - cycle, 3.5 + cycle * 0.5);
             }
             life.Dispose();
             return life.BpclFilePath;

@@ -1,86 +1,30 @@
 using System;
-using System.CodeDom.Compiler;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Windows.Forms;
 using BxIoConfig;
 using BxTestCond;
 using BxTestExec;
 using MelmeVo;
-using Microsoft.CSharp;
 using PfxControl;
 using Xunit;
+using static Tests.ChildProgram;
 
 namespace Tests
 {
-    // Each job opens BxIoConfig's FormMain in a child mono process whose ApplicationData
-    // (XDG_CONFIG_HOME) is a fresh folder, and answers its dialogs as a user would. The search
-    // broadcasts, so the test run has to be inside its own network namespace (README); the unit
-    // stands on channel 6, which no other test uses.
+    // Each job opens BxIoConfig's FormMain in a child mono process with a fresh ApplicationData
+    // (ChildProgram), and answers its dialogs as a user would. The search broadcasts, so the test
+    // run has to be inside its own network namespace; the unit stands on channel 6, which no other
+    // test uses.
     [Collection("PFX units")]
     public class BxIoConfigTests
     {
-        static string RunAsProgram(string job)
-        {
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
-            string exe = Path.Combine(bin, "BxIoConfigProgram.exe");
-            if (!File.Exists(exe))
-            {
-                var cp = new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe };
-                cp.ReferencedAssemblies.Add(Path.Combine(bin, "Tests.dll"));
-                var r = new CSharpCodeProvider().CompileAssemblyFromSource(cp,
-                    "class P { static void Main(string[] a) { System.Console.Write(typeof(Tests.BxIoConfigTests).GetMethod(a[0]).Invoke(null, null)); } }");
-                Assert.False(r.Errors.HasErrors);
-            }
-            string dir = Path.Combine(Path.GetTempPath(), "bxioconfig-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(dir, "Dorvatix", "SD007-BPC_V2"));
-            var psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + job)
-            {
-                RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false
-            };
-            psi.EnvironmentVariables["XDG_CONFIG_HOME"] = dir;
-            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            using (var p = Process.Start(psi))
-            {
-                string output = p.StandardOutput.ReadToEnd();
-                string error = p.StandardError.ReadToEnd();
-                Assert.True(p.WaitForExit(120000), "job did not end");
-                Assert.True(p.ExitCode == 0, error);
-                return output;
-            }
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         static void Call(Form form, string method, params object[] args)
         {
             form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(form, args);
-        }
-
-        // A click on the control whose Click handler this is.
-        static void Click(Form form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
-        // Answers the next dialog of type T once answer returns true for it.
-        static void OnDialog<T>(Func<T, bool> answer) where T : Form
-        {
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += delegate
-            {
-                T f = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (f != null && f.Visible && answer(f)) timer.Stop();
-            };
-            timer.Start();
         }
 
         static void Search(BxIoConfig.FormMain form)
@@ -97,7 +41,7 @@ namespace Tests
             Click(form, "cmdSerch_Click");
         }
 
-        public static string ModelIdJob()
+        public static string ModelIdJob(string dir)
         {
             var form = new BxIoConfig.FormMain();
             form.Show();
@@ -120,33 +64,19 @@ namespace Tests
 
         static string RunWithUnit(string job)
         {
-            Assert.True(NetworkInterface.GetAllNetworkInterfaces().All(n => n.NetworkInterfaceType == NetworkInterfaceType.Loopback),
-                "start the test run inside a network namespace (unshare -n, README)");
-            string standIn = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "bin", "PfxUnitStandIn.exe");
-            var psi = new ProcessStartInfo("mono", "\"" + standIn + "\" 6=127.0.0.16") { RedirectStandardOutput = true, UseShellExecute = false };
-            using (Process unit = Process.Start(psi))
-            {
-                unit.StandardOutput.ReadLine();
-                try
-                {
-                    return RunAsProgram(job);
-                }
-                finally
-                {
-                    unit.Kill();
-                }
-            }
+            AssertInNamespace();
+            return WithStandIns(() => Run(typeof(BxIoConfigTests), job), StartUnits("6=127.0.0.16"));
         }
 
         [Fact]
         public void SearchFindsUnitAndModelIdIsSetAndReadBack()
         {
-            Assert.Equal("Ch6 127.0.0.16 8305", RunWithUnit("ModelIdJob"));
+            Assert.Equal("Ch6 127.0.0.16 8305", RunWithUnit(nameof(ModelIdJob)));
         }
 
         // With the EepTool setting, File offers EEPROM save and load: the unit's 256 words go to a
         // file and come back from it.
-        public static string EepromJob()
+        public static string EepromJob(string dir)
         {
             Type settings = typeof(BxIoConfig.FormMain).Assembly.GetType("BxIoConfig.Properties.Settings");
             settings.GetProperty("EepTool").SetValue(settings.GetProperty("Default").GetValue(null), true);
@@ -168,10 +98,10 @@ namespace Tests
         [Fact]
         public void EepromIsSavedAndLoadedBack()
         {
-            Assert.Equal("True 3 256 8305", RunWithUnit("EepromJob"));
+            Assert.Equal("True 3 256 8305", RunWithUnit(nameof(EepromJob)));
         }
 
-        public static string ChamberJob()
+        public static string ChamberJob(string dir)
         {
             var form = new BxIoConfig.FormMain();
             form.Show();
@@ -204,10 +134,10 @@ namespace Tests
         [Fact]
         public void ChamberSettingsAreSavedForTheTestExecutive()
         {
-            Assert.Equal("True SocketChamber TCPIP0::127.0.0.1::57733::SOCKET Ch2 FalseTrue 127.0.0.1:57800", RunAsProgram("ChamberJob"));
+            Assert.Equal("True SocketChamber TCPIP0::127.0.0.1::57733::SOCKET Ch2 FalseTrue 127.0.0.1:57800", Run(typeof(BxIoConfigTests), nameof(ChamberJob)));
         }
 
-        public static string BadIpJob()
+        public static string BadIpJob(string dir)
         {
             var form = new BxIoConfig.FormMain();
             TextBox newIp = Field<TextBox>(form, "txtNewIP");
@@ -227,7 +157,7 @@ namespace Tests
         [Fact]
         public void MalformedNewIpAddressIsRefused()
         {
-            Assert.Equal("refused refused True", RunAsProgram("BadIpJob"));
+            Assert.Equal("refused refused True", Run(typeof(BxIoConfigTests), nameof(BadIpJob)));
         }
     }
 }

@@ -1,57 +1,31 @@
 using System;
-using System.CodeDom.Compiler;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using BxManual.Calibration;
-using Microsoft.CSharp;
 using PfxControl;
 using Xunit;
+using static Tests.ChildProgram;
 
 namespace Tests
 {
+    // FormCal reads B3kAdd_<model>.XML beside Application.ExecutablePath, so each job runs in a
+    // child mono process (ChildProgram) with a stand-in unit of its own on a loopback address.
     public class BxManualTests
     {
-        // FormCal reads B3kAdd_<model>.XML beside Application.ExecutablePath, so each job runs in a
-        // child mono process started from a small exe in the test output (where the build copies
-        // the data files), with a stand-in unit of its own on a loopback address.
-        static string RunAsProgram(params string[] args)
+        static string Calibrate(string tab, string how, string addr)
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            string exe = Path.Combine(dir, "BxManualProgram.exe");
-            if (!File.Exists(exe))
-            {
-                var cp = new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe };
-                cp.ReferencedAssemblies.Add(Path.Combine(dir, "Tests.dll"));
-                var r = new CSharpCodeProvider().CompileAssemblyFromSource(cp,
-                    "class P { static void Main(string[] a) { System.Console.Write(Tests.BxManualTests.CalibrationJob(a[0], a[1], a[2])); } }");
-                Assert.False(r.Errors.HasErrors);
-            }
-            var psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + string.Join(" ", args))
-            {
-                RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false
-            };
-            using (var p = Process.Start(psi))
-            {
-                string output = p.StandardOutput.ReadToEnd();
-                Assert.True(p.WaitForExit(120000), "job did not end");
-                Assert.True(p.ExitCode == 0, p.StandardError.ReadToEnd());
-                return output;
-            }
+            return Run(typeof(BxManualTests), nameof(CalibrationJob), null, tab, how, addr);
         }
 
         // Job: open FormCal on a stand-in unit, go through one tab's wizard (0 voltage, 1 current)
         // and let it run to its end, cancel it, or make it fail once the unit is driven. Returns
         // the unit's output and the hard protection read back afterwards.
-        public static string CalibrationJob(string tab, string how, string addr)
+        public static string CalibrationJob(string dir, string tab, string how, string addr)
         {
-            string standIn = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "bin", "PfxUnitStandIn.exe");
-            var psi = new ProcessStartInfo("mono", "\"" + standIn + "\" 1=" + addr) { RedirectStandardOutput = true, UseShellExecute = false };
-            using (Process unit = Process.Start(psi))
+            using (Process unit = StartUnits("1=" + addr))
             {
-                unit.StandardOutput.ReadLine();
                 var pfx = new PfxModel(null, 0, IPAddress.Parse(addr), null, null, null, null);
                 var form = new FormCal();
                 var tabs = (TabControl)form.Controls.Find("tabControl1", true)[0];
@@ -87,7 +61,7 @@ namespace Tests
         [Fact]
         public void VoltageCalibrationSendsGainAndOffset()
         {
-            string output = RunAsProgram("0", "end", "127.0.0.31");
+            string output = Calibrate("0", "end", "127.0.0.31");
             Assert.Contains("calibration value 0: gain 65536 offset 0", output);
             Assert.EndsWith("H 66.0 -6.0", output);
         }
@@ -95,7 +69,7 @@ namespace Tests
         [Fact]
         public void CurrentCalibrationSendsGainAndOffset()
         {
-            string output = RunAsProgram("1", "end", "127.0.0.32");
+            string output = Calibrate("1", "end", "127.0.0.32");
             Assert.Contains("calibration value 1: gain 65536 offset 0", output);
             Assert.EndsWith("H 66.0 -6.0", output);
         }
@@ -106,7 +80,7 @@ namespace Tests
         [InlineData("1", "fail", "127.0.0.34")]
         public void StoppedCalibrationRestoresProtection(string tab, string how, string addr)
         {
-            string output = RunAsProgram(tab, how, addr);
+            string output = Calibrate(tab, how, addr);
             Assert.DoesNotContain("calibration value", output);
             Assert.EndsWith("H 66.0 -6.0", output);
         }

@@ -1,11 +1,8 @@
 using System;
-using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.NetworkInformation;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
@@ -13,103 +10,19 @@ using BxTestCond;
 using BxTestExec;
 using ConditionModel;
 using MelmeVo;
-using Microsoft.CSharp;
 using PfxControl;
 using Xunit;
+using static Tests.ChildProgram;
 
 namespace Tests
 {
     // Each job runs the test executive's own forms in a child mono process with a fresh
-    // ApplicationData and answers its dialogs as a user would. The run job searches by broadcast
-    // for stand-in units on channels 4 and 5, so the test run has to be inside its own network
-    // namespace (README).
+    // ApplicationData (ChildProgram) and answers its dialogs as a user would. The run job searches
+    // by broadcast for stand-in units on channels 4 and 5, so the test run has to be inside its
+    // own network namespace.
     [Collection("PFX units")]
     public class BxTestExecTests
     {
-        static string Bin
-        {
-            get { return AppDomain.CurrentDomain.BaseDirectory; }
-        }
-
-        static string RunAsProgram(string job, string dir)
-        {
-            string exe = Path.Combine(Bin, "BxTestExecProgram.exe");
-            if (!File.Exists(exe))
-            {
-                var cp = new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe };
-                cp.ReferencedAssemblies.Add(Path.Combine(Bin, "Tests.dll"));
-                var r = new CSharpCodeProvider().CompileAssemblyFromSource(cp,
-                    "class P { static void Main(string[] a) { System.Console.Write(typeof(Tests.BxTestExecTests).GetMethod(a[0]).Invoke(null, new object[] { a[1] })); } }");
-                Assert.False(r.Errors.HasErrors);
-            }
-            var psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + job + " \"" + dir + "\"")
-            {
-                RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false
-            };
-            psi.EnvironmentVariables["XDG_CONFIG_HOME"] = dir;
-            psi.EnvironmentVariables["XDG_DATA_HOME"] = dir;
-            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            psi.EnvironmentVariables["LD_LIBRARY_PATH"] = Path.GetFullPath(Path.Combine(Bin, "..", "..", "bin"));
-            using (var p = Process.Start(psi))
-            {
-                var output = p.StandardOutput.ReadToEndAsync();
-                var error = p.StandardError.ReadToEndAsync();
-                if (!p.WaitForExit(180000))
-                {
-                    p.Kill();
-                    Assert.True(false, "job did not end");
-                }
-                Assert.True(p.ExitCode == 0, error.Result);
-                return output.Result;
-            }
-        }
-
-        static string TempDir()
-        {
-            string d = Path.Combine(Path.GetTempPath(), "bxtestexec-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(d, "Dorvatix", "SD007-BPC_V2"));
-            return d;
-        }
-
-        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        // The member as declared on the object's class or a base class (startUtils is a FormStart).
-        static T Member<T>(object o, Func<Type, T> find) where T : class
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                T m = find(t);
-                if (m != null) return m;
-            }
-            return null;
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)Member(o, t => t.GetField(name, Any)).GetValue(o);
-        }
-
-        // A click on the control whose Click handler this is.
-        static void Click(object form, string handler, params object[] args)
-        {
-            Member(form, t => t.GetMethod(handler, Any)).Invoke(form, args.Length > 0 ? args : new object[] { null, EventArgs.Empty });
-        }
-
-        // Answers the next open dialog of type T (or named T's name) once answer returns true for it.
-        static void OnDialog<T>(Func<T, bool> answer, string typeName = null) where T : Form
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += delegate
-            {
-                T f = Application.OpenForms.OfType<T>().LastOrDefault(x => typeName == null || x.GetType().Name == typeName);
-                if (f == null || !f.Visible) return;
-                // The answer may open a modal dialog; the timer must not tick into it again.
-                timer.Stop();
-                if (!answer(f)) timer.Start();
-            };
-            timer.Start();
-        }
-
         static void Wait(Func<bool> until)
         {
             for (int i = 0; i < 600 && !until(); i++)
@@ -148,7 +61,7 @@ namespace Tests
         [Fact]
         public void HwProtectInputRefusesValueOutsideRange()
         {
-            Assert.Equal(MelmeVo.msgtxt.DIALOG_ERROR + " True OK 1", RunAsProgram("HwProtectInputJob", TempDir()));
+            Assert.Equal(MelmeVo.msgtxt.DIALOG_ERROR + " True OK 1", Run(typeof(BxTestExecTests), nameof(HwProtectInputJob)));
         }
 
         // A condition of one sequence with a CC charge and a CC discharge profile for the
@@ -290,23 +203,9 @@ namespace Tests
         [Fact]
         public void RunPauseContinueStopAndResult()
         {
-            Assert.True(NetworkInterface.GetAllNetworkInterfaces().All(n => n.NetworkInterfaceType == NetworkInterfaceType.Loopback),
-                "start the test run inside a network namespace (unshare -n, README)");
-            string standIn = Path.Combine(Bin, "..", "..", "bin", "PfxUnitStandIn.exe");
-            var psi = new ProcessStartInfo("mono", "\"" + standIn + "\" --profile-sec 3 4=127.0.0.14 5=127.0.0.15") { RedirectStandardOutput = true, UseShellExecute = false };
-            using (Process units = Process.Start(psi))
-            {
-                units.StandardOutput.ReadLine();
-                units.StandardOutput.ReadLine();
-                try
-                {
-                    Assert.Equal("PAUSE/Charge Charge Finish(Stop) Finish " + MelmeVo.msgtxt.typeCcDis, RunAsProgram("RunJob", TempDir()));
-                }
-                finally
-                {
-                    units.Kill();
-                }
-            }
+            AssertInNamespace();
+            Assert.Equal("PAUSE/Charge Charge Finish(Stop) Finish " + MelmeVo.msgtxt.typeCcDis,
+                         WithStandIns(() => Run(typeof(BxTestExecTests), nameof(RunJob)), StartUnits("--profile-sec 3 4=127.0.0.14 5=127.0.0.15")));
         }
     }
 }

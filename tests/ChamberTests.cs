@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -10,33 +9,23 @@ using ConditionModel;
 using MelmeVo;
 using PfxControl;
 using Xunit;
+using static Tests.ChildProgram;
 
 namespace Tests
 {
     // The chamber and CAN paths of the test executive against the chamber and CAN tool stand-ins
     // (stubs/Chamber, stubs/CanTool) and stand-in units on channels 5 and 7. Jobs run in a child
-    // mono process with its own ApplicationData (PfxControlTests.RunAsProgram), inside the network
-    // namespace of the test run (README).
+    // mono process with its own ApplicationData, inside the network namespace of the test run
+    // (ChildProgram).
     public class ChamberTests
     {
         const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        static Process StartStandIn(string exe, string args)
-        {
-            var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(PfxControlTests.MainBin, exe) + "\" " + args)
-            {
-                RedirectStandardOutput = true, UseShellExecute = false
-            };
-            Process p = Process.Start(psi);
-            Assert.Contains("listening", p.StandardOutput.ReadLine());
-            return p;
-        }
 
         // As BxIoConfig saves them: chamber 1 through the chamber driver at the VISA socket address,
         // chamber 2 on the LAN (visa32).
         static string ChamberSettings(int driverPort, int lanPort)
         {
-            string dir = PfxControlTests.TempDir();
+            string dir = TempDir();
             string app = Path.Combine(dir, "appdata", "Dorvatix", "SD007-BPC_V2");
             File.WriteAllText(Path.Combine(app, "ChamberControlCenter.xml"), "<ChamberControlCenter><VisaAdr>TCPIP0::127.0.0.1::" +
                 driverPort + "::SOCKET</VisaAdr><DriverName>SocketChamber</DriverName><MaxCh>Ch2</MaxCh></ChamberControlCenter>");
@@ -110,26 +99,14 @@ namespace Tests
         [Fact]
         public void AChamberGroupWaitsForTheChamberTemperatureThenRuns()
         {
-            PfxControlTests.AssertInNamespace();
-            string dir = ChamberSettings(57741, 57742);
-            using (Process units = PfxControlTests.StartUnits("--profile-sec 60 5=127.0.0.15 7=127.0.0.17"))
-            using (Process driven = StartStandIn("ChamberStandIn.exe", "--port 57741 --rate 2"))
-            using (Process lan = StartStandIn("ChamberStandIn.exe", "--port 57742 --rate 2"))
-            {
-                try
-                {
-                    Assert.Equal("True True\n" +
-                                 "WAIT WAIT_TIME RUN: RUN, Running / Step1 26.0 / 26.0\n" +
-                                 "WAIT WAIT_TIME RUN: RUN, Running / Step1 26.0 / 26.0\n",
-                                 PfxControlTests.RunAsProgram("ChamberJob", dir, "Tests.ChamberTests"));
-                }
-                finally
-                {
-                    units.Kill();
-                    driven.Kill();
-                    lan.Kill();
-                }
-            }
+            AssertInNamespace();
+            Assert.Equal("True True\n" +
+                         "WAIT WAIT_TIME RUN: RUN, Running / Step1 26.0 / 26.0\n" +
+                         "WAIT WAIT_TIME RUN: RUN, Running / Step1 26.0 / 26.0\n",
+                         WithStandIns(() => Run(typeof(ChamberTests), nameof(ChamberJob), ChamberSettings(57741, 57742)),
+                             StartUnits("--profile-sec 60 5=127.0.0.15 7=127.0.0.17"),
+                             StartStandIn("ChamberStandIn.exe", "--port 57741 --rate 2", "listening"),
+                             StartStandIn("ChamberStandIn.exe", "--port 57742 --rate 2", "listening")));
         }
 
         public static string NotAnsweringJob(string dir)
@@ -142,10 +119,10 @@ namespace Tests
         [Fact]
         public void AChamberThatDoesNotAnswerShowsNotConnected()
         {
-            PfxControlTests.AssertInNamespace();
+            AssertInNamespace();
             string error = msgtxt.MEG_CHAMBERCONNECTERROR + " --- / ---";
             Assert.Equal("False False\n" + error + "\n" + error,
-                         PfxControlTests.RunAsProgram("NotAnsweringJob", ChamberSettings(57743, 57744), "Tests.ChamberTests"));
+                         Run(typeof(ChamberTests), nameof(NotAnsweringJob), ChamberSettings(57743, 57744)));
         }
 
         // The CAN configuration as a user fills it: the tool's port, the channel that uses CAN,
@@ -167,20 +144,9 @@ namespace Tests
         [Fact]
         public void CanConfigurationConnectsAndTheChannelShowsTheToolSoc()
         {
-            PfxControlTests.AssertInNamespace();
-            using (Process units = PfxControlTests.StartUnits("5=127.0.0.15"))
-            using (Process tool = StartStandIn("CanToolStandIn.exe", "--port 8001 23=80"))
-            {
-                try
-                {
-                    Assert.Equal("Connect 80 True", PfxControlTests.RunAsProgram("CanJob", PfxControlTests.TempDir(), "Tests.ChamberTests"));
-                }
-                finally
-                {
-                    units.Kill();
-                    tool.Kill();
-                }
-            }
+            AssertInNamespace();
+            Assert.Equal("Connect 80 True", WithStandIns(() => Run(typeof(ChamberTests), nameof(CanJob)),
+                StartUnits("5=127.0.0.15"), StartStandIn("CanToolStandIn.exe", "--port 8001 23=80", "listening")));
         }
     }
 }

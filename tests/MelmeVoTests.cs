@@ -1,53 +1,17 @@
 using System;
-using System.CodeDom.Compiler;
-using System.Diagnostics;
 using System.IO;
 using MelmeVo;
-using Microsoft.CSharp;
 using Xunit;
+using static Tests.ChildProgram;
 
 namespace Tests
 {
+    // The readers look for their files beside Application.ExecutablePath, where the build copies
+    // Config\ and Spec.xml, so each job runs in a child mono process (ChildProgram).
     public class MelmeVoTests
     {
-        // The readers look for their files beside Application.ExecutablePath, which under
-        // `dotnet test` is the shared testhost. So each job runs in a child mono process started
-        // from a small exe in the test output, where the build copies Config\ and Spec.xml.
-        static string RunAsProgram(string job, string appData)
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            string exe = Path.Combine(dir, "MelmeVoProgram.exe");
-            if (!File.Exists(exe))
-            {
-                var cp = new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe };
-                cp.ReferencedAssemblies.Add(Path.Combine(dir, "Tests.dll"));
-                var r = new CSharpCodeProvider().CompileAssemblyFromSource(cp,
-                    "class P { static void Main(string[] a) { System.Console.Write(typeof(Tests.MelmeVoTests).GetMethod(a[0]).Invoke(null, null)); } }");
-                Assert.False(r.Errors.HasErrors);
-            }
-            var psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + job)
-            {
-                RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false
-            };
-            psi.EnvironmentVariables["XDG_CONFIG_HOME"] = appData;
-            using (var p = Process.Start(psi))
-            {
-                string output = p.StandardOutput.ReadToEnd();
-                Assert.True(p.WaitForExit(60000), "job did not end");
-                Assert.True(p.ExitCode == 0, p.StandardError.ReadToEnd());
-                return output;
-            }
-        }
-
-        static string TempDir()
-        {
-            string d = Path.Combine(Path.GetTempPath(), "melmevo-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(d);
-            return d;
-        }
-
         // Job: read the shipped spec and model table, set a model up and pack a checked value.
-        public static string SpecAndModelJob()
+        public static string SpecAndModelJob(string dir)
         {
             Spec spec = Spec.ReadSpecInfo();
             Pfx2500 pfx = new Pfx2500();
@@ -67,10 +31,10 @@ namespace Tests
         {
             // 80 V is over the 60 V default and only valid once the 100 V model file is applied.
             Assert.Equal("Standard True True False 8104,8305 True ACTST_MAX ACTST_OK 00-0C-35-00",
-                RunAsProgram(nameof(SpecAndModelJob), TempDir()));
+                Run(typeof(MelmeVoTests), nameof(SpecAndModelJob)));
         }
 
-        public static string OldSpecJob()
+        public static string OldSpecJob(string dir)
         {
             SpecInfo.Spec spec = SpecInfo.Spec.ReadSpecInfo();
             return spec.SpecName + " " + spec.UseWIBUKey;
@@ -79,10 +43,10 @@ namespace Tests
         [Fact]
         public void OldViewerSpecReadsItsUserCopyOnTheSecondStart()
         {
-            string appData = TempDir();
-            Assert.Equal("Standard True", RunAsProgram(nameof(OldSpecJob), appData));
-            Assert.True(File.Exists(Path.Combine(appData, "Dorvatix", "SD007-BPC", "Spec.xml")));
-            Assert.Equal("Standard True", RunAsProgram(nameof(OldSpecJob), appData));
+            string dir = TempDir();
+            Assert.Equal("Standard True", Run(typeof(MelmeVoTests), nameof(OldSpecJob), dir));
+            Assert.True(File.Exists(Path.Combine(dir, "appdata", "Dorvatix", "SD007-BPC", "Spec.xml")));
+            Assert.Equal("Standard True", Run(typeof(MelmeVoTests), nameof(OldSpecJob), dir));
         }
 
         [Fact]

@@ -1,99 +1,26 @@
 using System;
-using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.NetworkInformation;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using ConditionModel;
 using MelmeVo;
 using MelmeVo.ChSpy;
-using Microsoft.CSharp;
 using PfxControl;
 using ResultModel;
 using Xunit;
+using static Tests.ChildProgram;
 
 namespace Tests
 {
-    // These tests talk to stand-in PFX units (stubs/PfxUnit) on loopback addresses and find them by
-    // broadcast, so the test run has to be started inside its own network namespace:
-    //   unshare -n sh -c 'ip link set lo up; ip route add default dev lo; <dotnet test ...>'
-    // Each job runs in a child mono process (see ResultModelTests): result files need
-    // ResultBase.mdb beside the executable and a fresh ApplicationData.
+    // These tests talk to stand-in PFX units inside the test run's network namespace
+    // (ChildProgram). Each job runs in a child mono process: result files need ResultBase.mdb
+    // beside the executable and a fresh ApplicationData.
     public class PfxControlTests
     {
-        static string Bin
-        {
-            get { return AppDomain.CurrentDomain.BaseDirectory; }
-        }
-
-        internal static string MainBin
-        {
-            get { return Path.GetFullPath(Path.Combine(Bin, "..", "..", "bin")); }
-        }
-
-        internal static void AssertInNamespace()
-        {
-            Assert.True(NetworkInterface.GetAllNetworkInterfaces().All(n => n.NetworkInterfaceType == NetworkInterfaceType.Loopback),
-                "start the test run inside a network namespace (unshare -n, README)");
-        }
-
-        // Starts the stand-in units and waits until each one reports that it listens.
-        internal static Process StartUnits(string args)
-        {
-            var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(MainBin, "PfxUnitStandIn.exe") + "\" " + args)
-            {
-                RedirectStandardOutput = true, UseShellExecute = false
-            };
-            Process p = Process.Start(psi);
-            int units = args.Split(' ').Count(a => a.Contains("=127."));
-            for (int i = 0; i < units; i++)
-            {
-                Assert.StartsWith("PFX unit", p.StandardOutput.ReadLine());
-            }
-            return p;
-        }
-
-        // Runs the public static job of the given test class (PfxControlTests unless named).
-        internal static string RunAsProgram(string job, string dir, string jobs = "Tests.PfxControlTests")
-        {
-            string exe = Path.Combine(Bin, "JobProgram.exe");
-            if (!File.Exists(exe))
-            {
-                var cp = new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe };
-                cp.ReferencedAssemblies.Add(Path.Combine(Bin, "Tests.dll"));
-                var r = new CSharpCodeProvider().CompileAssemblyFromSource(cp,
-                    "class P { static void Main(string[] a) { System.Console.Write(typeof(Tests.PfxControlTests).Assembly.GetType(a[2]).GetMethod(a[0]).Invoke(null, new object[] { a[1] })); } }");
-                Assert.False(r.Errors.HasErrors);
-            }
-            var psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + job + " \"" + dir + "\" " + jobs)
-            {
-                RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false
-            };
-            psi.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(dir, "appdata");
-            psi.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(dir, "appdata");
-            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            psi.EnvironmentVariables["LD_LIBRARY_PATH"] = MainBin;
-            using (var p = Process.Start(psi))
-            {
-                string output = p.StandardOutput.ReadToEnd();
-                string error = p.StandardError.ReadToEnd();
-                Assert.True(p.WaitForExit(120000), "job did not end");
-                Assert.True(p.ExitCode == 0, error);
-                return output;
-            }
-        }
-
-        internal static string TempDir()
-        {
-            string d = Path.Combine(Path.GetTempPath(), "pfxcontrol-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(d, "appdata", "Dorvatix", "SD007-BPC_V2"));
-            return d;
-        }
-
         // As BxTestExec does at start and in its system configuration: search the channels, make
         // the ControlCenter with the found addresses and connect each found channel.
         internal static ControlCenter Connect(params int[] chs)
@@ -204,36 +131,17 @@ namespace Tests
         public void TwoUnitsRunAConditionToTheEnd()
         {
             AssertInNamespace();
-            using (Process units = StartUnits("--profile-sec 1 1=127.0.0.11 2=127.0.0.12"))
-            {
-                try
-                {
-                    Assert.Equal("Ch1 END Finish: CC charge Ah, CC discharge Ah\n" +
-                                 "Ch2 END Finish: CC charge Ah, CC discharge Ah\n", RunAsProgram("RunJob", TempDir()));
-                }
-                finally
-                {
-                    units.Kill();
-                }
-            }
+            Assert.Equal("Ch1 END Finish: CC charge Ah, CC discharge Ah\n" +
+                         "Ch2 END Finish: CC charge Ah, CC discharge Ah\n",
+                         WithStandIns(() => Run(typeof(PfxControlTests), nameof(RunJob)), StartUnits("--profile-sec 1 1=127.0.0.11 2=127.0.0.12")));
         }
 
         [Fact]
         public void PauseContinueAndStopActOnARunningChannel()
         {
             AssertInNamespace();
-            using (Process units = StartUnits("--profile-sec 60 3=127.0.0.13"))
-            {
-                try
-                {
-                    Assert.Equal("PAUSE Pause 0 True\nRUN Discharge 1\nEND Finish(Stop) False CC charge Ah, CC discharge Ah\n",
-                                 RunAsProgram("PauseContinueStopJob", TempDir()));
-                }
-                finally
-                {
-                    units.Kill();
-                }
-            }
+            Assert.Equal("PAUSE Pause 0 True\nRUN Discharge 1\nEND Finish(Stop) False CC charge Ah, CC discharge Ah\n",
+                         WithStandIns(() => Run(typeof(PfxControlTests), nameof(PauseContinueStopJob)), StartUnits("--profile-sec 60 3=127.0.0.13")));
         }
 
         [Fact]
@@ -244,8 +152,33 @@ namespace Tests
             using (Process units = StartUnits("--profile-sec 60 4=127.0.0.14"))
             {
                 File.WriteAllText(Path.Combine(dir, "unit.pid"), units.Id.ToString());
-                Assert.Equal("True IOErr True", RunAsProgram("LostUnitJob", dir));
+                Assert.Equal("True IOErr True", Run(typeof(PfxControlTests), nameof(LostUnitJob), dir));
             }
+        }
+
+        // The test executive's test list graph of a recorded run, drawn as its form draws it: how
+        // many pixels of the voltage wave's colour lie in the right half of the plot.
+        public static string GraphJob(string dir)
+        {
+            ControlCenter cc = Connect(0);
+            Start(cc, 0, dir);
+            Tick(cc, () => cc.GetPfxState(0) == PfxState.END);
+            var info = new FormSelectInfo();
+            var custom = new GraphCustomData();
+            var pic = new PictureBox { Width = 400, Height = 300 };
+            var bmp = new System.Drawing.Bitmap(400, 300);
+            var controler = new TestExecGraphControler();
+            controler.Init(info, custom, null, cc, pic, null, null, null, null, null, null);
+            controler.UpDateFromForm(info, custom, cc.GetPfxModel(0).LifeData, pic, null, System.Drawing.Graphics.FromImage(bmp), ViewTypeGraph.GT_ALL);
+            int volt = custom.CustomDataList[(int)SelectedColumn.VOLTAGE].LineColor.ToArgb();
+            return Enumerable.Range(200, 200).Sum(x => Enumerable.Range(0, 300).Count(y => bmp.GetPixel(x, y).ToArgb() == volt)).ToString();
+        }
+
+        [Fact]
+        public void TheGraphDrawsTheRecordedWaves()
+        {
+            AssertInNamespace();
+            Assert.InRange(int.Parse(WithStandIns(() => Run(typeof(PfxControlTests), nameof(GraphJob)), StartUnits("--profile-sec 2 1=127.0.0.11"))), 100, 2000);
         }
     }
 }

@@ -1,64 +1,26 @@
 using System;
-using System.CodeDom.Compiler;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using ConditionModel;
 using MelmeVo;
-using Microsoft.CSharp;
 using ResultModel;
 using Xunit;
+using static Tests.ChildProgram;
 
 namespace Tests
 {
+    // DBProfileData copies ResultBase.mdb from beside Application.ExecutablePath and keeps its
+    // work copy under ApplicationData, so each job runs in a child mono process (ChildProgram).
     public class ResultModelTests
     {
-        // DBProfileData copies ResultBase.mdb from beside Application.ExecutablePath and keeps its
-        // work copy under ApplicationData, so each job runs in a child mono process started from a
-        // small exe in the test output, with ApplicationData pointed at a fresh folder.
-        static string RunAsProgram(string job, string dir)
-        {
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
-            string exe = Path.Combine(bin, "ResultModelProgram.exe");
-            if (!File.Exists(exe))
-            {
-                var cp = new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe };
-                cp.ReferencedAssemblies.Add(Path.Combine(bin, "Tests.dll"));
-                var r = new CSharpCodeProvider().CompileAssemblyFromSource(cp,
-                    "class P { static void Main(string[] a) { System.Console.Write(typeof(Tests.ResultModelTests).GetMethod(a[0]).Invoke(null, new object[] { a[1] })); } }");
-                Assert.False(r.Errors.HasErrors);
-            }
-            var psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + job + " \"" + dir + "\"")
-            {
-                RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false
-            };
-            psi.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(dir, "appdata");
-            // The native INI stand-in (libkernel32ini.so) is built into the programs' output folder.
-            psi.EnvironmentVariables["LD_LIBRARY_PATH"] = Path.GetFullPath(Path.Combine(bin, "..", "..", "bin"));
-            using (var p = Process.Start(psi))
-            {
-                string output = p.StandardOutput.ReadToEnd();
-                string error = p.StandardError.ReadToEnd();
-                Assert.True(p.WaitForExit(120000), "job did not end");
-                Assert.True(p.ExitCode == 0, error);
-                return output;
-            }
-        }
-
-        static string TempDir()
-        {
-            string d = Path.Combine(Path.GetTempPath(), "resultmodel-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(d);
-            return d;
-        }
-
-        // A condition with one sequence of two profiles (CC charge, CC discharge); its run folder
-        // goes beside its path in dir.
-        static Condition MakeCondition(string dir)
+        // A condition with one sequence of two profiles (CC charge, CC discharge) for the model
+        // (the default unless named); its run folder goes beside its path in dir.
+        internal static Condition MakeCondition(string dir, string model = null)
         {
             Condition cond = new Condition(false, false, false);
             cond.FullPath = Path.Combine(dir, "RunA.xml");
+            if (model != null) cond.setModelID(model, false);
             cond.sequence.insertSeq(0, "SeqA");
             SeqNo seq = cond.sequence.seqNo[0];
             seq.setBindingSource(new BindingSource());
@@ -68,8 +30,9 @@ namespace Tests
         }
 
         // The next profile as the test executive records it: monitor rows through
-        // AddOperationMonData and AddMonData, then the profile's result through SetResult.
-        static void RunProfile(LifeData life, int cycle, double capacity)
+        // AddOperationMonData and AddMonData (voltage volt, then 0.1 V up a row), then the profile's
+        // result through SetResult.
+        internal static void RunProfile(LifeData life, int cycle, double capacity, double volt = 3.5)
         {
             Condition cond = life.condition;
             int finishCode;
@@ -80,7 +43,7 @@ namespace Tests
             for (int k = 0; k < 3; k++)
             {
                 MonData2Block raw = new MonData2Block(pfx);
-                raw.KiVoltage.SetValue(ActionMode.IN_RANGE, 3.5 + k * 0.1);
+                raw.KiVoltage.SetValue(ActionMode.IN_RANGE, volt + k * 0.1);
                 raw.KiCurrent.SetValue(ActionMode.IN_RANGE, 2.0);
                 raw.KiElapsedTime.SetValue(ActionMode.IN_RANGE, k * 10);
                 raw.MonOperation.setData(1);
@@ -92,12 +55,6 @@ namespace Tests
             res.KiCapacity.SetValue(ActionMode.IN_RANGE, capacity);
             res.KiFinishedBy.SetValue(ActionMode.IN_RANGE, 2);
             life.SetResult(cycle, cond.sequence.getCurrentSeuenceName(), cond, pc, start, DateTime.Now, 50, 60, res, false);
-        }
-
-        static void MakeAppData(string dir)
-        {
-            // The test executive makes its work folder at start.
-            Directory.CreateDirectory(Path.Combine(dir, "appdata", "Dorvatix", "SD007-BPC_V2"));
         }
 
         // What the viewer shows of a run: its results, the tree, a profile file and a life query
@@ -126,7 +83,6 @@ namespace Tests
         // Job: record a run of two profiles, then open its .BPCL3 as the viewer does.
         public static string RecordAndViewJob(string dir)
         {
-            MakeAppData(dir);
             var dbE = new dao.DBEngineClass();
             LifeData life = new LifeData(0, MakeCondition(dir), dbE);
             RunProfile(life, 0, 1.5);
@@ -139,7 +95,6 @@ namespace Tests
         // condition resumes at the second profile, and records it into the same result file.
         public static string RecoverJob(string dir)
         {
-            MakeAppData(dir);
             var dbE = new dao.DBEngineClass();
             LifeData life = new LifeData(0, MakeCondition(dir), dbE);
             RunProfile(life, 0, 1.5);
@@ -155,13 +110,13 @@ namespace Tests
         [Fact]
         public void RecordedRunReadsBackInTheViewer()
         {
-            Assert.Equal(TwoProfiles, RunAsProgram("RecordAndViewJob", TempDir()));
+            Assert.Equal(TwoProfiles, Run(typeof(ResultModelTests), nameof(RecordAndViewJob)));
         }
 
         [Fact]
         public void RecoveredRunContinuesTheSameResultFile()
         {
-            Assert.Equal(TwoProfiles, RunAsProgram("RecoverJob", TempDir()));
+            Assert.Equal(TwoProfiles, Run(typeof(ResultModelTests), nameof(RecoverJob)));
         }
     }
 }

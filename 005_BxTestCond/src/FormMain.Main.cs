@@ -126,6 +126,7 @@ namespace BxTestCond
 			ps = mu.getFormProfileSelect();
 			modelID = new FormNewProject(mu);
 			du = new DatabaseUtils();
+			ClearGridSelectionOnHide(pl);
 
 			// プロファイルライブラリ
 			_UiProfileList = new UiProfileList();
@@ -168,6 +169,33 @@ namespace BxTestCond
 					return;
 				}
 				this.OpenFile(sStartupFile);
+			}
+		}
+
+		/// <summary>
+		/// The profile list is shown again and again. Mono makes its grids anew each time and trips
+		/// over rows still selected from the time before, so the selection goes when it is hidden.
+		/// </summary>
+		private static void ClearGridSelectionOnHide(Form form)
+		{
+			form.VisibleChanged += delegate
+			{
+				if (!form.Visible)
+				{
+					ClearGridSelection(form);
+				}
+			};
+		}
+
+		private static void ClearGridSelection(Control parent)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				if (c is DataGridView)
+				{
+					((DataGridView)c).ClearSelection();
+				}
+				ClearGridSelection(c);
 			}
 		}
 
@@ -657,6 +685,20 @@ namespace BxTestCond
 			if (gridProfile.CurrentCell == null && gridProfile.RowCount > 0)
 			{
 				gridProfile.CurrentCell = gridProfile[1, 0];
+			}
+		}
+
+		/// <summary>
+		/// 一覧の値はその行のプロファイルの、列の Tag の名前のプロパティ
+		/// </summary>
+		private void gridProfile_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+		{
+			string prop = gridProfile.Columns[e.ColumnIndex].Tag as string;
+			if (e.RowIndex >= 0 && e.RowIndex < bsProfile.Count && !string.IsNullOrEmpty(prop))
+			{
+				object item = bsProfile[e.RowIndex];
+				e.Value = TypeDescriptor.GetProperties(item)[prop].GetValue(item);
+				e.FormattingApplied = true;
 			}
 		}
 

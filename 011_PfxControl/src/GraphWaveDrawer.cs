@@ -308,7 +308,7 @@ namespace PfxControl
             // 通常トレースの場合（試験開始からの経過時間）
             if (formInfo.GraphMode == GraphMode.GM_NORMAL)
             {
-                if (custom.CustomDataList[0].IsAutoRange == RangeMode.RM_FIX)
+                if (custom.CustomDataList[0].IsAutoRange == RangeMode.RM_AUTO)
                 {
                     drawPoint.X = drawer.StartXPoint + (intervalX * waveDataX[count - 1].ToFloat());
                     drawNextPoint.X = drawer.StartXPoint + (intervalX * waveDataX[count].ToFloat());
@@ -329,7 +329,7 @@ namespace PfxControl
                 int graphCount;
                 int tempCount;
                 double displaySeconds;
-                if (custom.CustomDataList[0].IsAutoRange == RangeMode.RM_FIX)
+                if (custom.CustomDataList[0].IsAutoRange == RangeMode.RM_AUTO)
                 {
                     graphCount = count;
                     tempCount = count + 1;
@@ -369,9 +369,9 @@ namespace PfxControl
         /// <param name="cnt">連番</param>
         private void GetInterval(out float interval, out int cnt)
         {
-            if (custom.CustomDataList[0].IsAutoRange == RangeMode.RM_FIX)
+            if (custom.CustomDataList[0].IsAutoRange == RangeMode.RM_AUTO)
             {
-                // Manual mode gives pixels per unit of the first maximum value, e.g. XAxisLength
+                // Auto range gives pixels per unit of the first maximum value, e.g. XAxisLength
                 // 600 with max 300 gives 2 px per unit.
                 interval = drawer.XAxisLength / drawer.MaxValueList[0];
                 cnt = 1;
@@ -434,7 +434,7 @@ namespace PfxControl
             // 最大値取得
             float maxValueY = 0;
 
-            if (custom.CustomDataList[waveNum].IsAutoRange == RangeMode.RM_FIX)
+            if (custom.CustomDataList[waveNum].IsAutoRange == RangeMode.RM_AUTO)
             {
                 maxValueY = drawer.MaxValueList[n];
             }
@@ -591,9 +591,9 @@ namespace PfxControl
             PointF drawPos = new PointF();
 
             // X軸描画位置算出
-            if (userInfo.Custom.CustomDataList[0].IsAutoRange == RangeMode.RM_FIX)
+            if (userInfo.Custom.CustomDataList[0].IsAutoRange == RangeMode.RM_AUTO)
             {
-                // The left edge stands for the scale minimum in manual mode and for the first
+                // The left edge stands for the scale minimum in auto range and for the first
                 // entry's AxisMin otherwise.
                 drawPos.X = drawPointInfo.LeftPointOfXAxis
                           + xPosInterval * (xDataList[drawCnt] - scaleLevelInfo.MinScaleOfXAxis);

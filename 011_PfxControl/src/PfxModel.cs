@@ -383,7 +383,7 @@ namespace PfxControl
 					{
 						_Soc = new Soc(NominalCapacityAh);
 					}
-					_Soc.SetSoc(double.Parse(socbms));
+					_Soc.SetSoc(double.Parse(socbms) / 100);
 				}
 			}
 			for (int i = 0; i <= rcv[13]; i++)
@@ -1121,16 +1121,16 @@ namespace PfxControl
 		}
 
 		/// <summary>
-		/// SOC。SOC 基準が無ければ null
+		/// SOC[%]（_Soc は容量比で持つ）。SOC 基準が無ければ null
 		/// </summary>
 		public string Soc
 		{
-			get { return _Soc == null ? null : _Soc.SOC; }
+			get { return _Soc == null ? null : (_Soc.GetSoc() * 100).ToString(); }
 		}
 
 		private double SocValue
 		{
-			get { return _Soc == null ? 0 : _Soc.GetSoc(); }
+			get { return _Soc == null ? 0 : _Soc.GetSoc() * 100; }
 		}
 
 		public string NominalCapacity

@@ -16,7 +16,8 @@ namespace BxTestExec.Properties
         }
 
         /// <summary>
-        /// 保存前に全項目を設定し直す（Mono は変更していない項目を空の値で保存するため）
+        /// 保存前に全項目を設定し直す（Mono は既定値のままの項目を、その場で変えたコレクションも含めて空の値で保存し、
+        /// 空の値は文字列では ""、色では Color.Empty として読み戻されるため）
         /// </summary>
         public override void Save()
         {
