@@ -173,30 +173,32 @@ namespace BxTestCond
 		}
 
 		/// <summary>
-		/// The profile list is shown again and again. Mono makes its grids anew each time and trips
-		/// over rows still selected from the time before, so the selection goes when it is hidden.
+		/// The profile list is shown again and again. Mono makes its grid anew each time and trips
+		/// over rows still selected from the time before; the list selects its last row again
+		/// whenever the selection changes, so that row is put aside while the list is hidden.
 		/// </summary>
-		private static void ClearGridSelectionOnHide(Form form)
+		private static void ClearGridSelectionOnHide(FormProfileList list)
 		{
-			form.VisibleChanged += delegate
+			int lastRow = 0;
+			list.VisibleChanged += delegate
 			{
-				if (!form.Visible)
+				if (!list.Visible)
 				{
-					ClearGridSelection(form);
+					lastRow = list.lastSelectedProfileRow;
+					list.lastSelectedProfileRow = -1;
+					foreach (Control c in list.Controls.Find("gridProfList", true))
+					{
+						((DataGridView)c).ClearSelection();
+					}
 				}
 			};
-		}
-
-		private static void ClearGridSelection(Control parent)
-		{
-			foreach (Control c in parent.Controls)
+			list.HandleCreated += delegate
 			{
-				if (c is DataGridView)
+				if (list.lastSelectedProfileRow < 0)
 				{
-					((DataGridView)c).ClearSelection();
+					list.lastSelectedProfileRow = lastRow;
 				}
-				ClearGridSelection(c);
-			}
+			};
 		}
 
 		private void ReadRegCulture()

@@ -234,8 +234,9 @@ namespace BxTestCond
                     uiProfile.SetOp03BoardCount(mu.Op03Count, group);
                 }
                 uiProfile.readComboListXml(false);
+                // The panel keeps its own height; the editor scrolls when it is taller.
                 Control c = (Control)uiProfile;
-                c.Dock = DockStyle.Fill;
+                c.Dock = DockStyle.Top;
                 panelProfile.Controls.Add(c);
                 profile = uiProfile.Profile;
             }
@@ -527,7 +528,7 @@ namespace BxTestCond
             Controls.Add(panelButtons);
             CancelButton = buttonClose;
             Text = msgtxt.TitleProfileEdit;
-            ClientSize = new Size(1072, 720);
+            ClientSize = new Size(1040, 800);
             StartPosition = FormStartPosition.CenterParent;
             ShowInTaskbar = false;
             FormClosing += new FormClosingEventHandler(FormProfileEditor_FormClosing);

@@ -1,0 +1,234 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BxTestCond;
+using ConditionModel;
+using MelmeVo;
+using Microsoft.CSharp;
+using Xunit;
+
+namespace Tests
+{
+    // Each job opens BxTestCond's FormMain in a child mono process whose ApplicationData
+    // (XDG_CONFIG_HOME) is a fresh folder, and answers its dialogs as a user would. The licence
+    // check stays in force (the dongle stand-in refuses): the jobs run what New and Open run after it.
+    public class BxTestCondTests
+    {
+        static string RunAsProgram(string job)
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            string exe = Path.Combine(bin, "BxTestCondProgram.exe");
+            if (!File.Exists(exe))
+            {
+                var cp = new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe };
+                cp.ReferencedAssemblies.Add(Path.Combine(bin, "Tests.dll"));
+                var r = new CSharpCodeProvider().CompileAssemblyFromSource(cp,
+                    "class P { [System.STAThread] static void Main(string[] a) { System.Console.Write(\"=====\\n\" + typeof(Tests.BxTestCondTests).GetMethod(a[0]).Invoke(null, null)); } }");
+                Assert.False(r.Errors.HasErrors);
+            }
+            string dir = Path.Combine(Path.GetTempPath(), "bxtestcond-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "Dorvatix", "SD007-BPC_V2"));
+            var psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + job)
+            {
+                RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false
+            };
+            psi.EnvironmentVariables["XDG_CONFIG_HOME"] = dir;
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (var p = Process.Start(psi))
+            {
+                string output = p.StandardOutput.ReadToEnd();
+                string error = p.StandardError.ReadToEnd();
+                Assert.True(p.WaitForExit(180000), "job did not end");
+                Assert.True(p.ExitCode == 0, error);
+                return output.Substring(output.LastIndexOf("=====\n") + 6);
+            }
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Call(object o, string method, params object[] args)
+        {
+            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        static void Click(object o, string handler)
+        {
+            Call(o, handler, null, EventArgs.Empty);
+        }
+
+        // Answers the next shown dialog of type T; the timer stops first, as answering may open more dialogs.
+        static void OnDialog<T>(Action<T> answer) where T : Form
+        {
+            var timer = new Timer { Interval = 200 };
+            bool done = false;
+            timer.Tick += delegate
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (f != null && !done)
+                {
+                    done = true;
+                    timer.Stop();
+                    answer(f);
+                }
+            };
+            timer.Start();
+        }
+
+        // Types the file name into the (Mono) file dialog and presses its Save/Open button.
+        static void AnswerFileDialog(FileDialog dialog, string path)
+        {
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += delegate
+            {
+                var name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                if (name.FindForm() != null && name.FindForm().Visible)
+                {
+                    timer.Stop();
+                    name.Text = path;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                }
+            };
+            timer.Start();
+        }
+
+        static FormMain Start(string file)
+        {
+            typeof(FormMain).Assembly.GetType("BxTestCond.Program").GetField("Spec").SetValue(null, Spec.ReadSpecInfo());
+            var form = new FormMain(file);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        // A profile made in the profile editor (cmdNew on the profile library tab) and stored in the profile master.
+        static void MakeProfile(FormMain form, RadioButton kind, string name)
+        {
+            kind.Checked = true;
+            OnDialog<FormProfileEditor>(e =>
+            {
+                e.textProfileName.Text = name;
+                e.buttonSaveDb.PerformClick();
+                e.Close();
+            });
+            Click(form, "cmdNew_Click");
+        }
+
+        // Selects the sequence, then picks the profiles by name from the profile list (Add...).
+        static void AddFromList(FormMain form, int seq, params string[] names)
+        {
+           
+            form.tabMain.SelectedTab = form.tabSequence;
+            Application.DoEvents();
+            form.gridSequence.CurrentCell = form.gridSequence.Rows[seq].Cells[1];
+            Call(form, "gridSequence_CellClick", null, new DataGridViewCellEventArgs(1, seq));
+            OnDialog<FormProfileList>(l =>
+            {
+                DataGridView grid = Field<DataGridView>(l, "gridProfList");
+                foreach (string name in names)
+                {
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == name);
+                    l.lastSelectedProfileRow = row.Index;
+                    grid.CurrentCell = row.Cells[1];
+                   
+                    Field<Button>(l, "buttonOpen").PerformClick();
+                }
+                Field<Button>(l, "buttonCancel").PerformClick();
+            });
+            Click(form, "buttonProfileAdd_Click");
+        }
+
+        static string Describe(Condition c)
+        {
+            return string.Join(" | ", c.sequence.seqNo.Select(s => s.Name + ": " + string.Join(", ", s.ProfileContainer.Select(p => p.Profile.ProfileName + " (" + p.Profile.GetProfileType() + ")"))));
+        }
+
+        public static string ConditionJob()
+        {
+           
+            FormMain form = Start(null);
+            OnDialog<FormNewProject>(f =>
+            {
+                f.gridIdSelect.CurrentCell = f.gridIdSelect.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "8104").Cells[1];
+                f.radioOp01_1p.Checked = true;
+                Field<Button>(f, "buttonOK").PerformClick();
+            });
+            Call(form, "NewProject");
+
+            MakeProfile(form, form.radioCcCharge, "Charge A");
+            MakeProfile(form, form.radioCcDischarge, "Discharge B");
+            MakeProfile(form, form.radioPause, "Rest C");
+            Click(form, "buttonSequenceAdd_Click");
+            Click(form, "buttonSequenceAdd_Click");
+            AddFromList(form, 0, "Charge A", "Discharge B");
+            AddFromList(form, 1, "Rest C");
+            string made = Describe(Program_Condition());
+
+            // A repeat count out of range: Save As warns and writes nothing.
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            string repeat = Program_Condition().sequence.seqNo[0].Repeat;
+            form.gridSequence.Rows[0].Cells[form.seqRepeatColumn.Index].Value = "99999999";
+            bool warned = false;
+            OnDialog<FormDialog>(d => { warned = true; d.AcceptButton.PerformClick(); });
+            Click(form, "toolSaveProjectAs_Click");
+            bool refused = warned && !File.Exists(path);
+
+            form.gridSequence.Rows[0].Cells[form.seqRepeatColumn.Index].Value = repeat;
+            AnswerFileDialog(form.saveCondFileDialog, path);
+            Click(form, "toolSaveProjectAs_Click");
+            Condition saved = Program_Condition().Clone();
+
+            // A new empty condition, then the saved one opened again.
+            OnDialog<FormNewProject>(f => Field<Button>(f, "buttonOK").PerformClick());
+            OnDialog<FormDialog>(d => d.AcceptButton.PerformClick());
+            Call(form, "NewProject");
+            string cleared = Describe(Program_Condition());
+            form.OpenFile(path);
+            string opened = Describe(Program_Condition());
+            string shown = string.Join(",", form.gridSequence.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value)) + " / "
+                + string.Join(",", form.gridProfile.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].FormattedValue));
+            string result = string.Join("\n", made, refused, cleared == "", opened == made && Program_Condition().Equals(saved), shown, form.textModelID.Text);
+            OnDialog<FormDialog>(d => d.AcceptButton.PerformClick());
+            form.Close();
+            return result;
+        }
+
+        static Condition Program_Condition()
+        {
+            return (Condition)typeof(FormMain).Assembly.GetType("BxTestCond.Program").GetProperty("Condition").GetValue(null);
+        }
+
+        [Fact]
+        public void ConditionIsMadeSavedAndOpenedAgain()
+        {
+            string made = "Seq1: Charge A (PROFILE_CHG_CC), Discharge B (PROFILE_DIS_CC) | Seq2: Rest C (PROFILE_PAUSE)";
+            Assert.Equal(string.Join("\n", made, true, true, true, "Seq1,Seq2 / Charge A,Discharge B", "8104"), RunAsProgram("ConditionJob"));
+        }
+
+        // The dongle stand-in refuses: New closes the window, and a start with a condition file (as BxTestExec
+        // starts it) closes it without opening the file.
+        public static string LicenceJob()
+        {
+            FormMain form = Start(null);
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+            Program_Condition().setModelID("8104", true);
+            Program_Condition().Save(path);
+            Click(form, "toolNewProject_Click");
+            bool newClosed = !form.Visible;
+            FormMain started = Start(path);
+            return newClosed + " " + !started.Visible + " " + (started.textModelID.Text == "");
+        }
+
+        [Fact]
+        public void LicenceRefusalClosesTheEditor()
+        {
+            Assert.Equal("True True True", RunAsProgram("LicenceJob"));
+        }
+    }
+}
