@@ -1,6 +1,4 @@
 using System;
-using System.CodeDom.Compiler;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -8,59 +6,26 @@ using System.Windows.Forms;
 using BxTestCond;
 using ConditionModel;
 using MelmeVo;
-using Microsoft.CSharp;
 using Xunit;
+using static Tests.ChildProgram;
 
 namespace Tests
 {
-    // Each job opens BxTestCond's FormMain in a child mono process whose ApplicationData
-    // (XDG_CONFIG_HOME) is a fresh folder, and answers its dialogs as a user would. The licence
+    // Each job opens BxTestCond's FormMain in a child mono process (ChildProgram) whose user folders
+    // are in a fresh folder, and answers its dialogs as a user would. The licence
     // check stays in force (the dongle stand-in refuses): the jobs run what New and Open run after it.
     public class BxTestCondTests
     {
+        // The job's result follows the last marker line, after anything the program itself writes.
         static string RunAsProgram(string job)
         {
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
-            string exe = Path.Combine(bin, "BxTestCondProgram.exe");
-            if (!File.Exists(exe))
-            {
-                var cp = new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe };
-                cp.ReferencedAssemblies.Add(Path.Combine(bin, "Tests.dll"));
-                var r = new CSharpCodeProvider().CompileAssemblyFromSource(cp,
-                    "class P { [System.STAThread] static void Main(string[] a) { System.Console.Write(\"=====\\n\" + typeof(Tests.BxTestCondTests).GetMethod(a[0]).Invoke(null, null)); } }");
-                Assert.False(r.Errors.HasErrors);
-            }
-            string dir = Path.Combine(Path.GetTempPath(), "bxtestcond-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(dir, "Dorvatix", "SD007-BPC_V2"));
-            var psi = new ProcessStartInfo("mono", "\"" + exe + "\" " + job)
-            {
-                RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false
-            };
-            psi.EnvironmentVariables["XDG_CONFIG_HOME"] = dir;
-            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            using (var p = Process.Start(psi))
-            {
-                string output = p.StandardOutput.ReadToEnd();
-                string error = p.StandardError.ReadToEnd();
-                Assert.True(p.WaitForExit(180000), "job did not end");
-                Assert.True(p.ExitCode == 0, error);
-                return output.Substring(output.LastIndexOf("=====\n") + 6);
-            }
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+            string output = ChildProgram.Run(typeof(BxTestCondTests), job);
+            return output.Substring(output.LastIndexOf("=====\n") + 6);
         }
 
         static void Call(object o, string method, params object[] args)
         {
             o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
-        }
-
-        static void Click(object o, string handler)
-        {
-            Call(o, handler, null, EventArgs.Empty);
         }
 
         // Answers the next shown dialog of type T; the timer stops first, as answering may open more dialogs.
@@ -149,7 +114,7 @@ namespace Tests
             return string.Join(" | ", c.sequence.seqNo.Select(s => s.Name + ": " + string.Join(", ", s.ProfileContainer.Select(p => p.Profile.ProfileName + " (" + p.Profile.GetProfileType() + ")"))));
         }
 
-        public static string ConditionJob()
+        public static string ConditionJob(string dir)
         {
            
             FormMain form = Start(null);
@@ -196,7 +161,7 @@ namespace Tests
             string result = string.Join("\n", made, refused, cleared == "", opened == made && Program_Condition().Equals(saved), shown, form.textModelID.Text);
             OnDialog<FormDialog>(d => d.AcceptButton.PerformClick());
             form.Close();
-            return result;
+            return "=====\n" + result;
         }
 
         static Condition Program_Condition()
@@ -213,7 +178,7 @@ namespace Tests
 
         // The dongle stand-in refuses: New closes the window, and a start with a condition file (as BxTestExec
         // starts it) closes it without opening the file.
-        public static string LicenceJob()
+        public static string LicenceJob(string dir)
         {
             FormMain form = Start(null);
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
@@ -222,7 +187,7 @@ namespace Tests
             Click(form, "toolNewProject_Click");
             bool newClosed = !form.Visible;
             FormMain started = Start(path);
-            return newClosed + " " + !started.Visible + " " + (started.textModelID.Text == "");
+            return "=====\n" + newClosed + " " + !started.Visible + " " + (started.textModelID.Text == "");
         }
 
         [Fact]
