@@ -6,26 +6,13 @@ namespace BxTestExec.Properties
     /// <summary>
     /// ユーザ設定（試験実行の画面、チャンバ、プロテクトの設定値）
     /// </summary>
-    internal sealed class Settings : ApplicationSettingsBase
+    internal sealed class Settings : MelmeVo.Properties.SettingsSavedWhole
     {
         private static Settings defaultInstance = (Settings)Synchronized(new Settings());
 
         public static Settings Default
         {
             get { return defaultInstance; }
-        }
-
-        /// <summary>
-        /// 保存前に全項目を設定し直す（Mono は既定値のままの項目を、その場で変えたコレクションも含めて空の値で保存し、
-        /// 空の値は文字列では ""、色では Color.Empty として読み戻されるため）
-        /// </summary>
-        public override void Save()
-        {
-            foreach (SettingsProperty property in this.Properties)
-            {
-                this[property.Name] = this[property.Name];
-            }
-            base.Save();
         }
 
         // チャンネル数（7 または 15）
