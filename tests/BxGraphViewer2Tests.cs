@@ -67,8 +67,15 @@ namespace Tests
             lines.Add("refused " + ("" != err) + " " + (null == svc.CurrentProject));
 
             var tree = new TreeView();
-            err = Run(new CWorkerOpen(svc, bpcl, tree));
+            // The path as the file dialog and the command line give it under Mono, with '/'.
+            err = Run(new CWorkerOpen(svc, bpcl.Replace('\\', '/'), tree));
             lines.Add("open [" + err + "] " + svc.LifeCountMax + " " + tree.Nodes[0].Nodes[0].Text);
+
+            // The tree menu's export to text of the run (its root node); a failure's message box is closed.
+            ChildProgram.OnDialog<Form>(f => { f.Close(); return true; }, "MessageBoxForm");
+            var text = new CTextOutputter { tabkanma = ",", tempfilePath = Path.Combine(dir, "run.csv") };
+            svc.CurrentProject.ExportSeqText(text, true, 0, new List<string> { "SeqA" });
+            lines.Add("text " + (File.ReadAllLines(text.tempfilePath).Length - 1));
 
             IWaveManager profiles = svc.ManagerList[EGraphPaneTabType.ProfileTab];
             profiles.Multiple = true;
@@ -105,6 +112,12 @@ namespace Tests
             Assert.Equal("open [] 2 SeqA", Line("open"));
             // Two profiles of three rows joined into one timeline.
             Assert.Equal("profile 6 3.5 4.2", Line("profile"));
+        }
+
+        [Fact]
+        public void TextExportHoldsEveryCyclesRows()
+        {
+            Assert.Equal("text 6", Line("text"));
         }
 
         [Fact]

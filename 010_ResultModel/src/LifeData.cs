@@ -2109,15 +2109,8 @@ namespace ResultModel
             string seqName = GetSeqName(res, seqNames);
             string profName = res.sProfileName;
 
-            const char spliter = '\\';
-            string work;
             // バイナリファイルは修正された相対パスのため、フルパスに作り直して、指定する
-            work = _b3kLifeFileName;
-            work.TrimEnd(spliter);
-            int positionLastSpliter = work.LastIndexOf(spliter);
-            work = work.Remove(positionLastSpliter);
-            work = work + spliter; // テキスト出力先のフルパスに変換完了
-            string fileNmae = work + Path.GetFileName(res.FileName);
+            string fileNmae = Path.Combine(Path.GetDirectoryName(_b3kLifeFileName), Path.GetFileName(res.FileName));
 
 
             using (B3kResultFile lifeB3kResultFile = new B3kResultFile(fileNmae))

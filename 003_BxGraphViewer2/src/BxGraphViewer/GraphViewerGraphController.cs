@@ -595,7 +595,7 @@ namespace BxGraphViewer
             range.Value2 = headers;
             // Each COM object taken from Excel is released explicitly, so the Excel process can
             // end after Quit.
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+            ReleaseComObject(range);
             B3kResultFile b3k = this._WaveDispAreaController.GetResultData();
 
             string[,] allValues = this.GetColumnValues(b3k);
@@ -606,7 +606,7 @@ namespace BxGraphViewer
             range = worksheet.get_Range("A2", System.Type.Missing);
             range = range.get_Resize(row, column);
             range.Value2 = allValues;
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(range);
+            ReleaseComObject(range);
 
             try
             {
@@ -635,16 +635,26 @@ namespace BxGraphViewer
                 workbook.Close(false, System.Type.Missing, System.Type.Missing);
                 workbooks.Close();
 
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(worksheet);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(sheets);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(workbooks);
+                ReleaseComObject(worksheet);
+                ReleaseComObject(sheets);
+                ReleaseComObject(workbook);
+                ReleaseComObject(workbooks);
 
                 // Quit comes after every child object is released; otherwise the Excel process can
                 // stay alive.
                 excel.Quit();//これで終了できます
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
+                ReleaseComObject(excel);
             }
+        }
+
+        /// <summary>
+        /// Releases one of Excel's COM objects. Objects that are no COM objects (the managed Excel
+        /// stand-in where Excel is not installed) need no release.
+        /// </summary>
+        private static void ReleaseComObject(object o)
+        {
+            if (System.Runtime.InteropServices.Marshal.IsComObject(o))
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(o);
         }
 
         /// <summary>
