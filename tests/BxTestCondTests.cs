@@ -176,6 +176,61 @@ namespace Tests
             Assert.Equal(string.Join("\n", made, true, true, true, "Seq1,Seq2 / Charge A,Discharge B", "8104"), RunAsProgram("ConditionJob"));
         }
 
+        // A value typed into the General tab's operator field reaches the condition when the field is left.
+        public static string TypedValueJob(string dir)
+        {
+            FormMain form = Start(null);
+            OnDialog<FormNewProject>(f => Field<Button>(f, "buttonOK").PerformClick());
+            Call(form, "NewProject");
+            form.comboCommentOperator.Text = "Tester";
+            Call(form, "comboHistory_Leave", form.comboCommentOperator, EventArgs.Empty);
+            string result = Program_Condition().general.comment.Operator;
+            OnDialog<FormDialog>(d => d.AcceptButton.PerformClick());
+            form.Close();
+            return "=====\n" + result;
+        }
+
+        [Fact]
+        public void TypedValueReachesTheCondition()
+        {
+            Assert.Equal("Tester", RunAsProgram("TypedValueJob"));
+        }
+
+        // The profile library's Edited filter keeps a profile by the date it was last edited: one edited
+        // today is in the 1-day list, one edited two weeks ago only in the 1-month list.
+        public static string EditedFilterJob(string dir)
+        {
+            FormMain form = Start(null);
+            OnDialog<FormNewProject>(f => Field<Button>(f, "buttonOK").PerformClick());
+            Call(form, "NewProject");
+            MakeProfile(form, form.radioCcCharge, "Today A");
+            MakeProfile(form, form.radioCcCharge, "Old B");
+            dao.Database db = new dao.DBEngine().Workspaces[0].OpenDatabase(new DatabaseUtils().GetProfileMasterMdbPath(), null, null, null);
+            dao.Recordset rs = db.OpenRecordset("SELECT * FROM tblProfile WHERE ProfileName = 'Old B'", dao.RecordsetTypeEnum.dbOpenDynaset, null, null);
+            rs.Edit();
+            rs.Fields["DateEdit"].Value = DateTime.Now.AddDays(-14);
+            rs.Update(1, false);
+            db.Close();
+            form.tabMain.SelectedTab = form.tabNEProf;
+            Application.DoEvents();
+            UiProfileList list = Field<UiProfileList>(form, "_UiProfileList");
+            string shown = "";
+            foreach (int i in new[] { 1, 4, 5 })
+            {
+                Field<ComboBox>(list, "comboEditDate").SelectedIndex = i;
+                shown += string.Join(",", Field<DataGridView>(list, "gridProfList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value)) + " / ";
+            }
+            OnDialog<FormDialog>(d => d.AcceptButton.PerformClick());
+            form.Close();
+            return "=====\n" + shown;
+        }
+
+        [Fact]
+        public void EditedFilterKeepsProfilesByTheirDate()
+        {
+            Assert.Equal("Today A / Today A / Old B,Today A / ", RunAsProgram("EditedFilterJob"));
+        }
+
         // The dongle stand-in refuses: New closes the window, and a start with a condition file (as BxTestExec
         // starts it) closes it without opening the file.
         public static string LicenceJob(string dir)

@@ -832,6 +832,10 @@ namespace BxTestCond
 		#region ブロック図（連携・ジャンプ）
 		private void picBlock_MouseDown(object sender, MouseEventArgs e)
 		{
+			// 押した点で描き直し、指している連携・ジャンプを決めてからメニューを作る
+			Program.Condition.sequence.DrawSequence.MousePointX = e.X;
+			Program.Condition.sequence.DrawSequence.MousePointY = e.Y;
+			bsBlock.ResetBindings(false);
 			linkMenu.NotifyMouse(e.Location);
 			bsBlock.ResetBindings(false);
 		}
@@ -851,7 +855,7 @@ namespace BxTestCond
 		}
 
 		/// <summary>
-		/// 削除メニュー: クリックした工程の連携とジャンプ、またはすべてを消す
+		/// 削除メニュー: 指している連携・ジャンプ、またはすべてを消す。連携先の項目で連携を作る
 		/// </summary>
 		private void contextMenuStripStart_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
 		{
@@ -863,14 +867,34 @@ namespace BxTestCond
 			}
 			else if (e.ClickedItem.Text == msgtxt.Deleate)
 			{
-				Point p = new Point(draw.MousePointX, draw.MousePointY);
-				if (draw.IsInner(p))
+				System.Collections.Generic.List<SeqNo> seq = Program.Condition.sequence.seqNo;
+				Link link = draw.GetLink().Find(l => l.ActiveLink);
+				if (link != null)
 				{
-					SeqProf sp = draw.GetSeqProf(p);
-					IProfile prof = Program.Condition.sequence.seqNo[sp.Seq].ProfileContainer[sp.Pro].Profile;
-					prof.ClearLink();
-					prof.ClearJump();
+					seq[link.End.Seq].ProfileContainer[link.End.Pro].Profile.Link = null;
+					seq[link.Start.Seq].ProfileContainer[link.Start.Pro].Profile.LinkOut = null;
 				}
+				Jump jump = draw.GetJump().Find(j => j.ActiveLink);
+				if (jump != null)
+				{
+					seq[jump.End.Seq].ProfileContainer[jump.End.Pro].Profile.Jumpes.Remove(jump);
+				}
+			}
+			else if (e.ClickedItem.Text == msgtxt.Propaty)
+			{
+				// 指している連携の内容
+				Link link = draw.GetLink().Find(l => l.ActiveLink);
+				if (link != null)
+				{
+					new FormDialog(msgtxt.Propaty, string.Format("Seq{0}-{1} -> Seq{2}-{3}\r\n{4} -> {5}\r\nx {6}", link.Start.Seq + 1, link.Start.Pro + 1,
+						link.End.Seq + 1, link.End.Pro + 1, link.OutString, link.InString, link.Mag), (int)MainUtils.dlgBtn.OK).ShowDialog();
+				}
+				return;
+			}
+			else if (LinkJumpData.InpOutStringDic.ContainsKey(e.ClickedItem.Text))
+			{
+				// 連携先の項目: 連携を作る
+				linkMenu.NotifyMenuString(e.ClickedItem.Text);
 			}
 			else
 			{

@@ -387,6 +387,7 @@ namespace BxTestCond
 				// entities or files.
 				settings.DtdProcessing = DtdProcessing.Prohibit;
 				settings.XmlResolver = null;
+				settings.IgnoreWhitespace = true;
 				using (Stream stream = new FileStream(saveFile, FileMode.Open, FileAccess.Read))
 				{
 					using (XmlReader reader = XmlReader.Create(stream, settings))
@@ -983,12 +984,12 @@ namespace BxTestCond
 					profRow = 0;
 					for (; profRow < gridProfile.RowCount; profRow++)
 					{
-						gridProfile.Rows[profRow].Cells[1].Value.ToString();
+						gridProfile.Rows[profRow].Cells[1].FormattedValue.ToString();
                         SeqNo tmpSeq = (SeqNo)bsSeqNo.List[seqRow];
                         tmpSeq.setBindingSource(bsProfile);
                         ProfileContainer tmpPC = tmpSeq.ProfileContainer[profRow];
 
-						string sProfId = tmpPC.Profile.ProfileID;
+						string sProfId = tmpPC.Profile.GetProfileName().ProfileName_ID;
 						// The profile ID is stored as a string, and int.Parse throws on a
 						// non-numeric ID. The surrounding catch then ends the refresh at that
 						// point.

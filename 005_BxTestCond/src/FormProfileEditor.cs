@@ -238,6 +238,7 @@ namespace BxTestCond
                 Control c = (Control)uiProfile;
                 c.Dock = DockStyle.Top;
                 panelProfile.Controls.Add(c);
+                SetBindingContext(c, new BindingContext());
                 profile = uiProfile.Profile;
             }
             else
@@ -253,6 +254,19 @@ namespace BxTestCond
             radioFixTime.Checked = pn.EnableSelectDeltaFixedTime;
             radioDeltaTime.Checked = !pn.EnableSelectDeltaFixedTime;
             SetEnable(true);
+        }
+
+        /// <summary>
+        /// Mono looks up a control's bindings only when its own binding context is set, which a
+        /// panel made anew in the editor already shown never has: its boxes would stay empty.
+        /// </summary>
+        private static void SetBindingContext(Control c, BindingContext context)
+        {
+            c.BindingContext = context;
+            foreach (Control child in c.Controls)
+            {
+                SetBindingContext(child, context);
+            }
         }
 
         private void SetEnable(bool en)
@@ -375,6 +389,7 @@ namespace BxTestCond
                 XmlReaderSettings settings = new XmlReaderSettings();
                 settings.DtdProcessing = DtdProcessing.Prohibit;
                 settings.XmlResolver = null;
+                settings.IgnoreWhitespace = true;
                 using (XmlReader reader = XmlReader.Create(openProfileFile.FileName, settings))
                 {
                     pc = (ProfileContainer)serializer.Deserialize(reader);

@@ -53,9 +53,10 @@ namespace BxTestCond
             }
 
             j = 0;
-            // Text goes in before EndEdit so the binding pushes it into the condition, which then
-            // sets Error.
+            // Text goes in and the bound controls' values are written into the condition, which
+            // then sets Error (Mono's EndEdit does not write them).
             Text = sText;
+            foreach (Binding b in _KiBind.CurrencyManager.Bindings) b.WriteValue();
 
             _KiBind.EndEdit();
             _KiBind.ResetBindings(false);

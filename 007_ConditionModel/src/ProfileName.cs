@@ -128,7 +128,7 @@ namespace ConditionModel
                 // read throws, the constructor returns with the values read so far and the default
                 // type.
                 _iType = String2Type(_PNValues[0].Text);
-                _ProfileID = _PNValues[22].Text;
+                sProfileName_ID = _PNValues[22].Text;
             }
             catch (Exception )
             {

@@ -1,8 +1,9 @@
 // Stand-in for the Microsoft DAO COM library (Jet database engine): only the members this code base
 // calls. Each .mdb path is an SQLite file, read and written through Mono.Data.Sqlite; values come back
-// typed as Jet gives them (Int32, bool, double, string, DBNull).
+// typed as Jet gives them (Int32, bool, double, string, DateTime, DBNull); Jet's #date# literals are read.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
@@ -112,6 +113,8 @@ namespace dao
             string sql = source.Trim();
             if (!sql.StartsWith("SELECT", StringComparison.OrdinalIgnoreCase))
                 sql = "SELECT * FROM [" + sql + "]";
+            // Jet's date literals (#MM/dd/yyyy#) become the text a date column holds.
+            sql = Regex.Replace(sql, "#([^#]+)#", d => "'" + Stored(DateTime.Parse(d.Groups[1].Value, CultureInfo.InvariantCulture)) + "'");
             Match m = Regex.Match(sql, @"^SELECT\s+(?!DISTINCT\b).*?\bFROM\s+\[?(\w+)\]?(?!\s*,)(\s|$)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             if (m.Success && !Regex.IsMatch(sql, @"\b(JOIN|GROUP\s+BY|UNION)\b", RegexOptions.IgnoreCase))
             {
@@ -153,7 +156,15 @@ namespace dao
                 return Convert.ToDouble(v);
             if (type.Contains("CHAR") || type.Contains("TEXT") || type.Contains("MEMO"))
                 return Convert.ToString(v);
+            if (type.Contains("DATE"))
+                return v is string s ? DateTime.Parse(s, s.Contains("-") ? CultureInfo.InvariantCulture : CultureInfo.CurrentCulture) : Convert.ToDateTime(v);
             return v;
+        }
+
+        // A date column holds its dates as sortable text, so that they compare as dates.
+        static string Stored(DateTime d)
+        {
+            return d.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
         }
 
         void Load()
@@ -205,6 +216,8 @@ namespace dao
                 {
                     cols.Add("[" + names[i] + "]");
                     object v = Fields.List[i].Value ?? DBNull.Value;
+                    if (types[i].Contains("DATE") && !(v is DBNull))
+                        v = Stored((DateTime)Typed(v, types[i]));
                     cmd.Parameters.AddWithValue("@p" + i, v is Enum ? Convert.ToInt32(v) : v);
                 }
                 if (adding)
