@@ -107,13 +107,10 @@ namespace Tests
             return ((OperationMonitor)Field<BindingSource>(form, "bsChStatus")[row]).Status;
         }
 
-        // The user's run: the search at start finds both units, the condition is started on both
-        // channels, Ch4 is paused, continued and stopped, Ch5 runs to its end and its results
-        // show in the result grid.
-        public static string RunJob(string dir)
+        // The main window as the program opens it: the search at start finds both units.
+        static BxTestExec.FormMain ShowMain()
         {
             PrepareProgram();
-            string cond = ConditionFile(dir);
             bool searching = false;
             OnDialog<FormSystemConfig>(f =>
             {
@@ -127,26 +124,52 @@ namespace Tests
             form.Show();
             DataGridView grid = Field<DataGridView>(form, "gridExecState");
             Wait(() => grid.RowCount == 2 && !Application.OpenForms.OfType<FormSystemConfig>().Any(f => f.Visible));
+            return form;
+        }
 
+        static ControlCenter Center()
+        {
+            return (ControlCenter)typeof(BxTestExec.FormMain).Assembly.GetType("BxTestExec.Program").GetField("ControlCenter").GetValue(null);
+        }
+
+        // Mono's file dialog: the path typed into its name box, then Open.
+        static void OpenFile(string path)
+        {
+            OnDialog<Form>(d =>
+            {
+                ComboBox name = AllControls(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                name.Text = path;
+                AllControls(d).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                return true;
+            }, "DialogForm");
+        }
+
+        // The Start dialog: the condition file chosen for the first row and copied to all, the
+        // first rows ticked, Start.
+        static void StartCondition(BxTestExec.FormMain form, string cond, int chs)
+        {
             OnDialog<Form>(f =>
             {
                 DataGridView rows = Field<DataGridView>(f, "gridStartFrame");
-                OnDialog<Form>(d =>
-                {
-                    ComboBox name = AllControls(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                    name.Text = cond;
-                    AllControls(d).OfType<Button>().First(b => b.Text == "Open").PerformClick();
-                    return true;
-                }, "DialogForm");
+                OpenFile(cond);
                 Click(f, "gridFrame_CellContentClick", rows, new DataGridViewCellEventArgs(3, 0));
                 rows.CurrentCell = rows[4, 0];
                 Click(f, "toolStripMenuCopytoAllCh_Click");
-                rows[0, 0].Value = true;
-                rows[0, 1].Value = true;
+                for (int i = 0; i < chs; i++) rows[0, i].Value = true;
                 Field<Button>(f, "StartbuttonOK").PerformClick();
                 return true;
             }, "startUtils");
             Click(form, "toolStart_Click");
+        }
+
+        // The user's run: the search at start finds both units, the condition is started on both
+        // channels, Ch4 is paused, continued and stopped, Ch5 runs to its end and its results
+        // show in the result grid.
+        public static string RunJob(string dir)
+        {
+            BxTestExec.FormMain form = ShowMain();
+            DataGridView grid = Field<DataGridView>(form, "gridExecState");
+            StartCondition(form, ConditionFile(dir), 2);
             Wait(() => Status(form, 0) == "Charge" && Status(form, 1) == "Charge");
 
             OnDialog<FormPause>(f =>
@@ -206,6 +229,89 @@ namespace Tests
             AssertInNamespace();
             Assert.Equal("PAUSE/Charge Charge Finish(Stop) Finish " + MelmeVo.msgtxt.typeCcDis,
                          WithStandIns(() => Run(typeof(BxTestExecTests), nameof(RunJob)), StartUnits("--profile-sec 3 4=127.0.0.14 5=127.0.0.15")));
+        }
+
+        // The program ends in the run's second profile, once the first profile's results are in
+        // the run's .BPCL3.
+        public static string InterruptedRunJob(string dir)
+        {
+            StartCondition(ShowMain(), ConditionFile(dir), 1);
+            string bpcl = null;
+            Wait(() => (bpcl = Directory.GetFiles(dir, "*.BPCL3", SearchOption.AllDirectories).FirstOrDefault()) != null);
+            Console.Write(bpcl);
+            Environment.Exit(0);
+            return null;
+        }
+
+        // Started again: Tool > Recovery with that .BPCL3 chosen for Ch4 and the row ticked, OK,
+        // then Continue; the run goes on to its end in the same result file.
+        public static string RecoveryJob(string dir, string bpcl)
+        {
+            BxTestExec.FormMain form = ShowMain();
+            OnDialog<FormRecovery>(f =>
+            {
+                DataGridView rows = Field<DataGridView>(f, "gridRecoveryFrame");
+                OpenFile(bpcl);
+                Click(f, "gridRecoveryFrame_CellContentClick", rows, new DataGridViewCellEventArgs(3, 0));
+                rows[0, 0].Value = true;
+                Field<Button>(f, "RecoverybuttonOK").PerformClick();
+                return true;
+            });
+            OnDialog<FormContinue>(f =>
+            {
+                Field<DataGridView>(f, "gridContinueFrame")[0, 0].Value = true;
+                Field<Button>(f, "ContinueButtonOK").PerformClick();
+                return true;
+            });
+            Click(form, "menuToolRecover_Click");
+            Wait(() => Status(form, 0).StartsWith("Finish"));
+            PfxModel model = Center().GetPfxModel(3);
+            string end = string.Format("{0} {1}: {2}", Status(form, 0), model.LifeData.BpclFilePath == bpcl, PfxControlTests.Results(model));
+            form.Close();
+            return end;
+        }
+
+        [Fact]
+        public void RecoveryContinuesAnInterruptedRunInItsResultFile()
+        {
+            AssertInNamespace();
+            string dir = TempDir();
+            Assert.Equal("Finish True: CC charge Ah, CC charge Ah, CC discharge Ah", WithStandIns(() =>
+                Run(typeof(BxTestExecTests), nameof(RecoveryJob), dir, Run(typeof(BxTestExecTests), nameof(InterruptedRunJob), dir)),
+                StartUnits("--profile-sec 3 4=127.0.0.14 5=127.0.0.15")));
+        }
+
+        // Tool > Option, chamber tab: "Alarm the channels" chosen and saved.
+        public static string AlarmOptionJob(string dir)
+        {
+            BxTestExec.FormMain form = ShowMain();
+            OnDialog<FormOption>(f =>
+            {
+                Field<RadioButton>(f, "radiobuttonAlm").Checked = true;
+                Field<Button>(f, "buttonOK").PerformClick();
+                return true;
+            });
+            Click(form, "menuToolOption_Click");
+            form.Close();
+            return "";
+        }
+
+        // At the next start each chamber group acts on a chamber alarm as chosen.
+        public static string AlarmGroupJob(string dir)
+        {
+            BxTestExec.FormMain form = ShowMain();
+            string alm = Field<enumALMSYNC>(Center().GroupList[0], "AlmSync").ToString();
+            form.Close();
+            return alm;
+        }
+
+        [Fact]
+        public void TheChamberAlarmOptionReachesTheGroups()
+        {
+            AssertInNamespace();
+            string dir = TempDir();
+            Assert.Equal("ALM", WithStandIns(() => Run(typeof(BxTestExecTests), nameof(AlarmOptionJob), dir) +
+                Run(typeof(BxTestExecTests), nameof(AlarmGroupJob), dir), StartUnits("4=127.0.0.14 5=127.0.0.15")));
         }
     }
 }

@@ -65,7 +65,7 @@ namespace Tests
         }
 
         // The run's results as the viewer reads them back from its .BPCL3.
-        static string Results(PfxModel model)
+        internal static string Results(PfxModel model)
         {
             string bpcl = model.LifeData.BpclFilePath;
             model.LifeData.Dispose();

@@ -304,7 +304,7 @@ namespace BxTestExec
         private void FormMain_Load(object sender, EventArgs e)
         {
             Program.ControlCenter = new ControlCenter(this.bsChStatus, Program.dbE, Program.PfxIpAdress,
-                (enumALMSYNC)Settings.Default.AlmSync, this.tslCan);
+                Settings.Default.AlmSync == 0 ? enumALMSYNC.PAUSE : Settings.Default.AlmSync == 1 ? enumALMSYNC.ALM : enumALMSYNC.CONTINUE, this.tslCan);
             Program.pfxLog.SetPfxIpAddress(Program.PfxIpAdress);
 
             Program.option = new FormOption();

@@ -1270,9 +1270,10 @@ namespace PfxControl
 			{
 				if (model != null)
 				{
-					// Sets the flag without clearing it on other channels; a channel with a
+					// Moves the flag to this channel, clearing it on the others; a channel with a
 					// condition restarts the chamber profile and puts the group into temperature
 					// waiting.
+					model.HiPriority = false;
 					if (model.ChNo == ch)
 					{
 						model.HiPriority = true;

@@ -408,6 +408,7 @@ namespace PfxControl
 						TextInfo, i, _IsOpenAir);
 				}
 			}
+			_MonData2.GetMonData(rcv[13]);
 		}
 
 		/// <summary>

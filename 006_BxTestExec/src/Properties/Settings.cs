@@ -33,7 +33,7 @@ namespace BxTestExec.Properties
             set { this["VDistance"] = value; }
         }
 
-        // チャンバアラーム時の動作（0:アラーム 1:一時停止 2:継続）
+        // チャンバアラーム時の動作（0:一時停止 1:アラーム 2:継続）
         [UserScopedSetting]
         [DefaultSettingValue("0")]
         public int AlmSync
@@ -62,7 +62,7 @@ namespace BxTestExec.Properties
 
         // グラフビューア用ファイルを作る
         [UserScopedSetting]
-        [DefaultSettingValue("False")]
+        [DefaultSettingValue("True")]
         public bool IsMakeGVFiles
         {
             get { return (bool)this["IsMakeGVFiles"]; }
@@ -71,7 +71,7 @@ namespace BxTestExec.Properties
 
         // テキストファイルを作る
         [UserScopedSetting]
-        [DefaultSettingValue("False")]
+        [DefaultSettingValue("True")]
         public bool CreateText
         {
             get { return (bool)this["CreateText"]; }
