@@ -113,8 +113,10 @@ namespace dao
             string sql = source.Trim();
             if (!sql.StartsWith("SELECT", StringComparison.OrdinalIgnoreCase))
                 sql = "SELECT * FROM [" + sql + "]";
-            // Jet's date literals (#MM/dd/yyyy#) become the text a date column holds.
-            sql = Regex.Replace(sql, "#([^#]+)#", d => "'" + Stored(DateTime.Parse(d.Groups[1].Value, CultureInfo.InvariantCulture)) + "'");
+            // Jet's date literals (#MM/dd/yyyy#) become the text a date column holds; a '#' inside a
+            // quoted text stays as it is.
+            sql = Regex.Replace(sql, "'(?:[^']|'')*'|#([^#']+)#", d => !d.Groups[1].Success ? d.Value
+                : "'" + Stored(DateTime.Parse(d.Groups[1].Value, CultureInfo.InvariantCulture)) + "'");
             Match m = Regex.Match(sql, @"^SELECT\s+(?!DISTINCT\b).*?\bFROM\s+\[?(\w+)\]?(?!\s*,)(\s|$)", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             if (m.Success && !Regex.IsMatch(sql, @"\b(JOIN|GROUP\s+BY|UNION)\b", RegexOptions.IgnoreCase))
             {
