@@ -30,8 +30,8 @@ namespace Tests
         }
 
         // The next profile as the test executive records it: monitor rows through
-        // AddOperationMonData and AddMonData (voltage volt, then 0.1 V up a row), then the profile's
-        // result through SetResult.
+        // AddOperationMonData and AddMonData (voltage volt, then 0.1 V up a row, sampled every
+        // 0.1 s), then the profile's result through SetResult.
         internal static void RunProfile(LifeData life, int cycle, double capacity, double volt = 3.5)
         {
             Condition cond = life.condition;
@@ -45,7 +45,7 @@ namespace Tests
                 MonData2Block raw = new MonData2Block(pfx);
                 raw.KiVoltage.SetValue(ActionMode.IN_RANGE, volt + k * 0.1);
                 raw.KiCurrent.SetValue(ActionMode.IN_RANGE, 2.0);
-                raw.KiElapsedTime.SetValue(ActionMode.IN_RANGE, k * 10);
+                raw.KiElapsedTime.SetValue(ActionMode.IN_RANGE, k);
                 raw.MonOperation.setData(1);
                 raw.Graph = true;
                 life.AddOperationMonData(raw);

@@ -859,7 +859,7 @@ namespace BxGraphViewer
                             float sixt = values[j];
                             hour = (int)sixt / 3600;
                             minute = (int)(sixt % 3600) / 60;
-                            second = (int)(sixt % 3600) % 60;
+                            second = (sixt % 3600) % 60;
 
                             value.Append(hour);
                             value.Append(":");
