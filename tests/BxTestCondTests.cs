@@ -231,6 +231,48 @@ namespace Tests
             Assert.Equal("Today A / Today A / Old B,Today A / ", RunAsProgram("EditedFilterJob"));
         }
 
+        // Toolbar Profile editor > Open profile: the profile chosen in the list opens in the editor; the list
+        // then comes back until it is cancelled.
+        public static string OpenProfileJob(string dir)
+        {
+            FormMain form = Start(null);
+            OnDialog<FormNewProject>(f => Field<Button>(f, "buttonOK").PerformClick());
+            Call(form, "NewProject");
+            MakeProfile(form, form.radioCcCharge, "Charge A");
+            MakeProfile(form, form.radioCcDischarge, "Discharge B");
+            string opened = "";
+            OnDialog<FormProfileSelect>(s =>
+            {
+                OnDialog<FormProfileList>(l =>
+                {
+                    DataGridView grid = Field<DataGridView>(l, "gridProfList");
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "Discharge B");
+                    l.lastSelectedProfileRow = row.Index;
+                    grid.CurrentCell = row.Cells[1];
+                    OnDialog<FormProfileEditor>(e =>
+                    {
+                        while (e.Profile == null) Application.DoEvents();
+                        opened = e.Profile.GetProfileName().sProfileName + " (" + e.Profile.GetProfileType() + ")";
+                        e.Close();
+                    });
+                    OnDialog<FormProfileList>(l2 => Field<Button>(l2, "buttonCancel").PerformClick());
+                    OnDialog<FormProfileSelect>(s2 => Field<Button>(s2, "buttonCancel").PerformClick());
+                    Field<Button>(l, "buttonOpen").PerformClick();
+                });
+                Field<Button>(s, "buttonOK").PerformClick();
+            });
+            Click(form, "toolProfileEditor_Click");
+            OnDialog<FormDialog>(d => d.AcceptButton.PerformClick());
+            form.Close();
+            return "=====\n" + opened;
+        }
+
+        [Fact]
+        public void OpenProfileOpensTheChosenProfileInTheEditor()
+        {
+            Assert.Equal("Discharge B (PROFILE_DIS_CC)", RunAsProgram("OpenProfileJob"));
+        }
+
         // The dongle stand-in refuses: New closes the window, and a start with a condition file (as BxTestExec
         // starts it) closes it without opening the file.
         public static string LicenceJob(string dir)

@@ -794,6 +794,13 @@ namespace BxTestCond
                 }
             }
 
+            // The profile editor's list returns the chosen profile to FormMain, which opens it.
+            if (this.Text == msgtxt.TitleProfileEdit)
+            {
+                this.DialogResult = DialogResult.OK;
+                return;
+            }
+
             // 選択IDを再ロードして画面更新
             Program.GetFormMain().SetProfile(ProfileID);
 
