@@ -231,6 +231,42 @@ namespace Tests
                          WithStandIns(() => Run(typeof(BxTestExecTests), nameof(RunJob)), StartUnits("--profile-sec 3 4=127.0.0.14 5=127.0.0.15")));
         }
 
+        // Test > HW Protect during a run, with the settings as shipped (text files made): an OVP
+        // below the running channel's voltage trips the unit's protection and the channel alarms.
+        // The job ends without closing the window, which a channel still running would hold open.
+        public static string HwProtectTripJob(string dir)
+        {
+            BxTestExec.FormMain form = ShowMain();
+            StartCondition(form, ConditionFile(dir), 1);
+            Wait(() => Status(form, 0) == "Charge");
+            OnDialog<FormHardProtect2>(f =>
+            {
+                Field<DataGridView>(f, "gridHardProtectFrame")[0, 0].Value = true;
+                OnDialog<FormInput>(i =>
+                {
+                    Field<TextBox>(i, "textOvp").Text = "3";
+                    Field<Button>(i, "buttonOK").PerformClick();
+                    return true;
+                });
+                Click(f, "cmdSet_Click");
+                f.Close();
+                return true;
+            });
+            Click(form, "menuTestHWProtect_Click");
+            Wait(() => Status(form, 0).StartsWith("Alm"));
+            Console.Write(Status(form, 0) + " " + Center().GetPfxModel(3).State);
+            Environment.Exit(0);
+            return null;
+        }
+
+        [Fact]
+        public void AProtectionTripAlarmsTheRunningChannel()
+        {
+            AssertInNamespace();
+            Assert.Equal("Alm:HOVP ALM", WithStandIns(() => Run(typeof(BxTestExecTests), nameof(HwProtectTripJob)),
+                StartUnits("--profile-sec 60 4=127.0.0.14 5=127.0.0.15")));
+        }
+
         // The program ends in the run's second profile, once the first profile's results are in
         // the run's .BPCL3.
         public static string InterruptedRunJob(string dir)

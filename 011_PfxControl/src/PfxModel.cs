@@ -398,7 +398,6 @@ namespace PfxControl
 				{
 					_Soc.AddSoc(block.KiAh);
 				}
-				_Mon2Block = block;
 				if (_State == PfxState.RUN && _ProfileRunning && _LifeData != null)
 				{
 					MonDataLight mon = new MonDataLight(block, Soc, socbms, _Condition.general.currpol.SelectPol1,
@@ -408,7 +407,7 @@ namespace PfxControl
 						TextInfo, i, _IsOpenAir);
 				}
 			}
-			_MonData2.GetMonData(rcv[13]);
+			_Mon2Block = _MonData2.GetMonData(rcv[13]);
 		}
 
 		/// <summary>

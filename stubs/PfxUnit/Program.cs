@@ -12,7 +12,10 @@
 //   State: Run starts the last profile sent (charge, discharge, pattern; pause when none) and it
 //   ends by itself after --profile-sec seconds (its clock, and so the elapsed times and capacities it
 //   reports, runs --time-scale times faster); Pause holds it, NextProfile ends it, Stop and
-//   AlarmReset return to idle. Manual mode and the 16-bit DACs drive the Mon3 reading (CC/CV).
+//   AlarmReset return to idle. Hardware protection trips: while a profile runs with its voltage
+//   above the H-OVP (below the H-UVP) last set with SetHProtect, the profile stops and the status
+//   word is the alarm word (bit 31) with the H-OVP (H-UVP) bit, until AlarmReset or Stop.
+//   Manual mode and the 16-bit DACs drive the Mon3 reading (CC/CV).
 //   Calibration values (CalValue) are printed: "Ch<n>: calibration value <kind>: gain <a> offset <b>".
 //
 // Usage: mono bin/PfxUnitStandIn.exe [--model 8104] [--profile-sec 2] [--time-scale 60] [--op 0] [--sl01 0]
@@ -209,6 +212,14 @@ namespace PfxUnitStandIn
                     End(2, Program.ProfileSec * Program.TimeScale);
                     return _elapsed;
                 }
+                // ハードウェア保護: H-OVP を超えるか H-UVP を下回ればアラーム (H-OVP 0x200, H-UVP 0x400)
+                int trip = Voltage(t) > _hovp.ToDouble() ? 0x200 : Voltage(t) < _huvp.ToDouble() ? 0x400 : 0;
+                if (trip != 0)
+                {
+                    End(0, t);
+                    _state = unchecked((int)0x80000000) | trip;
+                    return _elapsed;
+                }
                 return t;
             }
             return _elapsed;
@@ -387,7 +398,7 @@ namespace PfxUnitStandIn
             block.KiWh.SetValue(ActionMode.IN_RANGE, ah * volt);
             block.KiTemperature.SetValue(ActionMode.IN_RANGE, 25.0);
             block.KiElapsedTime.SetValue(ActionMode.IN_RANGE, t);
-            block.MonStataus2.setData(_state);
+            block.MonStataus2.StandardState = _state;   // 語全体 (setData はアラーム語を値に残さない)
             block.Graph = true;
             byte[] reply = new MonData2(_pfx).BinarySeriailze(block);
             reply[13] = 0;      // 最後のブロック番号: 1 ブロック
