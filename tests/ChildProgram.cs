@@ -51,12 +51,14 @@ namespace Tests
             return d;
         }
 
-        // Starts mono with the given arguments, its user folders under dir\appdata.
+        // Starts mono with the given arguments, its user folders under dir\appdata. Mono's file dialog
+        // opens in the Desktop folder and refuses a file while that folder is missing, so dir is the Desktop.
         internal static Process Start(string args, string dir)
         {
             var psi = new ProcessStartInfo("mono", args) { RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
             psi.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(dir, "appdata");
             psi.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(dir, "appdata");
+            psi.EnvironmentVariables["XDG_DESKTOP_DIR"] = dir;
             psi.EnvironmentVariables["LD_LIBRARY_PATH"] = MainBin;
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             return Process.Start(psi);
