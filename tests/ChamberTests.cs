@@ -109,6 +109,30 @@ namespace Tests
                              StartStandIn("ChamberStandIn.exe", "--port 57742 --rate 2", "listening")));
         }
 
+        // A protection trip of the chamber's running channel, then Test > Alarm clear: the cleared
+        // channel leaves the chamber's group, so the chamber can be started again.
+        public static string AlarmClearJob(string dir)
+        {
+            ControlCenter cc = PfxControlTests.Connect(4);
+            ConnectChambers(cc);
+            StartInChamber(cc, 4, "Chamber 1", dir);
+            PfxModel model = cc.GetPfxModel(4);
+            PfxControlTests.Tick(cc, () => model.State == PfxState.RUN);
+            model.SetHProtect(3, 0);
+            PfxControlTests.Tick(cc, () => model.State == PfxState.ALM);
+            cc.ResetAll();
+            cc.TimerUpDate();
+            return model.State + " " + cc.Observer(0).Contains(model);
+        }
+
+        [Fact]
+        public void AlarmClearTakesTheChannelOutOfItsChamberGroup()
+        {
+            AssertInNamespace();
+            Assert.Equal("END False", WithStandIns(() => Run(typeof(ChamberTests), nameof(AlarmClearJob), ChamberSettings(57745, 57746)),
+                StartUnits("--profile-sec 60 5=127.0.0.15"), StartStandIn("ChamberStandIn.exe", "--port 57745 --rate 2", "listening")));
+        }
+
         public static string NotAnsweringJob(string dir)
         {
             ControlCenter cc = PfxControlTests.Connect();

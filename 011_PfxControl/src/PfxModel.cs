@@ -337,7 +337,7 @@ namespace PfxControl
 					if (_State == PfxState.ALM)
 					{
 						SendCommand(PfxCommand.AlarmReset);
-						_State = PfxState.IDLE;
+						_State = PfxState.END;
 					}
 					break;
 			}
