@@ -213,7 +213,8 @@ namespace PfxUnitStandIn
                     return _elapsed;
                 }
                 // ハードウェア保護: H-OVP を超えるか H-UVP を下回ればアラーム (H-OVP 0x200, H-UVP 0x400)
-                int trip = Voltage(t) > _hovp.ToDouble() ? 0x200 : Voltage(t) < _huvp.ToDouble() ? 0x400 : 0;
+                double volt = Voltage(t);
+                int trip = volt > _hovp.ToDouble() ? 0x200 : volt < _huvp.ToDouble() ? 0x400 : 0;
                 if (trip != 0)
                 {
                     End(0, t);
