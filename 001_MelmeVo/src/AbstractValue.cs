@@ -586,8 +586,8 @@ namespace MelmeVo
                     }
                     _Text = getStrValue(EngineeringSuffixMode.ESM_NORMAL, false);
                     break;
-                // A single number is taken as given, and "h:mm" becomes seconds: "2:05" gives
-                // 7500. Fields after the second are ignored.
+                // A single number is taken as given, and "h:mm" becomes minutes: "2:05" gives
+                // 125. Fields after the second are ignored.
                 case DataType.TYPE_H_M://0:00
                     if (str.Trim() == "")
                     {
@@ -601,7 +601,7 @@ namespace MelmeVo
                     }
                     else
                     {
-                        sec1 = (int.Parse(hof[0]) * 3600) + (int.Parse(hof[1]) * 60);
+                        sec1 = (int.Parse(hof[0]) * 60) + int.Parse(hof[1]);
                     }
                     SetValue(ActionMode.IN_RANGE, sec1);
 
@@ -1181,8 +1181,8 @@ namespace MelmeVo
         }
 
         /// <summary>
-        /// "---" is always accepted as the sentinel. Only BOOL, the double types and INT are
-        /// checked, using the current culture. Success does not clear ErrMsg.
+        /// "---" is always accepted as the sentinel. Only BOOL, the double types, INT, H_M and
+        /// H_M_S are checked, using the current culture. Success does not clear ErrMsg.
         /// </summary>
         public bool TryParse(string data)
         {
@@ -1208,11 +1208,22 @@ namespace MelmeVo
                     break;
                 case DataType.TYPE_STRING:
                     break;
+                case DataType.TYPE_H_M:
                 case DataType.TYPE_H_M_S:
+                    if (data.Trim() != "")
+                    {
+                        string[] f = data.Split(':');
+                        for (int n = 0; n < f.Length && n < (dataType == DataType.TYPE_H_M ? 2 : 3); n++)
+                        {
+                            int h;
+                            if (!Int32.TryParse(f[n], out h))
+                            {
+                                rb = false;
+                            }
+                        }
+                    }
                     break;
                 case DataType.TYPE_H_M_S_D:
-                    break;
-                case DataType.TYPE_H_M:
                     break;
             }
             if (!rb)
@@ -1369,11 +1380,11 @@ namespace MelmeVo
                         // the offset is applied, and pol negates the value before conversion.
                         if (dValue > 0)
                         {
-                            num = (int)((-1.0 * dValue / dResolution) - (dResolution / 2));
+                            num = (int)((-1.0 * dValue / dResolution) - 0.5);
                         }
                         else
                         {
-                            num = (int)((-1.0 * dValue / dResolution) + (dResolution / 2));
+                            num = (int)((-1.0 * dValue / dResolution) + 0.5);
                         }
                     }
                     else
@@ -1381,11 +1392,11 @@ namespace MelmeVo
                         
                         if (dValue > 0)
                         {
-                            num = (int)((dValue / dResolution) + (dResolution / 2));
+                            num = (int)((dValue / dResolution) + 0.5);
                         }
                         else
                         {
-                            num = (int)((dValue / dResolution) - (dResolution / 2));
+                            num = (int)((dValue / dResolution) - 0.5);
                         }
                     }
                     src = BitConverter.GetBytes(num);
