@@ -81,8 +81,8 @@ namespace MelmeVo.ChSpy
 					// packet.
 					if (recv != null && 0 < recv.Length)
 					{
-                        OnLogging(recv);
-						Start(_EP);
+                        try { OnLogging(recv); }
+						finally { Start(_EP); }
 					}
 				}
 			}
