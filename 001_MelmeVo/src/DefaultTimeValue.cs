@@ -435,7 +435,7 @@ namespace MelmeVo
                     buff = new DefaultTimeValue(_Id, sCaption, this.Checked, this._BitOffset);
                     break;
                 case DataType.TYPE_STRING:
-                    buff = new DefaultTimeValue(_Id, sCaption, Text, maxlen);
+                    buff = new DefaultTimeValue(_Id, sCaption, _Text, maxlen);
                     break;
                 case DataType.TYPE_DOUBLE:
                     buff = new DefaultTimeValue(_Id, sCaption, dValue,
