@@ -34,6 +34,17 @@ namespace Tests
                 Run(typeof(MelmeVoTests), nameof(SpecAndModelJob)));
         }
 
+        [Fact]
+        public void HighRangeAfterLowGivesTheHighLimitsBack()
+        {
+            // The Lo range narrows model 8104 to 15 V; back in Hi, 40 V is valid again.
+            Pfx2500 pfx = new Pfx2500();
+            pfx.setModelID(8104);
+            pfx.VoltRange = enumVoltRange.VOLT_LO;
+            pfx.VoltRange = enumVoltRange.VOLT_HI;
+            Assert.Equal(ActionStatus.ACTST_OK, pfx.GetVoltClone().SetValue(ActionMode.IN_RANGE, 40.0));
+        }
+
         public static string OldSpecJob(string dir)
         {
             SpecInfo.Spec spec = SpecInfo.Spec.ReadSpecInfo();

@@ -2234,12 +2234,8 @@ namespace MelmeVo
                 case 7111:
                     break;
                 default:
-                    // Unknown models take whatever the CVVolt, OVP and UVP maxima are right now.
-                    // That makes the result depend on whether a VOLT_LO switch or another writer
-                    // has already changed those values.
-                    volt = CVVolt.dMax;
-                    ovp = OVP.dMax;
-                    uvp = UVP.dMax;
+                    // Unknown models keep the 60 V defaults set above, the same limits that
+                    // setModelID builds, so an earlier VOLT_LO switch does not carry over.
                     break;
             }
             return;
@@ -2281,22 +2277,27 @@ namespace MelmeVo
             set
             {
                 _VOltRange = value;
-                // Only the VOLT_LO branch rewrites limits. Setting VOLT_HI changes nothing, so
-                // limits already narrowed by an earlier VOLT_LO stay narrowed until setModelID
-                // rebuilds every value with the 60 V defaults.
-                if (_VOltRange == enumVoltRange.VOLT_LO)
+                // Both ranges rewrite the limits: VOLT_HI takes them from GetVoltMaxHi and
+                // VOLT_LO from the table below.
                 {
                     // These starting values are overwritten by every case below, including
-                    // default. Only uvpmin can keep what it reads here, and only for models other
-                    // than 8108 and 8305.
+                    // default. Only uvpmin can keep what it reads here, and only for LO models
+                    // other than 8108 and 8305.
                     double volt = CVVolt.dMax;
                     double ovp = OVP.dMax;
                     double uvp = UVP.dMax;
                     double uvpmin = UVP.dMin;
 
+                    if (_VOltRange != enumVoltRange.VOLT_LO)
+                    {
+                        double chgpow;
+                        double dispow;
+                        GetVoltMaxHi(ModelID, out volt, out ovp, out uvp, out chgpow, out dispow);
+                        uvpmin = -6.0;
+                    }
                     // This reads ModelID, so setModelID must have run first. Otherwise _ModelId is
                     // 0, the default case applies, and the 6 V limits are used.
-                    switch (ModelID)
+                    else switch (ModelID)
                     {
                         case 8104:
                             volt = 15.0;
@@ -2327,8 +2328,7 @@ namespace MelmeVo
 
                     // 電圧
                     Volt.dMax = volt;
-                    // CVVolt.dMax is also what GetVoltMaxHi falls back to for unknown models.
-                    // After a LO switch, that fallback returns the LO voltage instead of 60 V.
+                    // CVVolt.dMax follows the range selected above.
                     CVVolt.dMax = volt;
                     DisCVVolt.dMax = volt;
                     CutVolt.dMax = volt;
