@@ -135,7 +135,7 @@ namespace MelmeVo
             }
             catch
             {
-                return true;
+                return false;
             }
             return true;
         }
