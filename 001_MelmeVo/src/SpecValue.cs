@@ -110,28 +110,28 @@ namespace MelmeVo
         #region IEquatable<SpecValue> メンバ
 
         /// <summary>
-        /// A null other, or a null string field on either side, throws inside the try; the catch
-        /// then returns true.
+        /// A null other throws inside the try; the catch
+        /// then returns false.
         /// </summary>
         public bool Equals(SpecValue other)
         {
             try
             {
                 if (!this._Id.Equals(other.ID)) return false;
-                if (!this.sCaption.Equals(other.sCaption)) return false;
+                if (!string.Equals(this.sCaption, other.sCaption)) return false;
                 if (!this.dResolution.Equals(other.dResolution)) return false;
-                if (!this.sFormat.Equals(other.sFormat)) return false;
+                if (!string.Equals(this.sFormat, other.sFormat)) return false;
                 if (!this.dValue.Equals(other.dValue)) return false;
                 if (!this._dMin.Equals(other._dMin)) return false;
                 if (!this._dMax.Equals(other._dMax)) return false;
-                if (!this.sSuffix.Equals(other.sSuffix)) return false;
+                if (!string.Equals(this.sSuffix, other.sSuffix)) return false;
                 if (!this._EnableOption.Equals(other._EnableOption)) return false;
                 if (!this._ByteSize.Equals(other._ByteSize)) return false;
                 if (!this._iCansel.Equals(other._iCansel)) return false;
             }
             catch
             {
-                return true;
+                return false;
             }
             return true;
         }
