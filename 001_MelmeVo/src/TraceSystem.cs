@@ -118,7 +118,7 @@ namespace MelmeVo
             headerMessage = "          ";          // 10桁分はスペースにしておく
 
             // トレースの対象外レベルであればメッセージを作成せずに抜ける
-            if (_traceLevelSetting > traceLevel) return false;
+            if (_traceLevelSetting == TraceLevel.TRCLV_NONE || _traceLevelSetting > traceLevel) return false;
 
             // 時刻取得
             dt = System.DateTime.Now;
