@@ -211,14 +211,17 @@ namespace BxChSpy.Model
 				while (idx < data.Length)
 				{
 					arrayNode = new TreeNode(string.Format("[{0}]", cnt));
+					int startIdx = idx;
 					foreach (CParam param in Child)
 					{
-						// If no child advances idx, because Child is empty or a child has DataSize
-						// 0, this loop never ends.
+						// If no child advances idx, because Child is empty, a child has DataSize
+						// 0 or the remaining data is too short, the loop stops after this element.
 						arrayNode.Nodes.Add(param.Analysis(data, ref idx));
 					}
 					valNode.Nodes.Add(arrayNode);
 					cnt++;
+					if (idx == startIdx)
+						break;
 				}
 			}
 			else
