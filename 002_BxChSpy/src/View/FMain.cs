@@ -532,8 +532,8 @@ namespace BxChSpy.View
                         if (System.Windows.Forms.DialogResult.OK == this.sfd.ShowDialog())
                         {
                             this._FileName = this.sfd.FileName;
-                            // The capture is saved as Save As saves it: FSaveFile appends the
-                            // table's rows, so an existing file is removed first.
+                            // The capture is saved as Save As saves it: an existing file is
+                            // removed first.
                             if (System.IO.File.Exists(this._FileName))
                             {
                                 System.IO.File.Delete(this._FileName);

@@ -52,8 +52,8 @@ namespace BxChSpy.View
 			DataRow row;
 			string line;
 
-			// Opened in append mode, so an existing file at _Path is extended, not replaced.
-			using (StreamWriter sw = new StreamWriter(_Path, true, Encoding.UTF8))
+			// The first batch replaces any existing file at _Path; later batches append to it.
+			using (StreamWriter sw = new StreamWriter(_Path, 0 < progress.Value, Encoding.UTF8))
 			{
 				for (int i = 0; i < loop; i++)
 				{
