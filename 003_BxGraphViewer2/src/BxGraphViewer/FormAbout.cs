@@ -222,14 +222,12 @@ namespace BxGraphViewer
         }
 
         /// <summary>
-        /// 設定ファイルを初期化(リセット)してClose
+        /// ダイアログをClose
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            // Closing the dialog with OK restores every saved setting to its default and writes it
-            // back at once.
-            Properties.Settings.Default.Reset();
-            Properties.Settings.Default.Save();
+            // Closing the dialog with OK leaves the saved settings untouched.
+            this.Close();
         }
     }
 }
