@@ -519,11 +519,11 @@ namespace BxGraphViewer
                 if (check100Per.Checked)
                 {
 
-                    if (float.TryParse(text100Per.Text, out num100Per))
+                    if (float.TryParse(text100Per.Text, out num100Per) && 0 < XDatas.Count)
                     {
                         // Search starts at the middle with a quarter step; XDatas is in ascending
-                        // order because both queries ORDER BY the X column. An empty result gives
-                        // a start of 0 and step of 0.
+                        // order because both queries ORDER BY the X column. An empty result skips
+                        // this scaling.
                         int index2 = B3kResultFile.BinarySearchTime(XDatas, num100Per, (XDatas.Count / 2), (XDatas.Count / 4));
                         // Scale so the Y value at the matched X becomes 100. Example: Y1Data 2.5
                         // at the found cycle gives div100 = 40, so every point is multiplied by
@@ -562,14 +562,17 @@ namespace BxGraphViewer
                     (int)TranslateUtil.TranslateLifeIndexToColumn(comboAxisYOther.SelectedIndex));
             }
 
-            // Writes the Y range into the entry for the X-axis column. With an empty record list
+            // Writes the Y range into the entry for the Y-axis column. With an empty record list
             // maxval stays float.MinValue and minval float.MaxValue. userInfo must be set through
             // UserDefineInfo before OK, or this throws.
+            int yColumn = (43 != selno)
+                ? (int)TranslateUtil.TranslateLifeIndexToColumn(selno)
+                : (int)SelectedColumn.EFFICIENT_WORK;
             userInfo.Custom.CustomDataList[
-                (int)TranslateUtil.TranslateLifeIndexToColumn(comboAxisX.SelectedIndex)
+                yColumn
                 ].AxisMax = maxval;
             userInfo.Custom.CustomDataList[
-                (int)TranslateUtil.TranslateLifeIndexToColumn(comboAxisX.SelectedIndex)
+                yColumn
                 ].AxisMin = minval;
 
         }
@@ -666,7 +669,7 @@ namespace BxGraphViewer
 
                 // mdbのデータベース名を取得
                 int Cycler_CH = 0;
-                Cycler_CH = GetChNo(textOtherCH.Text);
+                Cycler_CH = GetChNo(Path.GetFileName(textOtherCH.Text));
 
                 OtherDBp = new
                     DBProfileData(Path.GetDirectoryName(textOtherCH.Text),
@@ -686,9 +689,9 @@ namespace BxGraphViewer
         /// <param name="e"></param>
         private void FormEfficient_Load(object sender, EventArgs e)
         {
-            // txtKg receives _Capa and txtL receives _Mass, crossing the field comments.
-            txtKg.Text = _Capa;
-            txtL.Text = _Mass;
+            // txtKg receives _Mass and txtL receives _Capa, matching the field comments.
+            txtKg.Text = _Mass;
+            txtL.Text = _Capa;
             radioPerKg.Text = "[/" + Program.CommonSetting.Mass + "]";
             radioPerL.Text = "[/" + Program.CommonSetting.Volume + "]";
         }
