@@ -554,10 +554,10 @@ namespace BxGraphViewer
                 dgv.Rows[7].Cells[1].Value = _condition.general.comment.Memo;
                 dgv.Rows[9].Cells[1].Value = _condition.general.nominal.sCapacity;
                 dgv.Rows[10].Cells[1].Value = _condition.general.nominal.sVoltage;
-                // Row 11 is labelled volume and row 12 mass, but sMass is written to row 11 and
-                // sVolume to row 12.
-                dgv.Rows[11].Cells[1].Value = _condition.general.nominal.sMass;
-                dgv.Rows[12].Cells[1].Value = _condition.general.nominal.sVolume;
+                // Row 11 is labelled volume and row 12 mass, so sVolume is written to row 11 and
+                // sMass to row 12.
+                dgv.Rows[11].Cells[1].Value = _condition.general.nominal.sVolume;
+                dgv.Rows[12].Cells[1].Value = _condition.general.nominal.sMass;
                 dgv.Rows[14].Cells[1].Value = _condition.btProtectionAndOptions.OVP.ProtectValue;
                 dgv.Rows[15].Cells[1].Value = _condition.btProtectionAndOptions.UVP.ProtectValue;
                 dgv.Rows[16].Cells[1].Value = _condition.btProtectionAndOptions.OAH.ProtectValue;
