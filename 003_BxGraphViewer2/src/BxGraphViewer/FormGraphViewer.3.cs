@@ -541,9 +541,9 @@ namespace BxGraphViewer
 		/// </summary>
 		private void EnableCMenu()
 		{
-			zoomInToolStripMenuItem.Enabled = false;		//'ｽﾞｰﾑｲﾝ,ｽﾞｰﾑｱｳﾄ
-			zoomOutToolStripMenuItem.Enabled = false;		//'ｽﾞｰﾑｲﾝ,ｽﾞｰﾑｱｳﾄ
-			currsorMemClrToolStripMenuItem.Enabled = false;	//'A/Bｶｰｿﾙｽﾀｯｸｸﾘｱ
+			zoomInToolStripMenuItem.Enabled = true;		//'ｽﾞｰﾑｲﾝ,ｽﾞｰﾑｱｳﾄ
+			zoomOutToolStripMenuItem.Enabled = true;		//'ｽﾞｰﾑｲﾝ,ｽﾞｰﾑｱｳﾄ
+			currsorMemClrToolStripMenuItem.Enabled = true;	//'A/Bｶｰｿﾙｽﾀｯｸｸﾘｱ
 		}
 		#endregion
 
@@ -566,8 +566,8 @@ namespace BxGraphViewer
 
 			_gcc.WaveMemory.ChangeSelectedTab(gParent.SelectedIndex);
 
-			// EnableCMenu disables the same items as DisableCMenu, so after any tab switch the
-			// zoom and cursor-clear context items stay off.
+			// EnableCMenu turns the zoom and cursor-clear context items on; the life and
+			// efficiency tabs turn them off again below.
 			EnableCMenu();
 
 			if (uiProfile.IsCurrentTab || ui2Profile.IsCurrentTab) {
