@@ -478,6 +478,8 @@ namespace BxGraphViewer
         private float GetSelectedTime()
         {
             DataGridViewCell selectedCell = gridData.CurrentCell;
+            if (selectedCell == null)
+                return 0;
             int rowIndex = selectedCell.RowIndex;
             // A current row index equal to the row count is answered with time 0 instead of
             // reading a row.
@@ -504,7 +506,9 @@ namespace BxGraphViewer
             // The clipboard is cleared first so no earlier content remains if the grid has no
             // selection to copy.
             Clipboard.Clear();
-            Clipboard.SetDataObject(gridData.GetClipboardContent());
+            DataObject content = gridData.GetClipboardContent();
+            if (content != null)
+                Clipboard.SetDataObject(content);
         }
     }
 }
