@@ -543,13 +543,21 @@ namespace BxGraphViewer
 			// Clearing first makes sure a null from GetClipboardContent, which happens when
 			// nothing is selected, does not leave older clipboard content behind.
 			Clipboard.Clear();
-			Clipboard.SetDataObject( gridCell.GetClipboardContent() );
+			DataObject content = gridCell.GetClipboardContent();
+			if ( content != null )
+			{
+				Clipboard.SetDataObject( content );
+			}
 		}
 
 		private void copyToolStripMenuItemHsMon_Click(object sender, EventArgs e)
 		{
 			Clipboard.Clear();
-			Clipboard.SetDataObject( gridHSMON.GetClipboardContent() );
+			DataObject content = gridHSMON.GetClipboardContent();
+			if ( content != null )
+			{
+				Clipboard.SetDataObject( content );
+			}
 		}
 
 		private void init_TextCondition()
