@@ -150,7 +150,12 @@ namespace BxGraphViewer
                 return where;
             }
 
-            where = " WHERE " + SetProfileName() + SetCategory1() + SetCategory2() + SetScorp();
+            string conditions = SetProfileName() + SetCategory1() + SetCategory2() + SetScorp();
+            if (conditions.Length == 0)
+            {
+                return where;
+            }
+            where = " WHERE " + conditions;
 
             // Each filter fragment ends in "AND ", so the last one leaves a dangling AND. Cutting
             // 4 characters removes "AND" and keeps the space before it. Example: " WHERE
@@ -236,8 +241,7 @@ namespace BxGraphViewer
         }
         /// <summary>
         /// If Min parses but Max does not, the fragment ends in "AND ", and GetWhere trims it. The
-        /// OR list is joined to the AND filters without brackets, so the OR terms combine with them
-        /// under SQL precedence.
+        /// OR list is enclosed in brackets, so it combines with the AND filters as one condition.
         /// </summary>
         private string SetScorp()
         {
@@ -273,7 +277,7 @@ namespace BxGraphViewer
                 }
                 if (string.IsNullOrEmpty(where) == false)
                 {
-                    where = where.Substring(0, where.Length - 3);
+                    where = "(" + where.Substring(0, where.Length - 3) + ")";
                 }
             }
 
