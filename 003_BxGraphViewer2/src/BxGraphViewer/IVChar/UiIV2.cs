@@ -624,6 +624,7 @@ namespace BxGraphViewer.IVChar
 					break;
 				case GVEventCode.Close:                   // データを閉じた時
 					m_HasData = false;
+					this.b3k = null;
 					BufferRefresh();
 					break;
 				case GVEventCode.PostCountNo:              // カウントナンバが前回と同じだった時
@@ -1309,10 +1310,10 @@ namespace BxGraphViewer.IVChar
 			m_MaxStack.Push( ourLCD.AxisMax );
 			m_DivStack.Push( ourLCD.AxisScaleInterval );
 			ourLCD.IsAutoRange = RangeMode.RM_FIX;
-			// The new range spans the values under cursors A and B. If A lies right of B, the span
-			// is negative and takes the 0.001 step.
-			minV = currA;
-			maxV = currB;
+			// The new range spans the values under cursors A and B, whichever of the two lies
+			// further left.
+			minV = Math.Min( currA, currB );
+			maxV = Math.Max( currA, currB );
 			this.GetRundData( minV, maxV, out minX, out maxX, out div );
 			ourLCD.AxisMin = minX;
 			ourLCD.AxisMax = maxX;
