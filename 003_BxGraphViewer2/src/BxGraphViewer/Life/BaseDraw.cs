@@ -252,7 +252,7 @@ namespace BxGraphViewer.Life
                 // カスタム設定の反映(Y1)
                 GetLineCustomDataY1();
 
-                // optMin and optMax may further limit the X range for the compared data.
+                // optMin and optMax may further widen the X range for the compared data.
                 DrawGridV(g, m_UiLife2.AxisColor, m_UiLife2.GridColor, start, end, lifeRec1, optMin, optMax);
 
                 DrawCaptionY(g, m_UiLife2.AxisColor, start, end, selectedColumn[0]);
@@ -890,7 +890,7 @@ namespace BxGraphViewer.Life
 
             if (!float.IsNaN(optMax))
             {
-                max = Math.Min(max, optMax);
+                max = Math.Max(max, optMax);
             }
 
             // In fixed mode the data range is ignored, and the stored X range is drawn as it is.
