@@ -229,7 +229,7 @@ namespace BxGraphViewer.Life
         /// </summary>
         private float RoundMin( float data, float div )
         {
-            int amount = (int)( data / div );
+            float amount = (float)Math.Truncate( data / div );
 
             float min = amount * div;
             if( data < min )
@@ -245,7 +245,7 @@ namespace BxGraphViewer.Life
         /// </summary>
         private float RoundMax( float data, float div )
         {
-            int amount = (int)( data / div );
+            float amount = (float)Math.Truncate( data / div );
 
             float max = amount * div;
             if( data > max )
@@ -296,7 +296,17 @@ namespace BxGraphViewer.Life
                 }
             }
 
-            // Spans beyond the table's largest value fall back to the same small step.
+            // Spans beyond the table's largest value are scaled down by powers of ten first.
+            if( Math.Abs( data ) > m_Range[m_Range.Length - 1] )
+            {
+                float scale = 1f;
+                while( Math.Abs( data ) / scale > m_Range[m_Range.Length - 1] )
+                    scale *= 10f;
+                GetRang( data / scale, out rang, out div );
+                rang *= scale;
+                div *= scale;
+                return;
+            }
             div = m_Range[1];
             rang = m_Range[3];
         }
