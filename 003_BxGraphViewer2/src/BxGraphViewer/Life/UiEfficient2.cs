@@ -152,7 +152,7 @@ namespace BxGraphViewer.Life
         }
         public Bitmap GetBitmap(Size size)
         {
-            // Unlike WriteFullScreen and Snapshot, this does not restore the saved positions. The
+            // Like WriteFullScreen and Snapshot, this restores the saved positions. The
             // caller owns the returned bitmap and must dispose it.
             SaveCurrPos();
 
@@ -161,6 +161,8 @@ namespace BxGraphViewer.Life
             GraphPicBox_Paint(g, size, true);
 
             g.Dispose();
+
+            ResetPoint();
 
             return bmp;
         }
