@@ -227,6 +227,8 @@ namespace BxGraphViewer
         SolidBrush brush4 = new SolidBrush(_Color4);
         g4.FillRectangle(brush4, 0, 3, 30, 5);
 
+        SetYEn();
+
         _GraphDrawer = Program.GraphViewerGraphController.GetGraphDrawer();
         }
 
