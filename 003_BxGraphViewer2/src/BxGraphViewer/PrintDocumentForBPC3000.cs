@@ -244,10 +244,13 @@ namespace BxGraphViewer
 
             startPos = CreatePointMatrixForCondition(startPos, e, (int)textPain);
 
+            // A page break inside the condition table leaves writeIndex non-zero; the next page
+            // continues the table.
+            if (writeIndex != 0) { return startPos; }
+
             lineCounter = 0;
 
-            // This always ends the job, even when CreatePointMatrixForCondition asked for another
-            // page.
+            // Once the condition table is complete, this ends the job.
             e.HasMorePages = false;
 
             return startPos;
