@@ -1222,6 +1222,12 @@ namespace BxGraphViewer
 
                     // _start must be set before any later resize reaches panelBase_SizeChanged.
                     // MakeMinMax needs _ProfileData, so that is loaded first.
+                    this.ViewState = 0;
+                    tsbFirst.Enabled = false;
+                    tsbPrev.Enabled = false;
+                    tsbNext.Enabled = false;
+                    tsbLast.Enabled = false;
+                    tsbZoomOut.Enabled = false;
                     this._ProfileData = Program.GraphViewerGraphController.LifeData.GetSumnailAll();
                     this._start = true;
                     MakeMinMax(panelBase.Size.Height - 20, false);
@@ -1308,6 +1314,10 @@ namespace BxGraphViewer
         {
             pictureTotalGraph.Size = panelBase.Size;
             this.HMag = x;
+            if (_start == false)
+            {
+                return;
+            }
 
             MySize = new System.Drawing.Size((HMag * panelBase.Size.Width) + 1, panelBase.Size.Height - 20);
 
