@@ -1209,6 +1209,7 @@ namespace BxGraphViewer
 			if (this.DontTuch) { return; }
 
 			this._B3kResultFile = this._gcc.GetPrevResultData();
+			if (_B3kResultFile == null) { return; }
 
 			SetButtonEnable(tsNext, tsPrev, 1);
 
