@@ -287,7 +287,7 @@ namespace BxGraphViewer
                         break;
 
                     case 3:
-                        if (_VIYItem3 >= _WaveMemory.YName.Length)
+                        if (_VIYItem3 < _WaveMemory.YName.Length)
                         {
                             ret = _WaveMemory.YName[_VIYItem3];
                         }
@@ -320,7 +320,7 @@ namespace BxGraphViewer
                         break;
 
                     case 3:
-                        if (_VIYItem4 >= _WaveMemory.YName.Length)
+                        if (_VIYItem4 < _WaveMemory.YName.Length)
                         {
                             ret = _WaveMemory.YName[_VIYItem4];
                         }
