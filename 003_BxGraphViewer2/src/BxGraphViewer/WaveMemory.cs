@@ -91,7 +91,7 @@ namespace BxGraphViewer
             }
             for (int i = 0; i < axis.YMinList.Count; i++)
             {
-                axis.YMinList[i] = axis.YMinList[i] >= axis2.YMinList[i] ? axis.YMinList[i] : axis2.YMinList[i];
+                axis.YMinList[i] = axis.YMinList[i] <= axis2.YMinList[i] ? axis.YMinList[i] : axis2.YMinList[i];
             }
             return axis;
         }
@@ -730,6 +730,7 @@ namespace BxGraphViewer
             if (_B3kResultFiles2Profile[0] != b3k)				// 表示と違う
             {
                 _B3kResultFiles2Profile.RemoveAt(0);
+                _B3kResult2Profile.RemoveAt(0);
                 _bsResult.RemoveAt(0);
                 _OverLapInfo2Profile.RemoveAt(0);
                 _bsOver.RemoveAt(0);
@@ -769,9 +770,10 @@ namespace BxGraphViewer
             string strY1 = _YName[yItem1];
             string strY2 = _YName[yItem2];
 
-            if (_B3kResultFilesProfile[0] != b3k)				// 表示と違う
+            if (_B3kResultFilesVI[0] != b3k)				// 表示と違う
             {
                 _B3kResultFilesVI.RemoveAt(0);
+                _B3kResultVI.RemoveAt(0);
                 _bsResult.RemoveAt(0);
                 _OverLapInfoVI.RemoveAt(0);
                 _bsOver.RemoveAt(0);
@@ -1110,6 +1112,7 @@ namespace BxGraphViewer
 
                     stream.Close();
                 }
+                return true;
             }
             catch (IOException)
             {
@@ -1120,7 +1123,7 @@ namespace BxGraphViewer
                 
             }
 
-            return true;
+            return false;
         }
         /// <summary>
         /// プロパティグラフファイルから保存されているLife結果ファイル名を取得する
@@ -1194,6 +1197,7 @@ namespace BxGraphViewer
 
                     stream.Close();
                 }
+                return true;
             }
             catch (IOException)
             {
@@ -1203,7 +1207,7 @@ namespace BxGraphViewer
             {
                 
             }
-            return true;
+            return false;
         }
         public void MakeBindingSource()
         {
