@@ -144,7 +144,7 @@ namespace BxGraphViewer2.DrawingEngine.Axis
 			{
 				return waves[point];
 			}
-			if (0 >= point)
+			if (0 > point)
 			{
 				return null;
 			}
