@@ -144,8 +144,9 @@ namespace BxGraphViewer2.DrawingEngine.Axis
 
         public void DrawSamplingMarker(Graphics g, PointF point, float penWidth)
         {
-            Pen p = new Pen(_Color, penWidth);
-            SolidBrush b = new SolidBrush(_Color);
+            using (Pen p = new Pen(_Color, penWidth))
+            using (SolidBrush b = new SolidBrush(_Color))
+            {
             float pl, pc, pr, pt, pb;
 
             // The marker is a 6-pixel box centred on the point, e.g. point (100, 50) gives left
@@ -175,6 +176,7 @@ namespace BxGraphViewer2.DrawingEngine.Axis
                 case ESamplingMarkerType.FillEllipse:
                     g.FillRectangle(b, pl, pt, 6, 6);
                     break;
+            }
             }
         }
 
@@ -463,6 +465,11 @@ namespace BxGraphViewer2.DrawingEngine.Axis
                         }                                         // ...wCnt分だけ切り出して
                         g.DrawLines(p, wks);                      // 描く
                         count -= wCnt;                            // 残量分
+                        if (0 < count)
+                        {
+                            idx--;                                // 前ブロックの終点から続けて描く
+                            count++;
+                        }
                     } while (0 < count);
                     // サンプリングポイント描画
                     if (option.EnableSamplingMarker)
