@@ -116,8 +116,8 @@ namespace BxGraphViewer2.DrawingEngine.Axis {
 			}
 			// 最小値==最大値
 			else if( min == max ) {
-				_Min = Math.Max( _Min - res, _InputMin );
-				_Max = Math.Min( _Max + res, _InputMax );
+				_Min = Math.Max( min - res, _InputMin );
+				_Max = Math.Min( max + res, _InputMax );
 			}
 			else {
 				_Min = min;
