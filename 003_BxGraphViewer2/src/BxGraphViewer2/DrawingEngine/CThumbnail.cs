@@ -307,14 +307,12 @@ namespace BxGraphViewer2.DrawingEngine
 
 					// 充電（上）放電（上）[＋][＋]
 				case ECurrentPolarity.ChgUp_DisUp:
-					// Both directions draw upward: the scale is 0 to the larger magnitude. The
-					// casts to int truncate, so limits under 1 A become 0 and the zero-span branch
-					// in GetPointY takes over.
-					int max = (int)Math.Abs(_maxCurr);
-					int min = (int)Math.Abs(_minCurr);
+					// Both directions draw upward: the scale is 0 to the larger magnitude.
+					float max = Math.Abs(_maxCurr);
+					float min = Math.Abs(_minCurr);
 					if (max < min)
 					{
-						int wk = max;
+						float wk = max;
 						max = min;
 						min = wk;
 					}
