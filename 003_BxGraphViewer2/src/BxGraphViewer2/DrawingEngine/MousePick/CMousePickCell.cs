@@ -98,11 +98,11 @@ namespace BxGraphViewer2.DrawingEngine.MousePick {
         foreach (PointF pos in map.Keys) {
           if (CheckPoint(point, pos, _Margin)) {
             if (ret != null) {
-              // Differences are signed and use truncated X and Y, so a candidate replaces the kept
-              // one only when it is larger on both axes, e.g. kept (10,10), candidate (12,11)
-              // wins, (12,9) does not.
-              if (point.X - (int)ret.PickingPoint.X > point.X - (int)pos.X
-                && point.Y - (int)ret.PickingPoint.Y > point.Y - (int)pos.Y) {
+              // Distances are absolute and use truncated X and Y, so a candidate replaces the kept
+              // one only when it is closer on both axes, e.g. mouse (10,10), kept (13,13),
+              // candidate (11,12) wins, (11,14) does not.
+              if (Math.Abs(point.X - (int)ret.PickingPoint.X) > Math.Abs(point.X - (int)pos.X)
+                && Math.Abs(point.Y - (int)ret.PickingPoint.Y) > Math.Abs(point.Y - (int)pos.Y)) {
                 ret.Param = param;
                 ret.PickingPoint = pos;
                 ret.PickingData = map[pos];
