@@ -42,9 +42,9 @@ namespace BxGraphViewer2.DrawingEngine.WaveData
             timeMon += timeOffset;
             _tElapsedTime = timeMon;
             _ElapsedTime = timeMon.TotalMilliseconds * 0.001;
-            // This text uses Hours, which excludes whole days, while _ElapsedTime in seconds
+            // This text counts whole days as hours, so it matches _ElapsedTime in seconds, which
             // carries the full span.
-            _sElapsedTime = String.Format("{0}:{1:00}:{2:00}.{3:000}", timeMon.Hours, timeMon.Minutes, timeMon.Seconds, timeMon.Milliseconds);
+            _sElapsedTime = String.Format("{0}:{1:00}:{2:00}.{3:000}", timeMon.Days * 24 + timeMon.Hours, timeMon.Minutes, timeMon.Seconds, timeMon.Milliseconds);
             // 休止中
             this._IsRest = mon.IsRest;
             // プロファイルタイプ
