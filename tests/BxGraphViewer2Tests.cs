@@ -81,6 +81,14 @@ namespace Tests
             profiles.Multiple = true;
             IWaveDataCollection cur = profiles.SetCurrent(svc.GetCurrentResultData(), svc.GetCurrentResultData2());
             lines.Add("profile " + cur.WaveData.Count + " " + cur.WaveData[0].dVoltage + " " + cur.WaveData[5].dVoltage);
+            // Charge drawn downward with rests hidden: the rows of both profiles follow.
+            svc.Settings.GraphSettings.GraphCommon.CurrentPolarity = ECurrentPolarity.ChgDown_DisUp;
+            profiles.RestData = false;
+            profiles.UpdateWaveData();
+            lines.Add("polarity " + cur.AllWaveData[0].dCurrent + " " + cur.AllWaveData[5].dCurrent);
+            svc.Settings.GraphSettings.GraphCommon.CurrentPolarity = ECurrentPolarity.ChgUp_DisDown;
+            profiles.RestData = true;
+            profiles.UpdateWaveData();
 
             svc.CreateOverlap(new List<int> { 1 });
             string over = Path.Combine(dir, "o.OVER2");
@@ -112,6 +120,12 @@ namespace Tests
             Assert.Equal("open [] 2 SeqA", Line("open"));
             // Two profiles of three rows joined into one timeline.
             Assert.Equal("profile 6 3.5 4.2", Line("profile"));
+        }
+
+        [Fact]
+        public void BothProfilesFollowThePolarityWithRestsHidden()
+        {
+            Assert.Equal("polarity -2 -2", Line("polarity"));
         }
 
         [Fact]

@@ -457,9 +457,18 @@ public class CWaveDataCollection : AWaveDataCollection
 
 	protected override List<IWaveData> GetUpdateWaveData()
 	{
-		// Always returns the joined list with rests and high-speed waves, whatever the flags are
-		// set to.
-		return m_AllWaveData2Profile;
+		// Always returns the joined list with rests and high-speed waves, plus the second file's
+		// waves from the conversion without rests, whatever the flags are set to.
+		List<IWaveData> result = new List<IWaveData>(m_AllWaveData2Profile);
+		HashSet<IWaveData> listed = new HashSet<IWaveData>(m_AllWaveData2Profile);
+		foreach (IWaveData wData in m_AllWaveData2ProfileNotRest)
+		{
+			if (listed.Add(wData))
+			{
+				result.Add(wData);
+			}
+		}
+		return result;
 	}
 	#endregion
 }
