@@ -59,9 +59,9 @@ namespace BxGraphViewer2.DrawingEngine.WaveData
             // Converts to seconds, for example 90,500 ms becomes 90.5 s. The cast to float rounds
             // the value even though the field is a double.
             this._ElapsedTime = (float)(span.TotalMilliseconds * 0.001);
-            // Hours uses span.Hours, which drops whole days, so 25 hours is shown as
-            // "1:00:00.000".
-            this.m_sElapsedTime = string.Format("{0}:{1:00}:{2:00}.{3:000}", span.Hours, span.Minutes, span.Seconds, span.Milliseconds);
+            // Hours uses the whole hours of span, days included, so 25 hours is shown as
+            // "25:00:00.000".
+            this.m_sElapsedTime = string.Format("{0}:{1:00}:{2:00}.{3:000}", (int)span.TotalHours, span.Minutes, span.Seconds, span.Milliseconds);
             // 電圧
             this._Voltage = hs.fVoltage;
             // ベース電流
