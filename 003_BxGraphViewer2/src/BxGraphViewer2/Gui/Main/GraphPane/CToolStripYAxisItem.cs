@@ -138,7 +138,7 @@ namespace BxGraphViewer2.Gui.Main.GraphPane
         {
             // Hiding the selected axis clears the selection, then selects the axis listed after
             // it. When it is the last one, controle is still true and it reselects itself.
-            if (_AxisType.Tag == _AxisTypeItem[axis].Tag)
+            if (!visible && _AxisType.Tag == _AxisTypeItem[axis].Tag)
             {
                 // Clearing the tag first keeps ChangeAxis from returning early when the same axis
                 // is selected again.
