@@ -33,11 +33,11 @@ namespace BxGraphViewer2.Gui.Settings
         public void SetItem(List<IAxisX> axis)
         {
             _AxisList.Clear();
-            _AxisList = axis;
+            _AxisList = new List<IAxisX>(axis);
             gridAxis.Rows.Clear();
             // Adds one blank row per axis, so row N shows _AxisList[N]; the click handler relies
             // on this.
-            gridAxis.Rows.Add((axis.Count));
+            if (axis.Count > 0) gridAxis.Rows.Add((axis.Count));
             DataReflash();
         }
         private void gridAxis_CellContentClick(object sender, DataGridViewCellEventArgs e)
