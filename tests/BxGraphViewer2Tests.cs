@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using ConditionModel;
 using ResultModel;
 using BxGraphViewer2.DrawingEngine;
 using BxGraphViewer2.DrawingEngine.Axis;
@@ -105,6 +106,28 @@ namespace Tests
             svc.Settings.GraphSettings.GraphCommon.SplitY = 10;
             CGVSettings.Save(set, svc.Settings);
             lines.Add("settings " + CGVSettings.Load(set).GraphSettings.GraphCommon.SplitY);
+
+            // A run of two sequences (a charge and a discharge each): the thumbnail pane's next
+            // sequence button goes to the start of the second one.
+            Condition two = new Condition(false, false, false);
+            two.FullPath = Path.Combine(dir, "RunB.xml");
+            two.setModelID("ID_8104", false);
+            two.sequence.insertSeq(0, "SeqA");
+            two.sequence.insertSeq(0, "SeqB");
+            foreach (SeqNo seq in two.sequence.seqNo)
+            {
+                seq.setBindingSource(new BindingSource());
+                seq.insertProfile(0, new ProfileChgCC(two.Pfx2500Info), new ChamberProfile(1, two.Pfx2500Info));
+                seq.insertProfile(1, new ProfileDisCC(two.Pfx2500Info), new ChamberProfile(2, two.Pfx2500Info));
+            }
+            LifeData run = new LifeData(0, two, new dao.DBEngineClass());
+            for (int cycle = 0; cycle < 4; cycle++)
+            {
+                ResultModelTests.RunProfile(run, cycle, 2.0);
+            }
+            run.Dispose();
+            err = Run(new CWorkerOpen(svc, run.BpclFilePath.Replace('\\', '/'), new TreeView()));
+            lines.Add("nextseq [" + err + "] " + svc.NextSeq() + " " + svc.CycleNo + " " + svc.CurrentSeqNo);
             return string.Join("\n", lines);
         }
 
@@ -126,6 +149,12 @@ namespace Tests
         public void BothProfilesFollowThePolarityWithRestsHidden()
         {
             Assert.Equal("polarity -2 -2", Line("polarity"));
+        }
+
+        [Fact]
+        public void NextSequenceGoesToTheStartOfTheNextSequence()
+        {
+            Assert.Equal("nextseq [] True 2 1", Line("nextseq"));
         }
 
         [Fact]

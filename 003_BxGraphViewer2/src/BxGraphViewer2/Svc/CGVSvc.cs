@@ -62,6 +62,7 @@ namespace BxGraphViewer2.Svc
         private int _UpdateTimerMax = 3;
         private EUpdateEvent _UpdateEvent;
         private IWorker _Worker;
+        private SynchronizationContext _UiContext;
 
         private long _MemoryUsed;
         private int _DrawProgressMin;
@@ -183,12 +184,15 @@ namespace BxGraphViewer2.Svc
         }
 
         /// <summary>
-        /// Assumes a project is open. Close sets _CurrentProject to null, and that case is not
-        /// handled here.
+        /// Disposes the open project, if any. Close sets _CurrentProject to null, and that case
+        /// does nothing here.
         /// </summary>
         public void Dispose()
         {
-            _CurrentProject.Dispose();
+            if( null != _CurrentProject )
+            {
+                _CurrentProject.Dispose();
+            }
         }
 
         public void Start()
@@ -236,12 +240,22 @@ namespace BxGraphViewer2.Svc
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread because this is a System.Timers.Timer. Each tick counts
+        /// Fires on a thread-pool thread because this is a System.Timers.Timer, and each tick is
+        /// passed to the UI context seen by KickUpdateGraphPane. Each tick counts
         /// down, and on the third tick the timer stops and the pending update is applied. Settings
         /// for a selection made within that window are replaced by later ones.
         /// </summary>
         protected void m_UpdateTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
+            if( null != _UiContext && null == SynchronizationContext.Current )
+            {
+                _UiContext.Post( delegate( object state ) { m_UpdateTimer_Elapsed( sender, e ); }, null );
+                return;
+            }
+            if( !_UpdateTimer.Enabled )
+            {
+                return;
+            }
             _UpdateTimerCnt++;
             if( _UpdateTimerCnt >= _UpdateTimerMax)
             {
@@ -264,6 +278,7 @@ namespace BxGraphViewer2.Svc
         /// </summary>
         public void KickUpdateGraphPane()
         {
+            _UiContext = SynchronizationContext.Current ?? _UiContext;
             _UpdateTimerCnt  = 0;
             // AutoReset keeps the timer firing every second until Elapsed stops it after
             // _UpdateTimerMax ticks.
@@ -981,9 +996,8 @@ namespace BxGraphViewer2.Svc
 
             bool r = false;
 
-            // The loop does not stop at the first match. It keeps moving to later entries of the
-            // same sequence with a higher repeat number, so it ends on the last such entry and may
-            // run a memory check, and show a dialog, for each one.
+            // The loop stops at the first later entry of the same sequence with a higher repeat
+            // number, so it runs one memory check and shows at most one dialog.
             for (i = _CycleNo; i < _CurrentProject.MapSeqNo.Count; i++)
             {
                 if ( beforeRep < _CurrentProject.MapRepeatNo[i] && beforeSeq == _CurrentProject.MapSeqNo[i] )
@@ -997,6 +1011,7 @@ namespace BxGraphViewer2.Svc
                     {
                         System.Windows.Forms.MessageBox.Show( ErrMsg.MEMORY_CAPACITY_MISSING);
                     }
+                    break;
                 }
             }
 
@@ -1010,8 +1025,7 @@ namespace BxGraphViewer2.Svc
             int beforeRep = CurrentRepeatNo;
             bool r = false;
 
-            // The backward scan also keeps going, so it settles on the earliest matching entry
-            // with a lower repeat number, at index 0 or beyond.
+            // The backward scan stops at the nearest matching entry with a lower repeat number.
             for (i = _CycleNo; 0 <= i; i--)
             {
                 if (_CurrentProject.MapSeqNo[i] == beforeSeq && _CurrentProject.MapRepeatNo[i] < beforeRep )
@@ -1025,6 +1039,7 @@ namespace BxGraphViewer2.Svc
                     {
                         System.Windows.Forms.MessageBox.Show( ErrMsg.MEMORY_CAPACITY_MISSING);
                     }
+                    break;
                 }
             }
             
@@ -1038,8 +1053,8 @@ namespace BxGraphViewer2.Svc
             bool r = false;
             for (i = _CycleNo; i < _CurrentProject.MapSeqNo.Count; i++)
             {
-                // Every later entry with a higher sequence number matches, so the cursor ends on
-                // the last entry of the project, not on the start of the next sequence. The memory
+                // The first later entry with a higher sequence number is the start of the next
+                // sequence, and the loop stops there. The memory
                 // estimate here does not apply BPCG3OpenFileSizeRate.
                 if ( beforeSeq < _CurrentProject.MapSeqNo[i])
                 {
@@ -1055,6 +1070,7 @@ namespace BxGraphViewer2.Svc
                     {
                         System.Windows.Forms.MessageBox.Show( ErrMsg.MEMORY_CAPACITY_MISSING);
                     }
+                    break;
                 }
             }
 
@@ -1071,7 +1087,7 @@ namespace BxGraphViewer2.Svc
             for (i = _CycleNo; 0 <= i; i--)
             {
                 // Only entries with profile and repeat both 0 count as the start of a sequence.
-                // The scan continues to the lowest such index before the current sequence.
+                // The scan stops at the nearest such index before the current sequence.
                 if (BeforeSeq > _CurrentProject.MapSeqNo[i] && 0 == _CurrentProject.MapProfNo[i] && 0 == _CurrentProject.MapRepeatNo[i])
                 {
                     if( this.ChkNowMemoryAndAddMemory( i, i + 1 ) )
@@ -1083,6 +1099,7 @@ namespace BxGraphViewer2.Svc
                     {
                         System.Windows.Forms.MessageBox.Show( ErrMsg.MEMORY_CAPACITY_MISSING);
                     }
+                    break;
                 }
             }
 
@@ -1091,9 +1108,9 @@ namespace BxGraphViewer2.Svc
 
         public bool CanNextSeq()
         {
-            // beforeSeq is read from the same index that CurrentSeqNo uses, so the comparison
-            // below compares a value with itself.
-            int beforeSeq = _CurrentProject.MapSeqNo[_CycleNo];
+            // beforeSeq is read from the last entry of the project, so the comparison below
+            // tells whether a later sequence exists.
+            int beforeSeq = _CurrentProject.MapSeqNo[_CurrentProject.MapSeqNo.Count - 1];
             if (CurrentSeqNo < beforeSeq)
             {
                 return true;
@@ -1116,9 +1133,9 @@ namespace BxGraphViewer2.Svc
             int BeforeSeq = CurrentSeqNo;
             int BeforeRep = CurrentRepeatNo;
 
-            // The scan runs from the current entry back to 0 and returns true on the first entry
+            // The scan runs from the current entry to the end and returns true on the first entry
             // with a higher repeat or sequence number.
-            for (i = _CycleNo; 0 <= i; i--)
+            for (i = _CycleNo; i < _CurrentProject.MapSeqNo.Count; i++)
             {
                 if (BeforeRep < _CurrentProject.MapRepeatNo[i] || 
                     BeforeSeq < _CurrentProject.MapSeqNo[i])
