@@ -210,13 +210,14 @@ namespace BxGraphViewer2.Svc.Iv {
         }
 
         /// <summary>
-        /// Returns cnt consecutive indices starting at index, for example index 10 and cnt 3 give
+        /// Returns up to cnt consecutive indices starting at index, stopping at the end of wave,
+        /// for example index 10 and cnt 3 give
         /// 10, 11, 12. A count of 0 or less gives an empty list.
         /// </summary>
         private List<int> GetPeriodIndexList(List<IWaveData> wave, int index, int cnt) {
             List<int> ret = new List<int>();
 
-            for (; 0 < cnt; cnt--) {
+            for (; 0 < cnt && index < wave.Count; cnt--) {
                 ret.Add(index);
                 index++;
             }
