@@ -182,7 +182,7 @@ namespace BxGraphViewer2.Svc.Printer
             _TableName = GetFirstTableName();
 
             // 印刷すべきテーブル名がなければ終了する
-            if ("" == _TableName)
+            if ("" == _TableName || null == _DataSet.Tables[_TableName])
             {
                 // When there is no first table, only the graph is printed. The page number is not
                 // advanced and HasMorePages is not set here.
@@ -562,7 +562,7 @@ namespace BxGraphViewer2.Svc.Printer
             /// <summary>
             /// Draws a bold title with a gray background, or with none if the title contains "*",
             /// followed by an underline. It draws only if at least three title heights remain above
-            /// endPos. Otherwise it advances by two heights without drawing, so the caller sees the
+            /// endPos. Otherwise it moves to endPos without drawing, so the caller sees the
             /// overflow.
             /// </summary>
             public Point PrintTitle(CReportPage page, Point startPos, Point endPos, String title)
@@ -593,7 +593,7 @@ namespace BxGraphViewer2.Svc.Printer
                 }
                 else
                 {
-                    startPos.Y += (int)(titleSize.Height * 2.0f);
+                    startPos.Y = endPos.Y;
                 }
 
                 return startPos;
@@ -602,7 +602,7 @@ namespace BxGraphViewer2.Svc.Printer
             /// <summary>
             /// Draws one item/value row, each in half of the column width minus a 10-unit gap. For
             /// example, a document width of 365 gives a half width of 177. The position returned is
-            /// one line lower, even when nothing is drawn because the row would not fit.
+            /// one line lower, or endPos when nothing is drawn because the row would not fit.
             /// </summary>
             public Point PrintData(CReportPage page, Point startPos, Point endPos, String item, String value)
             {
@@ -624,6 +624,7 @@ namespace BxGraphViewer2.Svc.Printer
 
                 if (endPos.Y <= startPos.Y + (int)oneLine.Height)
                 {
+                    startPos.Y = endPos.Y;
                     return startPos;
                 }
 
