@@ -252,7 +252,7 @@ namespace BxGraphViewer2.Svc.Settings
 
             // The loop runs until the reader reaches the closing GraphSettings tag. Each handled
             // child's ReadXml consumes its whole element, which moves the reader forward.
-            while (reader.Name != "GraphSettings")
+            while (reader.Name != "GraphSettings" && !reader.EOF)
             {
                 // Elements named GraphCommon or named directly after a tab type are read by the
                 // matching object.
@@ -269,6 +269,14 @@ namespace BxGraphViewer2.Svc.Settings
                     {
                         dictionary[graph_pane_tab_type].ReadXml(reader);
                     }
+                    else
+                    {
+                        reader.Skip();
+                    }
+                }
+                else
+                {
+                    reader.Skip();
                 }
             }
             reader.ReadEndElement();
