@@ -92,13 +92,20 @@ namespace Tests
             Call(form, "LoadEepRom", path);
             PfxModel pfx = Field<PfxModel>(form, "Pfx");
             pfx.GetVersion();
-            return string.Format("{0} {1} {2} {3}", file[0].Text == msgtxt.EEPROMSave && file[1].Text == msgtxt.EEPROMLoad, file.Count, words.Length, pfx.Model);
+            string loaded = pfx.Model;
+            // A file that is not a saved EEPROM stops the load, and the unit takes no more writes.
+            words[0] = "x";
+            File.WriteAllLines(path, words);
+            Assert.Throws<TargetInvocationException>(() => Call(form, "LoadEepRom", path));
+            pfx.SendEEPROM(0, 8104);
+            pfx.GetVersion();
+            return string.Format("{0} {1} {2} {3} {4}", file[0].Text == msgtxt.EEPROMSave && file[1].Text == msgtxt.EEPROMLoad, file.Count, words.Length, loaded, pfx.Model);
         }
 
         [Fact]
         public void EepromIsSavedAndLoadedBack()
         {
-            Assert.Equal("True 3 256 8305", RunWithUnit(nameof(EepromJob)));
+            Assert.Equal("True 3 256 8305 8305", RunWithUnit(nameof(EepromJob)));
         }
 
         public static string ChamberJob(string dir)

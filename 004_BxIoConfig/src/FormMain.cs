@@ -436,7 +436,15 @@ namespace BxIoConfig
             if (this.openFileDialog.ShowDialog() == DialogResult.OK)
             {
 
-                this.LoadEepRom(this.openFileDialog.FileName);
+                try
+                {
+                    this.LoadEepRom(this.openFileDialog.FileName);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Error");
+                    return;
+                }
                 MessageBox.Show("Complete.");
             }
         }
@@ -507,6 +515,8 @@ namespace BxIoConfig
             using (System.IO.StreamReader sr = new System.IO.StreamReader(fineName))
             {
                 Pfx.EepEnable();
+                try
+                {
                 // The file must hold at least 256 lines, each a decimal ushort, which are written
                 // to addresses 0-255 in order. SaveEepRom writes this same format, so a saved file
                 // can be loaded back. The writes are bracketed by EepEnable and EepDisable.
@@ -517,7 +527,11 @@ namespace BxIoConfig
                     Pfx.SendEEPROM((byte)i, data);
                 }
                 sr.Close();
-                Pfx.EepDisable();
+                }
+                finally
+                {
+                    Pfx.EepDisable();
+                }
             }
         }
 
@@ -621,6 +635,15 @@ namespace BxIoConfig
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             int ii;
+
+            if (e.Error != null)
+            {
+                logger.Error(e.Error.ToString());
+                txtWriteSts.Text = msgtxt.Itfailedinforwardingthefile;
+                MessageBox.Show(msgtxt.Itfailedinforwardingthefile);
+                cmdUpDate.Enabled = true;
+                return;
+            }
 
             // This waits about 3 s (300 × 10 ms) and keeps pumping messages before the controller
             // is searched for again.
@@ -872,6 +895,15 @@ namespace BxIoConfig
                     epChSel.SetError(cmbCh, msgtxt.FormatErr);
                     return;
                 }
+                if (Ch > m_Spy.Length)
+                {
+                    epChSel.SetError(cmbCh, msgtxt.FormatErr);
+                    return;
+                }
+            }
+            else
+            {
+                Ch = int.Parse(((string)cmbCh.SelectedItem).Substring(2));
             }
             epChSel.Clear();
 
