@@ -781,8 +781,8 @@ namespace BxTestCond
             seq.setBindingSource(bsProfile);
 
             int rowIndex = mu.getSelectedRowNo(gridProfile);
-            // The last profile cannot move down.
-            if (rowIndex >= gridProfile.RowCount - 1)
+            // The last profile cannot move down, and nothing moves when no profile is selected.
+            if (rowIndex < 0 || rowIndex >= gridProfile.RowCount - 1)
             {
                 return;
             }
@@ -1016,8 +1016,15 @@ namespace BxTestCond
 
 				Refresh_gridProfile();
 			}
-			catch
+			catch (Exception ex)
 			{
+				md = new FormDialog(msgtxt.DIALOG_WARN, ex.Message, 0);
+				md.ShowDialog();
+				Application.DoEvents();
+				this.bEdited = true;
+				this.Refresh();
+				Application.DoEvents();
+				return;
 			}
 
 			msg = msgtxt.InfoUpdateProfileComplete + "     ";
