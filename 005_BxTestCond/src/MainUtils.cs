@@ -182,7 +182,7 @@ namespace BxTestCond
             Condition tmpCond = new Condition();
             try
             {
-                using (XmlTextReader xReader = new XmlTextReader(new FileStream(sFile, FileMode.Open)))
+                using (XmlTextReader xReader = new XmlTextReader(new FileStream(sFile, FileMode.Open, FileAccess.Read)))
                 {
                     // DTDs are ignored and no resolver is set, so reading the file never fetches
                     // external entities.
@@ -225,7 +225,7 @@ namespace BxTestCond
 
                 // Xmlシリアライザ生成
                 XmlSerializer xmlSer = new XmlSerializer(typeof(Condition));
-                using (FileStream fs = new FileStream(sFile, FileMode.Open))
+                using (FileStream fs = new FileStream(sFile, FileMode.Open, FileAccess.Read))
                 {
                     // 条件ファイルから取り出した条件モデルをグローバ変数に設定する
                     Program.SetCondition((Condition)xmlSer.Deserialize(fs));
