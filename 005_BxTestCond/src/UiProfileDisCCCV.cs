@@ -248,12 +248,16 @@ namespace BxTestCond
 			bool ep2 = false;
 			ep1 = uiProfileEx1Min.IsGroupEnable();
 			ep2 = uiProfileEx2Min.IsGroupEnable();
-			// The checkbox is only ever turned off and disabled here. It is never re-enabled when
-			// a group becomes active.
+			// The checkbox is turned off and disabled while no group is active, and re-enabled
+			// when a group becomes active.
 			if (ep1 == false && ep2 == false)
 			{
 				checkCccvDischargeCellCvVolt.Checked = false;
 				checkCccvDischargeCellCvVolt.Enabled = false;
+			}
+			else
+			{
+				checkCccvDischargeCellCvVolt.Enabled = true;
 			}
 		}
 
