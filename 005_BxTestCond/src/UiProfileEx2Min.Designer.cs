@@ -276,6 +276,8 @@ namespace BxTestCond
             set
             {
                 this.bsProfileOp03Min = value;
+                this.dgProfileOp03Min.DataSource = value;
+                this.errorProvider1.DataSource = value;
             }
         }
 
