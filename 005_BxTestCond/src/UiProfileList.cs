@@ -536,6 +536,7 @@ namespace BxTestCond
                 comboCategory2.Items.Add(rs.Fields["Category2"].Value.ToString());
                 rs.MoveNext();
             }
+            rs.Close();
         }
 
         /// <summary>
@@ -559,6 +560,7 @@ namespace BxTestCond
                 comboOperator.Items.Add(rs.Fields["Operator"].Value.ToString());
                 rs.MoveNext();
             }
+            rs.Close();
         }
 
         private void SetComboProfType()
