@@ -273,6 +273,44 @@ namespace Tests
             Assert.Equal("Discharge B (PROFILE_DIS_CC)", RunAsProgram("OpenProfileJob"));
         }
 
+        // A pattern step moved up twice in the profile editor goes up two places.
+        public static string PatternStepJob(string dir)
+        {
+            FormMain form = Start(null);
+            OnDialog<FormNewProject>(f => Field<Button>(f, "buttonOK").PerformClick());
+            Call(form, "NewProject");
+            string order = "";
+            form.radioPattern.Checked = true;
+            OnDialog<FormProfileEditor>(e =>
+            {
+                while (e.Profile == null) Application.DoEvents();
+                UiProfilePattern ui = (UiProfilePattern)e.panelProfile.Controls[0];
+                DataGridView grid = Field<DataGridView>(ui, "gridPattern");
+                ProfilePattern prof = (ProfilePattern)e.Profile;
+                foreach (string v in new[] { "1", "2", "3" })
+                {
+                    prof.addStep(new Step(Program_Condition().Pfx2500Info, prof.Step.Count, v + "\t1", prof.GetPatternMode()));
+                }
+                Field<BindingSource>(ui, "bsPattern").ResetBindings(false);
+                Application.DoEvents();
+                grid.CurrentCell = grid.Rows[2].Cells[1];
+                Click(ui, "buttonPatternSortUpp_Click");
+                Click(ui, "buttonPatternSortUpp_Click");
+                order = string.Join(",", prof.Step.Select(s => s.kiValue.ToDouble()));
+                e.Close();
+            });
+            Click(form, "cmdNew_Click");
+            OnDialog<FormDialog>(d => d.AcceptButton.PerformClick());
+            form.Close();
+            return "=====\n" + order;
+        }
+
+        [Fact]
+        public void PatternStepMovedUpTwiceGoesUpTwoPlaces()
+        {
+            Assert.Equal("3,1,2", RunAsProgram("PatternStepJob"));
+        }
+
         // The dongle stand-in refuses: New closes the window, and a start with a condition file (as BxTestExec
         // starts it) closes it without opening the file.
         public static string LicenceJob(string dir)

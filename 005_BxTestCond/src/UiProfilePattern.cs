@@ -377,6 +377,7 @@ namespace BxTestCond
             // The selection follows the moved step, so repeated clicks keep moving the same step.
             gridPattern.Rows[iRow - 1].Cells[iColumn].Selected = true;
             bsPattern.ResetBindings(false);
+            gridPattern.CurrentCell = gridPattern.Rows[iRow - 1].Cells[iColumn];
         }
 
 
@@ -398,6 +399,7 @@ namespace BxTestCond
             profile.swap(iRow);
             gridPattern.Rows[iRow + 1].Cells[iColumn].Selected = true;
             bsPattern.ResetBindings(false);
+            gridPattern.CurrentCell = gridPattern.Rows[iRow + 1].Cells[iColumn];
         }
 
         #endregion
