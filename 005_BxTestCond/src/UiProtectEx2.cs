@@ -291,7 +291,7 @@ namespace BxTestCond
         {
             DataGridView gridView = (DataGridView)sender;
 
-            if (e.ColumnIndex == 1)
+            if (e.ColumnIndex == 1 && e.RowIndex >= 0)
             {
                 // The checkbox edit is committed first. Otherwise the cell still holds the value
                 // from before the click.
