@@ -266,8 +266,9 @@ namespace BxTestExec
 
             XmlSerializer serialize = new XmlSerializer(typeof(UserDefineInfo));
 
-            // FileMode.Create overwrites any earlier settings file. The settings folder must
-            // already exist, or the stream constructor throws.
+            // FileMode.Create overwrites any earlier settings file. The settings folder is
+            // created first when it does not exist yet.
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
             using (Stream fs = new FileStream(path, FileMode.Create))
             {
                 serialize.Serialize(fs, info);
