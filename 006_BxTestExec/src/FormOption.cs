@@ -36,6 +36,11 @@ namespace BxTestExec
     private float _MaxCelVolt = 1;
     private float _MinCelTemp;
     private float _MaxCelTemp = 1;
+    /// <summary>
+    /// Set by GraphMinMaxSetting when the range boxes could not be parsed or a minimum is not below
+    /// its maximum.
+    /// </summary>
+    private bool _rangeError;
     
     /// <summary>
     /// Index order is voltage, current, capacity, temperature, cell voltage, cell temperature. It
@@ -271,6 +276,7 @@ namespace BxTestExec
       {
         MessageBox.Show(msgtxt.ER_FORMAT, 
                         msgtxt.ER_MINMAXTiTLE);
+        _rangeError = true;
         return;
       }
 
@@ -281,6 +287,7 @@ namespace BxTestExec
       if(_MinTemp >= _MaxTemp) minMax = true;
       if(_MinCelVolt >= _MaxCelVolt) minMax = true;
       if(_MinCelTemp >= _MaxCelTemp) minMax = true;
+      _rangeError = minMax;
       
 
       if(minMax)
@@ -895,9 +902,10 @@ namespace BxTestExec
 
     private void buttonOK_Click(object sender, System.EventArgs e)
     {
-      // Parsing comes first so the fields hold the typed ranges. Saving and closing go ahead even
-      // if a message was shown.
+      // Parsing comes first so the fields hold the typed ranges. If a message was shown, the
+      // dialog stays open without saving.
       GraphMinMaxSetting();
+      if(_rangeError) return;
       GraphPropertiesSave();
       ChamberPropertiesSave();
       CreateTextPropertiesSave();
