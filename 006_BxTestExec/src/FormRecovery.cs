@@ -209,7 +209,7 @@ namespace BxTestExec
             this.gridRecoveryFrame.Columns[6].Width = (int)(dWidAvg * 1.1);
             this.gridRecoveryFrame.Columns[4].Width = iWidthTmp -2 - this.gridRecoveryFrame.Columns[0].Width
                 -this.gridRecoveryFrame.Columns[1].Width - this.gridRecoveryFrame.Columns[2].Width
-                -this.gridRecoveryFrame.Columns[4].Width - this.gridRecoveryFrame.Columns[5].Width
+                -this.gridRecoveryFrame.Columns[3].Width - this.gridRecoveryFrame.Columns[5].Width
                 -this.gridRecoveryFrame.Columns[6].Width;
         }
 
@@ -414,7 +414,7 @@ namespace BxTestExec
             }
             //試験開始ボタンをOFFにする
             this.RecoverybuttonOK.Enabled = false;
-            if (this.startSet[iRow].sChamber == null)
+            if (this.startSet[iCh].sChamber == null)
             {
                 return;
             }
@@ -424,7 +424,7 @@ namespace BxTestExec
                 // A chamber name without "Chamber", such as "None", cannot hold a priority, so the
                 // flag is cleared instead.
                 startSet[iCh].bHiPriority = false;
-                gridRecoveryFrame.Rows[iCh].Cells[6].Value = imageFlag.Images[0];
+                gridRecoveryFrame.Rows[iRow].Cells[6].Value = imageFlag.Images[0];
                 return;
             }
             //<!1.00β選択チャンネルの試験装置動作状態がTest中の場合
@@ -436,7 +436,7 @@ namespace BxTestExec
             }
 
 
-            selectedChamber = startSet[iRow].sChamber;
+            selectedChamber = startSet[iCh].sChamber;
             //<!1.00βこれから選択しようとしている優先フラグon のチャンバが動作中の場合は優先設定しない
             for (int i = 0; i < gridRecoveryFrame.RowCount; i++)
             {
@@ -449,7 +449,7 @@ namespace BxTestExec
                 }
             }
             //<!1.00β選択行の優先フラグを切り替え、onにした場合は同じチャンバの他のチャンネルのフラグをoffにする
-            startSet[iRow].bHiPriority = !startSet[iRow].bHiPriority;
+            startSet[iCh].bHiPriority = !startSet[iCh].bHiPriority;
             if (startSet[iCh].bHiPriority)
             {
                 gridRecoveryFrame.Rows[iRow].Cells[6].Value = imageFlag.Images[1];
@@ -475,7 +475,7 @@ namespace BxTestExec
             int iIndex;
             // This loop only writes channel numbers and never -1, so clearing the toggled
             // channel's chamber is done just below.
-            for (int i = 0; i < chmberPriorityCh.Length; i++)
+            for (int i = 0; i < startSet.Length; i++)
             {
                 iIndex = this.ChmberNameToInt(startSet[i].sChamber);
                 if ((iIndex != -1) && (startSet[i].bHiPriority))
@@ -888,6 +888,10 @@ namespace BxTestExec
             else if (name == "Chamber 6")
             {
                 iNum = 5;
+            }
+            else if (name == "Chamber 7")
+            {
+                iNum = 6;
             }
 
             return iNum;
