@@ -249,7 +249,7 @@ namespace BxTestExec
             // Later channels overwrite earlier ones, so for each chamber the highest flagged
             // channel index in the scanned range is recorded. Entries are not reset here; clearing
             // happens only for the toggled channel below.
-            for (int i = 0; i < this.chmberPriorityCh.Length; i++)
+            for (int i = 0; i < this.startSet.Length; i++)
             {
                 int chamberno = ChmberNameToInt(this.startSet[i].sChamber);
                 if (chamberno != -1)
@@ -704,9 +704,9 @@ namespace BxTestExec
                 {
                     if ((bool)this.gridStartFrame.Rows[i].Cells[0].Value)
                     {
-                        if (this._ChListStartGrid[i].MonData2 == null) return false;
-                        if (this._ChListStartGrid[i].MonData2.MonData2Block == null) return false;
-                        if (((AbstractMondata)this._ChListStartGrid[i].MonData2.MonData2Block).MonStataus2 == null) return false;
+                        if (this._ChListStartGrid[i].MonData2 == null) continue;
+                        if (this._ChListStartGrid[i].MonData2.MonData2Block == null) continue;
+                        if (((AbstractMondata)this._ChListStartGrid[i].MonData2.MonData2Block).MonStataus2 == null) continue;
 
                         if (!(((AbstractMondata)this._ChListStartGrid[i].MonData2.MonData2Block).MonStataus2.IsIdelOrStanbyOrEnd))
                         {
