@@ -39,12 +39,12 @@ namespace Tests
 
         // The system configuration's chamber connection, as the test executive runs it when the
         // dialog loads; gives which chambers the start form may offer.
-        static bool[] ConnectChambers(ControlCenter cc)
+        static bool[] ConnectChambers(ControlCenter cc, FormSystemConfig form = null)
         {
             Type program = typeof(FormSystemConfig).Assembly.GetType("BxTestExec.Program");
             program.GetField("ControlCenter").SetValue(null, cc);
             program.GetField("CanUseChamber").SetValue(null, new bool[7]);
-            typeof(FormSystemConfig).GetMethod("ChamberConnect", Any).Invoke(new FormSystemConfig(), null);
+            typeof(FormSystemConfig).GetMethod("ChamberConnect", Any).Invoke(form ?? new FormSystemConfig(), null);
             return (bool[])program.GetField("CanUseChamber").GetValue(null);
         }
 
@@ -147,6 +147,34 @@ namespace Tests
             string error = msgtxt.MEG_CHAMBERCONNECTERROR + " --- / ---";
             Assert.Equal("False False\n" + error + "\n" + error,
                          Run(typeof(ChamberTests), nameof(NotAnsweringJob), ChamberSettings(57743, 57744)));
+        }
+
+        // The chamber tab keeps the humidity and on/off set for the end of a test per chamber:
+        // choosing chamber 2 after chamber 1 shows (and keeps) chamber 2's own values.
+        public static string LastValuesJob(string dir)
+        {
+            object settings = typeof(FormSystemConfig).Assembly.GetType("BxTestExec.Properties.Settings").GetProperty("Default").GetValue(null);
+            Func<string, System.Collections.Specialized.StringCollection> last = name =>
+                (System.Collections.Specialized.StringCollection)settings.GetType().GetProperty(name).GetValue(settings);
+            last("ChamberLastHumidity")[0] = "50";
+            last("ChamberLastHumidity")[1] = "60";
+            last("ChamberLastEnable")[0] = "True";
+            last("ChamberLastEnable")[1] = "False";
+            var form = new FormSystemConfig();
+            ConnectChambers(PfxControlTests.Connect(), form);
+            ComboBox chamber = Field<ComboBox>(form, "comboChamberAdr");
+            chamber.SelectedIndex = 0;
+            chamber.SelectedIndex = 1;
+            return string.Format("{0} {1} {2} {3}", Field<TextBox>(form, "textLastChamberHumidity").Text, Field<CheckBox>(form, "chkEnableLasetSet").Checked,
+                last("ChamberLastHumidity")[1], last("ChamberLastEnable")[1]);
+        }
+
+        [Fact]
+        public void EachChamberKeepsItsLastHumidityAndOnOff()
+        {
+            AssertInNamespace();
+            Assert.Equal("60 False 60 False", WithStandIns(() => Run(typeof(ChamberTests), nameof(LastValuesJob), ChamberSettings(57749, 57750)),
+                StartStandIn("ChamberStandIn.exe", "--port 57749", "listening"), StartStandIn("ChamberStandIn.exe", "--port 57750", "listening")));
         }
 
         // The CAN configuration as a user fills it: the tool's port, the channel that uses CAN,

@@ -616,6 +616,14 @@ namespace BxTestExec
                             gridChannelConnect.Rows[ch].Cells[5].Value = null;
                             gridChannelConnect.Rows[ch].Cells[6].Value = null;
 
+                            // No model is kept for this channel, so no address is either:
+                            // the caller pairs the found addresses with m_PfxModel by order.
+                            if (IPadr != null)
+                            {
+                                pfxModel.Dispose();
+                                IPadr[ch] = null;
+                            }
+                            this.pbSerch.Value = e.ProgressPercentage;
                             return;
                         }
 
@@ -699,6 +707,12 @@ namespace BxTestExec
                     }
                     catch (System.Exception xe)
                     {
+                        if (IPadr != null && pfxModel != null)
+                        {
+                            pfxModel.Dispose();
+                            pfxModel = null;
+                            adr = null;
+                        }
                         gridChannelConnect.Rows[ch].Cells[0].Value = imageConnect.Images[0];
                         gridProtection.Rows[ch].Cells[0].Value = imageConnect.Images[0];
 
@@ -962,9 +976,10 @@ namespace BxTestExec
                 return;
             }
 
+            chamberLastTemp.SetChamberLastTemp(textLastChamberTemp.Text, textLastChamberHumidity.Text, this.chkEnableLasetSet.Checked);
             textLastChamberTemp.Text = chamberLastTemp.SetGetChamberLastTemp(GroupIndex, textLastChamberTemp.Text);
-            textLastChamberHumidity.Text = chamberLastTemp.SetGetChamberLastHumidity(GroupIndex, textLastChamberHumidity.Text);
-            this.chkEnableLasetSet.Checked = chamberLastTemp.SetGetChamberLastEnable(GroupIndex, this.chkEnableLasetSet.Checked);
+            textLastChamberHumidity.Text = Settings.Default.ChamberLastHumidity[GroupIndex];
+            this.chkEnableLasetSet.Checked = Boolean.Parse(Settings.Default.ChamberLastEnable[GroupIndex]);
             // The checkbox state just loaded drives both validators. Calling the Click handler
             // with nulls then enables or disables the text boxes without a user click.
             this.UpDateLastTemperCheck(this.chkEnableLasetSet.Checked);
@@ -1266,14 +1281,22 @@ namespace BxTestExec
             }
             else
             {
-                // Without a control center, the row index is used directly as an m_PfxModel index
-                // and is checked against Count first.
-                if (m_PfxModel.Count <= index)
+                // Without a control center, the rows above that show a version give the
+                // m_PfxModel index, which is checked against Count first.
+                int j = 0;
+                for (int r = 0; r < index; r++)
+                {
+                    if (string.IsNullOrEmpty((string)gridChannelConnect.Rows[r].Cells[2].Value) == false)
+                    {
+                        j++;
+                    }
+                }
+                if (m_PfxModel.Count <= j)
                 {
                     return;
                 }
 
-                pfxmdl = m_PfxModel[index];
+                pfxmdl = m_PfxModel[j];
             }
 
             if (string.IsNullOrEmpty((string)gridChannelConnect.Rows[index].Cells[2].Value) == false && (pfxmdl != null))
