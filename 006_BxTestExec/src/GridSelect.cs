@@ -25,8 +25,7 @@ namespace BxTestExec
 
         public Font FontSelected
         {
-            // Stays null until the first SetListAndSave, because the constructor only sets the
-            // radio buttons and never applies or records a font.
+            // Set by the constructor from the stored size, and again by each SetListAndSave.
             get { return _fontSelected; }
         }
         // ====================================================================
@@ -86,6 +85,9 @@ namespace BxTestExec
             if (Properties.Settings.Default.FontSize == 0) rdoS.Checked = true;
             else if (Properties.Settings.Default.FontSize == 1) rdoM.Checked = true;
             else rdoL.Checked = true;
+            Font f = rdoS.Checked ? fontS : (rdoM.Checked ? fontM : fontL);
+            _fontSelected = f;
+            for (int i = 0; i < tmpValPair.Length; i++) tmpValPair[i].SetFont(f);
         }
 
         // ====================================================================
