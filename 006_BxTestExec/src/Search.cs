@@ -16,7 +16,7 @@ namespace BxTestExec
         private static void SendReq(int ch, System.Net.IPAddress myseg)
         {
             IPEndPoint targetAddress;
-            UdpClient udp;
+            UdpClient udp = null;
             byte[] requestData;
 
             try
@@ -36,12 +36,19 @@ namespace BxTestExec
             {
                 /* Do nothing */
             }
+            finally
+            {
+                if (udp != null)
+                {
+                    udp.Close();
+                }
+            }
         }
 
         public static void CloseReq(int ch)
         {
             IPEndPoint targetAddress;
-            UdpClient udp;
+            UdpClient udp = null;
             byte[] requestData;
 
             try
@@ -56,6 +63,13 @@ namespace BxTestExec
             catch
             {
                 /* Do nothing */
+            }
+            finally
+            {
+                if (udp != null)
+                {
+                    udp.Close();
+                }
             }
         }
 
