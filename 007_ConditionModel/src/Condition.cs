@@ -148,7 +148,7 @@ namespace ConditionModel
             }
             set
             {
-                _filename = value;
+                _fullpath = Path.Combine(value, _filename ?? string.Empty);
             }
         }
 
