@@ -46,6 +46,8 @@ namespace ConditionModel
             {
                 Values[i] = val[i].Clone();
             }
+
+            SelectPol1 = Values[_CurrentPolarity].Enabled;
         }
 
         public bool SelectPol1
