@@ -76,8 +76,8 @@ namespace ConditionModel
             }
         }
         /// <summary>
-        /// This copy constructor does not set m_CutMax or the caption, so m_CutMax stays 0 and
-        /// GetParameter writes no voltages for a clone.
+        /// This copy constructor does not set m_CutMax or the caption; Clone copies m_CutMax after
+        /// it.
         /// </summary>
         public OP03CutoffPattern(MelmeVo.IKiValue[] val)
             : this()
@@ -105,11 +105,12 @@ namespace ConditionModel
             Values[iMinVolt] = pfx2500.GetCellCutVoltClone();
             Values[iUnbEnable] = new MelmeVo.DefaultValue(24006, "UnbEnabled", true, 0);
             Values[iUnbalanceMargin] = pfx2500.GetUnbalanceMarginClone();
-            // m_CutMax is not set here, so objects read from XML keep 0.
+            // m_CutMax is taken from which limits were loaded as cancelled.
             for (int cnt = 0; cnt < iMaxItemNum; cnt++)
             {
                 Values[cnt].ReadXml(reader);
             }
+            m_CutMax = ("---".Equals(MaxVolt) ? 0 : 1) + ("---".Equals(MinVolt) ? 0 : 2);
             reader.ReadEndElement();
             SetCaption("OPCut" + key);
         }
@@ -131,6 +132,8 @@ namespace ConditionModel
             // construction.
             Enable = bool.Parse(dbRs.Fields["CellEnable" + term].Value.ToString());
             UnbEnable = bool.Parse(dbRs.Fields["CellUnbEnable" + term].Value.ToString());
+            // m_CutMax is taken from which limits were stored as cancelled.
+            m_CutMax = ("---".Equals(MaxVolt) ? 0 : 1) + ("---".Equals(MinVolt) ? 0 : 2);
             SetCaption("OPCut" + key + "_" + term);
         }
 
@@ -335,7 +338,8 @@ namespace ConditionModel
 
         public override IConditionModel Clone()
 		{
-			IConditionModel cln = new OP03CutoffPattern(Values);
+			OP03CutoffPattern cln = new OP03CutoffPattern(Values);
+			cln.m_CutMax = m_CutMax;
 			return cln;
 		}
 		public override IConditionModel GetChild(int id)
@@ -415,9 +419,9 @@ namespace ConditionModel
 		}
 		public override void Dispose()
 		{
-			for (int i = 0; i < Values.Length; i++)
+			for (int i = 0; Values != null && i < Values.Length; i++)
 			{
-				Values[i].Dispose();
+				if (Values[i] != null) Values[i].Dispose();
 			}
 			System.GC.SuppressFinalize(this);
 		}
@@ -488,6 +492,13 @@ namespace ConditionModel
         {
         }
         #endregion
+
+        public override IConditionModel Clone()
+        {
+            OP03CutoffDis cln = new OP03CutoffDis(Values);
+            cln.m_CutMax = m_CutMax;
+            return cln;
+        }
 
         #region override method[IDataErrorInfo ÃÅºÝ]
         public override string Error
