@@ -163,6 +163,7 @@ namespace ConditionModel
             this.pfx2500 = pfx2500;
 
             this.Preprocessing_Chara_CV();
+            this._TotalTime = this.pfx2500.GetTimeClone();
 
             // Values and patterns are cloned, so the copy does not share them with the source.
             this.Values = this.CloneValue(values);
@@ -803,8 +804,8 @@ namespace ConditionModel
                                             , this._Step
                                             , this.pfx2500
                                             , this._LinkSeq, this._LinkSeqOut, this._JumpSeq, this.profileName);
-            // The margin object is shared, not cloned, so edits to it affect both profiles.
-            value.b = this.b;
+            // The margin object is cloned, so edits to it affect only one profile.
+            value.b = this.CloneValue(new IKiValue[] { this.b })[0];
             value.Caption = name;
 
             return value;
