@@ -114,6 +114,7 @@ namespace ConditionModel {
             this.pfx2500 = pfx2500;
 
             Preprocessing_Chara_CV();
+            _TotalTime = pfx2500.GetTimeClone();
             Values = CloneValue(values);
             oPCutoffPattern = CloneOPCutoffPattern(oPCutoff);
             SetCaption("CVCharateristic");
@@ -390,6 +391,7 @@ namespace ConditionModel {
             //クローン完成後バリューの変更のため新設
             string strCaption = this.Caption;
             conditionmodel.Caption = strCaption;
+            conditionmodel.b.Text = this.b.Text;
             return conditionmodel;
         }
 
