@@ -119,10 +119,10 @@ namespace ConditionModel {
             // 자식 노드 시작
             reader.ReadStartElement("Child");
             oPCutoffChg = NewOPCutoffChg(reader, pfx2500);
-            // The first cutoff receives the margin read above, so the shared margin survives an
+            // The shared margin is taken from the first cutoff read above, so it survives an
             // XML load.
             if (oPCutoffChg[0] != null) {
-                oPCutoffChg[0].KiUnblanceMargin.Copy(b);
+                b.Text = oPCutoffChg[0].KiUnblanceMargin.Text;
             }
             m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_CHG_CC_CV);
             m_ProfileSL01.ReadXml(reader);
@@ -142,6 +142,7 @@ namespace ConditionModel {
             Preprocessing_ProfileName_New("CC-CV Charge");
 
             SetValuesChgCcCv();
+            oPCutoffChg = NewOPCutoffChg(pfx2500);
 
             try {
                 _ProfileID = dbRs.Fields[sProfileID].Value.ToString();
@@ -433,7 +434,8 @@ namespace ConditionModel {
             string tmpCaption = Caption;
 
             ProfileChgCCCV tmp = new ProfileChgCCCV(Values, oPCutoffChg, pfx2500, _LinkSeq, _LinkSeqOut, _JumpSeq, profileName);
-            tmp.b = this.b;
+            tmp.b.Caption = this.b.Caption;
+            tmp.b.Text = this.b.Text;
 
             tmp.Caption = tmpCaption;
 
