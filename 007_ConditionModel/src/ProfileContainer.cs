@@ -44,14 +44,14 @@ namespace ConditionModel {
         }
 
         /// <summary>
-        /// GetBuffer returns the stream's whole internal buffer, so the array can be longer than
-        /// the serialized data and end in unused zero bytes.
+        /// ToArray returns only the bytes written to the stream, so the array holds exactly the
+        /// serialized data.
         /// </summary>
         public byte[] GetBytes() {
             MemoryStream ms = GetStream();
-            byte[] buf = ms.GetBuffer();
+            byte[] buf = ms.ToArray();
             ms.Close();
-            // _Length records the buffer length, not the count of bytes written.
+            // _Length records the count of bytes written.
             _Length = buf.Length;
             return buf;
         }
