@@ -198,9 +198,8 @@ namespace ConditionModel
             this.oPCutoffDis = NewOPCutoffDis(reader, pfx2500);
             if (oPCutoffDis[0] != null)
             {
-                // Loads the shared unbalance margin into the first cutoff so it matches b. b here
-                // is the untouched template from SetValuesDisCc.
-                this.oPCutoffDis[0].KiUnblanceMargin.Copy(b);
+                // Takes the unbalance margin loaded into the first cutoff into b so both match.
+                this.b.Text = this.oPCutoffDis[0].KiUnblanceMargin.Text;
             }
             this.m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_DIS_CC);
             this.m_ProfileSL01.ReadXml(reader);
@@ -718,10 +717,11 @@ namespace ConditionModel
            
 
 
-            // The copy constructor clones Values and cutoffs, but b is then shared by reference
-            // with the original.
+            // The copy constructor clones Values and cutoffs, and b's caption and text are then
+            // copied from the original.
             ProfileDisCC clone = new ProfileDisCC(this.Values, this.oPCutoffDis, this.pfx2500, this._LinkSeq, this._LinkSeqOut, this._JumpSeq, this.profileName,_NominalVoltage);
-            clone.b = this.b;
+            clone.b.Caption = this.b.Caption;
+            clone.b.Text = this.b.Text;
             clone.Caption = sObjLabel;
 
             return clone;
@@ -823,8 +823,11 @@ namespace ConditionModel
             this.Values[6].BinaryDeSerialize(param);
             this.Values[0].BinaryDeSerialize(param);
             this.Values[3].BinaryDeSerialize(param);
+            IKiValue disCutVolt = pfx2500.GetDisCVVoltClone();
+            disCutVolt.Enabled = false;
+            disCutVolt.BinaryDeSerialize(param);
             this.Values[4].BinaryDeSerialize(param);
-            this.Values[7].BinarySerialize(param);
+            this.Values[7].BinaryDeSerialize(param);
         }
 
 
@@ -904,7 +907,7 @@ namespace ConditionModel
             li.Add(new DefaultValue(0, oPCutoffDis[0].KiUnblanceMargin.Caption, msgtxt.None, 25));
             for (int i = 0; i < opNum * 4; i++)
             {
-                if (this.oPCutoffDis[i].UnbEnable == true)
+                if (this.oPCutoffDis[i] != null && this.oPCutoffDis[i].UnbEnable == true)
                 {
                     li.RemoveAt(li.Count - 1);
                     li.Add(this.oPCutoffDis[0].KiUnblanceMargin);//OP間バランス上限 
