@@ -99,5 +99,24 @@ namespace Tests
             Assert.Equal(cc.ChgCurrent, decoded.ChgCurrent);
             Assert.Null(cc.GetParameter(2));
         }
+
+        // A profile's copy (the editor keeps one to see whether anything changed) has its own
+        // unbalance margin: it starts with the original's, and setting it leaves the original as it
+        // was.
+        [Fact]
+        public void CopiedProfileKeepsItsOwnUnbalanceMargin()
+        {
+            Pfx2500 pfx = MakeCondition().Pfx2500Info;
+            ProfileChgCCCV cccv = new ProfileChgCCCV(pfx);
+            ProfileDisCPCV cpcv = new ProfileDisCPCV(pfx);
+            cccv.UnbMargin = "2.000";
+            cpcv.UnbMargin = "2.000";
+            ProfileChgCCCV cccvCopy = (ProfileChgCCCV)cccv.Clone();
+            ProfileDisCPCV cpcvCopy = (ProfileDisCPCV)cpcv.Clone();
+            Assert.Equal(new[] { "2.000", "2.000" }, new[] { cccvCopy.UnbMargin, cpcvCopy.UnbMargin });
+            cccvCopy.UnbMargin = "3.000";
+            cpcvCopy.UnbMargin = "3.000";
+            Assert.Equal(new[] { "2.000", "2.000" }, new[] { cccv.UnbMargin, cpcv.UnbMargin });
+        }
     }
 }

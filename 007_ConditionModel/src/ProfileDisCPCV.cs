@@ -215,10 +215,15 @@ namespace ConditionModel
             }
             catch
             {
-
+                OPCutoffDis[] def = this.NewOPCutoffDis(pfx2500);
+                for (int i = 0; i < this.oPCutoffDis.Length; i++)
+                {
+                    if (this.oPCutoffDis[i] == null)
+                        this.oPCutoffDis[i] = def[i];
+                }
             }
 
-            this.SetCaption("DisCP");
+            this.SetCaption("DisCPCV");
             Constractor(dval);
         }
         #endregion MDBから読む
@@ -735,8 +740,8 @@ namespace ConditionModel
         #region ICloneable メンバ
 
         /// <summary>
-        /// The copy constructor clones the values and the cutoff rows. The b reference and the
-        /// caption are then assigned directly, not cloned.
+        /// The copy constructor clones the values and the cutoff rows. The b value is then copied
+        /// into the copy's own object, and the caption is assigned directly.
         /// </summary>
         public override IConditionModel Clone()
         {
@@ -745,7 +750,7 @@ namespace ConditionModel
             p = new ProfileDisCPCV(this.Values, this.oPCutoffDis, 
                 this.pfx2500, this._LinkSeq, this._LinkSeqOut,
                 this._JumpSeq, this.profileName, this._NominalVoltage);
-            p.b = this.b;
+            this.b.Copy(p.b);
             p.Caption = Caption;
             return p;
         }
@@ -854,16 +859,22 @@ namespace ConditionModel
         public override void SetParameter(byte[] param)
         {
             // Reading starts at the same offset that GetParameter uses, and the fields are read in
-            // the same relative order.
+            // the same order; the cutoff and capacity voltages are read into copies.
             Values[3].SetSerializeCounter(4);
+            pfx2500.GetCutVoltClone().BinaryDeSerialize(param);
             Values[3].BinaryDeSerialize(param);
             Values[9].BinaryDeSerialize(param);
             Values[0].BinaryDeSerialize(param);
             Values[1].BinaryDeSerialize(param);
+            pfx2500.GetCapaVoltClone().BinaryDeSerialize(param);
             Values[2].BinaryDeSerialize(param);
             Values[5].BinaryDeSerialize(param);
-            Values[10].BinarySerialize(param);
-            Values[13].BinarySerialize(param);
+            Values[10].BinaryDeSerialize(param);
+            Values[6].BinaryDeSerialize(param);
+            Values[4].BinaryDeSerialize(param);
+            Values[7].BinaryDeSerialize(param);
+            Values[8].BinaryDeSerialize(param);
+            Values[13].BinaryDeSerialize(param);
         }
 
         public override MelmeVo.IKiValue[] GetSettingList()
