@@ -312,7 +312,10 @@ namespace ConditionModel
 		{
         	for (int i = 0; i < m_OP03Cutoff.Length; i++)
             {
-                m_OP03Cutoff[i].Dispose();
+                if (m_OP03Cutoff[i] != null)
+                {
+                    m_OP03Cutoff[i].Dispose();
+                }
             }
 			GC.SuppressFinalize(this);
 		}
