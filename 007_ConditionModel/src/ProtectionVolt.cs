@@ -122,6 +122,7 @@ namespace ConditionModel
 		/// <summary>
 		/// 過放電を入れる
 		/// </summary>
+		[XmlIgnore()]
 		public IKiValue kiProtectUVPValue
 		{
 			get { return Values[sProtectUVPValue]; }
