@@ -118,5 +118,38 @@ namespace Tests
             cpcvCopy.UnbMargin = "3.000";
             Assert.Equal(new[] { "2.000", "2.000" }, new[] { cccv.UnbMargin, cpcv.UnbMargin });
         }
+
+        // A sequence copied and pasted (Ctrl+C, Ctrl+V in BxTestCond) takes one more profile, and so
+        // does a new sequence inserted below it; the condition saves and loads back with both.
+        [Fact]
+        public void PastedAndInsertedSequencesTakeMoreProfiles()
+        {
+            Condition cond = MakeCondition();
+            Pfx2500 pfx = cond.Pfx2500Info;
+            SeqNo pasted = (SeqNo)cond.sequence.seqNo[0].Clone();
+            cond.sequence.insertSeq(2, pasted);
+            pasted.setBindingSourceAndData(new BindingSource());
+            pasted.insertProfile(1, new ProfileChgCC(pfx), new ChamberProfile(1, pfx));
+            cond.sequence.insertSeq(2, "SeqD");
+            cond.sequence.seqNo[3].setBindingSourceAndData(new BindingSource());
+            cond.sequence.seqNo[3].insertProfile(0, new ProfileChgCC(pfx), new ChamberProfile(1, pfx));
+            string path = Path.GetTempFileName();
+            Condition loaded;
+            try
+            {
+                cond.Save(path);
+                using (FileStream fs = new FileStream(path, FileMode.Open))
+                {
+                    loaded = (Condition)new XmlSerializer(typeof(Condition)).Deserialize(fs);
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+
+            Assert.Equal(2, loaded.sequence.seqNo[2].ProfileContainer.Count);
+            Assert.Single(loaded.sequence.seqNo[3].ProfileContainer);
+        }
     }
 }

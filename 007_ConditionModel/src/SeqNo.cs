@@ -127,6 +127,7 @@ namespace ConditionModel
             }
 
             _ProfileContainer = profile;
+            ProfileCnt = profile.Count;
             // Replaced rather than cloned and then set from Ch, so the chain text always matches
             // _SeqChain.
             Values[_KiSeqChain] = new DefaultValue(27012, "SeqChain", "NEXT", 20);
@@ -331,6 +332,7 @@ namespace ConditionModel
         public void clearSeq()
         {
             _ProfileContainer.Clear();
+            ProfileCnt = 0;
 
             if (bindingSource != null)
             {

@@ -255,7 +255,7 @@ namespace ConditionModel
             {
                 SeqNo seqNo = (SeqNo)this.seqNo[nrow].Clone();
                 seqNo.Name = seqName;
-                seqNo.ProfileContainer.Clear();
+                seqNo.clearSeq();
                 this.seqNo.Insert(nrow + 1, seqNo);
                 if (bindingSource != null)
                 {
