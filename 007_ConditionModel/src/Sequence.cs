@@ -94,6 +94,7 @@ namespace ConditionModel
             : this()
         {
             this.seqNo = seqNo;
+            cnt = this.seqNo.Count + 1;
             CurrentSeqNo = 0;
             pfx2500 = _pfx2500;
             _modify = false;
@@ -439,6 +440,10 @@ namespace ConditionModel
                 logger.Info("Jump:SEQ:" + jump.Start.Seq + ",PRO:" + jump.Start.Pro);
                 // The target sequence's counters and work are reset before the profile is fetched,
                 // so a jump always restarts that sequence's counting.
+                if (jump.Start.Seq >= seqNo.Count)
+                {
+                    return GetAtProfileContainer(jump.Start.Seq, jump.Start.Pro);
+                }
                 ResetSeqWork(jump.Start.Seq);
                 ProfileContainer p = GetAtProfileContainer(jump.Start.Seq, jump.Start.Pro);
                 // Set after the fetch, so the next normal step continues from profile 1 of the
