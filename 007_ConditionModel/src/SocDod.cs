@@ -98,6 +98,8 @@ namespace ConditionModel
         public override IConditionModel Clone()
         {
             SocDod ret = new SocDod(Values);
+            ret._bSoc = _bSoc;
+            ret._bDod = _bDod;
             return ret;
         }
 
