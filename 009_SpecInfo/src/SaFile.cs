@@ -148,19 +148,19 @@ namespace SpecInfo
   {
    try
    {
-    if (!_FileName.Equals(other.FileName))
+    if (!string.Equals(_FileName, other.FileName))
     {
      return false;
     }
-    if (!_Version.Equals(other.Version))
+    if (!string.Equals(_Version, other.Version))
     {
      return false;
     }
-    if (!_Date.Equals(other.Date))
+    if (!string.Equals(_Date, other.Date))
     {
      return false;
     }
-    if (!_Comment.Equals(other.Comment))
+    if (!string.Equals(_Comment, other.Comment))
     {
      return false;
     }
@@ -179,7 +179,7 @@ namespace SpecInfo
    }
    catch
    {
-    return true;
+    return false;
    }
    return true;
   }
