@@ -331,11 +331,10 @@ namespace SpecInfo
     // positioned on the next sibling.
     reader.ReadEndElement();
     amodel = GetAddModelID(name);
-    // The first model file that cannot be loaded stops the loop, and the remaining references are
-    // not read.
+    // A model file that cannot be loaded is skipped, and the remaining references are still read.
     if (amodel == null)
     {
-     break;
+     continue;
     }
     // リストに追加
     _AddModelID.Add(amodel);
