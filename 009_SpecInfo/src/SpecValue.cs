@@ -129,7 +129,7 @@ namespace SpecInfo
     {
      return false;
     }
-    if (!sCaption.Equals(other.sCaption))
+    if (!string.Equals(sCaption, other.sCaption))
     {
      return false;
     }
@@ -137,7 +137,7 @@ namespace SpecInfo
     {
      return false;
     }
-    if (!sFormat.Equals(other.sFormat))
+    if (!string.Equals(sFormat, other.sFormat))
     {
      return false;
     }
@@ -153,7 +153,7 @@ namespace SpecInfo
     {
      return false;
     }
-    if (!sSuffix.Equals(other.sSuffix))
+    if (!string.Equals(sSuffix, other.sSuffix))
     {
      return false;
     }
@@ -172,7 +172,7 @@ namespace SpecInfo
    }
    catch
    {
-    return true;
+    return false;
    }
    return true;
   }
