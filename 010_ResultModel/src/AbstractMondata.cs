@@ -356,11 +356,10 @@ namespace ResultModel {
         }
 
         /// <summary>
-        /// Returns the _SOC field, which holds the index of the SOC slot rather than the reading
-        /// itself; SocImage reads the slot.
+        /// Reads the SOC slot whose index the _SOC field holds, as SocImage does.
         /// </summary>
         public float fSoc {
-            get { return _SOC; }
+            get { return this.Values[_SOC].ToFloat(); }
         }
 
         public float fSocBMS {
