@@ -107,6 +107,27 @@ namespace Tests
             return View(bpcl, dbE);
         }
 
+        // Job: the Open section of a recorded profile's result table (GetResultList), as the
+        // viewer reads it back.
+        public static string ResultTableJob(string dir)
+        {
+            var dbE = new dao.DBEngineClass();
+            LifeData life = new LifeData(0, MakeCondition(dir), dbE);
+            RunProfile(life, 0, 1.5);
+            life.Dispose();
+            LifeData view = new LifeData(life.BpclFilePath, dbE);
+            var rows = new List<string>();
+            bool open = false;
+            foreach (IKiValue v in view.resultData[0].GetResultList())
+            {
+                if (v.Caption == "FINISHRESULT") break;
+                if (open) rows.Add(v.Caption);
+                if (v.Caption == "OPENRESULT") open = true;
+            }
+            view.Dispose();
+            return string.Join(",", rows);
+        }
+
         [Fact]
         public void RecordedRunReadsBackInTheViewer()
         {
@@ -117,6 +138,12 @@ namespace Tests
         public void RecoveredRunContinuesTheSameResultFile()
         {
             Assert.Equal(TwoProfiles, Run(typeof(ResultModelTests), nameof(RecoverJob)));
+        }
+
+        [Fact]
+        public void ResultTableShowsTheOpenVoltageTemperatureAndCurrent()
+        {
+            Assert.Equal("OpenVoltage,OpenTemperature,OpenCurrent", Run(typeof(ResultModelTests), nameof(ResultTableJob)));
         }
     }
 }

@@ -494,7 +494,7 @@ namespace ResultModel
 				}
 				else if((i == _OpenVoltage)||
 						(i == _OpenTemperature)||
-						(i == _StartingVoltage))
+						(i == _OpenCurrent))
 				{
 					Open.Add(Values[i]);
 				}
