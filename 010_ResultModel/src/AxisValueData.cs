@@ -36,12 +36,12 @@ namespace ResultModel
         /// </summary>
         public List<float> BaseCompData
         {
-            // Every read appends five 3f values, one per column, before returning. The list grows
-            // by five per access, so it holds ten entries after two reads.
+            // A read tops the list up to five 3f values, one per column, before returning. Later
+            // reads add nothing once five entries are present.
             get
             {
                 //縦幅の設定を行う(これを設定すれば5つの列分、縦幅を設定することができるで)
-                for (int i = 0; i < 5; i++)
+                for (int i = baseCompData.Count; i < 5; i++)
                 {
 					baseCompData.Add(3f);
                 }
