@@ -13,12 +13,13 @@ namespace ResultModel {
 		List<BpcMonitorDrv> _disGraph;
 		BpcgFile bpcgFile;
 
-		public B2kProfileData(String outputFile) {
+		public B2kProfileData(String outputFile, String baseFile) {
 			this.OutputFile = outputFile;
 			this._chgGraph = new List<BpcMonitorDrv>();
 			this._disGraph = new List<BpcMonitorDrv>();
-			// bpcgFile is never assigned in this class, so these calls need it set before they
-			// run.
+			// bpcgFile is created here, from the base file whose header and conditions it writes,
+			// so these calls have it set before they run.
+			this.bpcgFile = new BpcgFile(baseFile);
 			this.bpcgFile.setChgGraph(_chgGraph);
 			this.bpcgFile.setDisGraph(_disGraph);
 		}
