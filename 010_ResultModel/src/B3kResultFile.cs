@@ -80,7 +80,7 @@ namespace ResultModel
             // The B3kFileHeader constructor also sets the static MonDataLight.FileVer, which every
             // MonDataLight in the process shares.
             if (b3kFileHeader != null) return;
-            Stream stream = new FileStream(fileName, FileMode.Open);
+            Stream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
             b3kFileHeader = new B3kFileHeader(stream);
             stream.Close();
         }
@@ -90,7 +90,7 @@ namespace ResultModel
         public void ReadCondition()
         {
             if (profileContainer != null) return;
-            Stream stream = new FileStream(fileName, FileMode.Open);
+            Stream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
             // The condition block is XML read from this position. The pfx2500 taken from it must
             // exist before any monitor record is built.
             stream.Seek(b3kFileHeader.PCondition, SeekOrigin.Begin);
@@ -107,7 +107,7 @@ namespace ResultModel
         public void ReadSumnail()
         {
             if (sumnail != null) return;
-            Stream stream = new FileStream(fileName, FileMode.Open);
+            Stream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
             stream.Seek(b3kFileHeader.PSumnail, SeekOrigin.Begin);
 
             sumnail = new List<IMonData>();
@@ -148,7 +148,7 @@ namespace ResultModel
             bool aftset = false;
             bool befrest = true;
             if (_MonDataes != null) return;
-            Stream stream = new FileStream(fileName, FileMode.Open);
+            Stream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
             stream.Seek(b3kFileHeader.PResult, SeekOrigin.Begin);
 
              _MonDataes = new List<IMonData>();
@@ -207,7 +207,7 @@ namespace ResultModel
         public void ReadOpBoardData()
         {
             if (_MonOpBoard != null) return;
-            Stream stream = new FileStream(fileName, FileMode.Open);
+            Stream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
             stream.Seek(b3kFileHeader.POpResult, SeekOrigin.Begin);
 
             _MonOpBoard = new List<MonOpBoard>();
@@ -245,7 +245,7 @@ namespace ResultModel
             float befET = 0;
             float esp = 0.2f ;
             if (_MonDataHSLight != null) return;
-            Stream stream = new FileStream(fileName, FileMode.Open);
+            Stream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
             stream.Seek(b3kFileHeader.PHsMonResult, SeekOrigin.Begin);
 
             _MonDataHSLight = new List<MonDataHSLight>();
@@ -288,7 +288,7 @@ namespace ResultModel
         public void ReadSl01Data()
         {
             if (m_SL01MonData != null) return;
-            Stream stream = new FileStream(fileName, FileMode.Open);
+            Stream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
             // SL01 section: a count, then for each record a 4-byte index, a 4-byte byte length and
             // that many bytes of payload.
             stream.Seek(b3kFileHeader.PHsMon_LightFormatResult, SeekOrigin.Begin);
