@@ -186,10 +186,10 @@ namespace ResultModel {
             string appData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\Dorvatix\\SD007-BPC_V2";
 
             // The parameter hides the mdbName field, so this assignment makes the opened file the
-            // target of mdbOptimization's copy back. The work path is set as well, so
-            // mdbOptimization also acts on an instance opened this way.
+            // target of mdbOptimization's copy back. The work path is cleared, so
+            // mdbOptimization leaves an instance opened this way untouched.
             this.mdbName = mdbName;
-            mdbWkName = appData + "\\Result" + (_ChNo + 1).ToString() + ".bak";		// 作業用ファイルLocal Settingsに生成
+            mdbWkName = null;		// 再生モードではワークファイルを使わない
 
             try {
                 // An instance that is already open keeps its database. A failed open is only
