@@ -562,6 +562,8 @@ namespace ResultModel
             // are not written or read, so they keep whatever the instance held before loading.
             selectedGraphColumnList.Clear();
             int columnCount = System.Int32.Parse(reader.ReadElementString(COLUMN_COUNT));
+            reader.MoveToContent();
+            bool isEmptyColumnList = reader.IsEmptyElement;
             reader.ReadStartElement(SELECTED_GRAPH_COLUMN_LIST);
             MelmeVo.SelectedColumn selectedColumn;
             for (int i = 0; i < columnCount; i++)
@@ -572,7 +574,10 @@ namespace ResultModel
                 selectedColumn = (MelmeVo.SelectedColumn)Enum.Parse(typeof(MelmeVo.SelectedColumn), reader.ReadElementString(SELECTED_COLUMN + i));
                 selectedGraphColumnList.Add(selectedColumn);
             }
-            reader.ReadEndElement();
+            if (!isEmptyColumnList)
+            {
+                reader.ReadEndElement();
+            }
             reader.ReadStartElement(WINDOW_SIZE);
             // Height is read before Width because WriteXml writes Height first; the Size
             // constructor then takes width first, so the two locals are swapped back into place.
