@@ -97,7 +97,9 @@ namespace ResultModel {
         }
 		public override IKiValue Clone()
 		{
-            return new FinishedByRest();
+            FinishedByRest clone = new FinishedByRest();
+            clone.iValue = iValue;
+            return clone;
 		}
 
 		public override ActionStatus DoAction(ActionMode mode)
