@@ -739,7 +739,7 @@ namespace ResultModel
                 writer.WriteElementString(COLOR_B, data.LineColor.B.ToString());
                 writer.WriteEndElement();
 
-                writer.WriteElementString(LINE_WIDTH, data.LineWidth.ToString());
+                writer.WriteElementString(LINE_WIDTH, XmlConvert.ToString(data.LineWidth));
 
                 writer.WriteStartElement(AXIS_COLOR);
                 writer.WriteElementString(COLOR_A, data.AxisColor.A.ToString());
@@ -748,11 +748,11 @@ namespace ResultModel
                 writer.WriteElementString(COLOR_B, data.AxisColor.B.ToString());
                 writer.WriteEndElement();
 
-                writer.WriteElementString(AXIS_WIDTH, data.AxisWidth.ToString());
+                writer.WriteElementString(AXIS_WIDTH, XmlConvert.ToString(data.AxisWidth));
                 writer.WriteElementString(IS_AUTO_RANGE, data.IsAutoRange.ToString());
 
-                writer.WriteElementString(AXIS_MAX, data.AxisMax.ToString());
-                writer.WriteElementString(AXIS_MIN, data.AxisMin.ToString());
+                writer.WriteElementString(AXIS_MAX, XmlConvert.ToString(data.AxisMax));
+                writer.WriteElementString(AXIS_MIN, XmlConvert.ToString(data.AxisMin));
 
                 writer.WriteElementString(AXIS_SCALE_INTERVAL_MODE, data.AxisScaleMode.ToString());
                 writer.WriteElementString(AXIS_SCALE_DIV, data.AxisScaleCount.ToString());
@@ -770,9 +770,13 @@ namespace ResultModel
         /// </summary>
         public GraphCustomData Clone()
         {
-            return new GraphCustomData(axisColor, graphBackColor, frameColor,
+            GraphCustomData copy = new GraphCustomData(axisColor, graphBackColor, frameColor,
                                 gridSpaceXLine, gridSpaceYLine, extendMode,
                                 extendRate, scrollTimeSpan, customDataList, _backColor);
+            copy.gridColor = gridColor;
+            copy.gridDivXLine = gridDivXLine;
+            copy.gridDivYLine = gridDivYLine;
+            return copy;
         }
 
 
