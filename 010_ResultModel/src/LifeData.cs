@@ -288,6 +288,7 @@ namespace ResultModel
 
 			//CH+日時のディレクトリを作成
 			string path2 = cond.DirectoryName + "\\" + cond.FileNameWithoutExtension + "\\CH" + (_Ch + 1) + "_" + t;
+			DirectoryName = path2;
 			if (!Directory.Exists(path2))
 			{
 				Directory.CreateDirectory(path2);
@@ -473,6 +474,7 @@ namespace ResultModel
             }
             //CH+日時のディレクトリを作成
             string path2 = cond.DirectoryName + "\\" + cond.FileNameWithoutExtension + "\\CH" + (_Ch + 1) + "_" + t;
+            DirectoryName = path2;
             if (!Directory.Exists(path2))
             {
                 Directory.CreateDirectory(path2);
@@ -855,6 +857,10 @@ namespace ResultModel
             {
                 System.Windows.Forms.MessageBox.Show(e.Message, "GetResult");
                 logger.Warn(e.StackTrace.ToString());
+            }
+            if (reslist.Count == 0)
+            {
+                return null;
             }
             return reslist[reslist.Count - 1];
         }
