@@ -64,7 +64,7 @@ namespace ResultModel
 
             // The slot only advances when X grows past the stored X; repeated or earlier X values
             // are folded into the same slot's min and max.
-            if (_Data[Wcnt].X < data.X)
+            if (_Data[Wcnt > 0 ? Wcnt - 1 : 0].X < data.X)
             {
                 _Data[Wcnt] = data;
                 Wcnt++;
