@@ -54,9 +54,9 @@ namespace ResultModel
 		public MonData(IKiValue[] values , IKiValue temp ,Pfx2500 pfx2500)
 			:this()
 		{
-			// Only 13 slots are copied here, while Constractor builds 14, so the last value is not
-			// carried into a clone.
-			this.Values					= new IKiValue[13];
+			// Every slot of the source values is copied, so the clone carries the same values.
+			this.Values					= new IKiValue[values.Length];
+			this.c				= pfx2500;
 			this._ModelID				= pfx2500.ModelID;
 			this._Header				= pfx2500.GeResultHeaderClone();
 
