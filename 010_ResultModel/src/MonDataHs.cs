@@ -116,7 +116,7 @@ namespace ResultModel
         /// 
         public byte[] BinarySerialze()
         {
-            byte[] array = new byte[500];
+            byte[] array = new byte[100 * 4 + 405];
             // Time is written at offset 1 through the shared serialize counter. _time[0] / 100
             // drops the part below 100, so 5032 is written as 50.
             this._HsTime.SetSerializeCounter(1);
