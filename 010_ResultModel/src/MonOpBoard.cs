@@ -540,7 +540,7 @@ namespace ResultModel
 		public string ChangeVoltString(float opvoltdata)
 		{
 			// 5000を超えるデータは表示しない
-			if(opvoltdata > 5000f || _mon2b == null)
+			if(opvoltdata > 5000f || opvoltdata == float.MinValue || _mon2b == null)
 			{
 				return "---";
 			}
@@ -885,7 +885,11 @@ namespace ResultModel
 		/// <returns></returns>
 		public override IKiValue Clone()
 		{	
-			return new FinishedBy();			
+			FinishedBy copy = new FinishedBy();
+			copy.iValue = this.iValue;
+			copy._EnableOption = this._EnableOption;
+			copy._Enabled = this._Enabled;
+			return copy;
 		}		
 
 		public override ActionStatus DoAction(ActionMode mode)
