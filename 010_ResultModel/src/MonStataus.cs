@@ -237,8 +237,8 @@ namespace ResultModel
 
             // 基本データ設定
             this.SetDataType(DataType.TYPE_INT);
-            // A copy made through this constructor is always 16-bit, even if the source was built
-            // with the 32-bit default.
+            // This constructor always declares a 16-bit value; Clone then restores the size of
+            // its source.
             this.ByteSize = 2;
             this.BitSize = 16;
             this.BitOffset = 0;
@@ -551,8 +551,8 @@ namespace ResultModel
         /// </summary>
         public override IKiValue Clone()
         {
-            // The copy is built from the decoded fields, not from the raw word, and takes the
-            // 16-bit size and range of that constructor.
+            // The copy is built from the decoded fields, then takes the raw word, size and range
+            // of the source.
             MonStataus retval =
                 new MonStataus(this._Alm,
                 this._OHP,          // b14	異常温度検出
@@ -577,6 +577,11 @@ namespace ResultModel
                 this._REGENE,
                 this._StandardState
                 );
+            retval.ByteSize = this.ByteSize;
+            retval.BitSize = this.BitSize;
+            retval._iMax = this._iMax;
+            retval._iMin = this._iMin;
+            retval.iValue = this.iValue;
 
             return retval;
         }
