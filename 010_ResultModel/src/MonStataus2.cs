@@ -381,15 +381,15 @@ namespace ResultModel
         public bool Chamber
         {
             get { return _Chamber; }
-            // Alm is recomputed from this flag and from bit 31 of the current iValue. After
+            // Alm is recomputed from this flag, FileErr and bit 31 of the current iValue. After
             // setData has handled an alarm word, iValue holds the whole word, so bit 31 is still
             // set.
-            set { _Chamber = value; _Alm = (_Chamber || ((iValue & 0x80000000) != 0)); }
+            set { _Chamber = value; _Alm = (_Chamber || _FileErr || ((iValue & 0x80000000) != 0)); }
         }
         public bool FileErr
         {
             get { return _FileErr; }
-            set { _FileErr = value; _Alm = (_FileErr || ((iValue & 0x80000000) != 0)); }
+            set { _FileErr = value; _Alm = (_FileErr || _Chamber || ((iValue & 0x80000000) != 0)); }
         }
         public bool OFCF
         {
@@ -590,6 +590,7 @@ namespace ResultModel
 			{
 				// alarm
 				_Alm = true;
+				iValue = data;
 				// A plain if per bit, with no else, so several alarms can be set from one word.
 				if ((data &0x10000000)!=0)	_SLComm=true;
 				if ((data &0x08000000)!=0)	_INIT=true;
@@ -644,7 +645,12 @@ namespace ResultModel
 
 		public override IKiValue Clone()
 		{
-            return new MonStataus2(_Alm, _ETC, this._SHOCKDET, _EXTALM, _UNBLANCE, _OP_SLOT3, _OP_SLOT2, _OP_SLOT1, _PS_POW_ALM, _PS_ALM, _PLZ_ALM, _OHP, _PS_B, _CD_B, _H_OCP, _H_UVP, _H_OVP, _LowRange, _AcOff, _Comm, _OAH, _OTP, _S_OCP, _S_UVP, _S_OVP, _Conn, _OFCF, _OFWF, _Graph, _Err, _REGENE, iValue);
+            MonStataus2 copy = new MonStataus2(_Alm, _ETC, this._SHOCKDET, _EXTALM, _UNBLANCE, _OP_SLOT3, _OP_SLOT2, _OP_SLOT1, _PS_POW_ALM, _PS_ALM, _PLZ_ALM, _OHP, _PS_B, _CD_B, _H_OCP, _H_UVP, _H_OVP, _LowRange, _AcOff, _Comm, _OAH, _OTP, _S_OCP, _S_UVP, _S_OVP, _Conn, _OFCF, _OFWF, _Graph, _Err, _REGENE, iValue);
+            copy._SLComm = _SLComm;
+            copy._INIT = _INIT;
+            copy._Chamber = _Chamber;
+            copy._FileErr = _FileErr;
+            return copy;
 		}
 
 		public override int ToInt32()
