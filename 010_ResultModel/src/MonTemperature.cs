@@ -149,7 +149,7 @@ namespace ResultModel
 				case DataType.TYPE_DOUBLE:
 					int val;
 					if (_EnableOption && ! _Enabled) val = _iCansel;
-					else val = (int)(dValue / dResolution);
+					else val = (int)Math.Round(dValue / dResolution);
 
 					// GetBytes yields host little-endian order; the swap at the end turns the
 					// written bytes to big-endian.
