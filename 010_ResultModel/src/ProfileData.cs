@@ -232,11 +232,18 @@ namespace ResultModel
         {
             try
             {
-                // TryParse writes 0 into the field when the text does not parse, so the defaults
-                // of 2048 and 500 hold only if this call never reaches the parse. The catch only
-                // logs.
-                Int32.TryParse(m_BpcIniParams.Threshold.SortIntervalLimit, out iSortIntervalLimit);
-                UInt32.TryParse(m_BpcIniParams.Threshold.MonDataRecvdLimit, out uiMonDataRecvdLimit);
+                // A value that does not parse leaves the defaults of 2048 and 500 in place. The
+                // catch only logs.
+                int iLimit;
+                if (Int32.TryParse(m_BpcIniParams.Threshold.SortIntervalLimit, out iLimit))
+                {
+                    iSortIntervalLimit = iLimit;
+                }
+                uint uiLimit;
+                if (UInt32.TryParse(m_BpcIniParams.Threshold.MonDataRecvdLimit, out uiLimit))
+                {
+                    uiMonDataRecvdLimit = uiLimit;
+                }
             }
             catch
             {
@@ -765,7 +772,10 @@ namespace ResultModel
                         minAxis = (int)(((minAxis + scrollTimeSpan * 0.6f) / 10.0f) + 1) * 10;
 
                         // グラフの表示開始点で細かいXの目盛りを出すため、データの見た目の最小値を10刻みの値にする
-                        _MonDataesScroll[0].fElapsedTime = minAxis;
+                        if (_MonDataesScroll.Count > 0)
+                        {
+                            _MonDataesScroll[0].fElapsedTime = minAxis;
+                        }
                     }
                     else
                     {
@@ -853,7 +863,7 @@ namespace ResultModel
 
                     for (int j = 0; j < this._MonInterpolation.Count; j++)
                     {
-                        this._MonInterpolation[j].Dispose();
+                        GC.SuppressFinalize(this._MonInterpolation[j]);
                     }
                     this._MonInterpolation.Clear();
 
@@ -940,7 +950,7 @@ namespace ResultModel
 
                 for (int j = 0; j < list.Count; j++)
                 {
-                    list[j].Dispose();
+                    GC.SuppressFinalize(list[j]);
                 }
                 list.Clear();
             }
