@@ -200,5 +200,33 @@ namespace Tests
             Assert.Equal("Connect 80 True", WithStandIns(() => Run(typeof(ChamberTests), nameof(CanJob)),
                 StartUnits("5=127.0.0.15"), StartStandIn("CanToolStandIn.exe", "--port 8001 23=80", "listening")));
         }
+
+        // The CAN tool stops answering for a while, so the channel's SOC read fails; once it
+        // answers again the user connects again and the channel reads the tool's SOC.
+        public static string CanReconnectJob(string dir, string pid)
+        {
+            ControlCenter cc = PfxControlTests.Connect(4);
+            var form = new FormCanConfig(cc.CANConnect);
+            form.Show();
+            Func<string, object> field = name => typeof(FormCanConfig).GetField(name, Any).GetValue(form);
+            MethodInfo connect = typeof(FormCanConfig).GetMethod("buttonConnect_Click", Any);
+            ((TextBox)field("textPort")).Text = "8002";
+            ((ComboBox)field("comboCh")).SelectedIndex = 5;
+            connect.Invoke(form, new object[] { null, EventArgs.Empty });
+            System.Diagnostics.Process.Start("kill", "-STOP " + pid).WaitForExit();
+            PfxControlTests.Tick(cc, () => cc.CANConnect.IOError);
+            System.Diagnostics.Process.Start("kill", "-CONT " + pid).WaitForExit();
+            connect.Invoke(form, new object[] { null, EventArgs.Empty });
+            return ((TextBox)field("textStatus")).Text + " " + cc.CANConnect.GetSoc(4);
+        }
+
+        [Fact]
+        public void CanConnectingAgainAfterAnErrorReadsTheToolSocAgain()
+        {
+            AssertInNamespace();
+            System.Diagnostics.Process tool = StartStandIn("CanToolStandIn.exe", "--port 8002 23=80", "listening");
+            Assert.Equal("Connect 80", WithStandIns(() => Run(typeof(ChamberTests), nameof(CanReconnectJob), null, tool.Id.ToString()),
+                StartUnits("5=127.0.0.15"), tool));
+        }
     }
 }

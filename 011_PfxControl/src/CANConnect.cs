@@ -84,6 +84,7 @@ namespace PfxControl
 					{
 						strMsg = "Connect";
 						_IsConected = true;
+						_IOError = false;
 						_CanStatusLog.Enabled = true;
 					}
 					else
@@ -181,6 +182,7 @@ namespace PfxControl
 							return null;
 						}
 						tcp.Close();
+						_IsConected = false;
 						// On a reset, a reconnect is attempted before resending. Connect returns
 						// early if _IsConected is still true.
 						Connect();
@@ -193,9 +195,9 @@ namespace PfxControl
 						_IsConected = false;
 						_CanStatusLog.Enabled = false;
 						tcp.Close();
-						// Other socket errors fall through to the break and return the stale
-						// buffer contents of length n.
+						// Other socket errors mark an I/O error and return null.
 						logger.Fatal("SocketError.SocketError");
+						return null;
 					}
 					else
 					{
@@ -205,6 +207,7 @@ namespace PfxControl
 						tcp.Close();
 						logger.Fatal("SocketError.unknown");
 						logger.Fatal(se.Message);
+						return null;
 					}
 				}
 				break;
@@ -235,8 +238,8 @@ namespace PfxControl
 
 		public string GetSoc(int ch)
 		{
-			// Once _IOError is set, nothing in this class clears it, so GetSoc keeps returning
-			// null.
+			// Once _IOError is set, GetSoc keeps returning null until a successful Connect
+			// clears it.
 			if (!_IsConected)
 			{
 				return null;
