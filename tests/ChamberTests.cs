@@ -149,6 +149,30 @@ namespace Tests
                          Run(typeof(ChamberTests), nameof(NotAnsweringJob), ChamberSettings(57743, 57744)));
         }
 
+        // The LAN chamber misses its polls while its stand-in is held: the chamber monitor shows
+        // the error, then the chamber's readings again once it answers.
+        public static string MissedPollJob(string dir, string pid)
+        {
+            ControlCenter cc = PfxControlTests.Connect();
+            ConnectChambers(cc);
+            ChamberControl chamber = cc.GroupList[1].ChamberControl;
+            System.Diagnostics.Process.Start("kill", "-STOP " + pid).WaitForExit();
+            PfxControlTests.Tick(cc, () => chamber.GetStatus() != 0);
+            string missed = Monitor(cc, 1);
+            System.Diagnostics.Process.Start("kill", "-CONT " + pid).WaitForExit();
+            PfxControlTests.Tick(cc, () => chamber.GetStatus() == 0);
+            return missed + "\n" + Monitor(cc, 1);
+        }
+
+        [Fact]
+        public void AChamberThatMissesAPollShowsItsReadingsAgain()
+        {
+            AssertInNamespace();
+            System.Diagnostics.Process chamber = StartStandIn("ChamberStandIn.exe", "--port 57748", "listening");
+            Assert.Equal(msgtxt.MEG_CHAMBERCONNECTERROR + " --- / ---\nIdle 23.0 / ---",
+                         WithStandIns(() => Run(typeof(ChamberTests), nameof(MissedPollJob), ChamberSettings(57747, 57748), chamber.Id.ToString()), chamber));
+        }
+
         // The chamber tab keeps the humidity and on/off set for the end of a test per chamber:
         // choosing chamber 2 after chamber 1 shows (and keeps) chamber 2's own values.
         public static string LastValuesJob(string dir)

@@ -57,11 +57,10 @@ namespace PfxControl
         {
             if (_stdChamber == null)
             {
-                if (!_isLanEnabled || !_isVisa32Connected || 0 != GetStatus())
+                if (!_isLanEnabled || !_isVisa32Connected)
                 {
                     // With no standard interface and no usable LAN link, a fixed 23.0 is returned
-                    // and the cache and poll counter stay untouched. The status checked here is
-                    // the cached value from the last poll, not a fresh read.
+                    // and the cache and poll counter stay untouched.
                     return 23.0f;
                 }
             }
