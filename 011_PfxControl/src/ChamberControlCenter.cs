@@ -123,10 +123,11 @@ namespace PfxControl
                 try
                 {
                     object firstChamber = f.LoadDriver(driverName);
-                    cc = (IStdChamberController)firstChamber;
+                    IStdChamberController controller = (IStdChamberController)firstChamber;
                     // The connection string carries port, baud rate, data bits, parity and stop
                     // bits.
-                    cc.Connect(visa);       // (例) "COM2 9600 8 E 1"
+                    controller.Connect(visa);       // (例) "COM2 9600 8 E 1"
+                    cc = controller;
                 }
                 catch
                 {
@@ -142,8 +143,9 @@ namespace PfxControl
         public void Connect()
         {
             object firstChamber = f.LoadDriver(_DriverName);
-            cc = (IStdChamberController)firstChamber;
-            cc.Connect(_VisaAdr);//COM2 9600 8 E 1
+            IStdChamberController controller = (IStdChamberController)firstChamber;
+            controller.Connect(_VisaAdr);//COM2 9600 8 E 1
+            cc = controller;
         }
         /// <summary>
         /// 空調機器取得
