@@ -170,7 +170,7 @@ namespace PfxControl
         }
         /// <summary>
         /// Sets the user-defined column's limit from a*x+b. It rounds up to 2, 5 or 10 times a
-        /// power of ten by the leading digit. Only the last non-null sample decides the result.
+        /// power of ten by the leading digit. The largest rounded sample decides the result.
         /// </summary>
         private float SeachUserMaxValue(List<IKiValue> dataList)
         {
@@ -198,15 +198,15 @@ namespace PfxControl
 
                 if (nextValue == 0 || nextValue == 1)// 2刻み
                 {
-                    maxValue = k * 2;
+                    maxValue = Math.Max(maxValue, k * 2);
                 }
                 else if (nextValue == 2 || nextValue == 3 || nextValue == 4)// 5刻み
                 {
-                    maxValue = k * 5;
+                    maxValue = Math.Max(maxValue, k * 5);
                 }
                 else
                 {
-                    maxValue = k * 10;
+                    maxValue = Math.Max(maxValue, k * 10);
                 }
             }
             return maxValue;
@@ -278,7 +278,7 @@ namespace PfxControl
                     {
                         if (formInfo.SelectedGraphColumnList[i] == SelectedColumn.USER_DEFINE)
                         {
-                            maxVal = SeachUserMaxValue(measuredList[i]);
+                            maxVal = SeachUserMaxValue(measuredList[j]);
                         }
                         else
                         {
