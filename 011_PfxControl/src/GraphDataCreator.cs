@@ -561,6 +561,9 @@ namespace PfxControl
                         graphDataList.Add(this.cellTempArray);
                         graphDataList.Add(this.cellTempArrayMin);
                         break;
+                    case SelectedColumn.CELL_TEMP_MIN:
+                        graphDataList.Add(this.cellTempArrayMin);
+                        break;
                     //電力を格納
                     case SelectedColumn.POWER:
                         graphDataList.Add(this.powerArray);
@@ -695,7 +698,7 @@ namespace PfxControl
                     //経過時間を格納
                     case SelectedColumn.TIME:
                         // Scroll mode reads MonDataesScroll instead of MonData. The same choice is
-                        // made for every column below except power.
+                        // made for every column below.
                         if (scroll)
                         {
                             List<IKiValue> time = MonList2Wave.GetElapsedTimes(prof.MonDataesScroll);
@@ -829,8 +832,14 @@ namespace PfxControl
                         break;
                     //電圧電流より電力を求め格納
                     case SelectedColumn.POWER:
-                        // Power always reads MonData, even when scroll is set.
-                        powerArray.AddRange(MonList2Wave.GetPoweres(prof.MonData));
+                        if (scroll)
+                        {
+                            powerArray.AddRange(MonList2Wave.GetPoweres(prof.MonDataesScroll));
+                        }
+                        else
+                        {
+                            powerArray.AddRange(MonList2Wave.GetPoweres(prof.MonData));
+                        }
 
                         break;
                     //容量を格納
@@ -1360,9 +1369,9 @@ namespace PfxControl
             ClearDataList();
             // lifeData must not be null here. It is used without a check, unlike in the other
             // overload.
-            if (lifeData.resultData.Count != 0)
+            if (totalNo < lifeData.resultData.Count)
             {
-                IResultData resultData = lifeData.resultData[(int)lifeData.TotalCycle];
+                IResultData resultData = lifeData.resultData[(int)totalNo];
                 gridDataList.AddRange(resultData.KiValues);
             }
             return gridDataList;
