@@ -150,11 +150,22 @@ namespace PfxControl
                 (int)userInfo.Custom.GridDivYLine // X線の分割数を表示罫線本数として設定する
             );
 
-            this.DrawSiDeLineOfXAxisCenter(
-                graphics,
-                drawPointInfo,
-                (int)userInfo.Custom.GridDivXLine // Y線の分割数を表示罫線本数として設定する
-            );
+            if (drawPointInfo.YCoordinatesOfXAxis >= drawPointInfo.BottomPointOfYAxis)
+            {
+                this.DrawSiDeLineOfXAxisBottom(
+                    graphics,
+                    drawPointInfo,
+                    (int)userInfo.Custom.GridDivXLine // Y線の分割数を表示罫線本数として設定する
+                );
+            }
+            else
+            {
+                this.DrawSiDeLineOfXAxisCenter(
+                    graphics,
+                    drawPointInfo,
+                    (int)userInfo.Custom.GridDivXLine // Y線の分割数を表示罫線本数として設定する
+                );
+            }
 
 
         }
