@@ -152,7 +152,7 @@ namespace PfxControl
                 // plot frame. Stepping by offset thins dense axes.
                 for (int i = 1; i < scaleLevelInfo.ScaleLevelOfXAxisList.Count - 1; i += offset)
                 {
-                    this.topGradLineOfXAxis.X = this.bottomGradLineOfXAxis.X = drawPointInfo.LeftPointOfXAxis + offset * lengthPerOfXAxis * scaleLevelInfo.ScaleLevelOfXAxisList[i];
+                    this.topGradLineOfXAxis.X = this.bottomGradLineOfXAxis.X = drawPointInfo.LeftPointOfXAxis + lengthPerOfXAxis * (scaleLevelInfo.ScaleLevelOfXAxisList[i] - scaleLevelInfo.MinScaleOfXAxis);
                     graphics.DrawLine(this.scalePen, this.topGradLineOfXAxis, this.bottomGradLineOfXAxis);
                 }
             }
@@ -187,11 +187,11 @@ namespace PfxControl
             // ScaleLevelOfXAxisList.Count / offset.
             strList = ChangeStringList(userInfo, scaleLevelInfo.ScaleLevelOfXAxisList, offset);
 
-            // The index i steps through strList by offset but is also used to index
-            // ScaleLevelOfXAxisList. The two stay in step only while offset is 1.
-            for (int i = 0; i < strList.Count; i += offset)
+            // The index i steps through strList one by one, and i * offset is the matching
+            // index in ScaleLevelOfXAxisList.
+            for (int i = 0; i < strList.Count; i++)
             {
-                this.unitDrawPoint.X = drawPointInfo.LeftPointOfXAxis + offset * lengthPerOfXAxis * (scaleLevelInfo.ScaleLevelOfXAxisList[i] - scaleLevelInfo.MinScaleOfXAxis) + this.X_POINT_REVISION_OF_XAXIS_UNIT;
+                this.unitDrawPoint.X = drawPointInfo.LeftPointOfXAxis + lengthPerOfXAxis * (scaleLevelInfo.ScaleLevelOfXAxisList[i * offset] - scaleLevelInfo.MinScaleOfXAxis) + this.X_POINT_REVISION_OF_XAXIS_UNIT;
 
                 // The first label is pushed right by its own measured width so it does not run
                 // left of the plot. The last label is pulled 10 px left to stay inside the right
