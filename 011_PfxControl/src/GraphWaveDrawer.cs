@@ -218,6 +218,11 @@ namespace PfxControl
 
                 // 軸の項目に合わせ送られてきたデータを描画値に変換する
                 GetDrawXPoint(waveDataX, i, intervalX, ref drawPoint, ref drawNextPoint);
+                if (float.IsInfinity(drawPoint.X) || float.IsNaN(drawPoint.X)
+                    || float.IsInfinity(drawNextPoint.X) || float.IsNaN(drawNextPoint.X))
+                {
+                    continue;
+                }
 
                 // 線を引く
                 graphics.DrawLine(pen, drawPoint, drawNextPoint);
@@ -254,8 +259,8 @@ namespace PfxControl
             // COP/効率に入れたユーザ関数値とＸＹ座標とペアにして表示
             if (formInfo.SelectedGraphColumnList[waveNum] == SelectedColumn.USER_DEFINE)
             {
-                tmpWaveY = (tmpWaveY * formInfo.UserDef_a + formInfo.UserDef_b);
-                tmpWaveNextY = (tmpWaveNextY * formInfo.UserDef_a + formInfo.UserDef_b);
+                tmpWaveY = (tmpWaveY * formInfo.UserDef_a - formInfo.UserDef_b);
+                tmpWaveNextY = (tmpWaveNextY * formInfo.UserDef_a - formInfo.UserDef_b);
             }
 
             if (custom.CustomDataList[waveNum].IsAutoRange == RangeMode.RM_FIX)
