@@ -903,7 +903,11 @@ namespace PfxControl
 				else
 				{
 					//通知者は有効か
-					GetHiPriorityCh().UpDate( new PfxEvent(EventCode.DO_SYNC_NEXT));
+					PfxModel hiPriorityModel = GetHiPriorityCh();
+					if (hiPriorityModel != null)
+					{
+						hiPriorityModel.UpDate( new PfxEvent(EventCode.DO_SYNC_NEXT));
+					}
 				}
 				this.StartChamberTempWaitTime = DateTime.Now;
 				
