@@ -446,8 +446,8 @@ namespace PfxControl
 
 		public string TxtSoc
 		{
-			// Unlike the other getters this reads _pfxModel without a null check.
-			get{return _pfxModel.Soc;}
+			// Like the other getters this returns "" while no model is set.
+			get{return _pfxModel != null ? _pfxModel.Soc : "";}
 		}
 
 		public string GroupMaxVoltage
