@@ -203,7 +203,7 @@ namespace PfxControl
 			}
 			DisposeGridDataList();
 			gridDataList = GetGridData();
-			this.UpDateView(this.gridView, this.pfxModel);
+			this.UpDateView(gridView, gridView2, this.pfxModel);
 			return true;
 		}
 
