@@ -66,8 +66,9 @@ namespace ResultModel
         /// <param name="writer">PFX情報を書き込むためのXML</param>
         public void WriteXml(System.Xml.XmlWriter writer)
         {
-            // info and custom must be set before writing. The end element closes the root element
-            // opened by XmlSerializer, which is why there is no matching start here.
+            // info and custom must be set before writing. GraphCustomData.WriteXml leaves its
+            // element open, and this end element closes it; XmlSerializer closes the root element.
+            // ReadXml's ReadEndElement reads that same GraphCustomData end tag.
             this.info.WriteXml(writer);
             this.custom.WriteXml(writer);
             writer.WriteEndElement();
