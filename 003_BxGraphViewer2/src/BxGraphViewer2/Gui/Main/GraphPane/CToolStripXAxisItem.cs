@@ -171,7 +171,7 @@ public class CToolStripXAxisItem
 	{
 		// Hiding the currently selected axis: Tag is cleared first so that ChangeAxis does not
 		// return early, then the entry after axis in dictionary order is selected.
-		if (m_AxisType.Tag == m_AxisTypeItem[axis].Tag)
+		if (!visible && m_AxisType.Tag == m_AxisTypeItem[axis].Tag)
 		{
 			m_AxisType.Tag = null;
 			m_AxisTypeItem[axis].Visible = visible;
