@@ -81,7 +81,7 @@ namespace BxGraphViewer2.Gui.Settings
         public void SetItem(List<IAxisY> axis)
         {
             _AxisList.Clear();
-            _AxisList = axis;
+            _AxisList = new List<IAxisY>(axis);
             gridAxis.Rows.Clear();
 
             foreach (var item in axis)
