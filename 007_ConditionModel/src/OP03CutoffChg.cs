@@ -54,6 +54,12 @@ namespace ConditionModel
 
 		}
 
+		public override IConditionModel Clone()
+		{
+			OP03CutoffChg cln = new OP03CutoffChg(Values);
+			cln.m_CutMax = m_CutMax;
+			return cln;
+		}
 
 		public override string Error
 		{
