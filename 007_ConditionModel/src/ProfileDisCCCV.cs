@@ -751,16 +751,23 @@ namespace ConditionModel
         public override void SetParameter(byte[] param)
         {
             // Reads back from the start of the same counter position used by GetParameter. The
-            // order of the calls below sets which bytes each value takes.
+            // order of the calls below sets which bytes each value takes, so the two placeholder
+            // voltages are read into copies.
             this.Values[(int)enumKiDisCCCV.DchgTime].SetSerializeCounter(4);
 
+            this.pfx2500.GetCutVoltClone().BinaryDeSerialize(param);
             this.Values[(int)enumKiDisCCCV.DchgTime].BinaryDeSerialize(param);
             Values[(int)enumKiDisCCCV.RestTime].BinaryDeSerialize(param);
             Values[(int)enumKiDisCCCV.Current].BinaryDeSerialize(param);
+            this.pfx2500.GetCapaVoltClone().BinaryDeSerialize(param);
             Values[(int)enumKiDisCCCV.Voltage].BinaryDeSerialize(param);
             Values[(int)enumKiDisCCCV.MaxTemp].BinaryDeSerialize(param);
-            Values[(int)enumKiDisCCCV.RestTemp].BinarySerialize(param);
-            Values[(int)enumKiDisCCCV.CellCVVolt].BinarySerialize(param);
+            Values[(int)enumKiDisCCCV.RestTemp].BinaryDeSerialize(param);
+            Values[(int)enumKiDisCCCV.CurrCapa].BinaryDeSerialize(param);
+            Values[(int)enumKiDisCCCV.CVTime].BinaryDeSerialize(param);
+            Values[(int)enumKiDisCCCV.ITCurrent].BinaryDeSerialize(param);
+            Values[(int)enumKiDisCCCV.ITTime].BinaryDeSerialize(param);
+            Values[(int)enumKiDisCCCV.CellCVVolt].BinaryDeSerialize(param);
 
             return;
         }
