@@ -897,8 +897,7 @@ namespace ConditionModel
             //プロファイル設定
             Values[3].SetSerializeCounter(4);
             // Reading also starts at offset 4 and follows the same order as GetParameter, but it
-            // stops after the rest temperature. Slot 8 calls BinarySerialize here rather than
-            // BinaryDeSerialize.
+            // stops after the rest temperature. The CV voltage placeholder is read into a copy.
             Values[3].BinaryDeSerialize(param);                 // 放電終止電圧
             Values[2].BinaryDeSerialize(param);                 // 放電時時間
             Values[7].BinaryDeSerialize(param);                 // 放電休止時間
@@ -906,8 +905,9 @@ namespace ConditionModel
 
             Values[1].BinaryDeSerialize(param);                 // 放電電流Ｄ
             Values[4].BinaryDeSerialize(param);                 // 放電休止開始電圧
+            pfx2500.GetDisCVVoltClone().BinaryDeSerialize(param); // ＣＶ放電電圧 (ダミー)
             Values[5].BinaryDeSerialize(param);                 // 放電時最大温度
-            Values[8].BinarySerialize(param);                   // 放電休止温度
+            Values[8].BinaryDeSerialize(param);                 // 放電休止温度
         }
 
         /// <summary>
