@@ -592,9 +592,9 @@ namespace ConditionModel
 			var val = this.Caption;
 
 			var aro = new ProfileChgCC(Values, oPCutoffChg, pfx2500, _LinkSeq, _LinkSeqOut, _JumpSeq, profileName);
-			// The clone shares this instance's margin object b instead of copying it, so edits to
-			// the margin on either profile show up in both.
-			aro.b = this.b;
+			// The clone gets its own copy of the margin object b, so edits to the margin on one
+			// profile do not show up in the other.
+			aro.b = this.b.Clone();
 
 			aro.Caption = val;
 
