@@ -639,10 +639,10 @@ namespace ConditionModel
         {
             ProfileDisCCCV o;
             string key = this.Caption;
-            // The values and cutoff entries go through the cloning constructor. b is assigned
-            // directly, so both profiles refer to the same margin object.
+            // The values and cutoff entries go through the cloning constructor. b is cloned, so
+            // each profile has its own margin object.
             o = new ProfileDisCCCV(this.Values, this.oPCutoffDis, this.pfx2500, this._LinkSeq, this._LinkSeqOut, this._JumpSeq, this.profileName, _NominalVoltage);
-            o.b = this.b;
+            o.b = this.b.Clone();
             o.Caption = key;
             return o;
         }
