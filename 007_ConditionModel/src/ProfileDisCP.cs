@@ -787,9 +787,9 @@ namespace ConditionModel
             // passed by reference and are shared with the source.
             retVal = new ProfileDisCP(Values, oPCutoffDis, pfx2500,
                                               _LinkSeq, _LinkSeqOut, _JumpSeq,profileName,_NominalVoltage);
-            // The margin object itself is shared with the source, not cloned, so editing one
-            // copy's margin changes the other.
-            retVal.b = b;
+            // The margin object is cloned, so editing one copy's margin leaves the other as it
+            // is.
+            retVal.b = b.Clone();
             retVal.Caption = caption;
 
             return retVal;
