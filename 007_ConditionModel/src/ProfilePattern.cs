@@ -1250,7 +1250,7 @@ namespace ConditionModel
             ProfilePattern pat;
             String str = Caption;
             pat = new ProfilePattern(Values, oPCutoffPattern, _Step, pfx2500, _LinkSeq, _LinkSeqOut, _JumpSeq, profileName);
-            pat.b = b;
+            pat.b = b.Clone();
             pat.Caption = str;
             return pat;
         }
