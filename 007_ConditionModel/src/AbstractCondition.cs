@@ -318,7 +318,7 @@ namespace ConditionModel
 				if (Values != null)
 				{
 					for (int i = 0; i < Values.Length; i++)
-						Values[i].Dispose();
+						if (Values[i] != null) Values[i].Dispose();
 				}
 				// 子ノード削除
 				IConditionModel node ;
