@@ -1474,7 +1474,7 @@ namespace ConditionModel
                 {
                     for (int i = 0; i < this.Values.Length; i++)
                     {
-                        this.Values[i].Dispose();
+                        if (this.Values[i] != null) this.Values[i].Dispose();
                         this.Values[i] = null;
                     }
                     this.Values = null;
