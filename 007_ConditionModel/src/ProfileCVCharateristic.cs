@@ -249,6 +249,7 @@ namespace ConditionModel
             this.Preprocessing_Chara_CV();
             this.Preprocessing_ProfileName_New("CV Characteristic");
             this.SetValuesCharaCV();
+            this.oPCutoffPattern = this.NewOPCutoffPattern(pfx2500);
 
             try
             {
