@@ -161,9 +161,10 @@ namespace ConditionModel {
             Preprocessing_Chara_CV();
             Preprocessing_ProfileName_New("CV Characteristic");     // 01.01 add
             SetValuesCharaCV();
+            oPCutoffPattern = NewOPCutoffPattern(pfx2500);
 
-            // Any missing or mistyped field stops the load silently. The remaining Values then
-            // keep their defaults, and the cutoff patterns not yet read stay null.
+            // Any missing or mistyped field stops the load silently. The remaining Values and the
+            // cutoff patterns not yet read then keep their defaults.
             try {
                 _ProfileID = dbRs.Fields[sProfileID].Value.ToString();
                 _Pattern_ID = (int)dbRs.Fields[sPatternID].Value;
