@@ -225,11 +225,12 @@ namespace ConditionModel
             this.Preprocessing_ProfileName_New("CC Discharge");
 
             this.SetValuesDisCc();
+            this.oPCutoffDis = NewOPCutoffDis(pfx2500);
 
 
 
             // Any missing column or unparsable bool ends loading here without a message. Values
-            // and cutoff slots not yet read keep their defaults or stay null.
+            // and cutoff slots not yet read keep their defaults.
             try
             {
                 this._ProfileID = dbRs.Fields[sProfileID].Value.ToString();
