@@ -230,6 +230,7 @@ namespace ConditionModel
 			Preprocessing_ProfileName_New("CP Discharge");
             //---放電プロファイルの設定
             SetValuesDisCp();
+            oPCutoffDis = NewOPCutoffDis(pfx2500);
             // Any exception ends the load quietly at the failing field. Fields read after that
             // point, including later cutoff nodes, keep their defaults and no error is reported.
             try
