@@ -221,6 +221,7 @@ namespace ConditionModel
             Preprocessing_Pattern();
             Preprocessing_ProfileName_New("Pattern");
             SetValuePattern();
+            oPCutoffPattern = NewOPCutoffPattern(pfx2500);
             try
             {
                 _ProfileID = ((dbRs.Fields[sProfileID].Value).ToString());
