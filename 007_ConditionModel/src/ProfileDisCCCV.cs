@@ -177,9 +177,10 @@ namespace ConditionModel
             //Name ProfileName
             Preprocessing_ProfileName_New("CC-CV Discharge");
             SetValuesDisCcCv();
+            oPCutoffDis = NewOPCutoffDis(pfx2500);
 
-            // Any missing field or unparsable flag ends the load silently. Values not yet read
-            // keep the defaults from SetValuesDisCcCv, and cutoff entries not yet built stay null.
+            // Any missing field or unparsable flag ends the load silently. Values and cutoff
+            // entries not yet read keep their defaults.
             try
             {
                 _ProfileID = dbRs.Fields[sProfileID].Value.ToString();
@@ -224,7 +225,7 @@ namespace ConditionModel
             }
 
             //Object Setting
-            SetCaption("DisCC");
+            SetCaption("DisCCCV");
             Constractor(dval);
         }
 
