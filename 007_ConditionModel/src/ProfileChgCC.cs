@@ -797,7 +797,7 @@ namespace ConditionModel
 			val.Add(new DefaultValue(0, this.oPCutoffChg[0].KiUnblanceMargin.Caption, msgtxt.None, 25));
 			for (int cnt = 0; cnt < spickNum * 4; cnt++)
 			{
-				if (oPCutoffChg[cnt].UnbEnable)
+				if (oPCutoffChg[cnt] != null && oPCutoffChg[cnt].UnbEnable)
 				{
 					val.RemoveAt(val.Count - 1);
 					val.Add(this.oPCutoffChg[0].KiUnblanceMargin);
