@@ -1037,7 +1037,7 @@ namespace ConditionModel
             //バランスチェック終止条件が設定されていれば、バランスチェック終止条件に上書き
             for (int i = 0; i < iOpNum * 4; i++)
             {
-                if (oPCutoffDis[i].UnbEnable)
+                if (oPCutoffDis[i] != null && oPCutoffDis[i].UnbEnable)
                 {
                     //リストの一番最後をpopして上書き
                     retVal.RemoveAt(retVal.Count - 1);
