@@ -902,7 +902,7 @@ namespace ConditionModel
             values.Add(new DefaultValue(0, this.oPCutoffDis[0].KiUnblanceMargin.Caption, msgtxt.None, 25));
             for (int i = 0; i < (int)opNum * 4; i++)
             {
-                if (this.oPCutoffDis[i].UnbEnable)
+                if (this.oPCutoffDis[i] != null && this.oPCutoffDis[i].UnbEnable)
                 {
                     values.RemoveAt(values.Count - 1);
                     values.Add(this.oPCutoffDis[0].KiUnblanceMargin);
