@@ -1422,7 +1422,7 @@ namespace ConditionModel
             ret.Add(new DefaultValue(0, oPCutoffPattern[0].KiUnblanceMargin.Caption, msgtxt.None, 25));
             for (int i = 0; i < NumBoards * 4; i++)
             {
-                if (oPCutoffPattern[i].UnbEnable)
+                if (oPCutoffPattern[i] != null && oPCutoffPattern[i].UnbEnable)
                 {
                     ret.RemoveAt(ret.Count - 1);
                     ret.Add(oPCutoffPattern[0].KiUnblanceMargin);
