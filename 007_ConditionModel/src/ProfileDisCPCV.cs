@@ -1197,7 +1197,7 @@ namespace ConditionModel
                 msgtxt.None, 25));
             for (int i = 0; i < cutnum * 4;i++)
             {
-                if (oPCutoffDis[i].UnbEnable)
+                if (oPCutoffDis[i] != null && oPCutoffDis[i].UnbEnable)
                 {
                     // Removes the placeholder added just above. Nothing is added after it, so the
                     // last item is always the placeholder.
