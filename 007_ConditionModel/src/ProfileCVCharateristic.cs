@@ -936,7 +936,7 @@ namespace ConditionModel
             param.Add(unbmargin);
             for (int i = 0; i < KiNum * 4; i++)
             {
-                if (oPCutoffPattern[i].UnbEnable)
+                if (oPCutoffPattern[i] != null && oPCutoffPattern[i].UnbEnable)
                 {
                     param.RemoveAt(param.Count - 1);
                     param.Add(this.oPCutoffPattern[0].KiUnblanceMargin);
