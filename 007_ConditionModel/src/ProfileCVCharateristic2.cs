@@ -494,7 +494,7 @@ namespace ConditionModel {
             kvl.Add(value);
 
             for (p = 0; p < (ikiNum * 4); p++) {
-                if (oPCutoffPattern[p].UnbEnable == true) {
+                if (oPCutoffPattern[p] != null && oPCutoffPattern[p].UnbEnable == true) {
                     kvl.RemoveAt(kvl.Count - 1);
                     kvl.Add(oPCutoffPattern[0].KiUnblanceMargin);
                     break;
