@@ -417,13 +417,13 @@ namespace ConditionModel
         }
 
         /// <summary>
-        /// GetBuffer returns the whole internal buffer, which can be longer than the written data.
-        /// The padding bytes are included both in the result and in _Length.
+        /// ToArray returns only the bytes written to the stream, so the result and _Length hold
+        /// exactly the written data.
         /// </summary>
         public byte[] GetBytes()
         {
             MemoryStream ms = this.GetStream();
-            byte[] values = ms.GetBuffer();
+            byte[] values = ms.ToArray();
             ms.Close();
             this._Length = values.Length;
             return values;
