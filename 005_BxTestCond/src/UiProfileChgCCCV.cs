@@ -290,13 +290,17 @@ namespace BxTestCond
             ret2 = this.uiProfileEx2Max.IsGroupEnable();
             // Only when neither sub-panel has an enabled group is the cell CV option turned off
             // and locked. Unchecking it runs its handler, which disables the combo and clears
-            // CellCVEnable on both panels.
+            // CellCVEnable on both panels. An enabled group unlocks it again.
             if (ret1 == false && ret2 == false)
             {
                 // SL01が有効か判定
                 checkCccvChargeCellCvVoltMax.Checked = false;
                 checkCccvChargeCellCvVoltMax.Enabled = false;
 
+            }
+            else
+            {
+                checkCccvChargeCellCvVoltMax.Enabled = true;
             }
         }
 
