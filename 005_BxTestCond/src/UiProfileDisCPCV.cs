@@ -227,13 +227,17 @@ namespace BxTestCond
             bool checkexp2 = false;
 
             // If neither expansion tab has an enabled group, the cell-voltage option is cleared
-            // and locked. Nothing in this class enables it again.
+            // and locked; otherwise it is enabled again.
             checkexp1 = uiProfileEx1Min.IsGroupEnable();
             checkexp2 = uiProfileEx2Min.IsGroupEnable();
             if (!checkexp1 && !checkexp2)
             {
                 checkCpDischargeCellCvVolt.Checked = false;
                 checkCpDischargeCellCvVolt.Enabled = false;
+            }
+            else
+            {
+                checkCpDischargeCellCvVolt.Enabled = true;
             }
         }
 
