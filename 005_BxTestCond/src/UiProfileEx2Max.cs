@@ -48,7 +48,12 @@ namespace BxTestCond
         public BindingSource Op03BindingSource
         {
             get { return bsProfileOp03Max; }
-            set { bsProfileOp03Max = value; }
+            set
+            {
+                bsProfileOp03Max = value;
+                dgProfileOp03Max.DataSource = value;
+                errorProvider1.DataSource = value;
+            }
         }
 
 
