@@ -339,8 +339,7 @@ namespace BxTestCond
         }
 
         /// <summary>
-        /// Replacing the BindingSource does not rebind the grid or the error provider, which still
-        /// point at the instance assigned in InitializeComponent.
+        /// Replacing the BindingSource rebinds the grid and the error provider to it.
         /// </summary>
         public BindingSource Op03BindingSource
         {
@@ -351,6 +350,8 @@ namespace BxTestCond
             set
             {
                 this.bsProfileOp03MinMax = value;
+                this.dgProfileOp03MinMax.DataSource = value;
+                this.errorProvider1.DataSource = value;
             }
         }
 
