@@ -700,6 +700,8 @@ namespace BxTestCond
                 rs1.MoveNext();
                 len++;
             }
+
+            rs1.Close();
         }
         public void getOperatorList()
         {
@@ -717,6 +719,8 @@ namespace BxTestCond
                 rs1.MoveNext();
                 len++;
             }
+
+            rs1.Close();
         }
 
         private void gridProfList_Paint(object sender, PaintEventArgs e)
