@@ -337,7 +337,7 @@ namespace BxTestExec
 
                         // Any failure on open, deserialize or int.Parse goes to the catch. The
                         // catch clears this channel's path and file-name cell.
-                        using (Stream fs = new FileStream(sfilename, FileMode.Open)) // open file
+                        using (Stream fs = new FileStream(sfilename, FileMode.Open, FileAccess.Read)) // open file
                         {
                             Condition cond = (Condition)ser.Deserialize(fs);// load file
                             cond.FullPath = sfilename;
