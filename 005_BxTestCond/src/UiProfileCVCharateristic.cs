@@ -466,6 +466,7 @@ namespace BxTestCond
             prof.swap(index - 1);
             gridCVChar.Rows[index - 1].Cells[column].Selected = true;
             bsCVChara.ResetBindings(false);
+            gridCVChar.CurrentCell = gridCVChar.Rows[index - 1].Cells[column];
         }
 
         private void buttonCVCharaDown_Click(object sender, EventArgs e)
@@ -484,6 +485,7 @@ namespace BxTestCond
             prof.swap(index);
             gridCVChar.Rows[index + 1].Cells[column].Selected = true ;
             bsCVChara.ResetBindings(false);
+            gridCVChar.CurrentCell = gridCVChar.Rows[index + 1].Cells[column];
         }
 
         private void buttonCVCharaDel_Click(object sender, EventArgs e)
