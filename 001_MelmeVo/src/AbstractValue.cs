@@ -10,7 +10,7 @@ using System.Reflection;
 namespace MelmeVo
 {
     /// <summary>
-    /// One setting stored either as dValue, or as iValue counted in resolution steps, plus c for
+    /// One setting stored either as dValue, or as iValue counted in resolution steps, plus bValue for
     /// bools and _Text for strings. _iCansel is the "no value" sentinel.
     /// </summary>
     [Serializable]
@@ -41,7 +41,7 @@ namespace MelmeVo
         /// <summary>
         /// Holds the value for TYPE_BOOL.
         /// </summary>
-        protected bool c;
+        protected bool bValue;
         /// <summary>
         /// Strings are cut to this length when displayed.
         /// </summary>
@@ -123,7 +123,7 @@ namespace MelmeVo
             switch (dataType)
             {
                 case DataType.TYPE_BOOL:
-                    if (c == true)
+                    if (bValue == true)
                     {
                         ret = msgtxt.TRUE;
                     }
@@ -235,8 +235,8 @@ namespace MelmeVo
         }
         public bool Checked
         {
-            get { return c; }
-            set { c = value; _Text = c.ToString(); }
+            get { return bValue; }
+            set { bValue = value; _Text = bValue.ToString(); }
         }
 
         public string Caption
@@ -266,7 +266,7 @@ namespace MelmeVo
             set { _EnableOption = value; }
         }
         /// <summary>
-        /// For BOOL, the enabled state follows c.
+        /// For BOOL, the enabled state follows bValue.
         /// </summary>
         public bool Enabled
         {
@@ -275,7 +275,7 @@ namespace MelmeVo
                 switch (dataType)
                 {
                     case DataType.TYPE_BOOL:
-                        _Enabled = c;
+                        _Enabled = bValue;
                         break;
                 }
                 return _Enabled;
@@ -286,7 +286,7 @@ namespace MelmeVo
             {
                 if (dataType == DataType.TYPE_BOOL)
                 {
-                    c = value;
+                    bValue = value;
                 }
                 _Enabled = value;
                 if (_Enabled == true)
@@ -548,8 +548,8 @@ namespace MelmeVo
             {
                 case DataType.TYPE_BOOL:
                     // bool.Parse accepts "True" or "False" in any letter case.
-                    c = bool.Parse(str);
-                    _Text = c.ToString();
+                    bValue = bool.Parse(str);
+                    _Text = bValue.ToString();
                     break;
 
                 case DataType.TYPE_DOUBLE:
@@ -1269,7 +1269,7 @@ namespace MelmeVo
             switch (dataType)
             {
                 case DataType.TYPE_BOOL:
-                    c=(!c);
+                    bValue=(!bValue);
                     break;
                 case DataType.TYPE_DOUBLE:
                 case DataType.TYPE_FLAOT:
@@ -1292,7 +1292,7 @@ namespace MelmeVo
             switch (dataType)
             {
                 case DataType.TYPE_BOOL:
-                    c = (!c);
+                    bValue = (!bValue);
                     break;
                 case DataType.TYPE_DOUBLE:
                 case DataType.TYPE_FLAOT:
@@ -1447,7 +1447,7 @@ namespace MelmeVo
             switch (dataType)
             {
                 case DataType.TYPE_BOOL:
-                    if (c == true)
+                    if (bValue == true)
                     {
                         tbyte = 0x01;
                         tbyte <<= bitOffset;
@@ -1566,11 +1566,11 @@ namespace MelmeVo
                 case DataType.TYPE_BOOL:
                     if ((tbyte & 0x01) == 0)
                     {
-                        c = false;
+                        bValue = false;
                     }
                     else
                     {
-                        c = true;
+                        bValue = true;
                     }
                     break;
                 case DataType.TYPE_INT:
@@ -1833,7 +1833,7 @@ namespace MelmeVo
             av._Text = this._Text;
 
             av._iCansel = this._iCansel;
-            av.c = c;
+            av.bValue = bValue;
 
             av._EnableOption = _EnableOption;
             av._Enabled = _Enabled;
@@ -1846,7 +1846,7 @@ namespace MelmeVo
             av._ScpiHeader = _ScpiHeader;
         }
         /// <summary>
-        /// This is the same as Copy, except that c, _EnableOption and _Enabled keep their values in
+        /// This is the same as Copy, except that bValue, _EnableOption and _Enabled keep their values in
         /// dist.
         /// </summary>
         public void ParseKiValue(IKiValue dist)
@@ -1945,7 +1945,7 @@ namespace MelmeVo
             switch (dataType)
             {
                 case DataType.TYPE_BOOL:
-                    info.AddValue("_Checked", this.c);
+                    info.AddValue("_Checked", this.bValue);
                     break;
                 case DataType.TYPE_STRING:
                     info.AddValue("_Text", this._Text);

@@ -160,7 +160,7 @@ namespace MelmeVo
 
             this._Id = id;
             this.sCaption = sCaption;
-            this.c = Checked;
+            this.bValue = Checked;
             this.engineeringSuffixMode = EngineeringSuffixMode.ESM_NORMAL;
             this._ByteSize = 0;
             this._BitSize = 1;
@@ -215,7 +215,7 @@ namespace MelmeVo
             switch (this.dataType)
             {
                 case DataType.TYPE_BOOL:
-                    c = info.GetBoolean("_Checked");
+                    bValue = info.GetBoolean("_Checked");
                     break;
                 case DataType.TYPE_STRING:
                     this._Text = info.GetString("_Text");

@@ -99,7 +99,7 @@ namespace MelmeVo
 			this.dataType = DataType.TYPE_BOOL;
 			this._Id = id;
 			this.sCaption = sCaption;
-			this.c = Checked;
+			this.bValue = Checked;
 			this.engineeringSuffixMode = EngineeringSuffixMode.ESM_NORMAL;
 			// A bool takes a single bit at BitOffset and no whole bytes.
 			this._ByteSize = 0;
@@ -151,7 +151,7 @@ namespace MelmeVo
 			switch (dataType)
 			{
 				case DataType.TYPE_BOOL:
-					c = info.GetBoolean("_Checked");
+					bValue = info.GetBoolean("_Checked");
 					break;
 				case DataType.TYPE_STRING:
 					_Text = info.GetString("_Text");
@@ -199,7 +199,7 @@ namespace MelmeVo
 		public override string Text { get {
 						if (dataType == DataType.TYPE_BOOL)
 				{
-					if (c)
+					if (bValue)
 					{
 						return "True";
 					}

@@ -221,7 +221,7 @@ namespace ResultModel
 				case DataType.TYPE_BOOL:
 					//boolean型はtrueならば1として
 					//win32-->intel の場合、ビット並びはそのままでOK
-					if(this.c)
+					if(this.bValue)
 					{
 						b = 1;					
 						//ここはビットオフセットより1だけ左シフト

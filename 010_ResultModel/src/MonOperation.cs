@@ -298,7 +298,7 @@ namespace ResultModel
             switch (this.dataType)
             {
                 case DataType.TYPE_BOOL: // Binary
-                    if (this.c)
+                    if (this.bValue)
                     {
                         writeByte = 1;
                         writeByte <<= bitOffset;

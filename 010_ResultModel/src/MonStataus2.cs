@@ -783,7 +783,7 @@ namespace ResultModel
             switch (dataType)
             {
                 case MelmeVo.DataType.TYPE_BOOL:
-                    if (c == true)
+                    if (bValue == true)
                     {
                         tmp = 1;
                         tmp <<= bitOffset;

@@ -214,7 +214,7 @@ namespace ResultModel
 			switch(dataType)
 			{
 				case DataType.TYPE_BOOL:
-					if (c)
+					if (bValue)
 					{
 						data =1;
 						data <<= bitOffset;
