@@ -16,7 +16,7 @@ namespace ResultModel {
         /// The underscore int fields below are slot indices into Values, not measured values;
         /// subclasses fill Values so that these indices are valid.
         /// </summary>
-        protected Pfx2500 c;
+        protected Pfx2500 pfx2500;
 
         protected int _ModelID = 0;
         protected int _Grflag = 0;
@@ -602,7 +602,7 @@ namespace ResultModel {
                 }
                 Values = null;
             }
-            this.c = null;
+            this.pfx2500 = null;
             this.logger = null;
             // Once cleanup is done by hand, the finalizer would have nothing left to do.
             System.GC.SuppressFinalize(this);

@@ -56,7 +56,7 @@ namespace ResultModel
 		{
 			// Every slot of the source values is copied, so the clone carries the same values.
 			this.Values					= new IKiValue[values.Length];
-			this.c				= pfx2500;
+			this.pfx2500				= pfx2500;
 			this._ModelID				= pfx2500.ModelID;
 			this._Header				= pfx2500.GeResultHeaderClone();
 
@@ -164,11 +164,11 @@ namespace ResultModel
 
 		public MonData Clone()
 		{
-			return new MonData(Values, _ChamberTemperature.Clone(), c);
+			return new MonData(Values, _ChamberTemperature.Clone(), pfx2500);
 		}
 		public override IMonData IMonClone()
 		{
-			return new MonData(Values, _ChamberTemperature.Clone(), c);
+			return new MonData(Values, _ChamberTemperature.Clone(), pfx2500);
 		}
 		public void Copy(MonData dist)
 		{
@@ -282,7 +282,7 @@ namespace ResultModel
 		void Constractor(Pfx2500 pfx2500)
 		{
 			Values		= new IKiValue[14];
-			this.c	= pfx2500;
+			this.pfx2500	= pfx2500;
 			_ModelID	= pfx2500.ModelID;
 			_Header		= pfx2500.GeResultHeaderClone();
 
