@@ -17,7 +17,7 @@ namespace ConditionModel
         protected Pfx2500	pfx2500;
 		public string		Caption;
     	protected IKiValue[] Values;
-    	protected IKiValue	b = null;
+    	protected IKiValue	unbMargin = null;
     	protected bool		ValueEnabled = true;
 
 		// ●　子ノードが見つかるまで検索を行なう
@@ -208,10 +208,10 @@ namespace ConditionModel
 		{
 			get{
 				try{
-						// Only the value held in b is checked; an ArgumentException message
+						// Only the value held in unbMargin is checked; an ArgumentException message
 						// becomes the error text, and null means no error.
-						if (b != null)
-							this.b.ChkErrMsg();
+						if (unbMargin != null)
+							this.unbMargin.ChkErrMsg();
 					}
 					catch (System.ArgumentException ex)
 					{

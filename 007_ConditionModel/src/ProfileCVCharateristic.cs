@@ -67,7 +67,7 @@ namespace ConditionModel
             // and max temp [4]. Index 2 is used only for its Enabled flag.
             this.Values = new IKiValue[5];
 
-            this.b = this.pfx2500.GetUnbalanceMarginClone();
+            this.unbMargin = this.pfx2500.GetUnbalanceMarginClone();
 
             //20111120 パターン名称を変更
             this.sProfileType = "CVCharateristic";
@@ -89,8 +89,8 @@ namespace ConditionModel
 
             // This replaces the margin made in preprocessing and gives it the caption used as its
             // DB column name.
-            this.b = this.pfx2500.GetUnbalanceMarginClone();
-            this.b.Caption = "CellUnbMargin";
+            this.unbMargin = this.pfx2500.GetUnbalanceMarginClone();
+            this.unbMargin.Caption = "CellUnbMargin";
 
             this._TotalTime = this.pfx2500.GetTimeClone();
         }
@@ -211,7 +211,7 @@ namespace ConditionModel
             // Pattern 0 takes the profile-level unbalance margin, so the two start out equal.
             if (this.oPCutoffPattern[0] != null)
             {
-                this.oPCutoffPattern[0].KiUnblanceMargin.Copy(this.b);
+                this.oPCutoffPattern[0].KiUnblanceMargin.Copy(this.unbMargin);
             }
 
             CVCStep currStep;
@@ -270,7 +270,7 @@ namespace ConditionModel
                 Values[4].Text = dbRs.Fields[Values[4].Caption].Value.ToString();
                 Values[4].Enabled = (Boolean)dbRs.Fields[Values[4].Caption + sTableEnable].Value;
 
-                b.Text = dbRs.Fields[b.Caption].Value.ToString();
+                unbMargin.Text = dbRs.Fields[unbMargin.Caption].Value.ToString();
 
                 // Key "g_n" maps to index (g-1)*4 + (n-1). For example, "2_3" goes to index 6.
                 this.oPCutoffPattern[0] = new OPCutoffPattern(dbRs, "1_1", this._enumProfileType, pfx2500);
@@ -318,7 +318,7 @@ namespace ConditionModel
                 dbRs.Fields[Values[4].Caption].Value = Values[4].Text;
                 dbRs.Fields[Values[4].Caption + sTableEnable].Value = Values[4].Enabled;
 
-                dbRs.Fields[b.Caption].Value = b.Text;
+                dbRs.Fields[unbMargin.Caption].Value = unbMargin.Text;
 
                 // Uses the same "g_n" to index mapping as the DB constructor.
                 this.oPCutoffPattern[0].setRecord(dbRs, "1_1", enumProfileType.PROFILE_CV_CHARACT);
@@ -534,11 +534,11 @@ namespace ConditionModel
         {
             get
             {
-                return b.Text;
+                return unbMargin.Text;
             }
             set
             {
-                b.Text = value;
+                unbMargin.Text = value;
 //20150316 コンテキストメニューからプロファイルタイプを切り替え
 //CCCV/CCCVAll系のチャージでOp単位のUnbマージンを参照していたので、選択されたTabの次のTabのUnbマージンの値に変更
 //Terminationについても、変更したUnbマージンに修正
@@ -558,7 +558,7 @@ namespace ConditionModel
         {
             get
             {
-                return b;
+                return unbMargin;
             }
         }
 
@@ -806,7 +806,7 @@ namespace ConditionModel
                                             , this.pfx2500
                                             , this._LinkSeq, this._LinkSeqOut, this._JumpSeq, this.profileName);
             // The margin object is cloned, so edits to it affect only one profile.
-            value.b = this.CloneValue(new IKiValue[] { this.b })[0];
+            value.unbMargin = this.CloneValue(new IKiValue[] { this.unbMargin })[0];
             value.Caption = name;
 
             return value;
@@ -1348,7 +1348,7 @@ namespace ConditionModel
                     return Values[4].GetErrMsg();
 
                 case "UnbMargin":
-                    return b.GetErrMsg();
+                    return unbMargin.GetErrMsg();
             }
 
             return null;

@@ -32,7 +32,7 @@ namespace ConditionModel {
             oPCutoffPattern = new OPCutoffPattern[12];
             Values = new IKiValue[5 + 4 + 2];
 
-            b = pfx2500.GetUnbalanceMarginClone();
+            unbMargin = pfx2500.GetUnbalanceMarginClone();
             sProfileType = "CVCharateristic";
             _enumProfileType = enumProfileType.PROFILE_CV_CHARACT;
         }
@@ -49,9 +49,9 @@ namespace ConditionModel {
             Values[2]       = pfx2500.GetPatternCapacityEnableClone();
             Values[3]       = pfx2500.GetRestTempClone();
             Values[4]       = pfx2500.GetMaxTempClone();
-            b               = pfx2500.GetUnbalanceMarginClone();// Kind=0
+            unbMargin               = pfx2500.GetUnbalanceMarginClone();// Kind=0
 
-            b.Caption = "CellUnbMargin";
+            unbMargin.Caption = "CellUnbMargin";
 
             Values[5]     = pfx2500.GetCurrClone();
             Values[5].Caption = "StartCurr";
@@ -144,7 +144,7 @@ namespace ConditionModel {
             
             // Loaded cutoff patterns take their unbalance margin from this profile's own b value.
             if(oPCutoffPattern[0] != null)
-                oPCutoffPattern[0].KiUnblanceMargin.Copy(this.b);
+                oPCutoffPattern[0].KiUnblanceMargin.Copy(this.unbMargin);
 
             reader.ReadEndElement();
             SetCaption(name);
@@ -180,7 +180,7 @@ namespace ConditionModel {
                 Values[4].Text = dbRs.Fields[Values[4].Caption].Value.ToString();
                 Values[4].Enabled = (bool)dbRs.Fields[Values[4].Caption + sTableEnable].Value;
                 
-                b.Text = dbRs.Fields[b.Caption].Value.ToString();
+                unbMargin.Text = dbRs.Fields[unbMargin.Caption].Value.ToString();
 
                 Values[5].Text = dbRs.Fields[Values[5].Caption].Value.ToString();
                 Values[6].Text = dbRs.Fields[Values[6].Caption].Value.ToString();
@@ -225,7 +225,7 @@ namespace ConditionModel {
                 dbRs.Fields[Values[4].Caption].Value = Values[4].Text;
                 dbRs.Fields[Values[4].Caption + sTableEnable].Value = Values[4].Enabled;
 
-                dbRs.Fields[b.Caption].Value = b.Text;
+                dbRs.Fields[unbMargin.Caption].Value = unbMargin.Text;
 
                 dbRs.Fields[Values[5].Caption].Value = Values[5].Text;
                 dbRs.Fields[Values[6].Caption].Value = Values[6].Text;
@@ -326,9 +326,9 @@ namespace ConditionModel {
             set { Values[3].Enabled = value; }
         }
         public string UnbMargin {
-            get { return b.Text; }
+            get { return unbMargin.Text; }
             set {
-                b.Text = value;
+                unbMargin.Text = value;
                 // The margin is pushed into every cutoff pattern, so all 12 must be non-null here.
                 foreach (OPCutoffPattern op in oPCutoffPattern)
                     op.KiUnblanceMargin.Text = value;
@@ -336,7 +336,7 @@ namespace ConditionModel {
         }
         public IKiValue KiUnbMargin {
             get {
-                return b;
+                return unbMargin;
             }
         }
         public string StartCurr {
@@ -392,7 +392,7 @@ namespace ConditionModel {
             //クローン完成後バリューの変更のため新設
             string strCaption = this.Caption;
             conditionmodel.Caption = strCaption;
-            conditionmodel.b.Text = this.b.Text;
+            conditionmodel.unbMargin.Text = this.unbMargin.Text;
             return conditionmodel;
         }
 
@@ -737,7 +737,7 @@ namespace ConditionModel {
                     this.Values[1].ChkErrMsg();
                     this.Values[3].ChkErrMsg();
                     this.Values[4].ChkErrMsg();
-                    this.b.ChkErrMsg();
+                    this.unbMargin.ChkErrMsg();
                     this.Values[5].ChkErrMsg();
                     this.Values[6].ChkErrMsg();
                     this.Values[7].ChkErrMsg();
@@ -770,7 +770,7 @@ namespace ConditionModel {
                 case "IvMaxTemp":
                     return Values[4].GetErrMsg();
                 case "UnbMargin":
-                    return b.GetErrMsg();
+                    return unbMargin.GetErrMsg();
                 case "StartCurr":
                     return Values[5].GetErrMsg();
                 case "EndCurr":

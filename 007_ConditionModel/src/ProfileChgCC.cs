@@ -110,7 +110,7 @@ namespace ConditionModel
 			{
 				// The unbalance margin read into the shared value b is copied to the first cutoff,
 				// so that cutoff starts with the profile-level margin.
-				oPCutoffChg[0].KiUnblanceMargin.Copy(this.b);
+				oPCutoffChg[0].KiUnblanceMargin.Copy(this.unbMargin);
 			}
 
 			m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_CHG_CC);
@@ -162,7 +162,7 @@ namespace ConditionModel
 				this.Values[6].Enabled = bool.Parse(dbRs.Fields[this.Values[6].Caption + sTableEnable].Value.ToString());
 				this.Values[8].Enabled = bool.Parse(dbRs.Fields[this.Values[8].Caption + sTableEnable].Value.ToString());
 
-				this.b.Text = dbRs.Fields[this.b.Caption].Value.ToString();
+				this.unbMargin.Text = dbRs.Fields[this.unbMargin.Caption].Value.ToString();
 				this.Values[9].Text = dbRs.Fields[this.Values[9].Caption].Value.ToString();
 			}
 			catch
@@ -200,7 +200,7 @@ namespace ConditionModel
 			// constructor calls this first.
 			oPCutoffChg = new OPCutoffChg[12];
 			Values = new IKiValue[10];
-			this.b = this.pfx2500.GetUnbalanceMarginClone();
+			this.unbMargin = this.pfx2500.GetUnbalanceMarginClone();
 			sProfileType = "ChgCC";
 			this._enumProfileType = enumProfileType.PROFILE_CHG_CC;
 		}
@@ -216,9 +216,9 @@ namespace ConditionModel
 			Values[7] = pfx2500.GetRestTimeClone();
 			Values[8] = pfx2500.GetRestTempClone();
 			Values[9] = pfx2500.GetExtendRestTimeClone();
-			this.b = pfx2500.GetUnbalanceMarginClone();
+			this.unbMargin = pfx2500.GetUnbalanceMarginClone();
 			// The caption doubles as the database column name, so it must match the table field.
-			this.b.Caption = "CellUnbMargin";
+			this.unbMargin.Caption = "CellUnbMargin";
 		}
 		public override void SetRecord(dao.Recordset dbRs)
 		{
@@ -244,7 +244,7 @@ namespace ConditionModel
 				dbRs.Fields[this.Values[5].Caption + sTableEnable].Value = this.Values[5].Enabled;
 				dbRs.Fields[this.Values[6].Caption + sTableEnable].Value = this.Values[6].Enabled;
 
-				dbRs.Fields[b.Caption].Value = b.Text;
+				dbRs.Fields[unbMargin.Caption].Value = unbMargin.Text;
 				dbRs.Fields[Values[9].Caption].Value = Values[9].Text;
 
 				oPCutoffChg[0].setRecord(dbRs, "1_1", enumProfileType.PROFILE_CHG_CC);
@@ -473,11 +473,11 @@ namespace ConditionModel
 		{
 			get
 			{
-				return this.b.Text;
+				return this.unbMargin.Text;
 			}
 			set
 			{
-				this.b.Text = value;
+				this.unbMargin.Text = value;
 				// The profile-level margin is pushed to all twelve cutoffs, so they always share
 				// one margin after a set.
 				for (int cnt = 0; cnt < oPCutoffChg.Length; cnt++)
@@ -581,7 +581,7 @@ namespace ConditionModel
 		{
 			get
 			{
-				return b;
+				return unbMargin;
 			}
 		}
 		#endregion
@@ -594,7 +594,7 @@ namespace ConditionModel
 			var aro = new ProfileChgCC(Values, oPCutoffChg, pfx2500, _LinkSeq, _LinkSeqOut, _JumpSeq, profileName);
 			// The clone gets its own copy of the margin object b, so edits to the margin on one
 			// profile do not show up in the other.
-			aro.b = this.b.Clone();
+			aro.unbMargin = this.unbMargin.Clone();
 
 			aro.Caption = val;
 
@@ -911,7 +911,7 @@ namespace ConditionModel
 					return this.Values[8].GetErrMsg();
 
 				case "UnbMargin":
-					return this.b.GetErrMsg();
+					return this.unbMargin.GetErrMsg();
 
 				default:
 					return null;

@@ -25,7 +25,7 @@ namespace ConditionModel {
 
             // The unbalance margin is held outside Values in field b. It is not packed into device
             // bytes, but it is stored in the database and copied to each cutoff.
-            b = pfx2500.GetUnbalanceMarginClone();
+            unbMargin = pfx2500.GetUnbalanceMarginClone();
 
             sProfileType = "ChgCCCV";
             _enumProfileType = enumProfileType.PROFILE_CHG_CC_CV;
@@ -44,8 +44,8 @@ namespace ConditionModel {
             Values[(int)enm_CC_CV_Param.RestTimeD] = pfx2500.GetExtendRestTimeClone();
             // Replacing b here discards the clone made in preprocessing. The caption must be set
             // so the database field name matches.
-            b = pfx2500.GetUnbalanceMarginClone();
-            b.Caption = "CellUnbMargin";
+            unbMargin = pfx2500.GetUnbalanceMarginClone();
+            unbMargin.Caption = "CellUnbMargin";
             Values[(int)enm_CC_CV_Param.CellCVVolt] = pfx2500.GetChgCellCVVoltageClone();
         }
 
@@ -122,7 +122,7 @@ namespace ConditionModel {
             // The shared margin is taken from the first cutoff read above, so it survives an
             // XML load.
             if (oPCutoffChg[0] != null) {
-                b.Text = oPCutoffChg[0].KiUnblanceMargin.Text;
+                unbMargin.Text = oPCutoffChg[0].KiUnblanceMargin.Text;
             }
             m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_CHG_CC_CV);
             m_ProfileSL01.ReadXml(reader);
@@ -160,7 +160,7 @@ namespace ConditionModel {
                 Values[(int)enm_CC_CV_Param.ITTime].Enabled = bool.Parse(dbRs.Fields[Values[(int)enm_CC_CV_Param.ITCurr].Caption + sTableEnable].Value.ToString());
                 Values[(int)enm_CC_CV_Param.RestTemp].Enabled = bool.Parse(dbRs.Fields[Values[(int)enm_CC_CV_Param.RestTemp].Caption + sTableEnable].Value.ToString());
                 Values[(int)enm_CC_CV_Param.RestTimeD].Text = dbRs.Fields[Values[(int)enm_CC_CV_Param.RestTimeD].Caption].Value.ToString();
-                b.Text = dbRs.Fields[b.Caption].Value.ToString();
+                unbMargin.Text = dbRs.Fields[unbMargin.Caption].Value.ToString();
                 Values[(int)enm_CC_CV_Param.CellCVVolt].Text = dbRs.Fields[Values[(int)enm_CC_CV_Param.CellCVVolt].Caption].Value.ToString();
                 Values[(int)enm_CC_CV_Param.CellCVVolt].Enabled = bool.Parse(dbRs.Fields[Values[(int)enm_CC_CV_Param.CellCVVolt].Caption + sTableEnable].Value.ToString());
 
@@ -229,7 +229,7 @@ namespace ConditionModel {
                 dbRs.Fields[Values[(int)enm_CC_CV_Param.MaxTemp].Caption + sTableEnable].Value = Values[(int)enm_CC_CV_Param.MaxTemp].Enabled;
                 dbRs.Fields[Values[(int)enm_CC_CV_Param.ITCurr].Caption + sTableEnable].Value = Values[(int)enm_CC_CV_Param.ITCurr].Enabled;
                 dbRs.Fields[Values[(int)enm_CC_CV_Param.RestTemp].Caption + sTableEnable].Value = Values[(int)enm_CC_CV_Param.RestTemp].Enabled;
-                dbRs.Fields[b.Caption].Value = b.Text;
+                dbRs.Fields[unbMargin.Caption].Value = unbMargin.Text;
                 dbRs.Fields[Values[(int)enm_CC_CV_Param.RestTimeD].Caption].Value = Values[(int)enm_CC_CV_Param.RestTimeD].Text;
                 dbRs.Fields[Values[(int)enm_CC_CV_Param.CellCVVolt].Caption].Value = Values[(int)enm_CC_CV_Param.CellCVVolt].Text;
                 dbRs.Fields[Values[(int)enm_CC_CV_Param.CellCVVolt].Caption + sTableEnable].Value = Values[(int)enm_CC_CV_Param.CellCVVolt].Enabled;
@@ -387,9 +387,9 @@ namespace ConditionModel {
         /// the same unbalance margin as this step.
         /// </summary>
         public string UnbMargin {
-            get { return b.Text; }
+            get { return unbMargin.Text; }
             set {
-                b.Text = value;
+                unbMargin.Text = value;
 
                 for (int i = 0; i < oPCutoffChg.Length; i++) {
                     oPCutoffChg[i].KiUnblanceMargin.Text = value;
@@ -397,7 +397,7 @@ namespace ConditionModel {
             }
         }
 
-        public IKiValue KiUnbMargin { get { return b; } }
+        public IKiValue KiUnbMargin { get { return unbMargin; } }
 
         /// <summary>
         /// The rest-time extension uses flag 0 of the RestTimeD enum, and the shortening uses flag
@@ -434,8 +434,8 @@ namespace ConditionModel {
             string tmpCaption = Caption;
 
             ProfileChgCCCV tmp = new ProfileChgCCCV(Values, oPCutoffChg, pfx2500, _LinkSeq, _LinkSeqOut, _JumpSeq, profileName);
-            tmp.b.Caption = this.b.Caption;
-            tmp.b.Text = this.b.Text;
+            tmp.unbMargin.Caption = this.unbMargin.Caption;
+            tmp.unbMargin.Text = this.unbMargin.Text;
 
             tmp.Caption = tmpCaption;
 
@@ -738,7 +738,7 @@ namespace ConditionModel {
                     case "ChgCurrent": return Values[(int)enm_CC_CV_Param.ChgCurr].GetErrMsg();
                     case "ChgRestTime": return Values[(int)enm_CC_CV_Param.RestTime].GetErrMsg();
                     case "ChgRestTemp": return Values[(int)enm_CC_CV_Param.RestTemp].GetErrMsg();
-                    case "UnbMargin": return b.GetErrMsg();
+                    case "UnbMargin": return unbMargin.GetErrMsg();
                     case "ChgCellCVVoltage": return Values[(int)enm_CC_CV_Param.CellCVVolt].GetErrMsg();
                     default: return null;
                 }

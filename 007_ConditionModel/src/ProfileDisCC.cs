@@ -42,7 +42,7 @@ namespace ConditionModel
             
             // b is the cell unbalance margin kept outside Values, so it is not walked by the
             // Values loops in ReadXml or GetSettingList.
-            this.b = pfx2500.GetUnbalanceMarginClone();
+            this.unbMargin = pfx2500.GetUnbalanceMarginClone();
             this.sProfileType = "DisCC";
             this._enumProfileType = enumProfileType.PROFILE_DIS_CC;
         }
@@ -68,8 +68,8 @@ namespace ConditionModel
 
             // b is fetched again here and the caption is then changed. The caption is the DB
             // column name used by SetRecord and by the record constructor.
-            this.b = pfx2500.GetUnbalanceMarginClone();
-            b.Caption = "CellUnbMargin";
+            this.unbMargin = pfx2500.GetUnbalanceMarginClone();
+            unbMargin.Caption = "CellUnbMargin";
 
             this.Values[9] = pfx2500.GetJudgeLifeEnableClone();
    
@@ -199,7 +199,7 @@ namespace ConditionModel
             if (oPCutoffDis[0] != null)
             {
                 // Takes the unbalance margin loaded into the first cutoff into b so both match.
-                this.b.Text = this.oPCutoffDis[0].KiUnblanceMargin.Text;
+                this.unbMargin.Text = this.oPCutoffDis[0].KiUnblanceMargin.Text;
             }
             this.m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_DIS_CC);
             this.m_ProfileSL01.ReadXml(reader);
@@ -253,7 +253,7 @@ namespace ConditionModel
                 //20100322 Unb
 
 
-                this.b.Text = dbRs.Fields[b.Caption].Value.ToString();
+                this.unbMargin.Text = dbRs.Fields[unbMargin.Caption].Value.ToString();
 
 
                 // Life judge is stored as a bool column under its own caption, not as text with an
@@ -313,7 +313,7 @@ namespace ConditionModel
                 dbRs.Fields[Values[5].Caption + sTableEnable].Value = Values[5].Enabled;
 
                 //情報反映
-                dbRs.Fields[b.Caption].Value = b.Text;
+                dbRs.Fields[unbMargin.Caption].Value = unbMargin.Text;
 
                 dbRs.Fields[Values[9].Caption].Value = Values[9].Enabled;
 
@@ -628,7 +628,7 @@ namespace ConditionModel
             // step. This throws if any slot is still null.
             set
             {
-                this.b.Text = value;
+                this.unbMargin.Text = value;
                 for (int i = 0; i < this.oPCutoffDis.Length; i++)
                 {
                     this.oPCutoffDis[i].KiUnblanceMargin.Text = value;
@@ -637,7 +637,7 @@ namespace ConditionModel
             }
             get
             {
-                return this.b.Text;
+                return this.unbMargin.Text;
             }
 
         }
@@ -646,7 +646,7 @@ namespace ConditionModel
         /// </summary>
         public IKiValue KiUnbMargin
         {
-            get { return this.b; }
+            get { return this.unbMargin; }
         }
         /// <summary>
         /// OLD 20070725
@@ -721,8 +721,8 @@ namespace ConditionModel
             // The copy constructor clones Values and cutoffs, and b's caption and text are then
             // copied from the original.
             ProfileDisCC clone = new ProfileDisCC(this.Values, this.oPCutoffDis, this.pfx2500, this._LinkSeq, this._LinkSeqOut, this._JumpSeq, this.profileName,_NominalVoltage);
-            clone.b.Caption = this.b.Caption;
-            clone.b.Text = this.b.Text;
+            clone.unbMargin.Caption = this.unbMargin.Caption;
+            clone.unbMargin.Text = this.unbMargin.Text;
             clone.Caption = sObjLabel;
 
             return clone;
@@ -1008,7 +1008,7 @@ namespace ConditionModel
                     case "DchgMaxTemp": return Values[4].GetErrMsg();
                     case "DchgRestTime": return Values[6].GetErrMsg();
                     case "DchgRestTemp": return Values[7].GetErrMsg();
-                    case "UnbMargin": return b.GetErrMsg();
+                    case "UnbMargin": return unbMargin.GetErrMsg();
 
 
                     default:

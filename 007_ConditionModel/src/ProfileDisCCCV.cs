@@ -31,7 +31,7 @@ namespace ConditionModel
             // and 13 values. It must run before SetValuesDisCcCv, which fills the value slots.
             this.oPCutoffDis = new OPCutoffDis[12];
             this.Values = new IKiValue[13];
-            this.b = this.pfx2500.GetUnbalanceMarginClone();
+            this.unbMargin = this.pfx2500.GetUnbalanceMarginClone();
             this.sProfileType = "DisCCCV";
             this._enumProfileType = enumProfileType.PROFILE_DIS_CC_CV;
         }
@@ -52,8 +52,8 @@ namespace ConditionModel
             this.Values[(int)enumKiDisCCCV.EnableExtRest] = this.pfx2500.GetExtendRestTimeClone();
             // b is taken again here after Preprocessing_Dis_CCCV and given the caption that is
             // used as its database column name.
-            this.b = this.pfx2500.GetUnbalanceMarginClone();
-            this.b.Caption = "CellUnbMargin";
+            this.unbMargin = this.pfx2500.GetUnbalanceMarginClone();
+            this.unbMargin.Caption = "CellUnbMargin";
             this.Values[(int)enumKiDisCCCV.JudgeLifeEnable] = this.pfx2500.GetJudgeLifeEnableClone();
             this.Values[(int)enumKiDisCCCV.CellCVVolt] = this.pfx2500.GetDischgCellCVVoltageClone();
         }
@@ -154,7 +154,7 @@ namespace ConditionModel
             {
                 // The first cutoff entry gets the profile's unbalance margin, which it then shows
                 // in the option list.
-                oPCutoffDis[0].KiUnblanceMargin.Copy(b);
+                oPCutoffDis[0].KiUnblanceMargin.Copy(unbMargin);
             }
             this.m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_DIS_CC_CV);
             m_ProfileSL01.ReadXml(reader);
@@ -201,7 +201,7 @@ namespace ConditionModel
                 Values[(int)enumKiDisCCCV.ITTime].Text = dbRs.Fields[Values[(int)enumKiDisCCCV.ITTime].Caption].Value.ToString();
                 Values[(int)enumKiDisCCCV.ITTime].Enabled = bool.Parse(dbRs.Fields[Values[(int)enumKiDisCCCV.ITCurrent].Caption + sTableEnable].Value.ToString());
                 Values[(int)enumKiDisCCCV.EnableExtRest].Text = dbRs.Fields[Values[(int)enumKiDisCCCV.EnableExtRest].Caption].Value.ToString();
-                this.b.Text = dbRs.Fields[b.Caption].Value.ToString();
+                this.unbMargin.Text = dbRs.Fields[unbMargin.Caption].Value.ToString();
                 Values[(int)enumKiDisCCCV.JudgeLifeEnable].Enabled = bool.Parse(dbRs.Fields[Values[(int)enumKiDisCCCV.JudgeLifeEnable].Caption].Value.ToString());
                 Values[(int)enumKiDisCCCV.CellCVVolt].Text = dbRs.Fields[Values[(int)enumKiDisCCCV.CellCVVolt].Caption].Value.ToString();
                 Values[(int)enumKiDisCCCV.CellCVVolt].Enabled = bool.Parse(dbRs.Fields[Values[(int)enumKiDisCCCV.CellCVVolt].Caption + sTableEnable].Value.ToString());
@@ -252,7 +252,7 @@ namespace ConditionModel
                 dbRs.Fields[Values[(int)enumKiDisCCCV.ITCurrent].Caption].Value = Values[(int)enumKiDisCCCV.ITCurrent].Text;
                 dbRs.Fields[Values[(int)enumKiDisCCCV.ITCurrent].Caption + sTableEnable].Value = Values[(int)enumKiDisCCCV.ITCurrent].Enabled;
                 dbRs.Fields[Values[(int)enumKiDisCCCV.ITTime].Caption].Value = Values[(int)enumKiDisCCCV.ITTime].ToInt32();
-                dbRs.Fields[b.Caption].Value = this.b.Text;
+                dbRs.Fields[unbMargin.Caption].Value = this.unbMargin.Text;
                 dbRs.Fields[Values[(int)enumKiDisCCCV.JudgeLifeEnable].Caption].Value = Values[(int)enumKiDisCCCV.JudgeLifeEnable].Enabled;
                 dbRs.Fields[Values[(int)enumKiDisCCCV.EnableExtRest].Caption].Value = Values[(int)enumKiDisCCCV.EnableExtRest].Text;
                 dbRs.Fields[Values[(int)enumKiDisCCCV.CellCVVolt].Caption].Value = Values[(int)enumKiDisCCCV.CellCVVolt].Text;
@@ -569,11 +569,11 @@ namespace ConditionModel
         {
             get
             {
-                return this.b.Text;
+                return this.unbMargin.Text;
             }
             set
             {
-                this.b.Text = value;
+                this.unbMargin.Text = value;
 
                 //Op条件でマージンのみ表示するところがあるので、ここで書き換えてしまう
                 for (int i = 0; i < this.oPCutoffDis.Length; i++)
@@ -584,7 +584,7 @@ namespace ConditionModel
                 }
             }
         }
-        public IKiValue KiUnbMargin { get { return this.b; } }
+        public IKiValue KiUnbMargin { get { return this.unbMargin; } }
         #endregion
 
         #region 寿命判定完了停止
@@ -643,7 +643,7 @@ namespace ConditionModel
             // The values and cutoff entries go through the cloning constructor. b is cloned, so
             // each profile has its own margin object.
             o = new ProfileDisCCCV(this.Values, this.oPCutoffDis, this.pfx2500, this._LinkSeq, this._LinkSeqOut, this._JumpSeq, this.profileName, _NominalVoltage);
-            o.b = this.b.Clone();
+            o.unbMargin = this.unbMargin.Clone();
             o.Caption = key;
             return o;
         }
@@ -1013,7 +1013,7 @@ namespace ConditionModel
                     case "DchgCvVolt":
                         return Values[(int)enumKiDisCCCV.Voltage].GetErrMsg();
                     case "UnbMargin":
-                        return this.b.GetErrMsg();
+                        return this.unbMargin.GetErrMsg();
                     case "DischgCellCVVoltage":
                         return Values[(int)enumKiDisCCCV.CellCVVolt].GetErrMsg();
                 }

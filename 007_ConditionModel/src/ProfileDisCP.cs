@@ -48,7 +48,7 @@ namespace ConditionModel
             Values = new IKiValue[11];
             // Preprocessing runs before the setting values are made, so b exists even in
             // the clone constructor, which never calls SetValuesDisCp.
-            b = pfx2500.GetUnbalanceMarginClone();
+            unbMargin = pfx2500.GetUnbalanceMarginClone();
             sProfileType = "DisCP";
             _enumProfileType = enumProfileType.PROFILE_DIS_CP;
         }
@@ -74,8 +74,8 @@ namespace ConditionModel
             Values[9] = pfx2500.GetExtendRestTimeClone();   // 放電容量未達時の休止時間延長
             // The margin is taken a second time so its caption can be set to "CellUnbMargin"
             // without touching the clone made in preprocessing.
-            b = pfx2500.GetUnbalanceMarginClone();       // 放電時不平衡確定値
-			b.Caption = "CellUnbMargin";
+            unbMargin = pfx2500.GetUnbalanceMarginClone();       // 放電時不平衡確定値
+			unbMargin.Caption = "CellUnbMargin";
             //KB100で追加したEEPROM項目
             Values[10] = pfx2500.GetJudgeLifeEnableClone();     //放電電圧換算容量算出
  
@@ -202,7 +202,7 @@ namespace ConditionModel
             // whatever margin NewOPCutoffDis read.
             if (oPCutoffDis[0] != null)
             {
-                oPCutoffDis[0].KiUnblanceMargin.Copy(b);
+                oPCutoffDis[0].KiUnblanceMargin.Copy(unbMargin);
             }
             //---状態監視ステップ登録
             m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_DIS_CP);
@@ -259,7 +259,7 @@ namespace ConditionModel
 
                 Values[9].Text         = dbRs.Fields[Values[9].Caption].Value.ToString();           //---放電容量未達時の休止時間延長
 
-                b.Text = dbRs.Fields[b.Caption].Value.ToString();		    //---不平衡確定値
+                unbMargin.Text = dbRs.Fields[unbMargin.Caption].Value.ToString();		    //---不平衡確定値
 
 
                 //---放電LifeTime
@@ -312,7 +312,7 @@ namespace ConditionModel
                 dbRs.Fields[Values[6].Caption].Value = Values[6].Text;
                 dbRs.Fields[Values[6].Caption + sTableEnable].Value = Values[6].Enabled;
 
-                dbRs.Fields[b.Caption].Value = b.Text;		    //---不平衡確定値
+                dbRs.Fields[unbMargin.Caption].Value = unbMargin.Text;		    //---不平衡確定値
 
                 // Values[10] stores only Enabled, which matches the load in the Recordset
                 // constructor.
@@ -691,11 +691,11 @@ namespace ConditionModel
         {
             get
             {
-                return b.Text;
+                return unbMargin.Text;
             }
             set
             {
-                b.Text = value;
+                unbMargin.Text = value;
                 // The profile margin is pushed to all 12 nodes. A null node throws here, after
                 // b has already been changed.
                 for (int i = 0; i < oPCutoffDis.Length; i++)
@@ -712,7 +712,7 @@ namespace ConditionModel
         {
             get
             {
-                return b;
+                return unbMargin;
             }
         }
 
@@ -790,7 +790,7 @@ namespace ConditionModel
                                               _LinkSeq, _LinkSeqOut, _JumpSeq,profileName,_NominalVoltage);
             // The margin object is cloned, so editing one copy's margin leaves the other as it
             // is.
-            retVal.b = b.Clone();
+            retVal.unbMargin = unbMargin.Clone();
             retVal.Caption = caption;
 
             return retVal;
@@ -1159,7 +1159,7 @@ namespace ConditionModel
                     case "DchgRestTime":
                         return Values[7].GetErrMsg();
                     case "UnbMargin":
-                        return b.GetErrMsg();
+                        return unbMargin.GetErrMsg();
                 }
                 return null;
             }

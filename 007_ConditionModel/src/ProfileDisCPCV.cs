@@ -30,7 +30,7 @@ namespace ConditionModel
             // 13. Every index used in this class depends on these sizes.
             this.oPCutoffDis = new OPCutoffDis[12];
             Values = new IKiValue[14];
-            this.b = pfx2500.GetUnbalanceMarginClone();
+            this.unbMargin = pfx2500.GetUnbalanceMarginClone();
 
             sProfileType = "DisCPCV";
             _enumProfileType = enumProfileType.PROFILE_DIS_CP_CV;
@@ -55,8 +55,8 @@ namespace ConditionModel
             Values[7] = pfx2500.GetDisITCurrClone();
             Values[8] = pfx2500.GetITTimeClone();
             Values[11] = pfx2500.GetExtendRestTimeClone();
-            b = pfx2500.GetUnbalanceMarginClone();
-            b.Caption = "CellUnbMargin";
+            unbMargin = pfx2500.GetUnbalanceMarginClone();
+            unbMargin.Caption = "CellUnbMargin";
             Values[12] = pfx2500.GetJudgeLifeEnableClone();
             Values[13] = pfx2500.GetDischgCellCVVoltageClone();
         }
@@ -143,7 +143,7 @@ namespace ConditionModel
             if (this.oPCutoffDis[0] != null)
             {
                 //１個目のOP限界幅設定値を他と統一する。
-                this.oPCutoffDis[0].KiUnblanceMargin.Copy(this.b);
+                this.oPCutoffDis[0].KiUnblanceMargin.Copy(this.unbMargin);
             }
             this.m_ProfileSL01 = new ProfileSL01(0, this.pfx2500,
                 enumProfileType.PROFILE_DIS_CP_CV);
@@ -192,7 +192,7 @@ namespace ConditionModel
                 this.Values[8].Text = dbRs.Fields[this.Values[8].Caption].Value.ToString();
                 this.Values[8].Enabled = bool.Parse(dbRs.Fields[this.Values[7].Caption + sTableEnable].Value.ToString());
                 this.Values[11].Text = dbRs.Fields[this.Values[11].Caption].Value.ToString();
-                this.b.Text          = dbRs.Fields[this.b.Caption].Value.ToString();
+                this.unbMargin.Text          = dbRs.Fields[this.unbMargin.Caption].Value.ToString();
                 // This flag is read from the plain caption column, not a suffixed one. It is
                 // stored the same way in SetRecord.
                 this.Values[12].Enabled = bool.Parse(dbRs.Fields[this.Values[12].Caption].Value.ToString());
@@ -251,7 +251,7 @@ namespace ConditionModel
                 dbRs.Fields[this.Values[7].Caption].Value = this.Values[7].Text;
                 dbRs.Fields[this.Values[7].Caption + sTableEnable].Value = this.Values[7].Enabled;
                 dbRs.Fields[this.Values[8].Caption].Value =  this.Values[8].ToInt32();
-                dbRs.Fields[this.b.Caption].Value = this.b.Text;
+                dbRs.Fields[this.unbMargin.Caption].Value = this.unbMargin.Text;
                 dbRs.Fields[this.Values[12].Caption].Value = this.Values[12].Enabled; 
                 dbRs.Fields[this.Values[11].Caption].Value = this.Values[11].Text;
                 dbRs.Fields[this.Values[13].Caption].Value = this.Values[13].Text;
@@ -676,11 +676,11 @@ namespace ConditionModel
         {
             get
             {
-                return this.b.Text;
+                return this.unbMargin.Text;
             }
             set
             {
-                this.b.Text = value;
+                this.unbMargin.Text = value;
                 // Changing the margin pushes the same text into all 12 cutoff rows, so every row
                 // keeps one shared value. Every row must be non-null at this point.
                 for (int i = 0; i < this.oPCutoffDis.Length; i++)
@@ -693,7 +693,7 @@ namespace ConditionModel
         {
             get
             {
-                return this.b;
+                return this.unbMargin;
             }
         }
         public bool JudgeLifeEnable
@@ -750,7 +750,7 @@ namespace ConditionModel
             p = new ProfileDisCPCV(this.Values, this.oPCutoffDis, 
                 this.pfx2500, this._LinkSeq, this._LinkSeqOut,
                 this._JumpSeq, this.profileName, this._NominalVoltage);
-            this.b.Copy(p.b);
+            this.unbMargin.Copy(p.unbMargin);
             p.Caption = Caption;
             return p;
         }
@@ -1098,7 +1098,7 @@ namespace ConditionModel
                     case "DchgCvVolt":
                         return Values[2].GetErrMsg();
                     case "UnbMargin":
-                        return this.b.GetErrMsg();
+                        return this.unbMargin.GetErrMsg();
                     case "DischgCellCVVoltage":
                         return this.Values[13].GetErrMsg();
                 }

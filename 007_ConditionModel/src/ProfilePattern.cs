@@ -91,7 +91,7 @@ namespace ConditionModel
             oPCutoffPattern = new OPCutoffPattern[12];
 
             Values = new IKiValue[ProfilePattern.maxval];
-            b = pfx2500.GetUnbalanceMarginClone();
+            unbMargin = pfx2500.GetUnbalanceMarginClone();
             sProfileType = "Pattern";
             _enumProfileType = enumProfileType.PROFILE_PATTERN;
         }
@@ -139,8 +139,8 @@ namespace ConditionModel
             Values[KIChgCellCV] = pfx2500.GetPatternChgCellCVClone();
             Values[KIDchgCellCV] = pfx2500.GetPatternDischgCellCVClone();
 
-            b = pfx2500.GetUnbalanceMarginClone();
-            b.Caption = "CellUnbMargin";
+            unbMargin = pfx2500.GetUnbalanceMarginClone();
+            unbMargin.Caption = "CellUnbMargin";
         }
 
         public ProfilePattern(IKiValue[] values, OPCutoffPattern[] oPCutoff, List<Step> sList, Pfx2500 pfx2500, Link link, Link linkOut, List<Jump> jump, ProfileName pn)
@@ -181,7 +181,7 @@ namespace ConditionModel
             oPCutoffPattern = NewOPCutoffPattern(reader, pfx2500);
             if (oPCutoffPattern[0] != null)
             {
-                oPCutoffPattern[0].KiUnblanceMargin.Copy(b);
+                oPCutoffPattern[0].KiUnblanceMargin.Copy(unbMargin);
             }
             for (int i = 0; reader.IsStartElement("Step" + i); i++)
             {
@@ -325,7 +325,7 @@ namespace ConditionModel
                 /*
                  * 単電池間隔マージン
                  */
-                b.Text = (dbRs.Fields[b.Caption].Value).ToString();
+                unbMargin.Text = (dbRs.Fields[unbMargin.Caption].Value).ToString();
 
                 /*
                  * Coin cell group
@@ -481,7 +481,7 @@ namespace ConditionModel
                 /*
                  * 単電池間隔マージン
                  */
-                dbRs.Fields[b.Caption].Value = b.Text;
+                dbRs.Fields[unbMargin.Caption].Value = unbMargin.Text;
 
                 /*
                  * Coin cell group
@@ -1072,11 +1072,11 @@ namespace ConditionModel
         {
             get
             {
-                return b.Text;
+                return unbMargin.Text;
             }
             set
             {
-                b.Text = value;
+                unbMargin.Text = value;
                 for (int i = 0; i < oPCutoffPattern.Length; i++)
                 {
                     oPCutoffPattern[i].KiUnblanceMargin.Text = value;
@@ -1088,7 +1088,7 @@ namespace ConditionModel
         {
             get
             {
-                return b;
+                return unbMargin;
             }
         }
 
@@ -1251,7 +1251,7 @@ namespace ConditionModel
             ProfilePattern pat;
             String str = Caption;
             pat = new ProfilePattern(Values, oPCutoffPattern, _Step, pfx2500, _LinkSeq, _LinkSeqOut, _JumpSeq, profileName);
-            pat.b = b.Clone();
+            pat.unbMargin = unbMargin.Clone();
             pat.Caption = str;
             return pat;
         }
@@ -1705,7 +1705,7 @@ namespace ConditionModel
                 case "PatRestTemp":
                     return Values[KIrestTemp].GetErrMsg();
                 case "UnbMargin":
-                    return b.GetErrMsg();
+                    return unbMargin.GetErrMsg();
                 case "PatternChgCellCV":
                     return Values[KIChgCellCV].GetErrMsg();
                 case "PatternDischgCellCV":
