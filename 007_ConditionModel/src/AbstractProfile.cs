@@ -198,7 +198,7 @@ namespace ConditionModel
         private int _MyTop;
         private bool _NowProfile;
         protected string _ProfFinishTime;
-        protected bool c;
+        protected bool _CurrPol;
         private readonly ILog logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         private bool _CellGroupExists;
 
@@ -638,11 +638,11 @@ namespace ConditionModel
         {
             get
             {
-                return this.c;
+                return this._CurrPol;
             }
             set
             {
-                this.c = value;
+                this._CurrPol = value;
             }
         }
 

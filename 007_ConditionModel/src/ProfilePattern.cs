@@ -166,7 +166,7 @@ namespace ConditionModel
         public ProfilePattern(System.Xml.XmlReader reader, string name, Pfx2500 pfx2500, bool currPol)
         {
             this.pfx2500 = pfx2500;
-            c = currPol;
+            _CurrPol = currPol;
             Preprocessing_Pattern();
             profileName = new ProfileName(reader, "Pattern", pfx2500);
             SetValuePattern();
@@ -187,7 +187,7 @@ namespace ConditionModel
             {
                 Step stp;
                 stp = new Step(reader, i, pfx2500,GetPatternMode());
-                stp.CurrPol = c;
+                stp.CurrPol = _CurrPol;
                 _Step.Add(stp);
             }
             m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_PATTERN);
