@@ -17,7 +17,7 @@ namespace PfxControl
     {
         #region フィールド
         private const string LanSettingsFilePath = @"\Dorvatix\SD007-BPC_V2\ChamberLANSettings.xml";
-        private Dorvatix.ChamberFactory.Interop.FactoryClass f;
+        private Dorvatix.ChamberFactory.Interop.FactoryClass factory;
         private Dorvatix.B2kStdChamberInterface.Interop.IStdChamberController cc;
         private const int ChamberMaxCh = 7;
         private string[] driverList;
@@ -30,10 +30,10 @@ namespace PfxControl
         #region コンストラクタ
         public ChamberControlCenter()
         {
-            f = new Dorvatix.ChamberFactory.Interop.FactoryClass();
+            factory = new Dorvatix.ChamberFactory.Interop.FactoryClass();
 
             // 文字列の配列で取得する
-            string[] strArr = (string[])f.FindDrivers();
+            string[] strArr = (string[])factory.FindDrivers();
             // The driver names are copied into a separate array that DriverList2 exposes.
             driverList2 = new string[strArr.Length];
             for (int i = 0; i < driverList2.Length; i++)
@@ -122,7 +122,7 @@ namespace PfxControl
                 // be used; any load or connect failure is traced and cc keeps its earlier value.
                 try
                 {
-                    object firstChamber = f.LoadDriver(driverName);
+                    object firstChamber = factory.LoadDriver(driverName);
                     IStdChamberController controller = (IStdChamberController)firstChamber;
                     // The connection string carries port, baud rate, data bits, parity and stop
                     // bits.
@@ -142,7 +142,7 @@ namespace PfxControl
         /// </summary>
         public void Connect()
         {
-            object firstChamber = f.LoadDriver(_DriverName);
+            object firstChamber = factory.LoadDriver(_DriverName);
             IStdChamberController controller = (IStdChamberController)firstChamber;
             controller.Connect(_VisaAdr);//COM2 9600 8 E 1
             cc = controller;
