@@ -192,7 +192,7 @@ namespace ResultModel
 
 		public override int Command
 		{
-			get {return 18;}
+			get {return PfxCommand.Mon;}
 		}
 
 		public override void SetMonData(byte[] byte_mondata)

@@ -177,7 +177,7 @@ namespace ResultModel
 
 		public int Command
 		{
-			get {return 0x15;}
+			get {return PfxCommand.Mon2;}
 		}
 
 		#endregion
