@@ -362,21 +362,21 @@ namespace BxTestCond
 
             // 65535 is the largest value an unsigned 16-bit count can hold. The same bound applies
             // to pattern steps; chamber steps are limited to 256.
-            if (Program.Condition.sequence.GetProfileCount() > 65535)
+            if (Program.Condition.sequence.GetProfileCount() > GlobalInfo.MAX_PROFILE_COUNT)
             {
                 md = new FormDialog(msgtxt.DIALOG_WARN, msgtxt.WARN_PROF_MAX_NUM, (int)dlgBtn.OK);
                 md.ShowDialog();
                 Application.DoEvents();
                 return (true);
             }
-            if (Program.Condition.sequence.GetPatternStepCount() > 65535)
+            if (Program.Condition.sequence.GetPatternStepCount() > GlobalInfo.TOTAL_PATTERN_STEP_COUNT)
             {
                 md = new FormDialog(msgtxt.DIALOG_WARN, msgtxt.WARN_PAT_STEP_MAX_NUM, (int)dlgBtn.OK);
                 md.ShowDialog();
                 Application.DoEvents();
                 return (true);
             }
-            if (Program.Condition.sequence.GetChamberStepCount() > 256)
+            if (Program.Condition.sequence.GetChamberStepCount() > GlobalInfo.MAX_CHAMBER_STEP_COUNT)
             {
                 md = new FormDialog(msgtxt.DIALOG_WARN, msgtxt.WARN_CHAMBER_MAX_NUM, (int)dlgBtn.OK);
                 md.ShowDialog();

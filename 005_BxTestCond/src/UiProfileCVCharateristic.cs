@@ -377,7 +377,7 @@ namespace BxTestCond
             enumCCCPPERCENT cvcmode = prof.GetCVCMode();
 
             // Adding stops at 10000 steps and only shows a warning.
-            if (prof.Step.Count >= 10000)
+            if (prof.Step.Count >= GlobalInfo.MAX_PATTERN_STEP_COUNT)
             {
                 //ステップが10000以上ならダイアログ出して、なにもしない
                 FormDialog dlg_warn = new FormDialog(msgtxt.DIALOG_WARN, msgtxt.WARN_PAT_STEP_MAX_NUM, 0);

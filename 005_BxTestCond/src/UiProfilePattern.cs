@@ -240,7 +240,7 @@ namespace BxTestCond
             enumCCCPPERCENT mode = prof.GetPatternMode();
 
             // 個数制限チェック
-            if (prof.Step.Count >= 10000)
+            if (prof.Step.Count >= GlobalInfo.MAX_PATTERN_STEP_COUNT)
             {
                 // Adding is refused once 10000 steps exist.
                 frmDialog = new FormDialog(msgtxt.DIALOG_WARN, msgtxt.WARN_PAT_STEP_MAX_NUM, 0);
@@ -337,7 +337,7 @@ namespace BxTestCond
             for (int i = 0; i < lineList.Length; i++)
             {
                 // The limit is tested before each pasted line.
-                if (profile.Step.Count > 10000)
+                if (profile.Step.Count > GlobalInfo.MAX_PATTERN_STEP_COUNT)
                 {
                     var frmDialog = new FormDialog(msgtxt.DIALOG_WARN, msgtxt.WARN_PAT_STEP_MAX_NUM, 0);
                     frmDialog.ShowDialog();
