@@ -70,7 +70,7 @@ namespace BxTestCond
                 private IProfile end;
                 public bool IsJump;
 
-                private const int LIMIT_LINK_COUNT = 10; //2.0.8#19A
+                private const int LIMIT_LINK_COUNT = 10;
                 private const int LIMIT_JUMP_COUNT = 10;
 
                 /// <summary>
@@ -275,7 +275,6 @@ namespace BxTestCond
                                     Menu.Items.Clear();
                                     Menu.Items.AddRange(menuTop);
 
-                                    // 2.0.8#19A
                                     // 連携或はジャンプが10件以上の場合は、以下の制御をする。
 
                                     List<Link> liLink = Program.Condition.sequence.DrawSequence.GetLink();
@@ -335,7 +334,6 @@ namespace BxTestCond
                                     }
 
 
-                                    // 2.0.8#19A
                                     // 連携或はジャンプが10件以上の場合は、以下の制御をする。
 
                                     List<Jump> liJump = Program.Condition.sequence.DrawSequence.GetJump();

@@ -89,7 +89,7 @@ namespace BxTestExec
             Trace.WriteLine(string.Format("{0} [ACTION]        [Menu] Save Graph", DateTime.Now.ToString("[yyyy-MM-dd] (HH:mm:ss.fff)")));
             toolSnapShot.PerformClick();
         }
-        private void menuTestStart_Click(object sender, EventArgs e) // QAID #4008
+        private void menuTestStart_Click(object sender, EventArgs e)
         {
             Trace.WriteLine(string.Format("{0} [ACTION]        [Menu] Start Setting...", DateTime.Now.ToString("[yyyy-MM-dd] (HH:mm:ss.fff)")));
             // The start handler is called directly, while the other menu items use PerformClick.
@@ -97,32 +97,32 @@ namespace BxTestExec
             // those commands follow the button's enabled state.
             toolStart_Click(null, null);   // Call start button event.
         }
-        private void menuTestStop_Click(object sender, EventArgs e)  // QAID #4008
+        private void menuTestStop_Click(object sender, EventArgs e)
         {
             Trace.WriteLine(string.Format("{0} [ACTION]        [Menu] Stop...", DateTime.Now.ToString("[yyyy-MM-dd] (HH:mm:ss.fff)")));
             this.toolStop.PerformClick();   // Call stop button event.
         }
-        private void menuTestEmergencyStop_Click(object sender, EventArgs e)  // QAID #4008
+        private void menuTestEmergencyStop_Click(object sender, EventArgs e)
         {
             Trace.WriteLine(string.Format("{0} [ACTION]        [Menu] Emergency Stop", DateTime.Now.ToString("[yyyy-MM-dd] (HH:mm:ss.fff)")));
             this.toolEmergency.PerformClick();    // Call Emergency stop button event.
         }
-        private void menuTestAlarmClear_Click(object sender, EventArgs e)  // QAID #4008
+        private void menuTestAlarmClear_Click(object sender, EventArgs e)
         {
             Trace.WriteLine(string.Format("{0} [ACTION]        [Menu] Alarm Clear", DateTime.Now.ToString("[yyyy-MM-dd] (HH:mm:ss.fff)")));
             toolAlarmClear.PerformClick();   // Call alarm clear button event.
         }
-        private void menuTestPause_Click(object sender, EventArgs e)  // QAID #4008
+        private void menuTestPause_Click(object sender, EventArgs e)
         {
             Trace.WriteLine(string.Format("{0} [ACTION]        [Menu] Pause...", DateTime.Now.ToString("[yyyy-MM-dd] (HH:mm:ss.fff)")));
             this.toolPause.PerformClick();   // Call pause button event.
         }
-        private void menuTestContinue_Click(object sender, EventArgs e)  // QAID #4008
+        private void menuTestContinue_Click(object sender, EventArgs e)
         {
             Trace.WriteLine(string.Format("{0} [ACTION]        [Menu] Continue...", DateTime.Now.ToString("[yyyy-MM-dd] (HH:mm:ss.fff)")));
             this.toolContinue.PerformClick();    // Call continue button event.
         }
-        private void menuTestChamber_Click(object sender, EventArgs e)  // QAID #4008
+        private void menuTestChamber_Click(object sender, EventArgs e)
         {
             Trace.WriteLine(string.Format("{0} [ACTION]        [Menu] Chamber...", DateTime.Now.ToString("[yyyy-MM-dd] (HH:mm:ss.fff)")));
             Program.formChangePriority.SetState();
@@ -138,7 +138,7 @@ namespace BxTestExec
             formHardProtect.setHardProtectForm(Program.ControlCenter.GetChList());
             formHardProtect.ShowDialog();
         }
-        private void menuToolOption_Click(object sender, EventArgs e)  // QAID #4008
+        private void menuToolOption_Click(object sender, EventArgs e)
         {
             Trace.WriteLine(string.Format("{0} [ACTION]        [Menu] Option...", DateTime.Now.ToString("[yyyy-MM-dd] (HH:mm:ss.fff)")));
             Program.option.setOptionForm(this.custom);
@@ -394,7 +394,7 @@ namespace BxTestExec
         /// <summary>
         /// Test Condition（Sequence Guide）のDoubleClick
         /// </summary>
-        #region Test Condition のイベント（qaid_21）
+        #region Test Condition のイベント
 
         /// <summary>
         /// Test Condition Tabが再描画されるときのイベント
@@ -580,7 +580,7 @@ namespace BxTestExec
             }
         }
 
-        #region Sequence Guideのイベント（get from qaid #8D026 only visualize Seq list no profile list）
+        #region Sequence Guideのイベント（only visualize Seq list no profile list）
 
         /// <summary>
         /// 試験条件のシーケンスガイドに表示するためのメソッド
@@ -591,7 +591,7 @@ namespace BxTestExec
             int chNo = GetSelectChNo();
 
 
-            if (chNo < 0)//###118
+            if (chNo < 0)
             {
                 return;
             }
@@ -670,7 +670,7 @@ namespace BxTestExec
 
             // 選択中のチャンネルのResult情報と条件情報を取得
             int chNo = GetSelectChNo();
-            if (chNo < 0)//###118
+            if (chNo < 0)
             {
                 return;
             }
@@ -916,7 +916,7 @@ namespace BxTestExec
             // When m_OldFairmwaere is set, every tick closes the main window.
             if (m_OldFairmwaere)
             {
-                this.Close();           //qaid#8D020
+                this.Close();
             }
 
             // timerrun keeps a tick from running its body again while a previous run is still in

@@ -237,7 +237,6 @@ namespace BxGraphViewer
         #endregion
         #endregion
 
-        //FsSd026-77 Mod ↓↓
         private void hideNormalToolStripMenuItem_Click(object sender, EventArgs e)
         {
             //トグル
@@ -262,7 +261,6 @@ namespace BxGraphViewer
         {
             get { return _HiddenNormal; }
         }
-        //FsSd026-77 Mod ↑↑
 
         #region イベント
 
@@ -376,7 +374,6 @@ namespace BxGraphViewer
             pData.HeaderText = msgtxt.HC_CHAMBER_TEMP;
             gridData.Columns.Add(pData);
 
-            #region FsSd026-09 Mod
             pData = new DataGridViewTextBoxColumn();
             pData.DataPropertyName = "Soc";
             pData.Name = "Soc";
@@ -388,7 +385,6 @@ namespace BxGraphViewer
             pData.Name = "SocBMS";
             pData.HeaderText = "SocBMS[%]";
             gridData.Columns.Add(pData);
-            #endregion
         }
 
         private void ClrABCurr()
