@@ -357,11 +357,11 @@ namespace BxTestCond
                             // 数値形式変換(小数点/大文字小文字問わず)
                             double v1 = 0;
                             double v2 = 0;
-                            if (double.TryParse(items[(int)0]
+                            if (double.TryParse(items[0]
                                 , System.Globalization.NumberStyles.Any, System.Globalization.NumberFormatInfo.InvariantInfo
                                 , out v1))
                             { // 変換失敗時は除外
-                                double.TryParse(items[(int)1]
+                                double.TryParse(items[1]
                                 , System.Globalization.NumberStyles.Any, System.Globalization.NumberFormatInfo.InvariantInfo
                                 , out v2); // 変換失敗時は除外
                             }

@@ -304,7 +304,7 @@ namespace BxTestCond
                         dgProfileOp03MinMax.Columns[i].DefaultCellStyle.SelectionBackColor = SystemColors.Control;
                         break;
                     default:
-                        dgProfileOp03MinMax.Columns[i].DefaultCellStyle.SelectionBackColor = Color.FromArgb((int)255, (int)255, (int)179);
+                        dgProfileOp03MinMax.Columns[i].DefaultCellStyle.SelectionBackColor = Color.FromArgb(255, 255, 179);
                         break;
                 }
             }
@@ -528,7 +528,7 @@ namespace BxTestCond
 
                             // 背景色
                             dgView.Rows[p * 8 + t].Cells[i].Style.BackColor = Color.White;
-                            dgView.Rows[p * 8 + t].Cells[i].Style.SelectionBackColor = Color.FromArgb((int)255, (int)255, (int)179);
+                            dgView.Rows[p * 8 + t].Cells[i].Style.SelectionBackColor = Color.FromArgb(255, 255, 179);
                         }
 
                         if (_Op03Pfx[p].OpMeasEnable[t].OpVoltEnable == false)

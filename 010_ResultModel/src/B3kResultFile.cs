@@ -489,8 +489,8 @@ namespace ResultModel
                 // An empty HS section still writes a zero resolution and a zero count. This
                 // matches the +8 in PHsMon_LightFormatResult, and ReadMonHsData reads a count of
                 // 0.
-                stream.Write(BitConverter.GetBytes((int)0), 0, 4);
-                stream.Write(BitConverter.GetBytes((int)0), 0, 4);
+                stream.Write(BitConverter.GetBytes(0), 0, 4);
+                stream.Write(BitConverter.GetBytes(0), 0, 4);
             }
 
             // The SL01 section is written only when it has records; otherwise not even a count is

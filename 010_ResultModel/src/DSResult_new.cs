@@ -129,8 +129,8 @@ namespace ResultModel
         {
             selectedTabIndex = MelmeVo.ViewTypeGraph.GT_PROF_ONE_CYCLE;
             selectedCondTabIndex = MelmeVo.ViewTypeCond.CT_CENE;
-            selectedChannelNo = (int)0;
-            selectedGridExecRowNo = (int)0;
+            selectedChannelNo = 0;
+            selectedGridExecRowNo = 0;
             selectedGraphColumnList.Add(MelmeVo.SelectedColumn.TIME);
             selectedGraphColumnList.Add(MelmeVo.SelectedColumn.CURRENT);
             selectedGraphColumnList.Add(SelectedColumn.VOLTAGE);
@@ -167,9 +167,9 @@ namespace ResultModel
             maxBeforeZoom = 0;
             minBeforeZoom = 0;
 
-            tUnit = (int)0;
-            capaUnit = (int)0;
-            massUnit = (int)0;
+            tUnit = 0;
+            capaUnit = 0;
+            massUnit = 0;
             xAxisDivNum = 1.0;
             timeUnitType=X_TimeUnit.TIME_S;
             capacityUnitType=X_CapacityUnit.AH;

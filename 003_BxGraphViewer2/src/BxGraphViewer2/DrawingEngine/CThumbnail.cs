@@ -1034,7 +1034,7 @@ namespace BxGraphViewer2.DrawingEngine
 							wx = 4;
 						else
 							wx = this._XPosi[i] - s - 2;
-						g.FillRectangle(hb, 10 + 2 + s, (int)5, wx, (int)h - 10);
+						g.FillRectangle(hb, 10 + 2 + s, 5, wx, (int)h - 10);
 					}
 				}
 

@@ -243,7 +243,7 @@ namespace BxGraphViewer2.Gui.Main
                     GC.Collect();
                     Program.Svc.UpdateMainProgress(
                         msgtxt.ST_MAIN_WAIT,
-                        (int)0, (int)0, (int)0);
+                        0, 0, 0);
                     break;
 
                 case GVEventCode.SelectProfileWithThumbnail:
