@@ -1,5 +1,5 @@
 /*
- * Stand-in for the two kernel32.dll INI-file calls that 001_MelmeVo/src/IniFile.cs imports:
+ * Stand-in for the two kernel32.dll INI-file calls that MelmeVo/src/IniFile.cs imports:
  * GetPrivateProfileString and WritePrivateProfileString (ANSI strings, which Mono passes as
  * UTF-8). Mapped by the dllmap in MelmeVo.dll.config. The file is read and rewritten for real:
  * "[section]" lines, "key=value" lines, section and key names compared without case, lines

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the VISA I/O library (visa32.dll): the calls that
- * 011_PfxControl/src/ChamberVisa32Driver.cs makes (viOpenDefaultRM, viOpen, viSetAttribute,
+ * PfxControl/src/ChamberVisa32Driver.cs makes (viOpenDefaultRM, viOpen, viSetAttribute,
  * viWrite, viRead, viClose), mapped by the dllmap in PfxControl.dll.config. Only raw socket
  * resources "TCPIP0::host::port::SOCKET" can be opened: each opens a real TCP connection, so the
  * chamber stand-in (stubs/Chamber) or a real chamber at that address answers. Reads stop at the
