@@ -25,7 +25,7 @@ namespace ConditionModel {
 
         /// <summary>
         /// Sizes the arrays before any Values are filled. There are 12 cutoff patterns (3 groups x
-        /// 4 channels) and 11 Values: 5 limits, 4 sweep settings, OffTime and the start step. b
+        /// 4 channels) and 11 Values: 5 limits, 4 sweep settings, OffTime and the start step. unbMargin
         /// holds the cell unbalance margin outside Values.
         /// </summary>
         private void Preprocessing_Chara_CV() {
@@ -142,7 +142,7 @@ namespace ConditionModel {
             reader.ReadStartElement("Child");
             this.oPCutoffPattern = NewOPCutoffPattern(reader, pfx2500);
             
-            // Loaded cutoff patterns take their unbalance margin from this profile's own b value.
+            // Loaded cutoff patterns take their unbalance margin from this profile's own unbMargin value.
             if(oPCutoffPattern[0] != null)
                 oPCutoffPattern[0].KiUnblanceMargin.Copy(this.unbMargin);
 

@@ -108,7 +108,7 @@ namespace ConditionModel
 
 			if (oPCutoffChg[0] != null)
 			{
-				// The unbalance margin read into the shared value b is copied to the first cutoff,
+				// The unbalance margin read into the shared value unbMargin is copied to the first cutoff,
 				// so that cutoff starts with the profile-level margin.
 				oPCutoffChg[0].KiUnblanceMargin.Copy(this.unbMargin);
 			}
@@ -592,7 +592,7 @@ namespace ConditionModel
 			var val = this.Caption;
 
 			var aro = new ProfileChgCC(Values, oPCutoffChg, pfx2500, _LinkSeq, _LinkSeqOut, _JumpSeq, profileName);
-			// The clone gets its own copy of the margin object b, so edits to the margin on one
+			// The clone gets its own copy of the margin object unbMargin, so edits to the margin on one
 			// profile do not show up in the other.
 			aro.unbMargin = this.unbMargin.Clone();
 

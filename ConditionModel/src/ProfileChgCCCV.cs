@@ -23,7 +23,7 @@ namespace ConditionModel {
             oPCutoffChg = new OPCutoffChg[12];
             Values = new IKiValue[11];
 
-            // The unbalance margin is held outside Values in field b. It is not packed into device
+            // The unbalance margin is held outside Values in field unbMargin. It is not packed into device
             // bytes, but it is stored in the database and copied to each cutoff.
             unbMargin = pfx2500.GetUnbalanceMarginClone();
 
@@ -42,7 +42,7 @@ namespace ConditionModel {
             Values[(int)enm_CC_CV_Param.RestTime] = pfx2500.GetRestTimeClone();
             Values[(int)enm_CC_CV_Param.RestTemp] = pfx2500.GetRestTempClone();
             Values[(int)enm_CC_CV_Param.RestTimeD] = pfx2500.GetExtendRestTimeClone();
-            // Replacing b here discards the clone made in preprocessing. The caption must be set
+            // Replacing unbMargin here discards the clone made in preprocessing. The caption must be set
             // so the database field name matches.
             unbMargin = pfx2500.GetUnbalanceMarginClone();
             unbMargin.Caption = "CellUnbMargin";

@@ -40,7 +40,7 @@ namespace ConditionModel
             this.Values = new IKiValue[10];
 
             
-            // b is the cell unbalance margin kept outside Values, so it is not walked by the
+            // unbMargin is the cell unbalance margin kept outside Values, so it is not walked by the
             // Values loops in ReadXml or GetSettingList.
             this.unbMargin = pfx2500.GetUnbalanceMarginClone();
             this.sProfileType = "DisCC";
@@ -66,7 +66,7 @@ namespace ConditionModel
 
             this.Values[8] = pfx2500.GetExtendRestTimeClone();
 
-            // b is fetched again here and the caption is then changed. The caption is the DB
+            // unbMargin is fetched again here and the caption is then changed. The caption is the DB
             // column name used by SetRecord and by the record constructor.
             this.unbMargin = pfx2500.GetUnbalanceMarginClone();
             unbMargin.Caption = "CellUnbMargin";
@@ -198,7 +198,7 @@ namespace ConditionModel
             this.oPCutoffDis = NewOPCutoffDis(reader, pfx2500);
             if (oPCutoffDis[0] != null)
             {
-                // Takes the unbalance margin loaded into the first cutoff into b so both match.
+                // Takes the unbalance margin loaded into the first cutoff into unbMargin so both match.
                 this.unbMargin.Text = this.oPCutoffDis[0].KiUnblanceMargin.Text;
             }
             this.m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_DIS_CC);
@@ -624,7 +624,7 @@ namespace ConditionModel
         /// </summary>
         public string UnbMargin
         {
-            // Setting the margin also pushes it to every cutoff slot, so b and the cutoffs stay in
+            // Setting the margin also pushes it to every cutoff slot, so unbMargin and the cutoffs stay in
             // step. This throws if any slot is still null.
             set
             {
@@ -718,7 +718,7 @@ namespace ConditionModel
            
 
 
-            // The copy constructor clones Values and cutoffs, and b's caption and text are then
+            // The copy constructor clones Values and cutoffs, and unbMargin's caption and text are then
             // copied from the original.
             ProfileDisCC clone = new ProfileDisCC(this.Values, this.oPCutoffDis, this.pfx2500, this._LinkSeq, this._LinkSeqOut, this._JumpSeq, this.profileName,_NominalVoltage);
             clone.unbMargin.Caption = this.unbMargin.Caption;

@@ -50,7 +50,7 @@ namespace ConditionModel
             this.Values[(int)enumKiDisCCCV.ITCurrent] = this.pfx2500.GetDisITCurrClone();
             this.Values[(int)enumKiDisCCCV.ITTime] = this.pfx2500.GetITTimeClone();
             this.Values[(int)enumKiDisCCCV.EnableExtRest] = this.pfx2500.GetExtendRestTimeClone();
-            // b is taken again here after Preprocessing_Dis_CCCV and given the caption that is
+            // unbMargin is taken again here after Preprocessing_Dis_CCCV and given the caption that is
             // used as its database column name.
             this.unbMargin = this.pfx2500.GetUnbalanceMarginClone();
             this.unbMargin.Caption = "CellUnbMargin";
@@ -579,7 +579,7 @@ namespace ConditionModel
                 for (int i = 0; i < this.oPCutoffDis.Length; i++)
                 {
                     // The cutoff entries carry their own margin value, and some option screens
-                    // show only that margin. Writing it into all of them keeps them equal to b.
+                    // show only that margin. Writing it into all of them keeps them equal to unbMargin.
                     this.oPCutoffDis[i].KiUnblanceMargin.Text = value;
                 }
             }
@@ -640,7 +640,7 @@ namespace ConditionModel
         {
             ProfileDisCCCV o;
             string key = this.Caption;
-            // The values and cutoff entries go through the cloning constructor. b is cloned, so
+            // The values and cutoff entries go through the cloning constructor. unbMargin is cloned, so
             // each profile has its own margin object.
             o = new ProfileDisCCCV(this.Values, this.oPCutoffDis, this.pfx2500, this._LinkSeq, this._LinkSeqOut, this._JumpSeq, this.profileName, _NominalVoltage);
             o.unbMargin = this.unbMargin.Clone();

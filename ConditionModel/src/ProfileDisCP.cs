@@ -46,7 +46,7 @@ namespace ConditionModel
             // Values always has 11 slots. Indexes 0-10 are fixed roles used by the properties,
             // SetRecord, GetParameter and Error, so a new item must take index 11 or later.
             Values = new IKiValue[11];
-            // Preprocessing runs before the setting values are made, so b exists even in
+            // Preprocessing runs before the setting values are made, so unbMargin exists even in
             // the clone constructor, which never calls SetValuesDisCp.
             unbMargin = pfx2500.GetUnbalanceMarginClone();
             sProfileType = "DisCP";
@@ -697,7 +697,7 @@ namespace ConditionModel
             {
                 unbMargin.Text = value;
                 // The profile margin is pushed to all 12 nodes. A null node throws here, after
-                // b has already been changed.
+                // unbMargin has already been changed.
                 for (int i = 0; i < oPCutoffDis.Length; i++)
                 {
                     oPCutoffDis[i].KiUnblanceMargin.Text = value;

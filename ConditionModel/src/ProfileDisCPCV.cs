@@ -740,7 +740,7 @@ namespace ConditionModel
         #region ICloneable メンバ
 
         /// <summary>
-        /// The copy constructor clones the values and the cutoff rows. The b value is then copied
+        /// The copy constructor clones the values and the cutoff rows. The unbMargin value is then copied
         /// into the copy's own object, and the caption is assigned directly.
         /// </summary>
         public override IConditionModel Clone()
