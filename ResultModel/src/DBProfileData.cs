@@ -183,8 +183,6 @@ namespace ResultModel {
         /// <param name="dbE">DBEngineオブジェクト</param>
         /// <param name="mdbName">開くファイルのパス</param>
         public void OpenDataBase(DBEngine dbE, string mdbName) {
-            string appData = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\Dorvatix\\SD007-BPC_V2";
-
             // The parameter hides the mdbName field, so this assignment makes the opened file the
             // target of mdbOptimization's copy back. The work path is cleared, so
             // mdbOptimization leaves an instance opened this way untouched.
