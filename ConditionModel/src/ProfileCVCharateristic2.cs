@@ -142,7 +142,7 @@ namespace ConditionModel {
             reader.ReadStartElement("Child");
             this.oPCutoffPattern = NewOPCutoffPattern(reader, pfx2500);
             
-            // Loaded cutoff patterns take their unbalance margin from this profile's own unbMargin value.
+            // This profile's unbMargin takes the unbalance margin of the first loaded cutoff pattern.
             if(oPCutoffPattern[0] != null)
                 oPCutoffPattern[0].KiUnblanceMargin.Copy(this.unbMargin);
 

@@ -108,8 +108,8 @@ namespace ConditionModel
 
 			if (oPCutoffChg[0] != null)
 			{
-				// The unbalance margin read into the shared value unbMargin is copied to the first cutoff,
-				// so that cutoff starts with the profile-level margin.
+				// The first cutoff's unbalance margin, read with the cutoffs, is copied into unbMargin,
+				// so the profile-level margin starts from it.
 				oPCutoffChg[0].KiUnblanceMargin.Copy(this.unbMargin);
 			}
 

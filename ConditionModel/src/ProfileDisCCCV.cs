@@ -152,8 +152,8 @@ namespace ConditionModel
             oPCutoffDis = NewOPCutoffDis(reader, pfx2500);
             if (oPCutoffDis[0] != null)
             {
-                // The first cutoff entry gets the profile's unbalance margin, which it then shows
-                // in the option list.
+                // The first cutoff entry's unbalance margin is copied into the profile's
+                // unbMargin.
                 oPCutoffDis[0].KiUnblanceMargin.Copy(unbMargin);
             }
             this.m_ProfileSL01 = new ProfileSL01(0, pfx2500, enumProfileType.PROFILE_DIS_CC_CV);

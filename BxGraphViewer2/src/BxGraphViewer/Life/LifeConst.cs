@@ -224,7 +224,7 @@ namespace BxGraphViewer.Life
         }
 
         /// <summary>
-        /// The int cast truncates toward zero, so negative values need one step lower: -1.3 with
+        /// Math.Truncate rounds toward zero, so negative values need one step lower: -1.3 with
         /// div 0.5 gives -1.5.
         /// </summary>
         private float RoundMin( float data, float div )
