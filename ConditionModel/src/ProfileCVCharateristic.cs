@@ -806,7 +806,7 @@ namespace ConditionModel
                                             , this.pfx2500
                                             , this._LinkSeq, this._LinkSeqOut, this._JumpSeq, this.profileName);
             // The margin object is cloned, so edits to it affect only one profile.
-            value.unbMargin = this.CloneValue(new IKiValue[] { this.unbMargin })[0];
+            value.unbMargin = this.unbMargin.Clone();
             value.Caption = name;
 
             return value;

@@ -392,7 +392,7 @@ namespace ConditionModel {
             //クローン完成後バリューの変更のため新設
             string strCaption = this.Caption;
             conditionmodel.Caption = strCaption;
-            conditionmodel.unbMargin.Text = this.unbMargin.Text;
+            conditionmodel.unbMargin = this.unbMargin.Clone();
             return conditionmodel;
         }
 

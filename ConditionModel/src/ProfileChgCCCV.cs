@@ -434,8 +434,7 @@ namespace ConditionModel {
             string tmpCaption = Caption;
 
             ProfileChgCCCV tmp = new ProfileChgCCCV(Values, oPCutoffChg, pfx2500, _LinkSeq, _LinkSeqOut, _JumpSeq, profileName);
-            tmp.unbMargin.Caption = this.unbMargin.Caption;
-            tmp.unbMargin.Text = this.unbMargin.Text;
+            tmp.unbMargin = this.unbMargin.Clone();
 
             tmp.Caption = tmpCaption;
 

@@ -718,11 +718,10 @@ namespace ConditionModel
            
 
 
-            // The copy constructor clones Values and cutoffs, and unbMargin's caption and text are then
-            // copied from the original.
+            // The copy constructor clones Values and cutoffs, and unbMargin is then cloned from the
+            // original.
             ProfileDisCC clone = new ProfileDisCC(this.Values, this.oPCutoffDis, this.pfx2500, this._LinkSeq, this._LinkSeqOut, this._JumpSeq, this.profileName,_NominalVoltage);
-            clone.unbMargin.Caption = this.unbMargin.Caption;
-            clone.unbMargin.Text = this.unbMargin.Text;
+            clone.unbMargin = this.unbMargin.Clone();
             clone.Caption = sObjLabel;
 
             return clone;

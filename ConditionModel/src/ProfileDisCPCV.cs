@@ -740,8 +740,8 @@ namespace ConditionModel
         #region ICloneable メンバ
 
         /// <summary>
-        /// The copy constructor clones the values and the cutoff rows. The unbMargin value is then copied
-        /// into the copy's own object, and the caption is assigned directly.
+        /// The copy constructor clones the values and the cutoff rows. The unbMargin object is then cloned,
+        /// and the caption is assigned directly.
         /// </summary>
         public override IConditionModel Clone()
         {
@@ -750,7 +750,7 @@ namespace ConditionModel
             p = new ProfileDisCPCV(this.Values, this.oPCutoffDis, 
                 this.pfx2500, this._LinkSeq, this._LinkSeqOut,
                 this._JumpSeq, this.profileName, this._NominalVoltage);
-            this.unbMargin.Copy(p.unbMargin);
+            p.unbMargin = this.unbMargin.Clone();
             p.Caption = Caption;
             return p;
         }
