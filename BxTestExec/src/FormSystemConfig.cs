@@ -93,9 +93,9 @@ namespace BxTestExec
 
             /// <summary>
             /// Each SetGet call first stores the passed value into the slot of the previously
-            /// selected chamber, then switches to chamber no and returns that chamber's saved
-            /// value. ChamberNo of -1 means nothing has been selected yet, so the first call only
-            /// reads.
+            /// selected chamber and returns chamber no's saved value. SetGetChamberLastEnable,
+            /// called last, then switches to chamber no. ChamberNo of -1 means nothing has been
+            /// selected yet, so the first calls only read.
             /// </summary>
             public string SetGetChamberLastTemp(int no, string temp)
             {
@@ -103,7 +103,6 @@ namespace BxTestExec
                 {
                     Settings.Default.ChamberLastTemp[ChamberNo] = temp;
                 }
-                ChamberNo = no;
                 return Settings.Default.ChamberLastTemp[no];
             }
 
@@ -113,7 +112,6 @@ namespace BxTestExec
                 {
                     Settings.Default.ChamberLastHumidity[ChamberNo] = humid;
                 }
-                ChamberNo = no;
                 return Settings.Default.ChamberLastHumidity[no];
             }
 
@@ -976,10 +974,9 @@ namespace BxTestExec
                 return;
             }
 
-            chamberLastTemp.SetChamberLastTemp(textLastChamberTemp.Text, textLastChamberHumidity.Text, this.chkEnableLasetSet.Checked);
             textLastChamberTemp.Text = chamberLastTemp.SetGetChamberLastTemp(GroupIndex, textLastChamberTemp.Text);
-            textLastChamberHumidity.Text = Settings.Default.ChamberLastHumidity[GroupIndex];
-            this.chkEnableLasetSet.Checked = Boolean.Parse(Settings.Default.ChamberLastEnable[GroupIndex]);
+            textLastChamberHumidity.Text = chamberLastTemp.SetGetChamberLastHumidity(GroupIndex, textLastChamberHumidity.Text);
+            this.chkEnableLasetSet.Checked = chamberLastTemp.SetGetChamberLastEnable(GroupIndex, this.chkEnableLasetSet.Checked);
             // The checkbox state just loaded drives both validators. Calling the Click handler
             // with nulls then enables or disables the text boxes without a user click.
             this.UpDateLastTemperCheck(this.chkEnableLasetSet.Checked);
