@@ -961,6 +961,7 @@ namespace BxTestCond
 				return;
 			}
 
+			string warning = null;
 			try
 			{
 				int rowIndex = this.mu.getSelectedRowNo(gridSequence);
@@ -1018,17 +1019,11 @@ namespace BxTestCond
 			}
 			catch (Exception ex)
 			{
-				md = new FormDialog(msgtxt.DIALOG_WARN, ex.Message, 0);
-				md.ShowDialog();
-				Application.DoEvents();
-				this.bEdited = true;
-				this.Refresh();
-				Application.DoEvents();
-				return;
+				warning = ex.Message;
 			}
 
 			msg = msgtxt.InfoUpdateProfileComplete + "     ";
-			md = new FormDialog(msgtxt.DIALOG_INFO, msg, 4);
+			md = warning == null ? new FormDialog(msgtxt.DIALOG_INFO, msg, 4) : new FormDialog(msgtxt.DIALOG_WARN, warning, 0);
 			md.ShowDialog();
 			Application.DoEvents();
 			this.bEdited = true;
