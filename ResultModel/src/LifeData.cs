@@ -1723,6 +1723,7 @@ namespace ResultModel
             {
                 // バイナリフォーマッタを作成
                 BinaryFormatter binFormat = new BinaryFormatter();
+                binFormat.Binder = new KnownTypeBinder(typeof(LifeData).Assembly, typeof(Condition).Assembly);
 
                 // FileVer,AplVerを読み込む
                 _FileVer = (uint)ReadUInt(fs);
@@ -1869,6 +1870,7 @@ namespace ResultModel
             {
                 // バイナリフォーマッタを作成
                 BinaryFormatter binFormat = new BinaryFormatter();
+                binFormat.Binder = new KnownTypeBinder(typeof(LifeData).Assembly, typeof(Condition).Assembly);
                 // サムネイルを開く
                 sum = (List<SumnailData>)binFormat.Deserialize(fs);
                 // 閉じる

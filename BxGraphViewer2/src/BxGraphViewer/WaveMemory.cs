@@ -1175,6 +1175,7 @@ namespace BxGraphViewer
                     string lifeFileName = System.Text.Encoding.UTF8.GetString(fileByte);
 
                     IFormatter f = new BinaryFormatter();
+                    f.Binder = new KnownTypeBinder(typeof(OverLapInfo).Assembly);
                     this._OverLapInfoProfile = (List<OverLapInfo>)f.Deserialize(stream);
                     this._OverLapInfo2Profile = (List<OverLapInfo>)f.Deserialize(stream);
                     this._OverLapInfoVI = (List<OverLapInfo>)f.Deserialize(stream);
@@ -1189,6 +1190,7 @@ namespace BxGraphViewer
                     XmlReaderSettings readerSettings = new XmlReaderSettings();
                     readerSettings.DtdProcessing = DtdProcessing.Prohibit;
                     readerSettings.XmlResolver = null;
+                    readerSettings.IgnoreWhitespace = true;
                     using (XmlReader xmlReader = XmlReader.Create(tmStream, readerSettings))
                     {
                         UserDefineInfo userInfo = (UserDefineInfo)s.Deserialize(xmlReader);
