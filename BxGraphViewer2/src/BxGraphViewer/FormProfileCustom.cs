@@ -368,12 +368,11 @@ namespace BxGraphViewer
 			_Range[8] =CreateRange(customDataList[15]);
 			_Range[9] =CreateRange(customDataList[3]);
 			_Range[10] =CreateRange(customDataList[8]);
-			// Slots 11..14 are left null here; SaveDefault skips them because Index2SelectedColumn
-			// maps them to Messure.
+			// Slot 11 is the chamber temperature item, the 11th combo entry, which
+			// Index2SelectedColumn maps to CHAMBER_TEMP. Slots 12..14 are left null here;
+			// SaveDefault skips them because Index2SelectedColumn maps them to NONE.
+			_Range[11] =CreateRange(customDataList[18]);
 			_Range[15] =CreateRange(customDataList[0]);
-			// Slot 16 is the chamber temperature item, the 11th combo entry, which
-			// Index2SelectedColumn maps to ChambTemp.
-			_Range[16] =CreateRange(customDataList[18]);
 			_Range[17] =CreateRange(customDataList[0]);
 			_Range[18] =CreateRange(customDataList[2]);
 			_Range[19] =CreateRange(customDataList[6]);
@@ -1217,7 +1216,7 @@ namespace BxGraphViewer
 				case 10:
 					sel = SelectedColumn.CELL_TEMP;
 					break;
-				case 16:
+				case 11:
 					sel = SelectedColumn.CHAMBER_TEMP;
 					break;
 			}

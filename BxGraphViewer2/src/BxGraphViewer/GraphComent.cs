@@ -290,9 +290,6 @@ namespace BxGraphViewer
             float scaleFactorX = valueOfScaleX / valueOfScaleBackX;
             float scaleFactorY = valueOfScaleY / valueOfScaleBackY;
 
-            // Only X is damped, by 6%. Example: a ratio of 2.0 becomes 1.88.
-            scaleFactorX = scaleFactorX * 0.94f;
-
             {   // X
                 // A comment in the left margin keeps its absolute X. A comment in the right margin
                 // keeps its distance from the right edge. A comment inside the plot is scaled from
@@ -307,7 +304,7 @@ namespace BxGraphViewer
                 }
                 else
                 {
-                    // Example: left margin 50, X 150, factor 1.88 gives (100 × 1.88) + 50 = 238.
+                    // Example: left margin 50, X 150, factor 2.0 gives (100 × 2.0) + 50 = 250.
                     tempX = (int)(((float)(_X - xAxisLeftMargin)) * scaleFactorX + xAxisLeftMargin);
                 }
             }

@@ -94,9 +94,9 @@ namespace BxGraphViewer
                 
                 CreateGraphCustomData(this.userDefInfo.Custom);
                 tempDefInfo.Info = this.userDefInfo.Info;
-                // The custom data is cloned, so overlap recoloring does not change the shared
-                // profile settings.
-                tempDefInfo.Custom = Program.tmProfileCustom.UserDefineInfo.Custom.Clone();
+                // The column-ordered custom data is cloned, so overlap recoloring does not change
+                // the shared profile settings.
+                tempDefInfo.Custom = graphCustomData.Clone();
                 
                 //Overlap時の色変更
                 if (plot != null)
