@@ -73,7 +73,7 @@ namespace BxTestExec
             }
         }
 
-        private static System.Net.IPAddress RecvReq()
+        private static System.Net.IPAddress RecvReq(int ch, System.Net.IPAddress myseg)
         {
             // Replies always come back to local port 12510, whatever the channel, while requests
             // go to 2510 + ch.
@@ -93,6 +93,8 @@ namespace BxTestExec
             {
                 /* Do nothing */
             }
+            // The request goes out only once the reply port is bound, so an early reply is kept.
+            SendReq(ch, myseg);
 
             // Only one receive attempt is made, so with the 200 ms timeout each try waits at most
             // about 200 ms for a reply.
@@ -127,8 +129,7 @@ namespace BxTestExec
             System.Net.IPAddress serverIP = null;
             try
             {
-                SendReq(ch, myseg);
-                serverIP = RecvReq();
+                serverIP = RecvReq(ch, myseg);
             }
             catch
             {

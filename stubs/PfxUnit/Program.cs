@@ -137,8 +137,6 @@ namespace PfxUnitStandIn
                 {
                     continue;
                 }
-                // Search binds its reply port only after sending, so the answer waits a little.
-                Thread.Sleep(50);
                 using (UdpClient reply = new UdpClient(new IPEndPoint(Address, 0)))
                 {
                     reply.Send(data, data.Length, new IPEndPoint(remote.Address, 12510));
