@@ -90,6 +90,8 @@ namespace Tests
         {
             Condition cond = MakeCondition();
             ProfileChgCC cc = (ProfileChgCC)cond.sequence.seqNo[0].ProfileContainer[0].Profile;
+            cc.EnableChgRestTemp = true;
+            cc.ChgRestTemp = "35.0";
             byte[] frame = cc.GetParameter(0);
 
             Assert.Equal(32, frame.Length);
@@ -97,6 +99,7 @@ namespace Tests
             ProfileChgCC decoded = new ProfileChgCC(cond.Pfx2500Info);
             decoded.SetParameter(frame);
             Assert.Equal(cc.ChgCurrent, decoded.ChgCurrent);
+            Assert.Equal("35.0", decoded.ChgRestTemp);
             Assert.Null(cc.GetParameter(2));
         }
 

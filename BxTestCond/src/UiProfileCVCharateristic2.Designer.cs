@@ -254,7 +254,7 @@ namespace BxTestCond
             // 
             // comboUnbMargin
             // 
-            this.comboUnbMargin.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsCVChara, "IvRestTemp", true));
+            this.comboUnbMargin.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bsCVChara, "UnbMargin", true));
             this.comboUnbMargin.FormattingEnabled = true;
             resources.ApplyResources(this.comboUnbMargin, "comboUnbMargin");
             this.comboUnbMargin.KiBind = this.bsCVChara;

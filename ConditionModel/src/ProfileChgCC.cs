@@ -688,10 +688,8 @@ namespace ConditionModel
 			Values[7].BinaryDeSerialize(param);
 			Values[5].BinaryDeSerialize(param);
 			Values[6].BinaryDeSerialize(param);
-			// The rest temperature is read from offset 28 here, while GetParameter writes it at
-			// 30. The two offsets must be kept as they are because each matches its own buffer
-			// layout.
-			Values[8].SetSerializeCounter(28);
+			// The rest temperature is read from offset 30, where GetParameter writes it.
+			Values[8].SetSerializeCounter(30);
 			Values[8].BinaryDeSerialize(param);
 		}
 

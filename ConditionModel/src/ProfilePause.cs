@@ -23,6 +23,7 @@ namespace ConditionModel
             // Values has exactly one slot, and _Comment is Values[0]. GetSettingList and SetRecord
             // both depend on that slot.
             Values = new IKiValue[1];
+            _SyncChamber = new DefaultValue(35002, "SyncChamber", false, 0);
 
             sProfileType = "Pause";
             _enumProfileType = enumProfileType.PROFILE_PAUSE;
@@ -71,8 +72,6 @@ namespace ConditionModel
             Preprocessing_Pause();
             Values = (IKiValue[])CloneValue(val);
 
-            // _SyncChamber is never assigned in any constructor, so the SyncChamber property has
-            // no value behind it.
             _Comment = Values[0];
             
             SetCaption("Pause");
