@@ -180,5 +180,15 @@ namespace Tests
             AssertInNamespace();
             Assert.InRange(int.Parse(WithStandIns(() => Run(typeof(PfxControlTests), nameof(GraphJob)), StartUnits("--profile-sec 2 1=127.0.0.11"))), 100, 2000);
         }
+
+        // An X axis of two hours with a tick every 600 s (the customise dialog's interval mode).
+        [Fact]
+        public void IntervalTicksCoverTheWholeAxis()
+        {
+            const System.Reflection.BindingFlags Inner = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            var scale = new GraphScaleLevelInfo { MinScaleOfXAxis = 0, MaxScaleOfXAxis = 7200 };
+            typeof(GraphScaleLevelInfo).GetMethod("SetScaleInterval", Inner).Invoke(scale, new object[] { 0, 600f, RangeMode.RM_FIX });
+            Assert.Equal(Enumerable.Range(0, 13).Select(i => i * 600f), (System.Collections.Generic.List<float>)typeof(GraphScaleLevelInfo).GetProperty("ScaleLevelOfXAxisList", Inner).GetValue(scale));
+        }
     }
 }

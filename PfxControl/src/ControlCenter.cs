@@ -506,6 +506,8 @@ namespace PfxControl
 				pModel.LifeData = lifeData;
 				pModel.SetCondition(lifeData);
 			}
+			else
+				return null;
 
 			pModel.HiPriority = hiPriority;
 			pModel.IsStartCh = true;

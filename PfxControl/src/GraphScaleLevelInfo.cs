@@ -223,9 +223,6 @@ namespace PfxControl
                     maxData = Math.Abs(maxScaleOfYAxisList[customListIndex - 1] - minScaleOfYAxisList[customListIndex - 1]);
                 }
             }
-            // The range is capped at 1600 before the interval check, so a typed interval above
-            // 1600 falls back to the capped range.
-            maxData = Math.Min(maxData, 1600.0f);
             if (scaleInterval <= 0 || scaleInterval > maxData)
             {
                 // An invalid or too-large interval becomes the whole range, truncated to an

@@ -34,6 +34,7 @@ namespace ResultModel
 		public MonData2(Pfx2500 pfx2500)
 		{
 			_pfx = pfx2500;
+			_ChamberTemperature = _pfx.GetMonTemperatureClone();
 			_ElapsedTime = _pfx.GetMonElapsedTimeClone2();
 			_Voltage = _pfx.GetMonVoltageClone();
 			_Temperature= _pfx.GetMonTemperatureClone();

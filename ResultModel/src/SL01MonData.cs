@@ -127,8 +127,8 @@ namespace ResultModel
                 {
                     int volt = this.m_OpVolt[(i * 8) + j];
                     byte[] sourceArray = BitConverter.GetBytes(volt);
-                    // Only the terminal voltages are byte-reversed; every other field is written
-                    // in host order.
+                    // Voltages are byte-reversed, the order _KiOpVolt reads them in; every other
+                    // field is written in host order.
                     Array.Reverse(sourceArray);
                     sourceArray.CopyTo(array, index);
                     index += 4;
@@ -143,7 +143,7 @@ namespace ResultModel
                 index++;
                 BitConverter.GetBytes((short) this._MaxTermNo_CutOff[i]).CopyTo(array, index);
                 index++;
-                BitConverter.GetBytes(this._OpVoltMax_CutOff[i]).CopyTo(array, index);
+                GetSubArrayReverse(BitConverter.GetBytes(this._OpVoltMax_CutOff[i]), 0, 4).CopyTo(array, index);
                 index += 4;
                 BitConverter.GetBytes((short) this._MinSL01No_CutOff[i]).CopyTo(array, index);
                 index++;
@@ -151,7 +151,7 @@ namespace ResultModel
                 index++;
                 BitConverter.GetBytes((short) this._MinTermNo_CutOff[i]).CopyTo(array, index);
                 index++;
-                BitConverter.GetBytes(this._OpVoltMin_CutOff[i]).CopyTo(array, index);
+                GetSubArrayReverse(BitConverter.GetBytes(this._OpVoltMin_CutOff[i]), 0, 4).CopyTo(array, index);
                 index += 4;
                 BitConverter.GetBytes((short) this._MaxSL01No_Alarm[i]).CopyTo(array, index);
                 index++;
@@ -159,7 +159,7 @@ namespace ResultModel
                 index++;
                 BitConverter.GetBytes((short) this._MaxTermNo_Alarm[i]).CopyTo(array, index);
                 index++;
-                BitConverter.GetBytes(this._OpVoltMax_Alarm[i]).CopyTo(array, index);
+                GetSubArrayReverse(BitConverter.GetBytes(this._OpVoltMax_Alarm[i]), 0, 4).CopyTo(array, index);
                 index += 4;
                 BitConverter.GetBytes((short) this._MinSL01No_Alarm[i]).CopyTo(array, index);
                 index++;
@@ -167,7 +167,7 @@ namespace ResultModel
                 index++;
                 BitConverter.GetBytes((short) this._MinTermNo_Alarm[i]).CopyTo(array, index);
                 index++;
-                BitConverter.GetBytes(this._OpVoltMin_Alarm[i]).CopyTo(array, index);
+                GetSubArrayReverse(BitConverter.GetBytes(this._OpVoltMin_Alarm[i]), 0, 4).CopyTo(array, index);
                 index += 4;
             }
             return array;
