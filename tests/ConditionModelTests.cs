@@ -101,6 +101,23 @@ namespace Tests
             Assert.Equal(cc.ChgCurrent, decoded.ChgCurrent);
             Assert.Equal("35.0", decoded.ChgRestTemp);
             Assert.Null(cc.GetParameter(2));
+
+            // A pattern read back from the unit (header code 0x96, then the step block).
+            ProfilePattern pat = new ProfilePattern(cond.Pfx2500Info);
+            pat.EnableLastStepRestTemp = true;
+            pat.LastStepRestTemp = "33.0";
+            Step step = new Step(cond.Pfx2500Info, 0, enumCCCPPERCENT.CC);
+            step.Value = "1.5";
+            step.StepTime = "12.5";
+            pat.Step.Add(step);
+            byte[] head = pat.GetParameter(0);
+            head[0] = 0x96;
+            ProfilePattern back = new ProfilePattern(cond.Pfx2500Info);
+            string restTemp = back.PatRestTemp;
+            back.SetParameter(head);
+            back.SetParameter(pat.GetParameter(1));
+            Assert.Equal(new[] { "33.0", restTemp }, new[] { back.LastStepRestTemp, back.PatRestTemp });
+            Assert.Equal(new[] { step.Value, step.StepTime }, new[] { back.Step[0].Value, back.Step[0].StepTime });
         }
 
         // A profile's copy (the editor keeps one to see whether anything changed) has its own

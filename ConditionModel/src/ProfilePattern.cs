@@ -1611,7 +1611,7 @@ namespace ConditionModel
                 Values[KImaxVolt].SetSerializeCounter(8);
                 Values[KImaxVolt].BinaryDeSerialize(param);
                 Values[KIminVolt].BinaryDeSerialize(param);
-                Values[KIrestTemp].BinaryDeSerialize(param);
+                Values[KIlastStepRestTemp].BinaryDeSerialize(param);
                 Values[KImaxTemp].BinaryDeSerialize(param);
                 Values[KItotalTime].BinaryDeSerialize(param);
                 this.stepcount_max = (int)param[27];
@@ -1633,10 +1633,10 @@ namespace ConditionModel
                 {
                     Step stepparam;
                     int u;
-                    bs[3] = param[8 + i * 4];
-                    bs[2] = param[9 + i * 4];
-                    bs[1] = param[10 + i * 4];
-                    bs[0] = param[11 + i * 4];
+                    bs[3] = param[408 + i * 4];
+                    bs[2] = param[409 + i * 4];
+                    bs[1] = param[410 + i * 4];
+                    bs[0] = param[411 + i * 4];
                     stepparam = _Step[i];
                     u = BitConverter.ToInt32(bs, 0);
                     stepparam.KiTime.SetValue(ActionMode.DIRECT, u);
