@@ -45,19 +45,22 @@ namespace Tests
             Assert.Equal(ActionStatus.ACTST_OK, pfx.GetVoltClone().SetValue(ActionMode.IN_RANGE, 40.0));
         }
 
+        // The spec read, then whether it equals a copy with fewer SaFile entries.
         public static string OldSpecJob(string dir)
         {
             SpecInfo.Spec spec = SpecInfo.Spec.ReadSpecInfo();
-            return spec.SpecName + " " + spec.UseWIBUKey;
+            SpecInfo.Spec fewer = SpecInfo.Spec.ReadSpecInfo();
+            fewer.SaFile.Clear();
+            return spec.SpecName + " " + spec.UseWIBUKey + " " + spec.Equals(fewer);
         }
 
         [Fact]
         public void OldViewerSpecReadsItsUserCopyOnTheSecondStart()
         {
             string dir = TempDir();
-            Assert.Equal("Standard True", Run(typeof(MelmeVoTests), nameof(OldSpecJob), dir));
+            Assert.Equal("Standard True False", Run(typeof(MelmeVoTests), nameof(OldSpecJob), dir));
             Assert.True(File.Exists(Path.Combine(dir, "appdata", "Dorvatix", "SD007-BPC", "Spec.xml")));
-            Assert.Equal("Standard True", Run(typeof(MelmeVoTests), nameof(OldSpecJob), dir));
+            Assert.Equal("Standard True False", Run(typeof(MelmeVoTests), nameof(OldSpecJob), dir));
         }
 
         [Fact]

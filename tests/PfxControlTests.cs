@@ -190,5 +190,19 @@ namespace Tests
             typeof(GraphScaleLevelInfo).GetMethod("SetScaleInterval", Inner).Invoke(scale, new object[] { 0, 600f, RangeMode.RM_FIX });
             Assert.Equal(Enumerable.Range(0, 13).Select(i => i * 600f), (System.Collections.Generic.List<float>)typeof(GraphScaleLevelInfo).GetProperty("ScaleLevelOfXAxisList", Inner).GetValue(scale));
         }
+
+        // A profile sent while the IPC link to the tester is down shows as an I/O error. (Mono's
+        // IPC channel is not securable, so the model is made without registering its channel.)
+        [Fact]
+        public void AProfileSentOverADownIpcLinkSetsIOError()
+        {
+            var msg = new RemoteMessage();
+            msg.eventCall += data => { throw new System.Runtime.Remoting.RemotingException(); };
+            var ipc = (PfxIpcModel)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(PfxIpcModel));
+            Pfx2500 pfx = new Pfx2500();
+            pfx.setModelID(8104);
+            ipc.SendProfile(1, msg, new ProfileChgCC(pfx));
+            Assert.True(ipc.IOError);
+        }
     }
 }

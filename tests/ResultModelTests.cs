@@ -80,7 +80,8 @@ namespace Tests
 
         const string TwoProfiles = "0 CC charge 1.5 2\n1 CC discharge 2.5 2\ntree 2\nrows 3 3.7\nlife SeqA,SeqA NaN,2.5";
 
-        // Job: record a run of two profiles, then open its .BPCL3 as the viewer does.
+        // Job: record a run of two profiles, then open its .BPCL3 as the viewer does; a profile
+        // file of a version with no record sizes (0x107) is refused as invalid data.
         public static string RecordAndViewJob(string dir)
         {
             var dbE = new dao.DBEngineClass();
@@ -88,7 +89,14 @@ namespace Tests
             RunProfile(life, 0, 1.5);
             RunProfile(life, 1, 2.5);
             life.Dispose();
-            return View(life.BpclFilePath, dbE);
+            string view = View(life.BpclFilePath, dbE);
+            string bpcg = Directory.GetFiles(Path.GetDirectoryName(life.BpclFilePath), "*.BPCG3")[0];
+            using (FileStream fs = File.OpenWrite(bpcg)) { fs.Position = 4; fs.WriteByte(0x07); }
+            var file = new B3kResultFile(bpcg);
+            file.ReadHeader();
+            file.ReadCondition();
+            try { file.ReadMonData(); } catch (Exception e) { view += "\nunknown version " + e.GetType().Name; }
+            return view;
         }
 
         // Job: the run stops after the first profile; the recovery reopens its .BPCL3, whose
@@ -131,13 +139,30 @@ namespace Tests
         [Fact]
         public void RecordedRunReadsBackInTheViewer()
         {
-            Assert.Equal(TwoProfiles, Run(typeof(ResultModelTests), nameof(RecordAndViewJob)));
+            Assert.Equal(TwoProfiles + "\nunknown version InvalidDataException", Run(typeof(ResultModelTests), nameof(RecordAndViewJob)));
         }
 
         [Fact]
         public void RecoveredRunContinuesTheSameResultFile()
         {
             Assert.Equal(TwoProfiles, Run(typeof(ResultModelTests), nameof(RecoverJob)));
+        }
+
+        [Fact]
+        public void LightSampleAndOpBoardCodeReadAsTheFullRecord()
+        {
+            // Graph flag on and no alarm, 12 s shifted by 5 s; the OP board alarm finish code.
+            Pfx2500 pfx = new Pfx2500();
+            pfx.setModelID(8104);
+            MonData2Block raw = new MonData2Block(pfx);
+            raw.Graph = true;
+            raw.KiElapsedTime.SetValue(ActionMode.IN_RANGE, 12.0);
+            MonDataLight mon = new MonDataLight(raw, "0", "0", true, null, 0) { OffsetTime = 5 };
+            Assert.False(mon.Almflag);
+            Assert.Equal(mon.fElapsedTime, mon.KiElapsedTime.ToFloat(), 3);
+            FinishedBy fin = new FinishedBy();
+            fin.SetSl01FinCode(0xFFFF);
+            Assert.Equal(msgtxt.FINISHBY_OPBOARDALM, fin.Text);
         }
 
         [Fact]

@@ -11,11 +11,12 @@ namespace PfxControl
 {
 	/// <summary>
 	/// Client side of the IPC link to the tester process; each call sends a byte command through a
-	/// RemoteMessage and catches RemotingException.
+	/// RemoteMessage and catches RemotingException. A failed call that returns nothing sets IOError.
 	/// </summary>
 	public class PfxIpcModel : IDisposable
 	{
 		private IpcClientChannel clientChannel;
+		private bool ioError;
 
 		public PfxIpcModel()
 		{
@@ -99,6 +100,7 @@ namespace PfxControl
 			}
 			catch (RemotingException)
 			{
+				ioError = true;
 			}
 		}
 
@@ -151,6 +153,7 @@ namespace PfxControl
 			}
 			catch (RemotingException)
 			{
+				ioError = true;
 			}
 		}
 
@@ -172,6 +175,7 @@ namespace PfxControl
 			}
 			catch (RemotingException)
 			{
+				ioError = true;
 			}
 		}
 
@@ -186,6 +190,7 @@ namespace PfxControl
 			}
 			catch (RemotingException)
 			{
+				ioError = true;
 			}
 		}
 
@@ -197,7 +202,7 @@ namespace PfxControl
 		{
 			get
 			{
-				return false;
+				return ioError;
 			}
 		}
 	}

@@ -119,7 +119,7 @@ namespace ResultModel
             FileSize fsSumnail = GlobalInfo.GetFileSize(b3kFileHeader.FileVer);
             // The count is checked against the bytes left in the file before anything is
             // allocated, so a corrupt count throws InvalidDataException. When no FileSize exists
-            // for the version, the record size passed is 0, so only a negative count is rejected.
+            // for the version, the record size passed is 0, so any count but 0 is rejected.
             CheckRecordCount(stream, size, fsSumnail != null ? fsSumnail.MonDataLightSize : 0);
             MonData2Block mon2b = new MonData2Block(pfx2500);
             for (int i = 0; i < size; i++)
@@ -390,8 +390,8 @@ namespace ResultModel
         {
             // The product is computed as long so a huge count cannot overflow int and pass the
             // check. For example, 200,000,000 records of 12 bytes is 2.4 GB. Negative counts are
-            // rejected outright.
-            if (count < 0 || (long)count * recordSize > stream.Length - stream.Position)
+            // rejected outright, and so are records of size 0 (a file version with no FileSize).
+            if (count < 0 || (count > 0 && recordSize == 0) || (long)count * recordSize > stream.Length - stream.Position)
             {
                 // The callers open streams without using blocks, so the stream is closed here
                 // before throwing.

@@ -62,7 +62,7 @@ namespace ResultModel {
 
     public bool Almflag {
       get {
-        if (mon.Graph == true) {
+        if (mon.Almflag == true) {
           return true;
           } else {
           return false;
@@ -333,7 +333,7 @@ namespace ResultModel {
       get {
         // SetValue must come before Clone. The value object belongs to the shared mon, and the
         // clone keeps the caller's copy from changing when another sample writes to it.
-        mon.KiElapsedTime.SetValue(ActionMode.IN_RANGE, _etime - _offsetTime);
+        mon.KiElapsedTime.SetValue(ActionMode.IN_RANGE, _etime - _offsetTime * 10);
         return mon.KiElapsedTime.Clone();
         }
       set {

@@ -818,7 +818,7 @@ namespace ResultModel
 					case 215:
 						rep = msgtxt.FINISHBY_SLComm;
 						break;
-					case 0xFFFF:
+					case 0xFF:
 						rep = msgtxt.FINISHBY_OPBOARDALM;
 						break;
 				}

@@ -638,7 +638,7 @@ namespace SpecInfo
    }
    catch
    {
-    return true;
+    return false;
    }
    return true;
   }
