@@ -6,6 +6,7 @@ using BxChSpy.Model;
 using BxChSpy.View;
 using MelmeVo.ChSpy;
 using Xunit;
+using static Tests.ChildProgram;
 
 namespace Tests
 {
@@ -79,6 +80,27 @@ namespace Tests
             Assert.Equal(info, Column(CTableModel.DataColInfo));
             Assert.Equal(diff, Column(CTableModel.DataColTimeDiff));
             File.Delete(path);
+        }
+
+        // Job: the spy's window as it opens (Parser.xml in the working folder), its log still
+        // empty; a click on a column header. A class of its own, as FMain makes its own table.
+        public static class Window
+        {
+            public static string HeaderClickJob(string dir)
+            {
+                Environment.CurrentDirectory = Bin;
+                var form = new FMain();
+                form.Show();
+                Click(form, "gridLog_CellClick", Field<DataGridView>(form, "gridLog"), new DataGridViewCellEventArgs(0, -1));
+                form.Close();
+                return "clicked";
+            }
+        }
+
+        [Fact]
+        public void HeaderClickOnAnEmptyLog()
+        {
+            Assert.Equal("clicked", Run(typeof(Window), nameof(Window.HeaderClickJob)));
         }
 
         [Fact]

@@ -78,6 +78,7 @@ namespace Tests
         [Theory]
         [InlineData("0", "cancel", "127.0.0.33")]
         [InlineData("1", "fail", "127.0.0.34")]
+        [InlineData("1", "cancel", "127.0.0.35")]
         public void StoppedCalibrationRestoresProtection(string tab, string how, string addr)
         {
             string output = Calibrate(tab, how, addr);

@@ -185,6 +185,9 @@ namespace Tests
 
             OnDialog<FormContinue>(f =>
             {
+                // A number too long for an int and a cleared cell: each puts back the number shown.
+                Field<DataGridView>(f, "gridContinueFrame")[5, 0].Value = "99999999999";
+                Field<DataGridView>(f, "gridContinueFrame")[6, 0].Value = null;
                 Field<DataGridView>(f, "gridContinueFrame")[0, 0].Value = true;
                 Field<Button>(f, "ContinueButtonOK").PerformClick();
                 return true;

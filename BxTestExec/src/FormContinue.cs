@@ -922,14 +922,17 @@ namespace BxTestExec
 
             if (_ChListContinueGrid[e.RowIndex] == null) { return; }
 
+            int number;
 
             // The sequence number is kept within 1..getNum(). For example, with 3 sequences an
             // entry of 5 becomes "3" and 0 becomes "1". Writing the corrected value raises this
             // event again for the same cell, and that pass stores the value, which is now in
-            // range.
+            // range. A cleared cell or a number too long for an int gets back the number last
+            // stored for it, in the same way.
             if (e.ColumnIndex == 5)
             {
                 // SequenceNo 数値異常が入力されたときの対策
+                if (!int.TryParse(Convert.ToString(gridContinueFrame[e.ColumnIndex, e.RowIndex].Value), out number)) gridContinueFrame[e.ColumnIndex, e.RowIndex].Value = SettingSeqNo[e.RowIndex].ToString();
                 if (int.Parse(gridContinueFrame[e.ColumnIndex, e.RowIndex].Value.ToString()) > _ChListContinueGrid[e.RowIndex].Condition.sequence.getNum())
                 {
                     gridContinueFrame[e.ColumnIndex, e.RowIndex].Value = _ChListContinueGrid[e.RowIndex].Condition.sequence.getNum().ToString();
@@ -948,6 +951,7 @@ namespace BxTestExec
             else if (e.ColumnIndex == 6)
             {
                 // Profile 数値異常が入力されたときの対策
+                if (!int.TryParse(Convert.ToString(gridContinueFrame[e.ColumnIndex, e.RowIndex].Value), out number)) gridContinueFrame[e.ColumnIndex, e.RowIndex].Value = SettingProfileNo[e.RowIndex].ToString();
                 if (int.Parse(gridContinueFrame[e.ColumnIndex, e.RowIndex].Value.ToString()) > _ChListContinueGrid[e.RowIndex].Condition.sequence.seqNo[SettingSeqNo[e.RowIndex] - 1].getNum())
                 {
                     gridContinueFrame[e.ColumnIndex, e.RowIndex].Value = _ChListContinueGrid[e.RowIndex].Condition.sequence.seqNo[SettingSeqNo[e.RowIndex] - 1].getNum().ToString();
@@ -966,6 +970,7 @@ namespace BxTestExec
             else if (e.ColumnIndex == 7)
             {
                 // RepeatNo 数値異常が入力されたときの対策
+                if (!int.TryParse(Convert.ToString(gridContinueFrame[e.ColumnIndex, e.RowIndex].Value), out number)) gridContinueFrame[e.ColumnIndex, e.RowIndex].Value = SettingRepeatNo[e.RowIndex].ToString();
                 if (int.Parse(gridContinueFrame[e.ColumnIndex, e.RowIndex].Value.ToString()) > _ChListContinueGrid[e.RowIndex].Condition.sequence.seqNo[SettingSeqNo[e.RowIndex] - 1].KiRepeat.ToInt32() - 1)
                 {
                     gridContinueFrame[e.ColumnIndex, e.RowIndex].Value = (_ChListContinueGrid[e.RowIndex].Condition.sequence.seqNo[SettingSeqNo[e.RowIndex] - 1].KiRepeat.ToInt32() - 1);

@@ -799,9 +799,10 @@ namespace BxChSpy.View
             TreeNode[] tree = null;
 
             // Row is clamped to the valid range. A header click (-1) becomes 0, and 5 in a 5-row
-            // grid becomes 4.
+            // grid becomes 4. A grid with no rows has no detail to show.
             row = Math.Max(row, 0);
             row = Math.Min(row, grid.Rows.Count - 1);
+            if (row < 0) return;
 
             DataView view = (DataView)grid.DataSource;
             // The row is taken through the DataView so it follows the grid's displayed order,
