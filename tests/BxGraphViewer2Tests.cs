@@ -128,6 +128,16 @@ namespace Tests
             run.Dispose();
             err = Run(new CWorkerOpen(svc, run.BpclFilePath.Replace('\\', '/'), new TreeView()));
             lines.Add("nextseq [" + err + "] " + svc.NextSeq() + " " + svc.CycleNo + " " + svc.CurrentSeqNo);
+
+            // A profile whose two files come to 26 MB asks before it loads; a Cancel is not asked again.
+            foreach (string f in Directory.GetFiles(Path.GetDirectoryName(run.BpclFilePath.Replace('\\', '/')), "*.BPCG3"))
+                using (FileStream s = File.OpenWrite(f)) s.SetLength(13 << 20);
+            int asked = 0;
+            ChildProgram.OnDialog<Form>(f => { asked++; f.Close(); return false; }, "MessageBoxForm");
+            svc.ChangeCurrentProfile(svc.CycleNo, BxGraphViewer2.Svc.Observer.GVEventCode.SelectProfileWithThumbnail);
+            for (DateTime end = DateTime.Now.AddSeconds(8); DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                Application.DoEvents();
+            lines.Add("asked " + asked);
             return string.Join("\n", lines);
         }
 
@@ -155,6 +165,12 @@ namespace Tests
         public void NextSequenceGoesToTheStartOfTheNextSequence()
         {
             Assert.Equal("nextseq [] True 2 1", Line("nextseq"));
+        }
+
+        [Fact]
+        public void CancelledLargeProfileLoadIsNotAskedAgain()
+        {
+            Assert.Equal("asked 1", Line("asked"));
         }
 
         [Fact]

@@ -572,7 +572,7 @@ namespace BxGraphViewer
 
 			// Y1Wave is 1-based: a stored 1 selects combo index 0. Y2..Y4 store the combo index
 			// directly, where 0 is "None".
-			_Y1AXsisSelect = cmbY1Axis.SelectedIndex = Settings.Default.Y1Wave - 1;
+			cmbY1Axis.SelectedIndex = (_Y1AXsisSelect = Settings.Default.Y1Wave) - 1;
 			_Y2AXsisSelect = cmbY2Axis.SelectedIndex = Settings.Default.Y2Wave;
 			_Y3AXsisSelect = cmbY3Axis.SelectedIndex = Settings.Default.Y3Wave;
 			_Y4AXsisSelect = cmbY4Axis.SelectedIndex = Settings.Default.Y4Wave;
@@ -624,7 +624,7 @@ namespace BxGraphViewer
 			_ItemColor[5] = _UserDefineInfo.Custom.CustomDataList[12].LineColor;
 			_ItemColor[6] = _UserDefineInfo.Custom.CustomDataList[13].LineColor;
 			_ItemColor[7] = _UserDefineInfo.Custom.CustomDataList[14].LineColor;
-			_ItemColor[8] = _UserDefineInfo.Custom.CustomDataList[14].LineColor;
+			_ItemColor[8] = _UserDefineInfo.Custom.CustomDataList[15].LineColor;
 			_ItemColor[9] = _UserDefineInfo.Custom.CustomDataList[3].LineColor;
 			_ItemColor[10] = _UserDefineInfo.Custom.CustomDataList[8].LineColor;
 			_ItemColor[11] = _UserDefineInfo.Custom.CustomDataList[18].LineColor;
@@ -828,9 +828,8 @@ namespace BxGraphViewer
 			_UserDefineInfo.Custom.CustomDataList[11].LineColor = _ItemColor[4];
 			_UserDefineInfo.Custom.CustomDataList[12].LineColor = _ItemColor[5];
 			_UserDefineInfo.Custom.CustomDataList[13].LineColor = _ItemColor[6];
-			// Entry 14 is written twice, so slot 8 wins over slot 7.
 			_UserDefineInfo.Custom.CustomDataList[14].LineColor = _ItemColor[7];
-			_UserDefineInfo.Custom.CustomDataList[14].LineColor = _ItemColor[8];
+			_UserDefineInfo.Custom.CustomDataList[15].LineColor = _ItemColor[8];
 			_UserDefineInfo.Custom.CustomDataList[3].LineColor= _ItemColor[9];
 			_UserDefineInfo.Custom.CustomDataList[8].LineColor= _ItemColor[10];
 			_UserDefineInfo.Custom.CustomDataList[18].LineColor= _ItemColor[11];

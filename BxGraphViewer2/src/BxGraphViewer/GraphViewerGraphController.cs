@@ -437,7 +437,7 @@ namespace BxGraphViewer
             }
             else if (msgtxt.CMB_SOC_BMS.Equals(columnName))
             {
-                retValue = SelectedColumn.SOC;
+                retValue = SelectedColumn.SOCBMS;
             }
             else if (msgtxt.CMB_CellVoltage.Equals(columnName))
             {
@@ -724,8 +724,8 @@ namespace BxGraphViewer
             string[] columnHeaderValues = new string[columnCount];
             for (int i = 0; i < info.SelectedGraphColumnList.Count; i++)
             {
-                // Only these columns get a plain header. Watt is counted by GetColumnCount but has
-                // no case here, so it would leave a null slot at the end of the header array.
+                // The plain columns get their headers here, in the order GetColumnValues writes
+                // their values.
                 switch (info.SelectedGraphColumnList[i])
                 {
                     case SelectedColumn.TIME:
@@ -748,6 +748,10 @@ namespace BxGraphViewer
                         columnHeaderValues[columnHeaderCount] = "Temperature";
                         columnHeaderCount++;
                         break;
+                    case SelectedColumn.POWER:
+                        columnHeaderValues[columnHeaderCount] = "Power";
+                        columnHeaderCount++;
+                        break;
                     case SelectedColumn.CAPACITY_AH:
                         columnHeaderValues[columnHeaderCount] = "Capacity[Ah]";
                         columnHeaderCount++;
@@ -758,6 +762,10 @@ namespace BxGraphViewer
                         break;
                     case SelectedColumn.SOC:
                         columnHeaderValues[columnHeaderCount] = "SOC";
+                        columnHeaderCount++;
+                        break;
+                    case SelectedColumn.SOCBMS:
+                        columnHeaderValues[columnHeaderCount] = "SOC(BMS)";
                         columnHeaderCount++;
                         break;
                 }

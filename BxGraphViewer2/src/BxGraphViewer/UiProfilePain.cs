@@ -1582,8 +1582,8 @@ namespace BxGraphViewer
             if (g == null)
                 return ProfilePainReturnCode.eErrorInit;
 
-            // Unlike DrawWaveLayerForOneLayer, this step checks IsDraw before IsFillDraw and does
-            // not test XDataList for null.
+            // Like DrawWaveLayerForOneLayer, a min/max fill goes before the cell lines; unlike it,
+            // this step does not test XDataList for null.
             OneWaveDrawData drawData = Program.GraphViewerGraphController.GraphContorolCenter.WaveMemory.GetDrawData(plot, myElement);
 
             if (drawData == null)
@@ -1593,7 +1593,7 @@ namespace BxGraphViewer
                 return ProfilePainReturnCode.eSuccess;
             }
 
-            if (this.IsDraw(drawData))
+            if (this.IsDraw(drawData) && !this.IsFillDraw(drawData))
             {
                 Program.GraphViewerGraphController.StartSampling = plot.IsCurrentWaveLayer();
                 Program.GraphViewerGraphController.DrawOneWave(g, drawData, plot);

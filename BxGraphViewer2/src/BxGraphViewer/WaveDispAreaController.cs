@@ -450,15 +450,17 @@ namespace BxGraphViewer
         }
 
         /// <summary>
-        /// Compares the map entry at the current index with the stored sequence number. The answer
-        /// depends on those two staying in step.
+        /// Looks from the current index on for an entry of a higher sequence number, as NextSeq
+        /// does.
         /// </summary>
         public bool CanNextSeq()
         {
-            int candidateMapSeqNo = Program.GraphViewerGraphController.LifeData.MapSeqNo[_CurrentNo];
-            if (candidateMapSeqNo > _CurrentSeqNo)
+            for (int i = _CurrentNo; i < Program.GraphViewerGraphController.LifeData.MapSeqNo.Count; i++)
             {
-                return true;
+                if (Program.GraphViewerGraphController.LifeData.MapSeqNo[i] > _CurrentSeqNo)
+                {
+                    return true;
+                }
             }
 
             return false;

@@ -291,8 +291,8 @@ namespace BxGraphViewer2.Svc
         }
 
         /// <summary>
-        /// Dispatches the deferred update. Every path except a cancelled profile change resets
-        /// _UpdateEvent to None, so one kick runs the update once.
+        /// Dispatches the deferred update. Every path resets _UpdateEvent to None, so one kick runs
+        /// the update once.
         /// </summary>
         protected void UpdateGraphPane()
         {
@@ -319,8 +319,7 @@ namespace BxGraphViewer2.Svc
                     this.NotifyObservers( new CGVEvent( GVEventCode.StartDialogShow ) );
                     bool contFlg;
                     // Only a load estimated at one or more units prompts the user. Declining
-                    // restarts the countdown, so the question is asked again unless the selection
-                    // changes.
+                    // drops the pending load.
                     if( 0 < opnTime)
                     {
                         string msg = string.Format(ErrMsg.PROFILE_OPEN_WARNING, opnTime);
@@ -332,9 +331,7 @@ namespace BxGraphViewer2.Svc
                         else
                         {
                             contFlg = false;
-                            // _UpdateEvent stays SelectProfile here, which is why the restarted
-                            // countdown retries the same profile.
-                            KickUpdateGraphPane();
+                            _UpdateEvent = EUpdateEvent.None;
                         }
                     }
                     else
