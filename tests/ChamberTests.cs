@@ -209,19 +209,21 @@ namespace Tests
             var form = new FormCanConfig(cc.CANConnect);
             form.Show();
             Func<string, object> field = name => typeof(FormCanConfig).GetField(name, Any).GetValue(form);
+            // Not yet connected, the tool is not busy.
+            bool busy = cc.CANConnect.IsVspyBusy();
             ((TextBox)field("textPort")).Text = "8001";
             ((ComboBox)field("comboCh")).SelectedIndex = 5;
             typeof(FormCanConfig).GetMethod("buttonConnect_Click", Any).Invoke(form, new object[] { null, EventArgs.Empty });
             PfxModel model = cc.GetPfxModel(4);
             PfxControlTests.Tick(cc, () => model.Soc != null);
-            return string.Format("{0} {1} {2}", ((TextBox)field("textStatus")).Text, model.Soc, cc.getOperationMonitor(4).SocImage != null);
+            return string.Format("{0} {1} {2} {3}", busy, ((TextBox)field("textStatus")).Text, model.Soc, cc.getOperationMonitor(4).SocImage != null);
         }
 
         [Fact]
         public void CanConfigurationConnectsAndTheChannelShowsTheToolSoc()
         {
             AssertInNamespace();
-            Assert.Equal("Connect 80 True", WithStandIns(() => Run(typeof(ChamberTests), nameof(CanJob)),
+            Assert.Equal("False Connect 80 True", WithStandIns(() => Run(typeof(ChamberTests), nameof(CanJob)),
                 StartUnits("5=127.0.0.15"), StartStandIn("CanToolStandIn.exe", "--port 8001 23=80", "listening")));
         }
 

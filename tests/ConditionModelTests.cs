@@ -118,6 +118,15 @@ namespace Tests
             back.SetParameter(pat.GetParameter(1));
             Assert.Equal(new[] { "33.0", restTemp }, new[] { back.LastStepRestTemp, back.PatRestTemp });
             Assert.Equal(new[] { step.Value, step.StepTime }, new[] { back.Step[0].Value, back.Step[0].StepTime });
+            // 257 steps: a count past one byte, read back in three blocks of up to 100 steps.
+            for (int i = 1; i < 257; i++)
+                pat.Step.Add(new Step(cond.Pfx2500Info, i, enumCCCPPERCENT.CC) { Value = "2.0", StepTime = i == 256 ? "7.0" : "1.0" });
+            head = pat.GetParameter(0);
+            head[0] = 0x96;
+            back.SetParameter(head);
+            for (int block = 1; block <= 3; block++)
+                back.SetParameter(pat.GetParameter(block));
+            Assert.Equal(new object[] { 257, pat.Step[256].Value, "7.0" }, new object[] { back.Step.Count, back.Step[256].Value, back.Step[256].StepTime });
         }
 
         // A profile's copy (the editor keeps one to see whether anything changed) has its own

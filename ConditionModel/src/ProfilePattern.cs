@@ -1614,7 +1614,7 @@ namespace ConditionModel
                 Values[KIlastStepRestTemp].BinaryDeSerialize(param);
                 Values[KImaxTemp].BinaryDeSerialize(param);
                 Values[KItotalTime].BinaryDeSerialize(param);
-                this.stepcount_max = (int)param[27];
+                this.stepcount_max = (param[24] << 24) | (param[25] << 16) | (param[26] << 8) | param[27];
                 Values[KImaxVolt].SetSerializeCounter(28);
                 Values[KIloopCount].BinaryDeSerialize(param);
             }
@@ -1623,13 +1623,15 @@ namespace ConditionModel
                 int cnt = (int)param[4];
                 int per100 = (int)param[5];
                 Values[KImaxVolt].SetSerializeCounter(8);
-                for (int i = 0; i < stepcount_max; i++)
+                // A block holds up to 100 steps; stepcount_now counts the steps already read.
+                int blockSteps = Math.Min(100, stepcount_max - stepcount_now);
+                for (int i = 0; i < blockSteps; i++)
                 {
-                    Step stepparam = new Step(pfx2500, i, enumCCCPPERCENT.CC);
+                    Step stepparam = new Step(pfx2500, stepcount_now + i, enumCCCPPERCENT.CC);
                     stepparam.SetParameter(param, 8 + i * 4);
                     _Step.Add(stepparam);
                 }
-                for (int i = 0; i < stepcount_max; i++)
+                for (int i = 0; i < blockSteps; i++)
                 {
                     Step stepparam;
                     int u;
@@ -1637,11 +1639,11 @@ namespace ConditionModel
                     bs[2] = param[409 + i * 4];
                     bs[1] = param[410 + i * 4];
                     bs[0] = param[411 + i * 4];
-                    stepparam = _Step[i];
+                    stepparam = _Step[stepcount_now + i];
                     u = BitConverter.ToInt32(bs, 0);
                     stepparam.KiTime.SetValue(ActionMode.DIRECT, u);
                 }
-                stepcount_max = 0;
+                stepcount_now += blockSteps;
             }
         }
         public override void ReadXml(System.Xml.XmlReader reader)

@@ -314,6 +314,10 @@ namespace PfxControl
 		public bool IsVspyBusy()
 		{
 			string temp = SendRecev("as(sig6).value?\n");
+			if (temp == null)
+			{
+				return false;
+			}
 			string[] tempStr = temp.Split(' ');
 			if (tempStr[2] == "0")
 			{

@@ -975,22 +975,43 @@ namespace BxGraphViewer
 			else
 			{
 				_UserDefineInfo.Custom.CustomDataList[0].IsAutoRange = RangeMode.RM_FIX;
-				// Unlike the TryParse calls above, float.Parse and uint.Parse throw on text that
-				// does not parse, and then Settings.Default.Save below is not reached.
-				_UserDefineInfo.Custom.CustomDataList[0].AxisMin = float.Parse( txtMinX.Text );
-				_UserDefineInfo.Custom.CustomDataList[0].AxisMax = float.Parse( txtMaxX.Text );
+				// As with the TryParse calls above, text that does not parse leaves the stored
+				// value as it was.
+				float fMinMax;
+				if( float.TryParse( txtMinX.Text, out fMinMax ) )
+				{
+					_UserDefineInfo.Custom.CustomDataList[0].AxisMin = fMinMax;
+				}
+				if( float.TryParse( txtMaxX.Text, out fMinMax ) )
+				{
+					_UserDefineInfo.Custom.CustomDataList[0].AxisMax = fMinMax;
+				}
 				Program.GraphViewerGraphController.GraphContorolCenter.ZoomInStartTime = _UserDefineInfo.Custom.CustomDataList[0].AxisMin;
 				Program.GraphViewerGraphController.GraphContorolCenter.ZoomInEndTime = _UserDefineInfo.Custom.CustomDataList[0].AxisMax;
 			}
 
 			// 線分線
-			_UserDefineInfo.Custom.GridDivYLine = uint.Parse( txtGridNumX.Text );
-			_UserDefineInfo.Custom.GridDivXLine = uint.Parse( txtGridNumY.Text );
+			uint uiGrid;
+			float fInterval;
+			if( uint.TryParse( txtGridNumX.Text, out uiGrid ) )
+			{
+				_UserDefineInfo.Custom.GridDivYLine = uiGrid;
+			}
+			if( uint.TryParse( txtGridNumY.Text, out uiGrid ) )
+			{
+				_UserDefineInfo.Custom.GridDivXLine = uiGrid;
+			}
 
 
 			_UserDefineInfo.Custom.CustomDataList[0].AxisScaleMode = rdoNumOfParX.Checked;
-			_UserDefineInfo.Custom.CustomDataList[0].AxisScaleCount = uint.Parse( txtNumOfParX.Text );
-			_UserDefineInfo.Custom.CustomDataList[0].AxisScaleInterval = float.Parse( txtIntervalX.Text );
+			if( uint.TryParse( txtNumOfParX.Text, out uiGrid ) )
+			{
+				_UserDefineInfo.Custom.CustomDataList[0].AxisScaleCount = uiGrid;
+			}
+			if( float.TryParse( txtIntervalX.Text, out fInterval ) )
+			{
+				_UserDefineInfo.Custom.CustomDataList[0].AxisScaleInterval = fInterval;
+			}
 
 			// 保存
 			Settings.Default.Save();
@@ -1279,18 +1300,18 @@ namespace BxGraphViewer
 
 		/// <summary>
 		/// no is the 1-based combo number; list and range are written only for values that parse as
-		/// int. So "2.5" is accepted by TestBox2Float but leaves the stored min unchanged.
+		/// a number, the same test TestBox2Float makes.
 		/// </summary>
 		private void SetMinMax(int no)
 		{
-			int num;
+			float num;
 			SelectedColumn sel = Index2SelectedColumn(no);
-			if( int.TryParse(txtMinY.Text,out num) )
+			if( float.TryParse(txtMinY.Text,out num) )
 			{
 				_UserDefineInfo.Custom.CustomDataList[(int)sel].AxisMin = (float)num;
 				_Range[no].Min = num;
 			}
-			if( int.TryParse(txtMaxY.Text,out num) )
+			if( float.TryParse(txtMaxY.Text,out num) )
 			{
 				_UserDefineInfo.Custom.CustomDataList[(int)sel].AxisMax = (float)num;
 				_Range[no].Max = num;
@@ -1322,9 +1343,8 @@ namespace BxGraphViewer
 				LineCustomData lineCustom;
 				sel = Index2SelectedColumn(YAxsisOldSelectIndex+1);
 				lineCustom = _UserDefineInfo.Custom.CustomDataList[(int)sel];
-				// The interval box is filled twice in a row, so it ends showing AxisScaleCount.
 				txtIntervalY.Text = lineCustom.AxisScaleInterval.ToString();
-				txtIntervalY.Text = lineCustom.AxisScaleCount.ToString();
+				txtNumOfParY.Text = lineCustom.AxisScaleCount.ToString();
 				rdoIntervalY.Checked = !lineCustom.AxisScaleMode;
 				rdoNumOfParY.Checked = lineCustom.AxisScaleMode;
 			}
@@ -2752,27 +2772,27 @@ namespace BxGraphViewer
 		}
 
 		/// <summary>
-		/// The value from this box goes into AxisScaleInterval, and the interval handler below
-		/// writes AxisScaleCount, the reverse of SaveDefault. Both use the cached Y index, not a
+		/// The value from this box goes into AxisScaleCount, and the interval handler below
+		/// writes AxisScaleInterval, as SaveDefault does. Both use the cached Y index, not a
 		/// fresh lookup.
 		/// </summary>
 		private void txtNumOfParY_Leave(object sender, System.EventArgs e)
 		{
-			float num;
+			uint num;
 			SelectedColumn sel = Index2SelectedColumn(YAxsisOldSelectIndex+1);
-			if( Single.TryParse(txtNumOfParY.Text,out num) )
+			if( uint.TryParse(txtNumOfParY.Text,out num) )
 			{
-				_UserDefineInfo.Custom.CustomDataList[(int)sel].AxisScaleInterval= num;
+				_UserDefineInfo.Custom.CustomDataList[(int)sel].AxisScaleCount = num;
 			}
 		}
 
 		private void txtIntervalY_Leave(object sender, System.EventArgs e)
 		{
-			uint num;
+			float num;
 			SelectedColumn sel = Index2SelectedColumn(YAxsisOldSelectIndex+1);
-			if( uint.TryParse(txtIntervalY.Text,out num) )
+			if( Single.TryParse(txtIntervalY.Text,out num) )
 			{
-				_UserDefineInfo.Custom.CustomDataList[(int)sel].AxisScaleCount = num;
+				_UserDefineInfo.Custom.CustomDataList[(int)sel].AxisScaleInterval = num;
 			}
 		}
 
